@@ -1,0 +1,1 @@
+internal delegate void CalculateRitenutaDelegate(int A_0);

@@ -1,0 +1,1047 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Data;
+using BaseWrapper;
+using NomledgerWrapper;
+using NomledgerStringLists;
+using FrameworkWrapper;
+using FrameworkStringLists;
+using VarCom10;
+
+namespace Nomledger
+{
+	public class NominalLedgerAccountListState : VarCom10.VListState<NomledgerWrapper.NominalLedgerItem, Nomledger.NominalLedgerData>
+	{
+        private TVNominalLedgerAccountListFrame mFrame;
+        private NominalLedgerController mController;
+        private VarCom10.DataSource<NomledgerWrapper.NominalLedger, VarCom10.EmptyData> mDataSource;
+        private NomledgerWrapper.NominalLedger mBo;
+        private readonly NominalLedgerData mNominalLedgerData;
+        private NomledgerStringLists.NominalLedgerItemTypeStringList mNLITEStringList;
+        private NomledgerStringLists.AccountTypeStringList mAccountTypeStringList;
+        private FrameworkStringLists.QuantityUnitStringList mQuantityUnitStringList;
+        private NomledgerStringLists.AssetStringList mAssetStringList;
+        private NomledgerStringLists.LiabilityStringList mLiabilityStringList;
+        private NomledgerStringLists.ProfitStringList mProfitStringList;
+        private NomledgerStringLists.LossStringList mLossStringList;
+        private VarCom10.TTntStringList mMessageStringList;
+        private VarCom10.TTntStringList mOpenTreeItems;
+        private int mTopRowBeforeMove;
+        private bool mIsConsolidationCompany;
+        private NomledgerStringLists.AccountingRegulationTypeStringList mAccountingRegulationTypeStringList;
+        private bool mExpandAll;
+        private bool mIHK;
+
+        private void DisposeStringLists()
+        {
+            DisposeIfSet(mAccountingRegulationTypeStringList);
+            DisposeIfSet(mNLITEStringList);
+            DisposeIfSet(mAccountTypeStringList);
+            DisposeIfSet(mQuantityUnitStringList);
+            DisposeIfSet(mAssetStringList);
+            DisposeIfSet(mLiabilityStringList);
+            DisposeIfSet(mProfitStringList);
+            DisposeIfSet(mLossStringList);
+            DisposeIfSet(mMessageStringList as IDisposable);
+            DisposeIfSet(mOpenTreeItems as IDisposable);
+        }
+
+        private static void DisposeIfSet(IDisposable item)
+        {
+            if (item != null)
+            {
+                item.Dispose();
+            }
+        }
+
+		public override VarCom10.TVTranslator GetTranslator()
+		{
+			VarCom10.TVTranslator result = mFrame.Translator;
+			return result;
+		}
+		
+        public override void Initialize()
+        {
+            VWaitCursor vWait = null;
+
+        	mIsConsolidationCompany = IsConsolidationCompany();
+
+            try
+            {
+                if (mBos == null || (object)mBo != (object)mDataSource.GetSelected())
+                {
+                    using (VWaitCursor vWaitLocal = new VWaitCursor())
+                    {
+                        vWait = vWaitLocal;
+
+                        Load();
+                        if (mBo.IsMulituse())
+                        {
+                            VarCom10.TVMessageDialog.ShowMessage(mMessageStringList.Strings[0] + "\n" + mMessageStringList.Strings[1]);
+                        }
+                    }
+                }
+                else
+                {
+                    FillData();
+                }
+                if (!IsValid())
+                {
+                    mPos = -1;
+                    EmptyBoInterface emptyBoInterface = new EmptyBoInterface();
+                    mDocumentController.SetBoInterface(emptyBoInterface);
+                }
+                else
+                {
+                    mDocumentController.SetBoInterface(GetSelected());
+                }
+            }
+            catch (BaseWrapper.VException)
+            {
+                mPos = -1;
+                EmptyBoInterface emptyBoInterface2 = new EmptyBoInterface();
+                mDocumentController.SetBoInterface(emptyBoInterface2);
+            }
+            mController.UpdateActions();
+            mController.GetVDocument().BringToFront();
+        }
+		
+        public override void FillData()
+        {
+            int num = 0;
+            Guard guard2 = null;
+            num = 0;
+            NominalLedgerItem selected = null;
+            NominalLedgerItemShort nominalLedgerItemShortFill = null;
+            ((VarCom10.VGrid)mGrid).EditorMode = false;
+            if (IsValid())
+            {
+                using (Guard guard = new Guard(mDocumentController))
+                {
+                    guard2 = guard;
+                    num = mGrid.DataToCellColumnIndex(1);
+                    if (mPos == 0)
+                    {
+                        mGrid.SetCellValue(1, mPos, mBo.GetShortName());
+                        mGrid.AddMultiImage(num, mGrid.DataToCellRowIndex(mPos), 0, CellHAlign.Center, CellVAlign.Middle);
+                        mGrid.AddCellImage(num, mGrid.DataToCellRowIndex(mPos), 24);
+                        return;
+                    }
+                    mGrid.BeginUpdate();
+                    selected = GetSelected();
+                    mGrid.SetCellValue(0, mPos, selected.GetCode());
+                    mGrid.SetCellValue(1, mPos, selected.GetSettingOrItemShortName());
+                    mGrid.SetCellValue(2, mPos, selected.GetDescription().GetString(GetLanguage()));
+                    mGrid.AddMultiImage(num, mGrid.DataToCellRowIndex(mPos), 0, CellHAlign.Center, CellVAlign.Middle);
+                    for (int i = 0; i < (selected.GetDepth() + 1); i = i + 1)
+                    {
+                        mGrid.AddCellImage(num, mGrid.DataToCellRowIndex(mPos), 46);
+                    }
+                    if (selected.GetNominalLedgerItemType() == NominalLedgerItemTypeEnum.NLIT_TREE)
+                    {
+                        if (selected.IsClosed())
+                        {
+                            mGrid.AddCellImage(num, mGrid.DataToCellRowIndex(mPos), 23);
+                        }
+                        else
+                        {
+                            mGrid.AddCellImage(num, mGrid.DataToCellRowIndex(mPos), 24);
+                        }
+                    }
+                    else
+                    {
+                        mGrid.AddCellImage(num, mGrid.DataToCellRowIndex(mPos), 7);
+                        if (selected.IsStopped())
+                        {
+                            mGrid.AddCellImage(num, mGrid.DataToCellRowIndex(mPos), 59);
+                        }
+                    }
+                    mGrid.SetCellValue(3, mPos, mNLITEStringList.GetString(selected.GetNominalLedgerItemType()));
+                    mGrid.SetCellValue(4, mPos, mAccountTypeStringList.GetString(selected.GetAccountType()));
+                    switch (selected.GetAccountType())
+                    {
+                        case AccountTypeEnum.AT_ASSET:
+                            mGrid.SetCellValue(5, mPos, mAssetStringList.GetString(selected.GetAsset()));
+                            break;
+                        case AccountTypeEnum.AT_LIABILITY:
+                            mGrid.SetCellValue(5, mPos, mLiabilityStringList.GetString(selected.GetLiability()));
+                            break;
+                        case AccountTypeEnum.AT_PROFIT:
+                            mGrid.SetCellValue(5, mPos, mProfitStringList.GetString(selected.GetProfit()));
+                            break;
+                        case AccountTypeEnum.AT_LOSS:
+                            mGrid.SetCellValue(5, mPos, mLossStringList.GetString(selected.GetLoss()));
+                            break;
+                        default:
+                            mGrid.SetCellValue(5, mPos, "");
+                            break;
+                    }
+                    mGrid.SetCellValue(6, mPos, selected.IsControlAccount());
+                    mGrid.SetCellValue(7, mPos, selected.IsCompressPostings());
+                    mGrid.SetCellValue(8, mPos, selected.HasCosting());
+                    if (selected.HasQuantity())
+                    {
+                        mGrid.SetCellValue(9, mPos, selected.GetQuantity().GetQuantityUnit().Code);
+                    }
+                    else
+                    {
+                        mGrid.SetCellValue(9, mPos, "");
+                    }
+                    mGrid.SetCellValue(10, mPos, selected.IsPrivate());
+                    using (NominalLedgerItemShort nominalLedgerItemShort = new NominalLedgerItemShort(selected.GetNominalLedgerItemShort()))
+                    {
+                        nominalLedgerItemShortFill = nominalLedgerItemShort;
+                        mGrid.SetCellValue(11, mPos, mAccountingRegulationTypeStringList.GetString(nominalLedgerItemShortFill.GetAccountingRegulationType()));
+                        mGrid.SetCellValue(12, mPos, selected.IsStopped());
+                        mGrid.EndUpdate();
+                    }
+                }
+            }
+        }
+		
+		public override void RetrieveData()
+        {
+			BaseWrapper.VString sNote = null;
+            BaseWrapper.VDate stop = null;
+            NominalLedgerItem selectedRetrieve = null;
+            int num = 0;
+            Quantity quantity = null;
+            NominalLedgerItemShort nominalLedgerItemShort = null;
+            BaseWrapper.LocalizedString description = null;
+			nominalLedgerItemShort = null;
+            quantity = null;
+            if (IsValid() && mChanged)
+            {
+                ExitAllEditors();
+                selectedRetrieve = GetSelected();
+                selectedRetrieve.SetCode(mGrid.GetCellValueAsVString(0, mPos));
+                description = selectedRetrieve.GetDescription();
+                description.SetString(GetLanguage(), mGrid.GetCellValueAsString(2, mPos));
+                selectedRetrieve.SetDescription(description);
+                num = mAccountTypeStringList.GetIndex(mGrid.GetCellValueAsString(4, mPos));
+                selectedRetrieve.SetAccountType(mAccountTypeStringList.GetEnum(num));
+                switch (selectedRetrieve.GetAccountType())
+                {
+                    case AccountTypeEnum.AT_ASSET:
+                        num = mAssetStringList.GetIndex(mGrid.GetCellValueAsString(5, mPos));
+                        selectedRetrieve.SetAsset(mAssetStringList.GetEnum(num));
+                        break;
+                    case AccountTypeEnum.AT_LIABILITY:
+                        num = mLiabilityStringList.GetIndex(mGrid.GetCellValueAsString(5, mPos));
+                        selectedRetrieve.SetLiability(mLiabilityStringList.GetEnum(num));
+                        break;
+                    case AccountTypeEnum.AT_PROFIT:
+                        num = mProfitStringList.GetIndex(mGrid.GetCellValueAsString(5, mPos));
+                        selectedRetrieve.SetProfit(mProfitStringList.GetEnum(num));
+                        break;
+                    case AccountTypeEnum.AT_LOSS:
+                        num = mLossStringList.GetIndex(mGrid.GetCellValueAsString(5, mPos));
+                        selectedRetrieve.SetLoss(mLossStringList.GetEnum(num));
+                        break;
+                }
+                selectedRetrieve.SetControlAccount(mGrid.GetCellValueAsBool(6, mPos));
+                selectedRetrieve.SetCompressPostings(mGrid.GetCellValueAsBool(7, mPos));
+                selectedRetrieve.SetPrivate(mGrid.GetCellValueAsBool(10, mPos));
+                if (!selectedRetrieve.IsStopped() && mGrid.GetCellValueAsBool(12, mPos))
+                {
+                    using (BaseWrapper.VDate date = new BaseWrapper.VDate())
+                    {
+                        stop = date;
+                        selectedRetrieve.SetStopDate(stop);
+                    }
+                    using (BaseWrapper.VString sString = new BaseWrapper.VString(""))
+                    {
+                        sNote = sString;
+                        selectedRetrieve.SetNote(sNote);
+                    }
+                }
+                using (NominalLedgerItemShort nominalLedgerItemShort2 = new NominalLedgerItemShort(selectedRetrieve.GetNominalLedgerItemShort()))
+                {
+                    nominalLedgerItemShort = nominalLedgerItemShort2;
+                    nominalLedgerItemShort.SetAccountingRegulationType(mAccountingRegulationTypeStringList.GetEnum(mGrid.GetCellValueAsString(11, mPos)));
+                    selectedRetrieve.SetNominalLedgerItemShort(nominalLedgerItemShort);
+                    selectedRetrieve.SetStopped(mGrid.GetCellValueAsBool(12, mPos));
+                    selectedRetrieve.SetCosting(mGrid.GetCellValueAsBool(8, mPos));
+                    if (selectedRetrieve.HasQuantity())
+                    {
+                        using (Quantity quantity2 = new Quantity(selectedRetrieve.GetQuantity()))
+                        {
+                            quantity = quantity2;
+                            quantity.SetQuantityUnit(mQuantityUnitStringList.GetObject(mGrid.GetCellValueAsString(9, mPos)));
+                            selectedRetrieve.SetQuantity(quantity);
+                        }
+                    }
+                }
+            }
+        }
+
+        public override string GetId()
+        {
+            return STATE_ID;
+        }
+		
+        public override void Load()
+        {
+            NominalLedgerItem nLI = null;
+            BaseWrapper.VException exception = null;
+            BaseWrapper.Config config = null;
+            string company = null;
+            string proposal = null;
+            try
+            {
+                mBo = mDataSource.GetSelected();
+                mNominalLedgerData.mNominalLedger = mBo;
+                using (Guard guard = new Guard(mDocumentController))
+                {
+                    ClearBos();
+                    if (mExpandAll)
+                    {
+                        mExpandAll = false;
+                        mBos = mBo.GetAllNominalLedgerItemsOfLedger(mController.GetCurrentCompany());
+                        ProcessBos();
+                    }
+                    else
+                    {
+                        mBos = mBo.GetItems(mController.GetCurrentCompany());
+                    }
+                    nLI = new NominalLedgerItem(mController.GetCurrentCompany(), mDataSource.GetSelected());
+                    nLI.SetRoot(true);
+                    mBos.Insert(0, nLI);
+                    mGrid.Empty();
+                    for (mPos = 0; mPos < mBos.Count; mPos = mPos + 1)
+                    {
+                        if (mPos > 0)
+                        {
+                            int num;
+                            if (mPos == mBos.Count - 1)
+                            {
+                                num = 1;
+                            }
+                            else
+                            {
+                                num = 0;
+                            }
+                            bool currenRowIsNewRow = num != 0;
+                            mGrid.AppendRow(currenRowIsNewRow);
+                        }
+                        FillData();
+                    }
+                    if (mBos != null && mBos.Count > 0)
+                    {
+                        mPos = 0;
+                    }
+                    else
+                    {
+                        mPos = -1;
+                    }
+                }
+            }
+            catch (BaseWrapper.InternalException)
+            {
+            }
+            catch (BaseWrapper.VException handled)
+            {
+                exception = handled;
+                LoadExceptionHandler(exception);
+            }
+            config = BaseWrapper.Config.GetConfig();
+            company = mController.GetCurrentCompany().Code;
+            proposal = config.GetCustSuppAddressBpl(company);
+            mIHK = !string.IsNullOrEmpty(proposal);
+            mDocumentController.UpdateActions();
+        }
+		
+        public override void UpdateActions()
+        {
+            mFrame.NewAction.Enabled = mController.IsCreateable();
+            mFrame.DeleteAction.Enabled = mController.IsDeleteable();
+            mFrame.DetailAction.Enabled = mController.IsStateEnabled(VarCom10.StateNavigation.NEXT_STATE);
+            mFrame.CollapseAllAction.Enabled = IsCollapseAllActionEnabled();
+        }
+		
+        public override bool IsStateEnabled(int stateId)
+        {
+            if (!IsValid())
+            {
+				bool result = false;
+                return result;
+            }
+            if (GetSelected().IsRoot() && stateId == VarCom10.StateNavigation.NEXT_STATE)
+            {
+                bool result = false;
+                return result;
+            }
+            return base.IsStateEnabled(stateId);
+        }
+		
+		public override void NextState(int stateId)
+        {
+            if (!IsValid())
+            {
+				return;
+            }
+            if (GetSelected().IsRoot() && stateId == VarCom10.StateNavigation.NEXT_STATE)
+            {
+                return;
+            }
+            if (stateId != VarCom10.StateNavigation.NEXT_STATE && stateId != VarCom10.StateNavigation.PROTOCOL_STATE)
+            {
+                mGrid.SelectCellAt(0, 0);
+            }
+            base.NextState(stateId);
+        }
+		
+        public override void GridComboBoxDataChanged(int column,int row,int newIndex)
+        {
+            Guard guard2 = null;
+            int index = 0;
+            AccountTypeEnum num;
+            EnableSave();
+            if (!mDocumentController.IsInUpdate())
+            {
+                using (Guard guard = new Guard(mDocumentController))
+                {
+                    guard2 = guard;
+                    if (column == 4)
+                    {
+                        mGrid.SetCellValue(5, row, " ");
+                        mGrid.SetCellValue(6, row, false);
+                        mGrid.EndUpdate();
+                    }
+                    if (column == 5)
+                    {
+                        index = mAccountTypeStringList.GetIndex(mGrid.GetCellValueAsString(4, row));
+                        num = mAccountTypeStringList.GetEnum(index);
+                        switch (num)
+                        {
+                            case AccountTypeEnum.AT_ASSET:
+                                {
+                                    AssetEnum num2 = mAssetStringList.GetEnum(newIndex);
+                                    switch (num2)
+                                    {
+                                        case AssetEnum.ASE_BANK:
+                                        case AssetEnum.ASE_CASH:
+                                        case AssetEnum.ASE_BANKCC:
+                                        case AssetEnum.ASE_BANKDB:
+                                        case AssetEnum.ASE_CASHCC:
+                                        case AssetEnum.ASE_CASHDB:
+                                        case AssetEnum.ASE_POST:
+                                        case AssetEnum.ASE_KK:
+                                            {
+                                                mGrid.SetCellValue(6, row, true);
+                                                break;
+                                            }
+                                        default:
+                                            {
+                                                mGrid.SetCellValue(6, row, false);
+                                                break;
+                                            }
+                                    }
+                                    break;
+                                }
+                            case AccountTypeEnum.AT_LIABILITY:
+                                {
+                                    LiabilityEnum num3 = mLiabilityStringList.GetEnum(newIndex);
+                                    switch (num3)
+                                    {
+                                        case LiabilityEnum.LE_VATIN:
+                                        case LiabilityEnum.LE_VATINENEM:
+                                        case LiabilityEnum.LE_VATINEU:
+                                        case LiabilityEnum.LE_VATOUT:
+                                        case LiabilityEnum.LE_VATOUTENEM:
+                                        case LiabilityEnum.LE_VATRULES:
+                                            {
+                                                mGrid.SetCellValue(6, row, true);
+                                                break;
+                                            }
+                                        default:
+                                            {
+                                                mGrid.SetCellValue(6, row, false);
+                                                break;
+                                            }
+                                    }
+                                    break;
+                                }
+                            case AccountTypeEnum.AT_PROFIT:
+                                {
+                                    mGrid.SetCellValue(6, row, false);
+                                    break;
+                                }
+                            case AccountTypeEnum.AT_LOSS:
+                                {
+                                    mGrid.SetCellValue(6, row, false);
+                                    break;
+                                }
+                        }
+                    }
+                    mGrid.EndUpdate();
+                    mController.UpdateActions();
+                }
+            }
+        }
+		
+        public override void Save()
+        {
+            NominalLedgerItem nominalLedgerItemSave = null;
+            int num = 0;
+            int pos = 0;
+            NominalLedgerItem selected = null;
+			nominalLedgerItemSave = null;
+            if (IsValid())
+            {
+                selected = GetSelected();
+                if (!selected.IsRoot())
+                {
+                    base.Save();
+                    pos = mPos;
+                    for (num = mPos - 1; num != 0; num--)
+                    {
+                        nominalLedgerItemSave = GetPos(num);
+                        if (!nominalLedgerItemSave.IsRoot() && nominalLedgerItemSave.GetNominalLedgerItemType() == NominalLedgerItemTypeEnum.NLIT_TREE && nominalLedgerItemSave.GetDepth() < selected.GetDepth())
+                        {
+                            bool flag = nominalLedgerItemSave.IsClosed();
+                            nominalLedgerItemSave.Reload();
+                            nominalLedgerItemSave.SetClosed(flag);
+                            mPos = num;
+                            FillData();
+                        }
+                    }
+                    mPos = pos;
+                }
+            }
+        }
+		
+        public void CellClicked(int acol, int arow)
+        {
+            if (acol != 1)
+            {
+				return;
+            }
+            if (!GridSetSelected(arow))
+            {
+				return;
+            }
+            if (GetSelected().IsRoot())
+            {
+                return;
+            }
+            if (!IsValid())
+            {
+                return;
+            }
+            ToggleCurrentListEntry();
+        }
+		
+        public override bool IsDeleteable()
+        {
+            bool result;
+            if (!IsValid())
+            {
+				result = false;
+                return result;
+            }
+            if (!GetSelected().IsRoot() && !GetSelected().IsUsed())
+            {
+                result = base.IsDeleteable();
+                return result;
+            }
+            result = false;
+            return result;
+        }
+		
+		public override bool DoIsFirstItem()
+        {
+            if (mPos == 1)
+            {
+                bool result = true;
+                return result;
+            }
+            return base.DoIsFirstItem();
+        }
+		
+        public override void DoFirstItem()
+        {
+            if (!DoIsFirstItem())
+            {
+                if (mBos != null && mBos.Count > 0)
+                {
+                    GridSetSelected(1);
+                    return;
+                }
+                GridSetSelected(0);
+            }
+        }
+		
+        public override void Delete()
+        {
+            NominalLedgerItem nominalLedgerItem = null;
+            int currRow = 0;
+            Guard guard = null;
+            using (nominalLedgerItem = new NominalLedgerItem(GetSelected()))
+            {
+                base.Delete();
+                int depth = nominalLedgerItem.GetDepth();
+                if (nominalLedgerItem.GetNominalLedgerItemType() == NominalLedgerItemTypeEnum.NLIT_TREE)
+                {
+                    while (GetSelected().GetDepth() > depth)
+                    {
+                        currRow = mGrid.DataToViewRowIndex(mPos);
+                        if (IsLastItem())
+                        {
+                            currRow = currRow - 1;
+                        }
+                        using (guard = new Guard(mDocumentController))
+                        {
+                            mGrid.RemoveRow(mPos);
+                        }
+                        mBos.RemoveAt(mPos);
+                        mPos = mGrid.ViewToDataRowIndex(currRow);
+                    }
+                }
+            }
+        }
+		
+        public override void GridGetFormat(int col,int row,ref VFormatType Format,ref int DecimalPlaces)
+        {
+            int num = col;
+            num = num - 6;
+            switch (num)
+            {
+                case 0:
+                case 1:
+                case 2:
+                case 4:
+                case 6:
+                    {
+                        Format = VFormatType.Number;
+                        return;
+                    }
+                case 3:
+                case 5:
+                    {
+                        Format = VFormatType.None;
+                        return;
+                    }
+                default:
+                    {
+                        Format = VFormatType.None;
+                        return;
+                    }
+            }
+        }
+		
+        public override NominalLedgerData GetSelectedData()
+        {
+            NominalLedgerData nominalLedgerData = mNominalLedgerData;
+            return nominalLedgerData;
+        }
+		
+        public void GridKeyPress(ref sbyte key)
+        {
+            if (((VarCom10.VGrid)mGrid).GetSelectedColumnIndex() == 1 && mGrid.CurrentRow.Index > 0 && key == 13)
+            {
+                ToggleCurrentListEntry();
+            }
+        }
+
+        public void ExpandAll()
+        {
+            VWaitCursor vWaitCursor = null;
+            mExpandAll = true;
+            using (VWaitCursor vWaitCursorLocal = new VWaitCursor())
+            {
+                vWaitCursor = vWaitCursorLocal;
+                Load();
+            }
+        }
+
+        public void CollapseAll()
+        {
+            Reload();
+        }
+
+        public bool IsDifferentObject(int X, int Y)
+        {
+            bool result = false;
+            int rowIndexInData = 0;
+            NominalLedgerItem nominalLedgerItemFrom = null;
+            int num = 0;
+            NominalLedgerItem nominalLedgerItemTo = null;
+            List<NominalLedgerItem> list = null;
+            nominalLedgerItemFrom = GetPos(mPos);
+            rowIndexInData = mGrid.HitTest(X, Y).RowIndex;
+            if (Y > mGrid.Height - 4 && mGrid.FirstDisplayedCell.RowIndex + mGrid.DisplayedRowCount(false) <= mGrid.GetRowCount())
+            {
+                mGrid.FirstDisplayedCell = mGrid[mGrid.FirstDisplayedCell.ColumnIndex, mGrid.FirstDisplayedCell.RowIndex + 1];
+            }
+            if (Y < 4 && mGrid.FirstDisplayedCell.RowIndex > 0)
+            {
+                mGrid.FirstDisplayedCell = mGrid[mGrid.FirstDisplayedCell.ColumnIndex, mGrid.FirstDisplayedCell.RowIndex - 1];
+            }
+            if (rowIndexInData < 0)
+            {
+                result = false;
+                return result;
+            }
+            rowIndexInData = mGrid.CellToDataRowIndex(rowIndexInData);
+            if (rowIndexInData == 0)
+            {
+                if (nominalLedgerItemFrom.GetNominalLedgerItemType() == NominalLedgerItemTypeEnum.NLIT_TREE)
+                {
+                    result = true;
+                }
+                else
+                {
+                    result = false;
+                }
+                return result;
+            }
+            nominalLedgerItemTo = GetPos(rowIndexInData);
+            if (nominalLedgerItemFrom.IsEqual(nominalLedgerItemTo))
+            {
+                result = false;
+                return result;
+            }
+            if (nominalLedgerItemTo.GetNominalLedgerItemType() != NominalLedgerItemTypeEnum.NLIT_TREE)
+            {
+                result = false;
+                return result;
+            }
+            if (nominalLedgerItemFrom.GetNominalLedgerItemType() == NominalLedgerItemTypeEnum.NLIT_TREE)
+            {
+                list = nominalLedgerItemFrom.GetItems(mController.GetCurrentCompany(), mBo);
+                for (num = 0; num < list.Count; num = num + 1)
+                {
+                    if (nominalLedgerItemTo.IsEqual(list[num]))
+                    {
+                        NetHelpers.delVec(ref list);
+                        result = false;
+                        return result;
+                    }
+                }
+                NetHelpers.delVec(ref list);
+            }
+            result = true;
+            return result;
+        }
+
+        public void Drop(ref int X, ref int Y)
+        {
+            int rowIndexInData = 0;
+            NominalLedgerItem nominalLedgerItemFrom = null;
+            string destination = null;
+            BaseWrapper.VException exception = null;
+			NominalLedgerItemShort nominalLedgerItemShortFrom = null;
+            nominalLedgerItemFrom = null;
+            destination = null;
+            exception = null;
+            nominalLedgerItemShortFrom = GetPos(mPos).GetNominalLedgerItemShort();
+            rowIndexInData = mGrid.HitTest(X, Y).RowIndex;
+            if (rowIndexInData >= 0)
+            {
+                rowIndexInData = mGrid.CellToDataRowIndex(rowIndexInData);
+                nominalLedgerItemFrom = GetPos(rowIndexInData);
+                if (nominalLedgerItemFrom.GetNominalLedgerItemType() == NominalLedgerItemTypeEnum.NLIT_TREE && TVMessageDialog.MessageDlg(mMessageStringList.Strings[2], MessageBoxIcon.Question, MessageBoxButtons.OKCancel, 0) == DialogResult.OK)
+                {
+                    destination = null;
+                    if (rowIndexInData == 0)
+                    {
+                        destination = "";
+                    }
+                    else
+                    {
+                        destination = nominalLedgerItemFrom.GetNominalLedgerItemShort().GetObjectID();
+                    }
+                    try
+                    {
+                        nominalLedgerItemShortFrom.Move(destination);
+                    }
+                    catch (BaseWrapper.VException handled)
+                    {
+                        exception = handled;
+                        CreateExceptionHandler(exception);
+                        return;
+                    }
+                    mGrid.BeginUpdate();
+                    FillOpenTreeItemList();
+                    Reload();
+                    ReexpandTree();
+                    mGrid.EndUpdate();
+                }
+            }
+        }
+		
+        public bool IsDragnDropAllowed(int column, int row)
+        {
+            int num;
+            if (row > 1 && !GridIsCellEditable(mGrid.CellToDataColumnIndex(column), mGrid.CellToDataRowIndex(row)))
+            {
+                num = 1;
+            }
+            else
+            {
+                num = 0;
+            }
+            bool result = num != 0;
+            return result;
+        }
+		
+        public override void GridDetailInvoked(int column,int row,ref string s,bool mustShow)
+        {
+            mFrame.FocusEdit.Visible = false;
+            if (mGrid.CanFocus)
+            {
+                mGrid.Focus();
+            }
+        }
+		
+        public override void Reload()
+        {
+            mGrid.BeginUpdate();
+            base.Reload();
+            mGrid.EndUpdate();
+        }
+		
+		private BaseWrapper.Language GetLanguage()
+        {
+            BaseWrapper.Language result = BaseWrapper.LocaleManager.Instance().GetCurrentLanguage();
+            return result;
+        }
+		
+        private void ToggleCurrentListEntry()
+        {
+            NominalLedgerItem nominalLedgerItem = null;
+            int num = 0;
+            List<NominalLedgerItem> items = null;
+            VarCom10.VWaitCursor vWaitCursor = null;
+            BaseWrapper.VException exception = null;
+            Guard guard = null;
+            items = null;
+            exception = null;
+            guard = null;
+			int num2 = 0;
+            nominalLedgerItem = GetSelected();
+            bool flag = nominalLedgerItem.IsClosed();
+            nominalLedgerItem.SetClosed(!flag);
+            FillData();
+            num2 = mPos;
+            if (!nominalLedgerItem.IsClosed())
+            {
+				int pos;
+                using (VWaitCursor vWaitCursorLocal = new VWaitCursor())
+                {
+                    vWaitCursor = vWaitCursorLocal;
+                    try
+                    {
+                        items = nominalLedgerItem.GetItems(mController.GetCurrentCompany(), mBo);
+                        pos = mPos;
+                        for (num = 0; num < items.Count; num = num + 1)
+                        {
+                            mPos = mPos + 1;
+                            mGrid.InsertRow(mPos);
+                            mBos.Insert(pos + num + 1, items[num]);
+                            FillData();
+                        }
+                    }
+                    catch (BaseWrapper.InternalException)
+                    {
+                    }
+                    catch (BaseWrapper.VException handled)
+                    {
+                        exception = handled;
+                        LoadExceptionHandler(exception);
+                    }
+                }
+            }
+            else
+            {
+                int depth = nominalLedgerItem.GetDepth();
+                mPos = mPos + 1;
+                while (mPos < mBos.Count)
+                {
+                    if (GetSelected().GetDepth() <= depth)
+                    {
+                        break;
+                    }
+                    using (guard = new Guard(mDocumentController))
+                    {
+                        mGrid.RemoveRow(mPos);
+                        NominalLedgerItem removedItem = GetSelected();
+                        if (removedItem != null)
+                        {
+                            removedItem.Dispose();
+                        }
+                        mBos.RemoveAt(mPos);
+                    }
+                }
+                mPos = num2;
+                FillData();
+            }
+            mPos = num2;
+            mDocumentController.UpdateActions();
+        }
+		
+        private void ExitAllEditors()
+        {
+            VCell vCell = null;
+            int selectedColumnIndex = mGrid.GetSelectedColumnIndex();
+            int selectedRowIndex = mGrid.GetSelectedRowIndex();
+            mFrame.FocusEdit.Visible = true;
+            mFrame.FocusEdit.Focus();
+            vCell = new VCell(selectedColumnIndex, selectedRowIndex);
+            mGrid.InvokeVOnDetailInvoked(this, vCell, false);
+        }
+		
+        private void FillOpenTreeItemList()
+        {
+            int num = 0;
+            NominalLedgerItem nominalLedgerItem = null;
+            mOpenTreeItems.Clear();
+            for (num = 0; num < mBos.Count; num = num + 1)
+            {
+                nominalLedgerItem = GetPos(num);
+                if (nominalLedgerItem.GetNominalLedgerItemType() == NominalLedgerItemTypeEnum.NLIT_TREE && !nominalLedgerItem.IsClosed())
+                {
+                    mOpenTreeItems.Add(nominalLedgerItem.GetObjectID().ToString());
+                }
+            }
+        }
+		
+        private void ReexpandTree()
+        {
+            int num = mOpenTreeItems.Count;
+            for (int i = 0; i < num; i = i + 1)
+            {
+                int pos = 0;
+                try
+                {
+                    pos = FindPosByOid(mOpenTreeItems.Strings[i]);
+                }
+                catch (BaseWrapper.InternalException)
+                {
+                    continue;
+                }
+                SetSelected(pos);
+                GetPos(pos).SetClosed(true);
+                ToggleCurrentListEntry();
+            }
+            mOpenTreeItems.Clear();
+        }
+		
+        private bool IsConsolidationCompany()
+        {
+            return mController.GetCurrentCompany().OidConsolidationCompany != "";
+        }
+		
+        private void ProcessBos()
+        {
+            int num = 0;
+            NominalLedgerItem selected = null;
+            List<NominalLedgerItem> items = null;
+            selected = null;
+			NominalLedgerItemShort nominalLedgerItemShort = null;
+			NominalLedgerItemShort nominalLedgerItemShort2 = null;
+			NominalLedgerItemShort nominalLedgerItemShort3 = null;
+			int depth = 0; int num2 = 0; NominalLedgerItem nominalLedgerItem = null;
+			string parentGroupOid = null;
+			nominalLedgerItem = null;
+			nominalLedgerItemShort3 = null;
+			nominalLedgerItemShort2 = null;
+			string testOid = null;
+			items = new List<NominalLedgerItem>();
+            for (num = 0; num < mBos.Count; num = num + 1)
+            {
+                selected = mBos[num];
+                using (nominalLedgerItemShort = new NominalLedgerItemShort(selected.GetNominalLedgerItemShort()))
+                {
+                    if (nominalLedgerItemShort.HasParentGroupOid())
+                    {
+                        parentGroupOid = nominalLedgerItemShort.GetParentGroupOid();
+                        for (num2 = 0; num2 < items.Count; num2 = num2 + 1)
+                        {
+                            nominalLedgerItem = items[num2];
+                            if (parentGroupOid == nominalLedgerItem.GetObjectID())
+                            {
+                                num2 = num2 + 1;
+                                selected.SetParent(nominalLedgerItem);
+                                break;
+                            }
+                        }
+                        while (num2 < items.Count)
+                        {
+                            using (nominalLedgerItemShort2 = new NominalLedgerItemShort(items[num2].GetNominalLedgerItemShort()))
+                            {
+                                if (!nominalLedgerItemShort2.HasParentGroupOid() || parentGroupOid != nominalLedgerItemShort2.GetParentGroupOid().ToString())
+                                {
+                                    break;
+                                }
+                            }
+                            num2 = num2 + 1;
+                        }
+                        depth = 0;
+                        using (nominalLedgerItemShort3 = new NominalLedgerItemShort(selected.GetNominalLedgerItemShort()))
+                        {
+                            while (nominalLedgerItemShort3.HasParentGroupOid())
+                            {
+                                depth = depth + 1;
+                                testOid = nominalLedgerItemShort3.GetParentGroupOid();
+                                nominalLedgerItemShort3.Assign(FindByOid(testOid).GetNominalLedgerItemShort());
+                            }
+                            selected.SetDepth(depth);
+                            items.Insert(num2, selected);
+                        }
+                    }
+                    else
+                    {
+                        items.Add(selected);
+                    }
+                    selected.SetClosed(false);
+                }
+            }
+            mBos = items;
+        }
+		
+        private bool IsCollapseAllActionEnabled()
+        {
+            int num = 0;
+            bool result;
+            if (!IsValid())
+            {
+				result = false;
+                return result;
+            }
+            for (num = 1; num < mBos.Count; num = num + 1)
+            {
+				if (!mBos[num].IsClosed())
+                {
+                    result = true;
+                    return result;
+                }
+            }
+            result = false;
+            return result;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                try
+                {
+                    DisposeStringLists();
+                }
+                finally
+                {
+                    base.Dispose(true);
+                }
+            }
+            else
+            {
+                base.Dispose(false);
+            }
+        }
+		
+		public static string STATE_ID = "NominalLedgerAccountListState";
+    }
+}

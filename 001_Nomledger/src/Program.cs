@@ -1,0 +1,567 @@
+using System;
+
+namespace Nomledger {
+  public partial class NominalLedgerSplitState : VarCom10.VBaseListState, VarCom10.DataChangedListenerInterface<int> {
+    /// <summary>
+    /// Rebuilds the entry grid from mEntries, one grid row per entry. Row 0 is assumed to exist
+    /// already because only rows after the first are appended, so an empty grid still gets its
+    /// first row filled.
+    /// </summary>
+    private void FillNominalLedgerData()
+    {
+      VarCom10.Guard guard = new VarCom10.Guard(mDocumentController);
+      try {
+        // The state is detached while the grid is emptied and reattached before rows are appended.
+        // With the state attached, clearing the grid would raise change events back into this
+        // state for rows that are being thrown away.
+        mFrame.SetState(null);
+        mGrid.Empty();
+        mFrame.SetState(this);
+        for (int row = 0; row < mEntries.Count; row++) {
+          if (row > 0) {
+            bool isLast;
+            if (row == mEntries.Count - 1) {
+              isLast = true;
+            } else {
+              isLast = false;
+            }
+            // The flag is true only for the final appended row. This lets the grid finish its
+            // batch of appends on that row.
+            mGrid.AppendRow(isLast);
+          }
+          FillNominalLedgerData(row);
+        }
+        // The selection is reset to the account cell of the first row before EndUpdate closes the
+        // batch that AppendRow opened.
+        mGrid.SelectCellAt(NOMINALACCOUNT_COL, 0);
+        mGrid.EndUpdate();
+      } finally {
+        guard.Dispose();
+      }
+    }
+    private void FillAnalysisCodesData()
+    {
+      for (int row = 0; row < mEntries.Count; row++) {
+        FillAnalysisCodesData(row);
+      }
+    }
+    /// <summary>
+    /// Writes the analysis codes of entry i into the analysis-code columns. It also caches the
+    /// company-specific setting of the entry's account, keyed by account code.
+    /// </summary>
+    private void FillAnalysisCodesData(int i)
+    {
+      NomledgerWrapper.NominalLedgerEntry entry = null;
+      NomledgerWrapper.NominalLedgerItemMedium account = null;
+      System.Collections.Generic.List<string> analysisCodes = null;
+      VarCom10.Guard guard = new VarCom10.Guard(mDocumentController);
+      try {
+        entry = GetPos(i);
+        analysisCodes = entry.GetAnalysisCodes();
+        int lastColumn = FIRST_COLUMN_AFTER_ANALYSISCODE_COL;
+        // The span of columns runs from FIRSTANALYSISCODE_COL up to, but not including,
+        // FIRST_COLUMN_AFTER_ANALYSISCODE_COL. If the entry has fewer codes than that span, the
+        // whole span is cleared first so that stale codes from an earlier fill do not remain. For
+        // example, with a span of 5 columns starting at 1 and 2 codes, all 5 cells are blanked and
+        // then columns 1 and 2 are written.
+        if (analysisCodes.Count < FIRST_COLUMN_AFTER_ANALYSISCODE_COL - FIRSTANALYSISCODE_COL) {
+          lastColumn = analysisCodes.Count + FIRSTANALYSISCODE_COL;
+          for (int clearColumn = FIRSTANALYSISCODE_COL; clearColumn < FIRST_COLUMN_AFTER_ANALYSISCODE_COL; clearColumn++) {
+            mGrid.SetCellValue(clearColumn, i, "");
+          }
+        }
+        for (int column = FIRSTANALYSISCODE_COL; column < lastColumn; column++) {
+          string analysisCode = analysisCodes[column - FIRSTANALYSISCODE_COL];
+          mGrid.SetCellValue(column, i, analysisCode);
+        }
+        account = entry.GetAccount();
+        // New accounts are never cached. An account whose code is already in the map is not added
+        // again, so Add cannot hit a duplicate key.
+        if (!account.IsNew()
+            && account.GetNLItemCompanySetting().HasSpecificItemSetting()
+            && !mAccountSettingMap.ContainsKey(account.GetCode().op_Implicit())) {
+          NomledgerWrapper.SpecificNLAccountCompanySetting accountSetting = new NomledgerWrapper.SpecificNLAccountCompanySetting(account.GetNLItemCompanySetting().GetSpecificItemSetting());
+          mAccountSettingMap.Add(account.GetCode().op_Implicit(), accountSetting);
+        }
+      } finally {
+        guard.Dispose();
+      }
+    }
+    /// <summary>
+    /// Refills one costing row. It then either sets up the costing split for that row or clears the
+    /// split panel.
+    /// </summary>
+    private void FillCostingDataInit(int i)
+    {
+      FillCostingData(i);
+      if (CanDoCostingSplit(i)) {
+        InitCostingSplit(i);
+      } else {
+        mCostingSplitState.ClearData();
+      }
+      mFrame.CostingGrid.SelectCellAt(0, i);
+      mFrame.CostingGrid.EndUpdate();
+    }
+    private void FillCostingData()
+    {
+      VarCom10.Guard guard = new VarCom10.Guard(mDocumentController);
+      try {
+        mFrame.CostingGrid.Empty();
+        for (int row = 0; row < mEntries.Count; row++) {
+          if (row > 0) {
+            bool isLast;
+            if (row == mEntries.Count - 1) {
+              isLast = true;
+            } else {
+              isLast = false;
+            }
+            mFrame.CostingGrid.AppendRow(isLast);
+          }
+          FillCostingData(row);
+        }   
+        // The costing split follows the current position mPos, not the first row, even though the
+        // selection below goes to row 0.
+        if (CanDoCostingSplit(mPos)) {
+          InitCostingSplit(mPos);
+        } else {
+          mCostingSplitState.ClearData();
+        }
+        mFrame.CostingGrid.SelectCellAt(0, 0);
+        mFrame.CostingGrid.EndUpdate();
+      } finally {
+        guard.Dispose();
+      }
+    }
+    private void FillCostingData(int i)
+    {
+      VarCom10.Guard guard = new VarCom10.Guard(mDocumentController);
+      try {
+        NomledgerWrapper.NominalLedgerEntry entry = GetPos(i);
+        mFrame.CostingGrid.SetCellValue(0, i, entry.GetAccount().GetCode().op_Implicit());
+        FillDebitCredit(mFrame.CostingGrid, i);
+      } finally {
+        guard.Dispose();
+      }
+    }
+    /// <summary>
+    /// Looks up the tax code by the text in the tax grid's tax-code cell. It throws when the list
+    /// of valid codes has not been loaded.
+    /// </summary>
+    private void GetTaxCodeInTaxGrid(ref NomledgerWrapper.TaxCode taxCode, int i)
+    {
+      if (mValidTaxCodeWithAccountStringList != null) {
+        int index = mValidTaxCodeWithAccountStringList.GetIndex(mFrame.TaxGrid.GetCellValueAsString(TAXCODE_COL, i));
+        mValidTaxCodeWithAccountStringList.GetTaxCode(ref taxCode, index);
+      } else {
+        throw new NominalLedgerSplitException("strings = null");
+      }
+    }
+    private void GetTaxCode(ref NomledgerWrapper.TaxCode taxCode, int i)
+    {
+      if (mValidTaxCodeWithAccountStringList != null) {
+        int index = mValidTaxCodeWithAccountStringList.GetIndex(mGrid.GetCellValueAsString(TAXCODE_COL, i));
+        mValidTaxCodeWithAccountStringList.GetTaxCode(ref taxCode, index);
+      } else {
+        throw new NominalLedgerSplitException("strings = null");
+      }
+    }
+    /// <summary>
+    /// Unlike GetTaxCode, this has no null check on the code list.
+    /// </summary>
+    private void GetTaxRate(ref NomledgerWrapper.TaxRate taxRate, int i)
+    {
+      int index = mValidTaxCodeWithAccountStringList.GetIndex(((VarCom10.VGrid)mGrid).GetCellValueAsString(TAXCODE_COL, i));
+      mValidTaxCodeWithAccountStringList.GetTaxRate(ref taxRate, index);
+    }
+    /// <summary>
+    /// A row counts as debit when its debit cell holds any text at all, even whitespace. A row with
+    /// neither cell filled reads as credit.
+    /// </summary>
+    private bool IsDebit(int i)
+    {
+      bool isDebit;
+      string debit = null;
+      debit = mGrid.GetCellValueAsString(DEBIT_COL, i);
+      if (debit.Length > 0) {
+        isDebit = true;
+      } else {
+        isDebit = false;
+      }
+      return isDebit;
+    }
+    private void GetTaxAccount(ref NomledgerWrapper.NominalLedgerItemMedium account, int i)
+    {
+      int index = mValidTaxCodeWithAccountStringList.GetIndex(((VarCom10.VGrid)mGrid).GetCellValueAsString(TAXCODE_COL, i));
+      mValidTaxCodeWithAccountStringList.GetTaxAccount(ref account, index);
+    }
+    private void GetTaxAccountFromTaxGrid(ref NomledgerWrapper.NominalLedgerItemMedium account, int i)
+    {
+      int index = mValidTaxCodeWithAccountStringList.GetIndex(mFrame.TaxGrid.GetCellValueAsString(TAXCODE_COL, i));
+      mValidTaxCodeWithAccountStringList.GetTaxAccount(ref account, index);
+    }
+    /// <summary>
+    /// Walks backwards so that deleting a row does not shift the rows still to be visited. The walk
+    /// stops above row 0, so the first row is never removed.
+    /// </summary>
+    private void RemoveEmptyEntries()
+    {
+      int column;
+      for (int row = ((VarCom10.VGrid)mGrid).GetRowCount() - 1; row > 0; row --) {
+        bool isEmpty = true;
+        for (column = 0; column < ((VarCom10.VGrid)mGrid).GetColumnCount(); column++) {
+          if (((VarCom10.VGrid)mGrid).GetCellValueAsString(column, row).Trim().Length != 0) {
+            // Text in these columns alone does not make a row non-empty. They can hold defaults,
+            // such as a tax code or derived amounts, on rows the user never filled in.
+            if (column == TAXCODE_COL || column == NET_AMOUNT_COL || column == NET_BASEAMOUNT_COL || column == BASEAMOUNT_COL || column == GROSS_COL || column == DISCOUNT_COL || column == DESCRIPTION_COL || column == RELATEDCOMPANY_COL) {
+              continue;
+            }
+            isEmpty = false;
+            break;
+          } else {
+            continue;
+          }
+        }
+        if (isEmpty) {
+          // Delete works on mPos, so the position is moved to the row first. Creation of a
+          // replacement row on deleting the last entry is switched off for the call and switched
+          // back on afterwards.
+          mPos = row;
+          mCreateOnDeleteLastEntry = false;
+          Delete();
+          mCreateOnDeleteLastEntry = true;
+        }
+      }
+    }
+    /// <summary>
+    /// Normalises the amounts in both grids. A row is treated as debit first, and its credit cell
+    /// is looked at only when the debit cell is empty.
+    /// </summary>
+    private void Reformat()
+    {
+      for (int row = 0; row < mGrid.GetRowCount(); row++) {
+        // Presets edited as percentages are only reformatted as fixed values. Amounts are rounded
+        // to the currency only when a currency is known. The tax grid below is always rounded when
+        // a currency is set, whether or not a percentage preset is being edited.
+        if (mEditingPreset && mPercentage) {
+          if (mGrid.GetCellValueAsString(DEBIT_COL, row).Length > 0) {
+            mGrid.SetCellValue(DEBIT_COL, row, mGrid.GetCellValueAsFixed(DEBIT_COL, row));
+          } else if (mGrid.GetCellValueAsString(CREDIT_COL, row).Length > 0) {
+            mGrid.SetCellValue(CREDIT_COL, row, mGrid.GetCellValueAsFixed(CREDIT_COL, row));
+          }
+        } else if (mCurrency != null) {
+          if (mGrid.GetCellValueAsString(DEBIT_COL, row).Length > 0) {
+            decimal debit = mGrid.GetCellValueAsFixed(DEBIT_COL, row).ToDecimal();
+            decimal roundedDebit = mCurrency.RoundAmount(debit);
+            mGrid.SetCellValue(DEBIT_COL, row, roundedDebit);
+          } else if (mGrid.GetCellValueAsString(CREDIT_COL, row).Length > 0) {
+            decimal credit = mGrid.GetCellValueAsFixed(CREDIT_COL, row).ToDecimal();
+            decimal roundedCredit = mCurrency.RoundAmount(credit);
+            mGrid.SetCellValue(CREDIT_COL, row, roundedCredit);
+          }
+        }
+      }
+      for (int taxRow = 0; taxRow < mFrame.TaxGrid.GetRowCount(); taxRow++) {
+        if (mCurrency != null) {
+          if (mFrame.TaxGrid.GetCellValueAsString(DEBIT_COL, taxRow).Length > 0) {
+            decimal debit = mFrame.TaxGrid.GetCellValueAsFixed(DEBIT_COL, taxRow).ToDecimal();
+            decimal roundedDebit = mCurrency.RoundAmount(debit);
+            mFrame.TaxGrid.SetCellValue(DEBIT_COL, taxRow, roundedDebit);
+          } else if (mFrame.TaxGrid.GetCellValueAsString(CREDIT_COL, taxRow).Length > 0) {
+            decimal credit = mFrame.TaxGrid.GetCellValueAsFixed(CREDIT_COL, taxRow).ToDecimal();
+            decimal roundedCredit = mCurrency.RoundAmount(credit);
+            mFrame.TaxGrid.SetCellValue(CREDIT_COL, taxRow, roundedCredit);
+          }
+        }
+      }
+    }
+    /// <summary>
+    /// Shows the entry's amount on one side of the given grid and blanks the other side. For the
+    /// entry grid, the costing grid's debit (1) or credit (2) column is also mirrored when that row
+    /// exists there. Nothing is written when no currency is set.
+    /// </summary>
+    private void FillDebitCredit(VarCom10.VGrid grid, int row)
+    {
+      NomledgerWrapper.NominalLedgerEntry entry = null;
+      entry = GetPos(row);
+      if (mCurrency != null) {
+        if (grid.Name == mGrid.Name) {
+          if (entry.IsDebit()) {
+            using (BaseWrapper.VFixed debit = new BaseWrapper.VFixed(entry.GetDebit())) {
+              // A zero amount is shown as an empty cell rather than 0. This keeps the row from
+              // counting as filled for IsDebit and RemoveEmptyEntries.
+              if (debit == 0) {
+                grid.SetCellValue(DEBIT_COL, row, "");
+              } else {
+                grid.SetCellValue(DEBIT_COL, row, entry.GetDebit());
+                if (mFrame.CostingGrid.Rows.Count > row) {
+                  mFrame.CostingGrid.SetCellValue(1, row, entry.GetDebit());
+                }
+              }
+            }
+            grid.SetCellValue(CREDIT_COL, row, "");
+          } else {
+            using (BaseWrapper.VFixed credit = new BaseWrapper.VFixed(entry.GetCredit())) {
+              if (credit == 0) {
+                grid.SetCellValue(CREDIT_COL, row, "");
+              } else {
+                grid.SetCellValue(CREDIT_COL, row, entry.GetCredit());
+                if (mFrame.CostingGrid.Rows.Count > row) {
+                  mFrame.CostingGrid.SetCellValue(2, row, entry.GetCredit());
+                }
+              }
+            }
+            grid.SetCellValue(DEBIT_COL, row, "");
+          }
+          grid.SetCellValue(BASEAMOUNT_COL, row, entry.GetBaseAmount());
+        } else {
+          // Any grid other than the entry grid is treated as the costing grid. Its amount comes
+          // from GetCostingAmount and is also passed to the costing split.
+          BaseWrapper.VFixed costingAmount = null;
+          GetCostingAmount(ref costingAmount, row);
+          decimal amount;
+          using (costingAmount) {
+            amount = costingAmount.ToDecimal();
+          }
+          if (entry.IsDebit()) {
+            grid.SetCellValue(1, row, amount);
+            grid.SetCellValue(2, row, "");
+          } else {
+            grid.SetCellValue(2, row, amount);
+            grid.SetCellValue(1, row, "");
+          }
+          mCostingSplitState.SetAmount(amount);
+        }
+      }
+    }
+    /// <summary>
+    /// Fills a new entry with defaults. Row 0 takes the preset first account and amount. Every
+    /// later row takes the amount still out of balance, adjusted for tax, and posts it on the side
+    /// that rebalances the posting.
+    /// </summary>
+    private void FillNominalLedgerEntry(int row, NomledgerWrapper.NominalLedgerEntry entry)
+    {
+      if (IsValid()) {
+        if (row == 0) {
+          if (mFirstAccount != null) {
+            entry.SetAccount(mFirstAccount);
+            AnalysisCodesPresets(entry, mFirstAccount);
+          }
+          if (mFirstDebit != null) {
+            entry.SetDebit(mFirstDebit, GetConversionRateForNominalEntry(), mStateHelper.GetBaseCurrency());
+          } else if (mFirstCredit != null) {
+            entry.SetCredit(mFirstCredit, GetConversionRateForNominalEntry(), mStateHelper.GetBaseCurrency());
+          }
+          if (mWithTax && mFirstGrossSet) {
+            entry.SetGross(mFirstGross);
+          }
+        } else {
+          using (BaseWrapper.VFixed outOfBalance = new BaseWrapper.VFixed()) {
+            // The out-of-balance amount is left at its default for NL_TRANSACTION, so later rows
+            // start with the default value instead of the remaining difference.
+            if (mTransactionType != NominalLedgerSplitState.TransactionType.NL_TRANSACTION) {
+              BaseWrapper.VFixed balance = null;
+              GetOutOfBalance(ref balance);
+              using (balance) {
+                outOfBalance.op_Assign(balance);
+              }
+            }
+            using (BaseWrapper.VFixed taxAmount = new BaseWrapper.VFixed(0)) {
+              // Only the second row gets mSecondAccount and its activated analysis presets. Each
+              // preset's index in the list is used as the analysis-code slot.
+              if (row == 1 && mSecondAccount != null) {
+                entry.SetAccount(mSecondAccount);
+                if (mSecondAccount.GetNLItemCompanySetting().HasSpecificItemSetting()) {
+                  using (NomledgerWrapper.SpecificNLAccountCompanySetting accountSetting = new NomledgerWrapper.SpecificNLAccountCompanySetting(mSecondAccount.GetNLItemCompanySetting().GetSpecificItemSetting())) {
+                    for (int index = 0; index < accountSetting.GetAnalysisPresets().Count; index++) {
+                      if (accountSetting.GetAnalysisPresets()[index].IsActivated) {
+                        using (BaseWrapper.VString preset = new BaseWrapper.VString(accountSetting.GetAnalysisPresets()[index].Preset)) {
+                          entry.SetAnalysisCode(preset.op_Implicit(), (uint) index);
+                        }
+                      }
+                    }
+                  }
+                }
+              }
+              if (mHasDiscount && !mEnableDiscountSelection) {
+                if (mAllDiscount) {
+                  entry.SetDiscountable(true);
+                } else {
+                  entry.SetDiscountable(false);
+                }
+              }
+              if (mWithTax) {
+                entry.SetGross(mDefaultGross);
+                System.Collections.Generic.List<NomledgerWrapper.TaxCode> taxCodes = null;
+                if (mImpl.HasFixTaxCodes()) {
+                  taxCodes = mImpl.GetFixTaxCodes();
+                } else if (! mPreferredTaxCode.IsNew()) {
+                  taxCodes = new System.Collections.Generic.List<NomledgerWrapper.TaxCode>();
+                  taxCodes.Add(new NomledgerWrapper.TaxCode(mPreferredTaxCode));
+                }
+                if (taxCodes != null) {
+                  if (taxCodes.Count != 0) {
+                    entry.SetTaxCodes(taxCodes);
+                    if (mImpl.HasUseTax(entry)) {
+                      using (BaseWrapper.VFixed netAmount = new BaseWrapper.VFixed()) {
+                        using (BaseWrapper.VFixed firstAmount = new BaseWrapper.VFixed()) {
+                          netAmount.op_Assign(entry.GetAmount());
+                          // When the new entry has no amount yet, the net amount falls back to the
+                          // first entry's amount. An existing non-zero net amount in the grid is
+                          // never overwritten.
+                          if (netAmount == 0) {
+                            netAmount.op_Assign(GetPos(0).GetAmount());
+                          }
+                          if (firstAmount == 0) {
+                            firstAmount.op_Assign(GetPos(0).GetAmount());
+                          }
+                          if (((VarCom10.VGrid)mGrid).GetCellValueAsFixed(NET_AMOUNT_COL, row) == 0) {
+                            entry.SetNetAmount(netAmount);
+                          }
+                        }
+                      }
+                    } else {
+                      using (BaseWrapper.VFixed zeroNetAmount = new BaseWrapper.VFixed(0)) {
+                        entry.SetNetAmount(zeroNetAmount);
+                      }
+                      using (BaseWrapper.VFixed zeroBaseNetAmount = new BaseWrapper.VFixed(0)) {
+                        entry.SetBaseNetAmount(zeroBaseNetAmount);
+                      }
+                    }
+                    // Tax is worked out only for non-manual codes, using the first code in the
+                    // list. Lookup failures are swallowed, and taxAmount then stays 0.
+                    if (! taxCodes[0].GetTaxCodeShort().IsManual()) {
+                      try {
+                        bool isNotEcPurchase = true;
+                        if (taxCodes[0].GetTaxCodeShort().IsEcPurchase()) {
+                          isNotEcPurchase = false;
+                        }
+                        NomledgerWrapper.CalculateTaxReturnData taxReturnData = null;
+                        mImpl.GetCalculateTaxReturnData(ref taxReturnData, outOfBalance, taxCodes, isNotEcPurchase, GetDiscountable(entry));
+                        using (taxReturnData) {
+                          taxAmount.op_Assign(taxReturnData.GetTaxAmount());
+                          // For net entries, the amount to post becomes the net part. For example,
+                          // with a 100 imbalance and a tax amount of 20 returned, the row posts
+                          // the returned net, presumably 80. Gross entries keep the full 100.
+                          if (! mDefaultGross) {
+                            outOfBalance.op_Assign(taxReturnData.GetNetAmount());
+                          }
+                        }
+                      } catch (NominalLedgerSplitException) {
+                      } catch (BaseWrapper.StringListException) {
+                      }
+                    }
+                    if (IsEcPurchasePossible() && taxCodes != null) {
+                      // An EC purchase carries no tax on this line and is posted as net.
+                      if (taxCodes.Count != 0 && GetEcPurchase(taxCodes[0])) {
+                        taxAmount.op_Assign(0);
+                        entry.SetGross(false);
+                      }
+                    }
+                  }
+                }
+              }
+              NomledgerWrapper.NominalLedgerEntry previousEntry;
+              previousEntry = GetPos(row - 1);
+              if (!mEditingPreset) {
+                bool postAsDebit;
+                // When negative postings are allowed, the side depends on whether the signs of the
+                // previous amount and the imbalance differ. Otherwise a negative imbalance always
+                // posts as a debit of its absolute value. For example, -50 becomes a debit of 50,
+                // and 50 becomes a credit of 50.
+                if (mStateHelper.GetJurisdiction().AllowNegativePostings) {
+                  using (BaseWrapper.VFixed previousAmount = new BaseWrapper.VFixed(previousEntry.GetAmount())) {
+                    using (BaseWrapper.VFixed amount = new BaseWrapper.VFixed(outOfBalance)) {
+                      postAsDebit = (previousAmount < 0) != (amount < 0);
+                    }
+                  }
+                } else {
+                  using (BaseWrapper.VFixed amount = new BaseWrapper.VFixed(outOfBalance)) {
+                    postAsDebit = (amount < 0);
+                  }
+                }
+                if (postAsDebit) {
+                  using (BaseWrapper.VFixed amount = new BaseWrapper.VFixed(outOfBalance)) {
+                    entry.SetDebit(-amount, GetConversionRateForNominalEntry(), mStateHelper.GetBaseCurrency());
+                  }
+                } else {
+                  entry.SetCredit(outOfBalance, GetConversionRateForNominalEntry(), mStateHelper.GetBaseCurrency());
+                }
+              }
+              // The description is inherited from the previous row, or from the second-description
+              // default when the previous row has none. It is not copied when the previous row is
+              // non-deductible input tax or an asset-accounting discount.
+              using (BaseWrapper.VString description = new BaseWrapper.VString(previousEntry.GetDescription())) {
+                if (description.empty()) {
+                  BaseWrapper.VString secondDescription = null;
+                  mImpl.GetSecondDescription(ref secondDescription);
+                  using (secondDescription) {
+                    description.op_Assign(secondDescription);
+                  }
+                }
+                if (! previousEntry.GetNonDeductibleInputTax()) {
+                  if (! previousEntry.GetDiscountForAssetAccounting()) {
+                    entry.SetDescription(description);
+                  }
+                }
+              }
+            }
+          }
+        }
+      }
+    }
+    /// <summary>
+    /// Recalculates tax and refreshes the tax grid. For a net entry with a tax code, its tax entry
+    /// is then adjusted, and the tax grid is refilled only if that adjustment was non-zero. Wrapper
+    /// errors during the adjustment are ignored.
+    /// </summary>
+    private void RecalculateTaxAndAdjust(NomledgerWrapper.NominalLedgerEntry entry)
+    {
+      RecalculateTax();
+      FillTaxData();
+      try {
+        if (! entry.IsGross()) {
+          if (entry.HasTaxCode()) {
+            BaseWrapper.VFixed adjustment = null;
+            NomledgerWrapper.NominalLedgerEntry taxEntry = GetTaxEntry(entry, false);
+            AdjustEntry(ref adjustment, taxEntry);
+            bool adjusted;
+            using (adjustment) {
+              adjusted = adjustment != 0;
+            }
+            if (adjusted) {
+              FillTaxData();
+            }
+          }
+        }
+      } catch (BaseWrapper.VException) {
+      }
+    }
+    /// <summary>
+    /// Shifts the column indexes by offset to make room for extra columns. When analysis codes
+    /// start at column 1, every column from debit onward moves and the analysis span ends at
+    /// DEBIT_COL. Otherwise only the description moves and the span ends at it. Calling this more
+    /// than once shifts the indexes again.
+    /// </summary>
+    private void AddToCol(int offset)
+    {
+      if (FIRSTANALYSISCODE_COL == 1) {
+        DEBIT_COL = DEBIT_COL + offset;
+        CREDIT_COL = CREDIT_COL + offset;
+        BASEAMOUNT_COL = BASEAMOUNT_COL + offset;
+        TAXCODE_COL = TAXCODE_COL + offset;
+        NET_AMOUNT_COL = NET_AMOUNT_COL + offset;
+        GROSS_COL = GROSS_COL + offset;
+        NET_BASEAMOUNT_COL = NET_BASEAMOUNT_COL + offset;
+        QUANTITY_COL = QUANTITY_COL + offset;
+        UNIT_COL = UNIT_COL + offset;
+        RELATEDCOMPANY_COL = RELATEDCOMPANY_COL + offset;
+        DISCOUNT_COL = DISCOUNT_COL + offset;
+        DESCRIPTION_COL = DESCRIPTION_COL + offset;
+        FIRST_COLUMN_AFTER_ANALYSISCODE_COL = DEBIT_COL;
+      } else {
+        DESCRIPTION_COL = DESCRIPTION_COL + offset;
+        FIRST_COLUMN_AFTER_ANALYSISCODE_COL = DESCRIPTION_COL;
+      }
+    }
+  }
+}
