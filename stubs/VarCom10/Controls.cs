@@ -1,0 +1,229 @@
+// Stand-in for the host's control library (VarCom10): thin layers over the WinForms controls.
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using BaseWrapper;
+
+namespace VarCom10
+{
+    public class ImageListUserControl : UserControl
+    {
+        public ImageList ImageList { get; set; }
+    }
+
+    public class SharedImageList1 : Component
+    {
+        public SharedImageList1() { }
+        public SharedImageList1(IContainer container) { if (container != null) container.Add(this); }
+        public ImageList ImageList { get; set; } = new ImageList();
+    }
+
+    public class TVPanel : Panel
+    {
+        public string Caption { get { return Text; } set { Text = value; } }
+        public bool ParentBackground { get; set; }
+    }
+
+    public class TVLabel : Label
+    {
+        public string Caption { get { return Text; } set { Text = value; } }
+        public Control FocusControl { get; set; }
+    }
+
+    public class TVEdit : TextBox
+    {
+        public string Caption { get { return Text; } set { Text = value; } }
+        public bool EnterLikeTab { get; set; }
+    }
+
+    /// <summary>A number field: an edit holding an integer or an amount.</summary>
+    public class TVNumberField : TVEdit
+    {
+        public int DecimalPlaces { get; set; }
+        public bool ShowZero { get; set; }
+        public int GetInt() { int i; return int.TryParse(Text.Trim(), out i) ? i : 0; }
+        public void SetInt(int value) { Text = value.ToString(); }
+        public VFixed GetFixed() { decimal d; return new VFixed(decimal.TryParse(Text.Trim().Replace(',', '.'), NumberStyles.Any, CultureInfo.InvariantCulture, out d) ? d : 0); }
+        public void SetFixed(VFixed value) { Text = value == null ? "" : value.ToString(); }
+        public bool IsEmpty() { return Text.Trim().Length == 0; }
+    }
+
+    /// <summary>A date field: an edit holding dd.MM.yyyy.</summary>
+    public class TVDateField : TVEdit
+    {
+        public VDate GetVDate() { return VDate.Parse(Text); }
+        public void SetVDate(VDate date) { Text = date == null ? "" : date.ToString(); }
+        public DateTime GetDate() { return GetVDate().GetDate(); }
+        public void SetDate(DateTime date) { SetVDate(new VDate(date)); }
+        public void SetDate(VDate date) { SetVDate(date); }
+        public bool IsEmpty() { return GetVDate().IsEmpty(); }
+        public void Clear2() { Text = ""; }
+    }
+
+    public class TVCheckBox : CheckBox
+    {
+        public string Caption { get { return Text; } set { Text = value; } }
+    }
+
+    public class TVComboBox : ComboBox
+    {
+        public TVComboBox() { DropDownStyle = ComboBoxStyle.DropDownList; }
+        public StringCollection VItems
+        {
+            get { StringCollection c = new StringCollection(); foreach (object o in Items) c.Add(o.ToString()); return c; }
+            set { Items.Clear(); if (value != null) foreach (string s in value) Items.Add(s); }
+        }
+    }
+
+    public class TVPageControl : TabControl
+    {
+        public TabPage ActivePage { get { return SelectedTab; } set { if (value != null && TabPages.Contains(value)) SelectedTab = value; } }
+        public int ActivePageIndex { get { return SelectedIndex; } set { if (value >= 0 && value < TabCount) SelectedIndex = value; } }
+    }
+
+    /// <summary>A page control whose tabs are not shown: the document switches pages itself.</summary>
+    public class TVPageControlWithoutTabs : TVPageControl
+    {
+        public TVPageControlWithoutTabs()
+        {
+            Appearance = TabAppearance.FlatButtons;
+            ItemSize = new Size(0, 1);
+            SizeMode = TabSizeMode.Fixed;
+        }
+    }
+
+    public class TVToolBar : ToolStrip
+    {
+        public List<string> LicensedButtons { get; set; }
+    }
+
+    /// <summary>The host's translation component; the stand-in keeps the texts as written.</summary>
+    public class TVTranslator : Control, ISupportInitialize
+    {
+        public TVTranslator() { Visible = false; }
+        public string Module { get; set; }
+        public string DifferentParent { get; set; }
+        public Control ParentControl { get; set; }
+        public string Translate(string text) { return text; }
+        public string GetText(string text) { return text; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class TVHelpInfo : Control
+    {
+        public TVHelpInfo() { Visible = false; }
+        public TVHelpInfo(IContainer container) : this() { if (container != null) container.Add(this); }
+        public string HelpFile { get; set; }
+        public string HelpPage { get; set; }
+    }
+
+    /// <summary>The company selection in a document's toolbar.</summary>
+    public class TVCompanyComboBox : ToolStripComboBox
+    {
+        private List<CompanyShort> mCompanies = new List<CompanyShort>();
+        private bool mFilling;
+        public event Action<CompanyShort, int> CompanyChanged;
+
+        public TVCompanyComboBox() { DropDownStyle = ComboBoxStyle.DropDownList; }
+
+        public void Fill(List<CompanyShort> companies, CompanyShort current)
+        {
+            mFilling = true;
+            mCompanies = companies;
+            Items.Clear();
+            foreach (CompanyShort c in companies) Items.Add(c.GetName());
+            mFilling = false;
+            Select(current);
+        }
+
+        public void Select(CompanyShort company)
+        {
+            mFilling = true;
+            SelectedIndex = company == null ? -1 : mCompanies.FindIndex(c => c.ObjectID == company.ObjectID);
+            mFilling = false;
+        }
+
+        public CompanyShort GetSelected() { return SelectedIndex < 0 ? null : mCompanies[SelectedIndex]; }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            if (!mFilling && SelectedIndex >= 0) CompanyChanged?.Invoke(mCompanies[SelectedIndex], SelectedIndex);
+        }
+    }
+
+    public enum EnumModuleType { List, Detail, mtPublic, mtPrivate }
+
+    public delegate void MasterMessageEvent(int msg, object param);
+
+    public static class ObjectDetailsMsg
+    {
+        public const int ODMSG_USER = 1000;
+    }
+
+    /// <summary>
+    /// Opens another document of the application by its class and package and passes it messages.
+    /// The host's document registry (the start) sets Opener.
+    /// </summary>
+    public class TVObjectDetails : Control
+    {
+        /// <summary>Opens a document by package and class name; set by the program's start.</summary>
+        public static Func<string, string, TVDocument> Opener;
+        private TVDocument mOpened;
+
+        public TVObjectDetails() { Visible = false; }
+        public string FormClassName { get; set; }
+        public string PackageName { get; set; }
+        public string ListStateGridName { get; set; }
+        public EnumModuleType ModuleType { get; set; }
+        public string ObjectID { get; set; }
+        public string OIDCompany { get; set; }
+        public string Parameter { get; set; }
+        public string SlaveComponentName { get; set; }
+        public bool SwitchToDetail { get; set; }
+        public bool UseExisting { get; set; }
+        public bool DoNotShowInWindow { get; set; }
+        public event MasterMessageEvent OnReceiveMessage;
+
+        /// <summary>Opens the named document (recorded when the application has no such document).</summary>
+        public void ShowObjectDetails()
+        {
+            Store.Record("open " + PackageName + "." + FormClassName + (ObjectID == null ? "" : " " + ObjectID));
+            mOpened = Opener == null ? null : Opener(PackageName, FormClassName);
+        }
+
+        /// <summary>Sends a message to the document opened last: its object-details components receive it.</summary>
+        public void SendMsg(int msg, object param)
+        {
+            if (mOpened == null) return;
+            foreach (TVObjectDetails d in NetHelpers.AllControls(mOpened).OfType<TVObjectDetails>())
+                d.ReceiveMessage(msg, param);
+        }
+
+        public void ReceiveMessage(int msg, object param) { OnReceiveMessage?.Invoke(msg, param); }
+    }
+
+    /// <summary>A list of display strings, each standing for an enum value or object.</summary>
+    public class TTntStringList : IDisposable
+    {
+        protected readonly List<string> mStrings = new List<string>();
+        protected readonly List<object> mObjects = new List<object>();
+
+        public void Add(string s, object o) { mStrings.Add(s); mObjects.Add(o); }
+        public void Clear() { mStrings.Clear(); mObjects.Clear(); }
+        public int Count { get { return mStrings.Count; } }
+        public string GetString(int index) { return index >= 0 && index < mStrings.Count ? mStrings[index] : ""; }
+        public string this[int index] { get { return GetString(index); } }
+        public int IndexOf(string s) { return mStrings.IndexOf(s); }
+        public object GetObject(int index) { return index >= 0 && index < mObjects.Count ? mObjects[index] : null; }
+        public StringCollection GetStrings() { StringCollection c = new StringCollection(); c.AddRange(mStrings.ToArray()); return c; }
+        public void FillComboBox(ComboBox box) { box.Items.Clear(); box.Items.AddRange(mStrings.ToArray()); }
+        public virtual void Dispose() { }
+    }
+}

@@ -1,0 +1,213 @@
+// Stand-in for the host's grid (VarCom10.VGrid / VStateGrid): a DataGridView whose rows are
+// filled by a list state, which also decides what may be edited and reacts to edits.
+using System;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+using BaseWrapper;
+
+namespace VarCom10
+{
+    public class VGrid : DataGridView
+    {
+        private int mUpdate;
+        protected bool mFilling;
+
+        public VGrid()
+        {
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+            RowHeadersVisible = false;
+        }
+
+        public object AdditionalExcelInfo { get; set; }
+        public bool AdvanceOnEnter { get; set; }
+        public StringCollection ColumnHidden { get; set; }
+        public StringCollection ColumnHide { get; set; }
+        public bool EditorMode { get; set; }
+        public int FixedCols { get; set; }
+        public ImageList GridImages { get; set; }
+        public bool ShowMaxMinDate { get; set; }
+        public bool ShowZero { get; set; }
+        public int VFixedColumns { get; set; }
+        public bool VRowSelection { get; set; }
+
+        public int RowsCount
+        {
+            get { return Rows.Count; }
+            set
+            {
+                mFilling = true;
+                if (value < Rows.Count) { while (Rows.Count > value) Rows.RemoveAt(Rows.Count - 1); }
+                else if (value > Rows.Count && ColumnCount > 0) Rows.Add(value - Rows.Count);
+                mFilling = false;
+            }
+        }
+
+        public int GetRowCount() { return Rows.Count; }
+        public void BeginUpdate() { mUpdate++; mFilling = true; }
+        public void EndUpdate() { if (mUpdate > 0) mUpdate--; mFilling = mUpdate > 0; Invalidate(); }
+        public bool IsRowIndexValid(int row) { return row >= 0 && row < Rows.Count; }
+
+        public void SetCellValue(int col, int row, object value)
+        {
+            if (!IsRowIndexValid(row) || col < 0 || col >= ColumnCount) return;
+            bool f = mFilling; mFilling = true;
+            Rows[row].Cells[col].Value = value;
+            mFilling = f;
+        }
+
+        public object GetCellValue(int col, int row)
+        {
+            if (!IsRowIndexValid(row) || col < 0 || col >= ColumnCount) return null;
+            return Rows[row].Cells[col].Value;
+        }
+
+        public string GetCellValueAsString(int col, int row)
+        {
+            object v = GetCellValue(col, row);
+            return v == null ? "" : v.ToString();
+        }
+
+        public int GetCellValueAsInt(int col, int row)
+        {
+            object v = GetCellValue(col, row);
+            if (v is int) return (int)v;
+            int i; return int.TryParse(GetCellValueAsString(col, row).Trim(), out i) ? i : 0;
+        }
+
+        public bool GetCellValueAsBool(int col, int row)
+        {
+            object v = GetCellValue(col, row);
+            if (v is bool) return (bool)v;
+            bool b; return bool.TryParse(GetCellValueAsString(col, row), out b) && b;
+        }
+
+        public VDate GetCellValueAsVDate(int col, int row)
+        {
+            object v = GetCellValue(col, row);
+            if (v is VDate) return new VDate((VDate)v);
+            if (v is DateTime) return new VDate((DateTime)v);
+            return VDate.Parse(GetCellValueAsString(col, row));
+        }
+
+        public VFixed GetCellValueAsFixed(int col, int row)
+        {
+            object v = GetCellValue(col, row);
+            if (v is VFixed) return new VFixed((VFixed)v);
+            decimal d;
+            return new VFixed(decimal.TryParse(GetCellValueAsString(col, row).Replace(',', '.'), NumberStyles.Any, CultureInfo.InvariantCulture, out d) ? d : 0);
+        }
+
+        public void SelectRow(int row)
+        {
+            if (!IsRowIndexValid(row)) return;
+            int col = CurrentCell != null ? CurrentCell.ColumnIndex : FirstVisibleColumn();
+            if (col < 0) return;
+            CurrentCell = Rows[row].Cells[col];
+        }
+
+        public void SelectCellAt(int col, int row)
+        {
+            if (IsRowIndexValid(row) && col >= 0 && col < ColumnCount && Columns[col].Visible) CurrentCell = Rows[row].Cells[col];
+        }
+
+        private int FirstVisibleColumn()
+        {
+            foreach (DataGridViewColumn c in Columns) if (c.Visible) return c.Index;
+            return -1;
+        }
+
+        public int GetSelectedRowIndex() { return CurrentCell == null ? -1 : CurrentCell.RowIndex; }
+        public int GetSelectedColumnIndex() { return CurrentCell == null ? -1 : CurrentCell.ColumnIndex; }
+        public void RemoveRow(int row) { if (IsRowIndexValid(row)) { mFilling = true; Rows.RemoveAt(row); mFilling = false; } }
+        public int AppendRow() { mFilling = true; int r = Rows.Add(); mFilling = false; return r; }
+        public void InsertRow(int row) { mFilling = true; Rows.Insert(row, 1); mFilling = false; }
+        public void Empty() { RowsCount = 0; }
+        public void HideColumn(int col) { if (col >= 0 && col < ColumnCount) Columns[col].Visible = false; }
+        public void UnHideColumn(int col) { if (col >= 0 && col < ColumnCount) Columns[col].Visible = true; }
+        public void SetHeaderText(int col, string text) { if (col >= 0 && col < ColumnCount) Columns[col].HeaderText = text; }
+        public void HideInplaceEdit() { if (IsCurrentCellInEditMode) EndEdit(); }
+        public void ShowInplaceEdit() { BeginEdit(true); }
+        public int CellToDataRowIndex(int row) { return row; }
+        public int DataToCellRowIndex(int row) { return row; }
+        public int ViewToDataRowIndex(int row) { return row; }
+        public int DataToViewRowIndex(int row) { return row; }
+        public int CellToDataColumnIndex(int col) { return col; }
+        public int DataToCellColumnIndex(int col) { return col; }
+        public int ViewToCellColumnIndex(int col) { return col; }
+    }
+
+    /// <summary>A grid that a list state drives.</summary>
+    public class VStateGrid : VGrid
+    {
+        private VBaseListState mState;
+
+        public void SetState(VBaseListState state) { mState = state; }
+        public VBaseListState GetState() { return mState; }
+
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            if (mState == null || e.RowIndex < 0 || e.Value == null) return;
+            VCellFormatter f = mState.GridGetCellFormatter(e.ColumnIndex, e.RowIndex);
+            if (f != null) { e.Value = f.Format(e.Value); e.FormattingApplied = true; }
+            else if (e.Value is VDate || e.Value is VFixed) { e.Value = e.Value.ToString(); e.FormattingApplied = true; }
+        }
+
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            if (mState == null || !mState.GridIsCellEditable(e.ColumnIndex, e.RowIndex)) e.Cancel = true;
+            base.OnCellBeginEdit(e);
+        }
+
+        protected override void OnCellParsing(DataGridViewCellParsingEventArgs e)
+        {
+            base.OnCellParsing(e);
+            if (mState == null || e.Value == null) return;
+            string value = e.Value.ToString();
+            bool valid = true;
+            mState.GridEditorExit(e.ColumnIndex, e.RowIndex, ref value, ref valid);
+            if (valid) { e.Value = value; e.ParsingApplied = true; }
+        }
+
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            base.OnCellValueChanged(e);
+            if (!mFilling && mState != null && e.RowIndex >= 0) mState.GridDataChanged(e.ColumnIndex, e.RowIndex);
+        }
+
+        protected override void OnCurrentCellChanged(EventArgs e)
+        {
+            base.OnCurrentCellChanged(e);
+            if (!mFilling && mState != null && CurrentCell != null) mState.GridSetSelected(CurrentCell.RowIndex);
+        }
+
+        protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellDoubleClick(e);
+            if (mState != null && e.RowIndex >= 0) mState.GridDblClickCell();
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.KeyCode == Keys.F4 && CurrentCell != null) InvokeDetail(CurrentCell.ColumnIndex, CurrentCell.RowIndex);
+        }
+
+        /// <summary>The cell's detail button (F4): the state looks the value up and may change it.</summary>
+        public void InvokeDetail(int col, int row)
+        {
+            if (mState == null || !mState.GridIsCellEditable(col, row)) return;
+            string s = GetCellValueAsString(col, row);
+            mState.GridDetailInvoked(col, row, ref s, true);
+        }
+    }
+
+    public class VDataGridEditColumn : DataGridViewTextBoxColumn
+    {
+        public VDataGridEditColumn() { SortMode = DataGridViewColumnSortMode.NotSortable; }
+    }
+}
