@@ -9,7 +9,7 @@ using System.Linq;
 namespace BaseWrapper
 {
     /// <summary>A date that may be empty; MAXDATE stands for "open end".</summary>
-    public class VDate : IDisposable, IComparable<VDate>
+    public partial class VDate : IDisposable, IComparable<VDate>
     {
         public const int MAXDATE = 1;
         public const int EMPTYDATE = 0;
@@ -58,7 +58,7 @@ namespace BaseWrapper
     }
 
     /// <summary>A fixed-point amount.</summary>
-    public class VFixed : IDisposable, IComparable<VFixed>
+    public partial class VFixed : IDisposable, IComparable<VFixed>
     {
         public decimal Value;
         public VFixed() { }
@@ -83,7 +83,7 @@ namespace BaseWrapper
     }
 
     /// <summary>An error the business layer reports to the user.</summary>
-    public class VException : Exception
+    public partial class VException : Exception
     {
         public VException() { }
         public VException(string message) : base(message) { }
@@ -105,7 +105,7 @@ namespace BaseWrapper
     public interface IBo : BWBoInterface { }
 
     /// <summary>Base of the stand-in business objects: an id and the in-memory store.</summary>
-    public class BoBase : IBo, IDisposable
+    public partial class BoBase : IBo, IDisposable
     {
         public string ObjectID;
         public BoBase() { }
@@ -118,14 +118,14 @@ namespace BaseWrapper
         public virtual void Dispose() { }
     }
 
-    public class EmptyBoInterface : BWBoInterface, IDisposable
+    public partial class EmptyBoInterface : BWBoInterface, IDisposable
     {
         public string GetObjectID() { return null; }
         public bool IsNew() { return false; }
         public void Dispose() { }
     }
 
-    public class CompanyShort : BoBase
+    public partial class CompanyShort : BoBase
     {
         public string Name;
         public string Code;
@@ -138,7 +138,7 @@ namespace BaseWrapper
     }
 
     /// <summary>The logged-in user and session of the host.</summary>
-    public class Priravio
+    public partial class Priravio
     {
         private static readonly Priravio sInstance = new Priravio();
         public static Priravio Instance() { return sInstance; }
@@ -149,7 +149,7 @@ namespace BaseWrapper
     /// The stand-in's in-memory store. It starts from data/store.txt beside the assembly:
     /// one record a line, "Type|field=value|field=value", read into public fields.
     /// </summary>
-    public static class Store
+    public static partial class Store
     {
         private static readonly Dictionary<Type, List<BoBase>> sObjects = new Dictionary<Type, List<BoBase>>();
         private static int sNextId = 1000;

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 namespace Dalvador.Controls
 {
     /// <summary>A command shared by toolbar buttons and menu items.</summary>
-    public class TTntAction : Component
+    public partial class TTntAction : Component
     {
         private readonly List<ToolStripItem> mItems = new List<ToolStripItem>();
         private bool mEnabled = true, mVisible = true, mChecked;
@@ -71,13 +71,13 @@ namespace Dalvador.Controls
 namespace Burkovsky.Controls
 {
     /// <summary>The same action under the other namespace the parts import.</summary>
-    public class TTntAction : Dalvador.Controls.TTntAction { }
+    public partial class TTntAction : Dalvador.Controls.TTntAction { }
 }
 
 namespace VarCom10
 {
     /// <summary>Holds actions and binds them to tool strip items (SetAction).</summary>
-    public class TTntActionList : Control, ISupportInitialize
+    public partial class TTntActionList : Control, ISupportInitialize
     {
         public readonly ActionCollection Actions;
         private readonly Dictionary<ToolStripItem, Dalvador.Controls.TTntAction> mBindings = new Dictionary<ToolStripItem, Dalvador.Controls.TTntAction>();
@@ -91,7 +91,7 @@ namespace VarCom10
         public void Add(Dalvador.Controls.TTntAction action) { if (!Actions.Contains(action)) Actions.Add(action); }
 
         /// <summary>The list's actions; an action added here belongs to the list.</summary>
-        public class ActionCollection : System.Collections.ObjectModel.Collection<Dalvador.Controls.TTntAction>
+        public partial class ActionCollection : System.Collections.ObjectModel.Collection<Dalvador.Controls.TTntAction>
         {
             private readonly TTntActionList mOwner;
             public ActionCollection(TTntActionList owner) { mOwner = owner; }

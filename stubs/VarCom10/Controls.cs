@@ -11,38 +11,38 @@ using BaseWrapper;
 
 namespace VarCom10
 {
-    public class ImageListUserControl : UserControl
+    public partial class ImageListUserControl : UserControl
     {
         public ImageList ImageList { get; set; }
     }
 
-    public class SharedImageList1 : Component
+    public partial class SharedImageList1 : Component
     {
         public SharedImageList1() { }
         public SharedImageList1(IContainer container) { if (container != null) container.Add(this); }
         public ImageList ImageList { get; set; } = new ImageList();
     }
 
-    public class TVPanel : Panel
+    public partial class TVPanel : Panel
     {
         public string Caption { get { return Text; } set { Text = value; } }
         public bool ParentBackground { get; set; }
     }
 
-    public class TVLabel : Label
+    public partial class TVLabel : Label
     {
         public string Caption { get { return Text; } set { Text = value; } }
         public Control FocusControl { get; set; }
     }
 
-    public class TVEdit : TextBox
+    public partial class TVEdit : TextBox
     {
         public string Caption { get { return Text; } set { Text = value; } }
         public bool EnterLikeTab { get; set; }
     }
 
     /// <summary>A number field: an edit holding an integer or an amount.</summary>
-    public class TVNumberField : TVEdit
+    public partial class TVNumberField : TVEdit
     {
         public int DecimalPlaces { get; set; }
         public bool ShowZero { get; set; }
@@ -54,7 +54,7 @@ namespace VarCom10
     }
 
     /// <summary>A date field: an edit holding dd.MM.yyyy.</summary>
-    public class TVDateField : TVEdit
+    public partial class TVDateField : TVEdit
     {
         public VDate GetVDate() { return VDate.Parse(Text); }
         public void SetVDate(VDate date) { Text = date == null ? "" : date.ToString(); }
@@ -65,12 +65,12 @@ namespace VarCom10
         public void Clear2() { Text = ""; }
     }
 
-    public class TVCheckBox : CheckBox
+    public partial class TVCheckBox : CheckBox
     {
         public string Caption { get { return Text; } set { Text = value; } }
     }
 
-    public class TVComboBox : ComboBox
+    public partial class TVComboBox : ComboBox
     {
         public TVComboBox() { DropDownStyle = ComboBoxStyle.DropDownList; }
         public StringCollection VItems
@@ -80,14 +80,14 @@ namespace VarCom10
         }
     }
 
-    public class TVPageControl : TabControl
+    public partial class TVPageControl : TabControl
     {
         public TabPage ActivePage { get { return SelectedTab; } set { if (value != null && TabPages.Contains(value)) SelectedTab = value; } }
         public int ActivePageIndex { get { return SelectedIndex; } set { if (value >= 0 && value < TabCount) SelectedIndex = value; } }
     }
 
     /// <summary>A page control whose tabs are not shown: the document switches pages itself.</summary>
-    public class TVPageControlWithoutTabs : TVPageControl
+    public partial class TVPageControlWithoutTabs : TVPageControl
     {
         public TVPageControlWithoutTabs()
         {
@@ -97,13 +97,13 @@ namespace VarCom10
         }
     }
 
-    public class TVToolBar : ToolStrip
+    public partial class TVToolBar : ToolStrip
     {
         public List<string> LicensedButtons { get; set; }
     }
 
     /// <summary>The host's translation component; the stand-in keeps the texts as written.</summary>
-    public class TVTranslator : Control, ISupportInitialize
+    public partial class TVTranslator : Control, ISupportInitialize
     {
         public TVTranslator() { Visible = false; }
         public string Module { get; set; }
@@ -115,7 +115,7 @@ namespace VarCom10
         public void EndInit() { }
     }
 
-    public class TVHelpInfo : Control
+    public partial class TVHelpInfo : Control
     {
         public TVHelpInfo() { Visible = false; }
         public TVHelpInfo(IContainer container) : this() { if (container != null) container.Add(this); }
@@ -124,7 +124,7 @@ namespace VarCom10
     }
 
     /// <summary>The company selection in a document's toolbar.</summary>
-    public class TVCompanyComboBox : ToolStripComboBox
+    public partial class TVCompanyComboBox : ToolStripComboBox
     {
         private List<CompanyShort> mCompanies = new List<CompanyShort>();
         private bool mFilling;
@@ -162,7 +162,7 @@ namespace VarCom10
 
     public delegate void MasterMessageEvent(int msg, object param);
 
-    public static class ObjectDetailsMsg
+    public static partial class ObjectDetailsMsg
     {
         public const int ODMSG_USER = 1000;
     }
@@ -171,7 +171,7 @@ namespace VarCom10
     /// Opens another document of the application by its class and package and passes it messages.
     /// The host's document registry (the start) sets Opener.
     /// </summary>
-    public class TVObjectDetails : Control
+    public partial class TVObjectDetails : Control
     {
         /// <summary>Opens a document by package and class name; set by the program's start.</summary>
         public static Func<string, string, TVDocument> Opener;
@@ -210,7 +210,7 @@ namespace VarCom10
     }
 
     /// <summary>A list of display strings, each standing for an enum value or object.</summary>
-    public class TTntStringList : IDisposable
+    public partial class TTntStringList : IDisposable
     {
         protected readonly List<string> mStrings = new List<string>();
         protected readonly List<object> mObjects = new List<object>();

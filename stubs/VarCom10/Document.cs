@@ -9,13 +9,13 @@ using BaseWrapper;
 
 namespace VarCom10
 {
-    public class TVForm : Form
+    public partial class TVForm : Form
     {
         public string ID { get; set; }
     }
 
     /// <summary>A document window inside the main window.</summary>
-    public class TVDocument : TVForm
+    public partial class TVDocument : TVForm
     {
         /// <summary>Enabled state of the main window's shared actions while this document is active.</summary>
         public readonly Dictionary<string, bool> ActionStates = new Dictionary<string, bool>();
@@ -50,7 +50,7 @@ namespace VarCom10
     }
 
     /// <summary>The document's controller: holds the states and switches between them.</summary>
-    public class VDocumentController : Component
+    public partial class VDocumentController : Component
     {
         protected TVDocument mDocument;
         public VState mState;
@@ -151,7 +151,7 @@ namespace VarCom10
     }
 
     /// <summary>Marks the controller as updating while the block runs, so change events are ignored.</summary>
-    public class Guard : IDisposable
+    public partial class Guard : IDisposable
     {
         private readonly VDocumentController mController;
         public Guard(VDocumentController controller) { mController = controller; if (mController != null) mController.StartUpdate(); }
@@ -159,7 +159,7 @@ namespace VarCom10
     }
 
     /// <summary>The host's message box.</summary>
-    public static class TVMessageDialog
+    public static partial class TVMessageDialog
     {
         /// <summary>Answers the next questions instead of a person (tests set it; empty shows the box).</summary>
         public static readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
@@ -178,7 +178,7 @@ namespace VarCom10
         public static void ShowError(string text) { MessageDlg(text, MessageBoxIcon.Error, MessageBoxButtons.OK, 0); }
     }
 
-    public static class NetHelpers
+    public static partial class NetHelpers
     {
         /// <summary>Finds an action by its name in the action lists of a form.</summary>
         public static Burkovsky.Controls.TTntAction FindActionByName(Control form, string name)
@@ -207,7 +207,7 @@ namespace VarCom10
         }
     }
 
-    public class EmptyData : IDisposable { public void Dispose() { } }
+    public partial class EmptyData : IDisposable { public void Dispose() { } }
 
     /// <summary>What a state offers the states that depend on it: its selected object.</summary>
     public interface DataSource<BoT, DataT>

@@ -10,7 +10,7 @@ using BaseWrapper;
 
 namespace VarCom10
 {
-    public class VGrid : DataGridView
+    public partial class VGrid : DataGridView
     {
         private int mUpdate;
         protected bool mFilling;
@@ -141,7 +141,7 @@ namespace VarCom10
     }
 
     /// <summary>A grid that a list state drives.</summary>
-    public class VStateGrid : VGrid
+    public partial class VStateGrid : VGrid
     {
         private VBaseListState mState;
 
@@ -206,7 +206,7 @@ namespace VarCom10
         }
     }
 
-    public class VDataGridEditColumn : DataGridViewTextBoxColumn
+    public partial class VDataGridEditColumn : DataGridViewTextBoxColumn
     {
         public VDataGridEditColumn() { SortMode = DataGridViewColumnSortMode.NotSortable; }
     }

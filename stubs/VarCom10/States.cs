@@ -8,7 +8,7 @@ using BaseWrapper;
 
 namespace VarCom10
 {
-    public static class StateNavigation
+    public static partial class StateNavigation
     {
         public const int NEXT_STATE = 1;
         public const int PREVIOUS_STATE = 2;
@@ -25,7 +25,7 @@ namespace VarCom10
     }
 
     /// <summary>One page of a document.</summary>
-    public class VState : IDisposable
+    public partial class VState : IDisposable
     {
         protected VDocumentController mDocumentController;
         protected bool mChanged;
@@ -157,7 +157,7 @@ namespace VarCom10
     }
 
     /// <summary>A state showing rows in a grid; the grid calls back into it.</summary>
-    public class VBaseListState : VState
+    public partial class VBaseListState : VState
     {
         public VStateGrid mGrid;
         protected int mPos = -1;
@@ -202,7 +202,7 @@ namespace VarCom10
     }
 
     /// <summary>A list of business objects: GetBos() loads them, FillData writes the row at mPos.</summary>
-    public class VListState<BoT, DataT> : VBaseListState, DataSource<BoT, DataT>
+    public partial class VListState<BoT, DataT> : VBaseListState, DataSource<BoT, DataT>
     {
         public List<BoT> mBos;
 
@@ -278,14 +278,14 @@ namespace VarCom10
         }
     }
 
-    public class VNewListState<BoT, DataT> : VListState<BoT, DataT>
+    public partial class VNewListState<BoT, DataT> : VListState<BoT, DataT>
     {
         public VNewListState() { }
         public VNewListState(VDocumentController controller) : base(controller) { }
     }
 
     /// <summary>One business object: the data source's selection, or a new one.</summary>
-    public class VDetailState<BoT, DataT> : VState, DataSource<BoT, DataT>
+    public partial class VDetailState<BoT, DataT> : VState, DataSource<BoT, DataT>
     {
         protected BoT mBo;
         protected DataSource<BoT, DataT> mDataSource;
@@ -316,7 +316,7 @@ namespace VarCom10
         }
     }
 
-    public class VNewDetailState<BoT, DataT> : VDetailState<BoT, DataT>
+    public partial class VNewDetailState<BoT, DataT> : VDetailState<BoT, DataT>
     {
         public VNewDetailState() { }
         public VNewDetailState(VDocumentController controller) : base(controller) { }
@@ -326,12 +326,12 @@ namespace VarCom10
     public enum VFormatType { ftNone, ftString, ftInt, ftFixed, ftDate, ftBool, ftCurrency, ftPercent }
 
     /// <summary>Formats a cell's value for display.</summary>
-    public class VCellFormatter
+    public partial class VCellFormatter
     {
         public virtual string Format(object value) { return value == null ? "" : value.ToString(); }
     }
 
-    public class VDateCellFormatter : VCellFormatter
+    public partial class VDateCellFormatter : VCellFormatter
     {
         public override string Format(object value)
         {
@@ -341,11 +341,11 @@ namespace VarCom10
         }
     }
 
-    public class VIntDetailCellFormatter : VCellFormatter { }
-    public class VIntCellFormatter : VCellFormatter { }
-    public class VBoolCellFormatter : VCellFormatter
+    public partial class VIntDetailCellFormatter : VCellFormatter { }
+    public partial class VIntCellFormatter : VCellFormatter { }
+    public partial class VBoolCellFormatter : VCellFormatter
     {
         public override string Format(object value) { return value is bool ? ((bool)value ? "✓" : "") : base.Format(value); }
     }
-    public class VFixedCellFormatter : VCellFormatter { }
+    public partial class VFixedCellFormatter : VCellFormatter { }
 }
