@@ -8,14 +8,12 @@ using System.Runtime.ExceptionServices;
 using System.Text;
 using System.Windows.Forms;
 using CostingDialogs;
-using CostingEditDialogs;
 using VarCom10;
 using BaseWrapper;
 using BasicCostingWrapper;
 using NomledgerWrapper;
 using CostingStringLists;
 using FrameworkWrapper;
-using IGF.Framework;
 using VWE.Framework.Base.Data;
 using VWE.Framework.Base.Controls;
 

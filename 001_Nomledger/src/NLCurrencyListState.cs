@@ -26,6 +26,15 @@ namespace Nomledger {
 		private DataSource mDataSource;
 		private NominalLedger mBo;
 		private TVSelectAccountForm mSelectAccount;
+
+		public NLCurrencyListState(TVNLCurrencyListFrame frame, NominalLedgerController controller, NominalLedgerDetailState parent, DataSource dataSource) : base(controller) {
+			mFrame = frame;
+			mController = controller;
+			mParent = parent;
+			mDataSource = dataSource;
+			mGrid = frame.Grid;
+			mGrid.SetState(this);
+		}
 		
 		private void DisposeSelectAccountForm() {
 			IDisposable selectAccount = mSelectAccount;

@@ -11,7 +11,6 @@ using NomledgerWrapper;
 using FrameworkWrapper;
 using NomledgerHelpers;
 using BasicCostingWrapper;
-using VCostCentreBase;
 
 namespace Nomledger
 {
@@ -2880,6 +2879,76 @@ namespace Nomledger
          return currentLanguage;
       }
       
+      /// <summary>
+      /// Loads the company's analysis code tables and transaction code tables, and the codes of
+      /// each; DeleteCodes frees them again.
+      /// </summary>
+      private void GetCodes ()
+      {
+         this.DeleteCodes ();
+         BaseWrapper.CompanyShort currentCompany = this.mDocumentController.GetCurrentCompany ();
+         this.mAnalysisCodeTables = AnalysisCodeTable.GetAnalysisCodeTables (currentCompany, false);
+         this.mTransactionCodeTables = AnalysisCodeTable.GetAnalysisCodeTables (currentCompany, true);
+         this.mAnalysisCodes = this.mAnalysisCodeTables.ConvertAll (t => t.GetCodeStringList ());
+         this.mTransactionCodes = this.mTransactionCodeTables.ConvertAll (t => t.GetCodeStringList ());
+         this.mCostingCodes = this.mAnalysisCodeTables.ConvertAll (t => t.GetCodeStringList ());
+      }
+
+      /// <summary>
+      /// Follows a change of the category: a used account may not leave a locked category (the
+      /// previous one is put back), then the control-account box and the XBRL pages are updated.
+      /// </summary>
+      public void CategoryChanged ()
+      {
+         if (!this.mDocumentController.IsInUpdate () && this.mBo != null && this.mBo.IsUsed ()
+            && this.mFrame.NominalLedgerAccountDetailCategoryComboBox.SelectedIndex != this.mCategoryIndex && !this.CategoryEnable ())
+         {
+            TVMessageDialog.ShowMessage (this.mTextsStringList.Strings [1]);
+            using (new Guard (this.mDocumentController))
+            {
+               this.mFrame.NominalLedgerAccountDetailCategoryComboBox.SelectedIndex = this.mCategoryIndex;
+            }
+            return;
+         }
+         this.mCategoryIndex = this.mFrame.NominalLedgerAccountDetailCategoryComboBox.SelectedIndex;
+         if (!this.ControlAccountEnable ())
+         {
+            this.mFrame.NominalLedgerAccountDetailControlAccountCheckBox.Checked = false;
+         }
+         this.EnableControl (this.mFrame.NominalLedgerAccountDetailControlAccountCheckBox, this.ControlAccountEnable ());
+         this.XBRLUpdate ();
+      }
+
+      /// <summary>
+      /// Shows the XBRL pages that fit the account type: the asset/liability pages for balance
+      /// sheet accounts, the expense/revenue pages for profit and loss accounts.
+      /// </summary>
+      private void XBRLUpdate ()
+      {
+         NomledgerWrapper.AccountTypeEnum type = this.mAccountTypeStringList.GetEnum (this.mFrame.NominalLedgerAccountDetailAccountTypeComboBox.SelectedIndex);
+         bool balanceSheet = type == NomledgerWrapper.AccountTypeEnum.atAsset || type == NomledgerWrapper.AccountTypeEnum.atLiability;
+         this.mXBRLUpperAssetLiabilityTabSheetVisible = balanceSheet;
+         this.mXBRLLowerAssetLiabilityTabSheetVisible = balanceSheet;
+         this.mXBRLUpperExpenseRevenueTabSheetVisible = !balanceSheet;
+         this.mXBRLLowerExpenseRevenueTabSheetVisible = !balanceSheet;
+         this.ShowPage (this.mFrame.UpperPageControl, this.mFrame.XBRLUpperAssetLiabilityTabSheet, this.mXBRLUpperAssetLiabilityTabSheetVisible);
+         this.ShowPage (this.mFrame.UpperPageControl, this.mFrame.XBRLUpperExpenseRevenueTabSheet, this.mXBRLUpperExpenseRevenueTabSheetVisible);
+         this.ShowPage (this.mFrame.LowerPageControl, this.mFrame.XBRLLowerAssetLiabilityTabSheet, this.mXBRLLowerAssetLiabilityTabSheetVisible);
+         this.ShowPage (this.mFrame.LowerPageControl, this.mFrame.XBRLLowerExpenseRevenueTabSheet, this.mXBRLLowerExpenseRevenueTabSheetVisible);
+      }
+
+      private void ShowPage (TVPageControl pageControl, TabPage page, bool visible)
+      {
+         if (visible)
+         {
+            pageControl.ShowPage (page);
+         }
+         else
+         {
+            pageControl.HidePage (page);
+         }
+      }
+
       private void DeleteCodes ()
       {
          VarCom10.NetHelpers.delVec<AnalysisCodeTable> (ref this.mAnalysisCodeTables);

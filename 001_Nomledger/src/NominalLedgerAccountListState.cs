@@ -33,6 +33,28 @@ namespace Nomledger
         private bool mExpandAll;
         private bool mIHK;
 
+        public NominalLedgerAccountListState(TVNominalLedgerAccountListFrame frame, NominalLedgerController controller, VarCom10.DataSource<NomledgerWrapper.NominalLedger, VarCom10.EmptyData> dataSource) : base(controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mDataSource = dataSource;
+            mGrid = frame.Grid;
+            mNominalLedgerData = new NominalLedgerData();
+            mNLITEStringList = new NomledgerStringLists.NominalLedgerItemTypeStringList();
+            mAccountTypeStringList = new NomledgerStringLists.AccountTypeStringList();
+            mQuantityUnitStringList = new FrameworkStringLists.QuantityUnitStringList(true);
+            mAssetStringList = new NomledgerStringLists.AssetStringList();
+            mLiabilityStringList = new NomledgerStringLists.LiabilityStringList();
+            mProfitStringList = new NomledgerStringLists.ProfitStringList();
+            mLossStringList = new NomledgerStringLists.LossStringList();
+            mAccountingRegulationTypeStringList = new NomledgerStringLists.AccountingRegulationTypeStringList();
+            mOpenTreeItems = new VarCom10.TTntStringList();
+            mMessageStringList = new VarCom10.TTntStringList();
+            mMessageStringList.Add("This chart of accounts is used by several companies.");
+            mMessageStringList.Add("Changes apply to every company that uses it.");
+            mMessageStringList.Add("Move the account into this group?");
+        }
+
         private void DisposeStringLists()
         {
             DisposeIfSet(mAccountingRegulationTypeStringList);

@@ -1,13 +1,10 @@
 using System.Runtime.InteropServices;
 using System.Windows.Forms; 
 using System.Resources;
-using ActionListProvider;
 using NomledgerWrapper;
-using FWAuthentication;
 using VarCom10;
 using VFrameworkDialogs;
 using FrameworkWrapper;
-using FWStringLists;
 using VFrameworkComponents;
 
 namespace Nomledger

@@ -1,4 +1,3 @@
-using FWAuthentication;
 using NomledgerWrapper;
 using System.Windows.Forms;
 using VarCom10;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using BaseWrapper;
 using NomledgerWrapper;
 using VFrameworkDialogs;
-using VFrameworkStringLists;
 using VarCom10;
 namespace Nomledger
 {

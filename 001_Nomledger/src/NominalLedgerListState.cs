@@ -24,6 +24,16 @@ namespace Nomledger
 
 		private TTntStringList mCopyMessages;
 
+		public NominalLedgerListState(TVNominalLedgerListFrame frame, NominalLedgerController controller) : base(controller)
+		{
+			mFrame = frame;
+			mController = controller;
+			mGrid = frame.Grid;
+			mAccountingStateHelper = new VAccountingStateHelper();
+			mCopyMessages = new TTntStringList();
+			mCopyMessages.Add("Copy the settings of this ledger into all companies?");
+		}
+
 		public override TVTranslator GetTranslator()
 		{
 			TVTranslator result = mFrame.Translator;

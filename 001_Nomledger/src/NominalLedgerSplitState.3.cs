@@ -3,21 +3,13 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using BaseWrapper;
 using BasicCostingWrapper;
-using CostingBaseDialogs;
-using CostingHelper;
 using CostingStringLists;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
-using FrameworkDialogs;
-using FrameworkHelpers;
 using FrameworkStringLists;
 using FrameworkWrapper;
-using Nomledger.Resources;
 using NomledgerHelpers;
 using NomledgerStringLists;
 using NomledgerWrapper;
 using VarCom10;
-using XLSExporter.Interface;
-using Resources = Nomledger.NominalLedger.Resources;
 
 namespace Nomledger
 {

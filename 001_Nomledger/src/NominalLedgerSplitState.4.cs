@@ -5,7 +5,6 @@ using BaseWrapper;
 using BasicCostingWrapper;
 using NomledgerWrapper;
 using FrameworkWrapper;
-using XLSExporter;
 
 using NomledgerStringLists;
 

@@ -1,23 +1,16 @@
 using BasicCostingWrapper;
 using BaseWrapper;
-using CostingEditBaseDialogs;
 using CostingStringLists;
-using SelreRen.Windows.Forms.SharedImageLists;
-using Framework;
 using FrameworkStringLists;
 using FrameworkWrapper;
 using VNomledgerDialogs;
 using NomledgerHelpers;
 using NomledgerStringLists;
 using NomledgerWrapper;
-using RefusalReason;
-using StringLists;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Runtime.Caching;
 using System.Windows.Forms;
-using Translation;
 using VarCom10;
 using static Nomledger.Module1;
 

@@ -22,6 +22,12 @@ namespace Nomledger
 		private	NomledgerHelpers.VAccountingStateHelper mStateHelper;
 		private	Nomledger.TSelectNominalLedgerAccountsListPanel mFrame;
 		private	VNomledgerDialogs.TVSelectAccountForm mSelectAccount;
+		public SelectNominalLedgerAccountsListState(Nomledger.TSelectNominalLedgerAccountsListPanel frame, VarCom10.VDocumentController controller) : base(controller)
+		{
+			mFrame = frame;
+			mGrid = frame.Grid;
+			mStateHelper = new NomledgerHelpers.VAccountingStateHelper();
+		}
 		
 		public delegate void AppendBoDelegate(System.Collections.Generic.List<NomledgerWrapper.NominalLedgerItemShort> accounts);
 

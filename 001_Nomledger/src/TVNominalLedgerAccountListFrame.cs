@@ -6,7 +6,6 @@ using System.Reflection;
 using ForwardSoftware.Windows.Forms;
 using Burkovsky.Controls;
 using VarCom10;
-using IGF.Framework.Base.Vixml.Model.Types;
 namespace Nomledger
 {
 	/// <summary>

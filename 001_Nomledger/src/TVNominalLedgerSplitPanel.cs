@@ -9,7 +9,6 @@ namespace Nomledger {
 
     // #EndBlock
 
-    using VCostCentreBase;
     using VarCom10;
 
 

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using BaseWrapper;
 using FibuHelpers;
 using VarCom10;
-using VarCom10.Extensions;
 using VWE.Framework.Base;
 using VWE.Framework.Base.Controls;
 using VWE.Framework.Base.Data;

@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using VarCom10;
 namespace Nomledger
 {
 	public partial class TVTaxListFrame : VarCom10.ImageListUserControl

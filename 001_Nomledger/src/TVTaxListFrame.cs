@@ -1,8 +1,5 @@
-using Resources;
 using VarCom10;
 using VFrameworkComponents;
-using VNomledgerHelpers;
-using VNomledgerStringLists;
 namespace Nomledger
 {
 	public partial class TVTaxListFrame : ImageListUserControl

@@ -22,6 +22,18 @@ namespace Nomledger
         private NomledgerStringLists.TransitoryPresetEnumStringList mTransitoryPresetStringList;
         private NomledgerStringLists.TaxRegisterStringList mTaxRegisterStrings;
 
+        public TaxListState(TVTaxListFrame frame, NominalLedgerController controller, NominalLedgerDetailState parent, DataSource<NominalLedger, LedgerData> dataSource) : base(controller)
+        {
+            this.mFrame = frame;
+            this.mController = controller;
+            this.mParent = parent;
+            this.mDataSource = dataSource;
+            this.mGrid = frame.Grid;
+            this.mGrid.SetState(this);
+            this.mAccountingStateHelper = new NomledgerHelpers.VAccountingStateHelper();
+            this.mTransitoryPresetStringList = new NomledgerStringLists.TransitoryPresetEnumStringList();
+        }
+
 		public override TVTranslator GetTranslator()
 		{
             TVTranslator translator = this.mFrame.Translator;

@@ -39,7 +39,7 @@ namespace VarCom10
         public virtual string GetId() { return GetType().Name; }
 
         public void AddState(int stateId, VState state) { mStates[stateId] = state; }
-        public VState GetState(int stateId) { VState s; return mStates.TryGetValue(stateId, out s) ? s : null; }
+        public virtual VState GetState(int stateId) { VState s; return mStates.TryGetValue(stateId, out s) ? s : null; }
         public virtual bool IsStateEnabled(int stateId) { return GetState(stateId) != null; }
 
         /// <summary>Leaves this state for the one registered under stateId, keeping what was entered.</summary>
@@ -189,7 +189,7 @@ namespace VarCom10
         public virtual void GridDblClickCell() { if (IsStateEnabled(StateNavigation.NEXT_STATE)) NextState(StateNavigation.NEXT_STATE); }
         public virtual void GridComboBoxDataChanged(int col, int row, int index) { EnableSave(); }
         public virtual void GridCheckBoxClick(int col, int row, bool state) { EnableSave(); }
-        public virtual void GridSetSelected(int row) { SetSelected(row); }
+        public virtual bool GridSetSelected(int row) { return SetSelected(row); }
         public virtual bool GridAutoAddRow() { return false; }
 
         public override bool IsFirstItem() { return mPos <= 0; }
@@ -323,7 +323,7 @@ namespace VarCom10
         public VNewDetailState(VDocumentController controller, DataSource<BoT, DataT> dataSource) : base(controller, dataSource) { }
     }
 
-    public enum VFormatType { ftNone, ftString, ftInt, ftFixed, ftDate, ftBool, ftCurrency, ftPercent }
+    public enum VFormatType { ftNone, ftString, ftInt, ftFixed, ftDate, ftBool, ftCurrency, ftPercent, FORMAT_BOOL, FORMAT_INT, None, Number, VAL_DATE_1, VAL_NUMBER, VAL_STRING_0, VAL_STRING_2, fString, vfAscii, vfBoolean, vfctStringUpperCase }
 
     /// <summary>Formats a cell's value for display.</summary>
     public partial class VCellFormatter

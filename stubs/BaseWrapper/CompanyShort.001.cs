@@ -1,0 +1,25 @@
+// Stand-in for the host's business layer base (BaseWrapper): CompanyShort.001.
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Drawing;
+using VarCom10;
+using NomledgerWrapper;
+using FrameworkWrapper;
+using BasicCostingWrapper;
+using NomledgerStringLists;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
+
+namespace BaseWrapper
+{
+    public partial class CompanyShort
+    {
+        public string OidConsolidationCompany;
+        public string ShortName;
+        public PostalAddress PostalAddress;
+        public JurisdictionEnum Jurisdiction;
+        public bool IsEqual(CompanyShort other) { return other != null && other.ObjectID == ObjectID; }
+    }
+}

@@ -1,0 +1,21 @@
+// Stand-in for the host's business layer base (BaseWrapper): InternalException.
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using VarCom10;
+using NomledgerWrapper;
+using FrameworkWrapper;
+using BasicCostingWrapper;
+using NomledgerStringLists;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
+
+namespace BaseWrapper
+{
+    public partial class InternalException : VException
+    {
+        public InternalException() : base("Internal error") { }
+        public InternalException(string message) : base(message) { }
+    }
+}

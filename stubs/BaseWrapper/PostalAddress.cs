@@ -1,0 +1,24 @@
+// Stand-in for the host's business layer base (BaseWrapper): PostalAddress.
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using VarCom10;
+using NomledgerWrapper;
+using FrameworkWrapper;
+using BasicCostingWrapper;
+using NomledgerStringLists;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
+
+namespace BaseWrapper
+{
+    public partial class PostalAddress
+    {
+        public object Name;
+        public object Street;
+        public object Town;
+        public object PostalCode;
+        public Country Country;
+    }
+}

@@ -1,0 +1,22 @@
+// Stand-in for the host's costing business layer (BasicCostingWrapper): CostingSplit.
+using System;
+using System.Collections.Generic;
+using BaseWrapper;
+using System.Windows.Forms;
+using VarCom10;
+using NomledgerWrapper;
+using FrameworkWrapper;
+using NomledgerStringLists;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
+
+namespace BasicCostingWrapper
+{
+    public partial class CostingSplit
+    {
+        public BasicCostingWrapper.CostingSplit ObjectStruct;
+        public void SetObjectStruct(BasicCostingWrapper.CostingSplit value) { ObjectStruct = value; }
+        public decimal Amount;
+    }
+}

@@ -1,0 +1,22 @@
+// Stand-in for the host's costing dialogs (CostingDialogs): TVSearchCostUnitDialog.
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using VarCom10;
+using BaseWrapper;
+using BasicCostingWrapper;
+using NomledgerWrapper;
+using FrameworkWrapper;
+using NomledgerStringLists;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
+
+namespace CostingDialogs
+{
+    public partial class TVSearchCostUnitDialog : TVForm
+    {
+        public object DocumentController;
+        public void SetDocumentController(object value) { DocumentController = value; }
+    }
+}

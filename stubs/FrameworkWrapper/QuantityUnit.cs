@@ -1,0 +1,23 @@
+// Stand-in for the host's framework business layer (FrameworkWrapper): QuantityUnit.
+using System;
+using System.Collections.Generic;
+using BaseWrapper;
+using System.Windows.Forms;
+using VarCom10;
+using NomledgerWrapper;
+using BasicCostingWrapper;
+using NomledgerStringLists;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
+
+namespace FrameworkWrapper
+{
+    public partial class QuantityUnit : CopyableBoBase
+    {
+        public QuantityUnit() { }
+        public QuantityUnit(object other) : base(other) { }
+        public int DecimalPlaces;
+        public string Code;
+    }
+}

@@ -1,0 +1,20 @@
+// Stand-in for the host's string lists of the nominal ledger (NomledgerStringLists): AccountingRegulationTypeStringList.
+using System;
+using System.Collections.Generic;
+using VarCom10;
+using NomledgerWrapper;
+using System.Windows.Forms;
+using BaseWrapper;
+using FrameworkWrapper;
+using BasicCostingWrapper;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
+
+namespace NomledgerStringLists
+{
+    public partial class AccountingRegulationTypeStringList : EnumStringList<AccountingRegulationTypeEnum>
+    {
+        public AccountingRegulationTypeStringList() : base((AccountingRegulationTypeEnum[])Enum.GetValues(typeof(AccountingRegulationTypeEnum))) { }
+    }
+}

@@ -1,0 +1,19 @@
+// Stand-in for the host's data-bound grid library (VWE.Framework.Base.Controls): DBGridDefaultMenuStrip.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Reflection;
+using System.Windows.Forms;
+using VWE.Framework.Base.Data;
+
+namespace VWE.Framework.Base.Controls
+{
+    public partial class DBGridDefaultMenuStrip : ContextMenuStrip
+    {
+        public DBGridDefaultMenuStrip() { }
+        public DBGridDefaultMenuStrip(IContainer container) : base(container) { }
+        public bool EnableShowHideColumns { get; set; }
+        public bool EnableSaveSettings { get; set; }
+    }
+}

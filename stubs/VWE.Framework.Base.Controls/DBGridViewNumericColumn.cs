@@ -1,0 +1,16 @@
+// Stand-in for the host's data-bound grid library (VWE.Framework.Base.Controls): DBGridViewNumericColumn.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Reflection;
+using System.Windows.Forms;
+using VWE.Framework.Base.Data;
+
+namespace VWE.Framework.Base.Controls
+{
+    public partial class DBGridViewNumericColumn : DataGridViewTextBoxColumn
+    {
+        public int DecimalPlaces { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+// Stand-in for the host's GUI framework (VarCom10): FixedHelper.
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using BaseWrapper;
+using NomledgerWrapper;
+using FrameworkWrapper;
+using BasicCostingWrapper;
+using NomledgerStringLists;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
+
+namespace VarCom10
+{
+    public static partial class FixedHelper
+    {
+        public static string GetViewFixed(decimal a0) { return default(string); }
+    }
+}

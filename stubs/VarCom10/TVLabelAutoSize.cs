@@ -1,0 +1,20 @@
+// Stand-in for the host's GUI framework (VarCom10): TVLabelAutoSize.
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using BaseWrapper;
+using NomledgerWrapper;
+using FrameworkWrapper;
+using BasicCostingWrapper;
+using NomledgerStringLists;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
+
+namespace VarCom10
+{
+    public partial class TVLabel
+    {
+        public new AutoSizeMode AutoSizeMode { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+// Stand-in for the host's GUI framework (VarCom10): TVMemo.
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using BaseWrapper;
+using NomledgerWrapper;
+using FrameworkWrapper;
+using BasicCostingWrapper;
+using NomledgerStringLists;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
+
+namespace VarCom10
+{
+    public partial class TVMemo : TextBox
+    {
+        public int MaxLines;
+        public bool Required;
+        public System.Drawing.Color RequiredColor;
+    }
+}

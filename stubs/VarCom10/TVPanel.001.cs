@@ -1,0 +1,21 @@
+// Stand-in for the host's GUI framework (VarCom10): TVPanel.001.
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Drawing;
+using BaseWrapper;
+using NomledgerWrapper;
+using FrameworkWrapper;
+using BasicCostingWrapper;
+using NomledgerStringLists;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
+
+namespace VarCom10
+{
+    public partial class TVPanel
+    {
+        public bool ShouldTranslate { get; set; }
+    }
+}

@@ -1,0 +1,31 @@
+// Stand-in for the host's GUI framework (VarCom10): VDocumentController.001.
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Drawing;
+using BaseWrapper;
+using NomledgerWrapper;
+using FrameworkWrapper;
+using BasicCostingWrapper;
+using NomledgerStringLists;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
+
+namespace VarCom10
+{
+    public partial class VDocumentController
+    {
+        private readonly Dictionary<string, string> mParameters = new Dictionary<string, string>();
+        public bool EnterLikeTab;
+        public bool GetEnterLikeTab() { return EnterLikeTab; }
+        /// <summary>Parameters the opener hands to the document (e.g. CODE, DETAIL); null when not given.</summary>
+        public void SetParameter(string key, string value) { mParameters[key] = value; }
+        public string GetParameterValue(ref string key) { string v; return mParameters.TryGetValue(key, out v) ? v : null; }
+        public void ClearParameter() { mParameters.Clear(); }
+        public bool IsValid() { return mState != null && mState.IsValid(); }
+        public virtual bool OnClose() { return mState == null || mState.OnClose(); }
+        /// <summary>Shows the change log of the current object.</summary>
+        public void Protocol() { if (mState != null) mState.NextState(StateNavigation.PROTOCOL_STATE); }
+    }
+}

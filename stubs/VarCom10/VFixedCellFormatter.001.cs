@@ -1,0 +1,32 @@
+// Stand-in for the host's GUI framework (VarCom10): VFixedCellFormatter.001.
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Drawing;
+using BaseWrapper;
+using NomledgerWrapper;
+using FrameworkWrapper;
+using BasicCostingWrapper;
+using NomledgerStringLists;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
+
+namespace VarCom10
+{
+    public partial class VFixedCellFormatter
+    {
+        private int mDecimalPlaces = 2;
+        private bool mShowZero = true;
+        public void SetDecimalPlaces(int value) { mDecimalPlaces = value; }
+        public void SetShowZero(bool value) { mShowZero = value; }
+        public override string Format(object value)
+        {
+            decimal d;
+            if (value is BaseWrapper.VFixed) d = ((BaseWrapper.VFixed)value).Value;
+            else if (value == null || !decimal.TryParse(value.ToString().Replace(',', '.'), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out d)) return base.Format(value);
+            if (d == 0 && !mShowZero) return "";
+            return d.ToString("N" + mDecimalPlaces, System.Globalization.CultureInfo.InvariantCulture);
+        }
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for the host's GUI framework (VarCom10): VStateGrid.001.
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Drawing;
+using BaseWrapper;
+using NomledgerWrapper;
+using FrameworkWrapper;
+using BasicCostingWrapper;
+using NomledgerStringLists;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
+
+namespace VarCom10
+{
+    public partial class VStateGrid
+    {
+        public bool EnterPressed { get; set; }
+        /// <summary>Hands a looked-up value back to the state as if the detail had been invoked on the cell.</summary>
+        public void InvokeVOnDetailInvoked(object sender, VCell cell, bool mustShow) { if (cell != null) InvokeDetail(cell.Col, cell.Row); }
+        public void PostGridDetailInvoked(int col, int row, ref string value, bool mustShow) { VBaseListState s = GetState(); if (s != null) s.GridDetailInvoked(col, row, ref value, mustShow); }
+    }
+}
