@@ -1,14 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Forward.Shared;
-using libPersonnelWrapper;
-using libPersonnelGlobalWrapper;
-using libPersonnelGui;
-using libPersonnelBosEEWrapper;
+using PersonnelWrapper;
+using PersonnelGlobalWrapper;
+using PersonnelGui;
+using PersonnelBosEEWrapper;
 using VarCom10;
 using ValviRio;
-using libPersonnelCompassignmentWrapper;
+using PersonnelCompassignmentWrapper;
 
 namespace VEESuccessor
 {

@@ -3,7 +3,6 @@ using PersonnelBosEEWrapper;
 using PersonnelGui;
 using System;
 using VarCom10;
-using XLSExporter;
 
 namespace ValviRio
 {

@@ -2,12 +2,7 @@ using Forms = System.Windows.Forms;
 using System;
 using Drawing = System.Drawing;
 
-using VarCom10.Controls;
-using VarCom10.DataRelation;
-using VarCom10.Variables;
-using VarCom10.Standard;
 using VarCom10;
-using VarCom10.Personnel;
 
 namespace ValviRio
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using VarCom10;
-using Forward.InTeGro.UI.PersonnelCompassignment;
 
 namespace ValviRio
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ActionListProvider;
 using BaseWrapper;
 using ForwardSoftware.Windows.Forms.SharedImageLists;
 using PersonnelBosEEWrapper;

@@ -158,7 +158,7 @@ namespace VarCom10
         }
     }
 
-    public enum EnumModuleType { List, Detail, mtPublic, mtPrivate }
+    public enum EnumModuleType { List, Detail, mtPublic, mtPrivate, Default, Entry }
 
     public delegate void MasterMessageEvent(int msg, object param);
 

@@ -189,7 +189,7 @@ namespace VarCom10
         public virtual void GridDblClickCell() { if (IsStateEnabled(StateNavigation.NEXT_STATE)) NextState(StateNavigation.NEXT_STATE); }
         public virtual void GridComboBoxDataChanged(int col, int row, int index) { EnableSave(); }
         public virtual void GridCheckBoxClick(int col, int row, bool state) { EnableSave(); }
-        public virtual void GridSetSelected(int row) { SetSelected(row); }
+        public virtual bool GridSetSelected(int row) { return SetSelected(row); }
         public virtual bool GridAutoAddRow() { return false; }
 
         public override bool IsFirstItem() { return mPos <= 0; }

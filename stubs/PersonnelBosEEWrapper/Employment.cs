@@ -1,0 +1,29 @@
+// Stand-in for the host's personnel business layer (PersonnelBosEEWrapper): the contract data of an employment.
+using System;
+using BaseWrapper;
+
+namespace PersonnelBosEEWrapper
+{
+    public partial class Employment : BoBase
+    {
+        public VDate ContractStart = new VDate(), ProbationStart = new VDate(), ProbationEnd = new VDate(), AllowableEntryDate = new VDate(),
+            EntryDateBranche = new VDate(), EmploymentLtdBy = new VDate(), WorkPermitLtdBy = new VDate(), ResidPermitLtdBy = new VDate(), PassportValidTo = new VDate();
+        public bool LimitedEmployment, LimitedWorkPermit, LtdResidencePermit;
+
+        public Employment() { }
+        public Employment(Employment other) { CopyFrom(other); }
+
+        public VDate GetContractStart() { return ContractStart; }
+        public VDate GetProbationStart() { return ProbationStart; }
+        public VDate GetProbationEnd() { return ProbationEnd; }
+        public VDate GetAllowableEntryDate() { return AllowableEntryDate; }
+        public VDate GetEntryDateBranche() { return EntryDateBranche; }
+        public bool GetLimitedEmployment() { return LimitedEmployment; }
+        public VDate GetEmploymentLtdBy() { return EmploymentLtdBy; }
+        public bool GetLimitedWorkPermit() { return LimitedWorkPermit; }
+        public VDate GetWorkPermitLtdBy() { return WorkPermitLtdBy; }
+        public bool GetLtdResidencePermit() { return LtdResidencePermit; }
+        public VDate GetResidPermitLtdBy() { return ResidPermitLtdBy; }
+        public VDate GetPassportValidTo() { return PassportValidTo; }
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for the host's control library (VarCom10): members the entry documents (parts 007, 008) use.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using BaseWrapper;
+
+namespace VarCom10
+{
+    public partial class TVLabel
+    {
+        public bool AutoTruncate { get; set; }
+        public new AutoSizeMode AutoSizeMode { get; set; }
+        public CheckBox CheckBox { get; set; }
+    }
+}
