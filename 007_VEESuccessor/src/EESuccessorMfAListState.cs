@@ -51,6 +51,14 @@ namespace VEESuccessor
 			return result;
 		}
 
+		/// <summary>
+		/// The workflow function of a row, read back from the name shown in column 1.
+		/// </summary>
+		public WorkflowFunctionEnum GetNextStepWfFunction(int rowNo)
+		{
+			return GetWfFunctionEnumStringList().GetEnum(GetNextStepWfFunctionString(rowNo));
+		}
+
 		public int GetCountRows()
 		{
 			int rowCount = mGrid.GetRowCount();

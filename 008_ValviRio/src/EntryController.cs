@@ -13,6 +13,30 @@ namespace ValviRio
 {
 	public class EntryController : VPWfDocumentController
 	{
+		public EntryController(TVEntryForm form)
+			: base(form)
+		{
+			mForm = form;
+			mVMigrationEmployeeSearchForm = new TVMigrationEmployeeSearchForm();
+			mVEmployeeSearchForm = new TVEmployeeSearchForm();
+			mVPlantSearchForm = new TVPlantSearchForm();
+			mVPersonInChargeSearchForm = new TVPersonInChargeSearchForm();
+			mVDesignationsSearchForm = new TVDesignationsSearchForm();
+			mVCostCenterSearchForm = new TVCostCenterSearchForm();
+			mVCostUnitSearchForm = new TVCostUnitSearchForm();
+			mVStateSearchForm = new TVStateSearchForm();
+			mVPostalCodeSearchForm = new TVPostalCodeSearchForm();
+			mVOccupationSearchForm = new TVOccupationSearchForm();
+			mVOccupationGroupSearchForm = new TVOccupationGroupSearchForm();
+			mVPlantPlaceSearchForm = new TVPlantPlaceSearchForm();
+			mSexStringList = new SexStringList();
+			mNamePrefixStringList = new NamePrefixStringList();
+			mNameAffixStringList = new NameAffixStringList();
+			mFormOfAddressEnumStringList = new FormOfAddressEnumStringList();
+			mCivilStatusStringList = new CivilStatusStringList();
+			mWorkflowString = "";
+		}
+
 		// Methoden
 		public static void GetSortierung(ref Sortierung sortierung)
 		{
@@ -142,6 +166,32 @@ namespace ValviRio
 		{
 			// Antwort
 			return true;
+		}
+
+		/// <summary>
+		/// The entry states store through their own Save; the screen is taken and checked first. A
+		/// VException is shown; an InternalException (the user cancelled a question) stops silently.
+		/// </summary>
+		public override void Save()
+		{
+			if (mState == null)
+			{
+				return;
+			}
+			try
+			{
+				mState.RetrieveData();
+				mState.CheckValues();
+				mState.Save();
+			}
+			catch (InternalException)
+			{
+			}
+			catch (VException e)
+			{
+				ShowException(e);
+			}
+			UpdateActions();
 		}
 
 		public SexStringList GetSexStringList()

@@ -19,6 +19,14 @@ namespace ValviRio
 
 		private StateType mListType;
 
+		public EntryListState(TVEntryListFrame frame, EntryController controller)
+			: base(controller)
+		{
+			mFrame = frame;
+			mController = controller;
+			mGrid = frame.Grid;
+		}
+
 		public override string GetId()
 		{
 			// The list type number is appended so each type gets its own state id, e.g. type 2

@@ -671,7 +671,7 @@ namespace ValviRio
 			// The caption is cleared even without a state object; the search itself needs one and
 			// non-empty text. There is no IsChanged guard, so every exit with text searches again.
 			if (this.PlantPlaceVEditPanel.Text.Length == 0){
-				this.PlantPlaceVPanel.Caption = "";
+				this.PlantPlaceVPanel.Text = "";
 			}
 
 			if (mState != null && PlantPlaceVEditPanel.Text.Length > 0)

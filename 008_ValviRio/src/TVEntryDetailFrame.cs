@@ -216,15 +216,14 @@ namespace ValviRio
 			// Both detail views share one message handler. Each subscription has to be removed
 			// separately.
 			VObjectDetails2.OnReceiveMessage -= new MasterMessageEvent(VObjectDetails1ReceiveMessage);
-			// The copy checkbox is wired to the retroactive-entry change handler. Both
-			// subscriptions must be removed, or this frame stays reachable from either checkbox.
-			EmployeeCopyVCheckBox.OnChange -= new EventHandler(this.RetroactivEntryVCheckBoxChange);
-			RetroactivEntryVCheckBox.OnChange -= new EventHandler(this.RetroactivEntryVCheckBoxChange);
-			// Each limited-date checkbox has its own check handler. Any handler added elsewhere
+			// The copy checkbox and the retroactive-entry checkbox each have their own handler.
+			EmployeeCopyVCheckBox.CheckedChanged -= new EventHandler(this.EmployeeCopyVCheckBox_CheckedChanged);
+			RetroactivEntryVCheckBox.Click -= new EventHandler(this.RetroactivEntryVCheckBoxClick);
+			// Each limited-date checkbox has its own click handler. Any handler added elsewhere
 			// must also be removed here.
-			LimitedEmploymentVCheckBox.OnCheck -= new VarCom10.CheckEvent(LimitedEmploymentVCheckBoxCheck);
-			LimitedWorkPermitVCheckBox.OnCheck -= new VarCom10.CheckEvent(LimitedWorkPermitVCheckBoxCheck);
-			LtdResidencePermitVCheckBox.OnCheck -= new VarCom10.CheckEvent(LtdResidencePermitVCheckBoxCheck);
+			LimitedEmploymentVCheckBox.Click -= new EventHandler(LimitedEmploymentVCheckBoxClick);
+			LimitedWorkPermitVCheckBox.Click -= new EventHandler(LimitedWorkPermitVCheckBoxClick);
+			LtdResidencePermitVCheckBox.Click -= new EventHandler(LtdResidencePermitVCheckBoxClick);
 			// components is null when InitializeComponent created no container-owned components.
 			if (components != null)
 			{

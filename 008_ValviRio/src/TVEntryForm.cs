@@ -123,13 +123,13 @@ namespace ValviRio
 				this.FirmaComboBox.Visible = this.mEntryController.IsCompanySelectionEnabled();
 				this.ToolButton2.Visible = this.mEntryController.IsCompanySelectionEnabled();
 				this.FirmaComboBox.Enabled = this.mEntryController.IsCompanySelectable();
-				// The licence and successor buttons, with their separators, are shown only while
-				// the caption equals the text set in InitializeComponent. Changing or translating
-				// the caption hides them.
+				// The licence button, with its separator, is shown only while the caption equals the
+				// text set in InitializeComponent; the successor ("Fortfahren") button only in a
+				// derived entry document with its own caption, where BuildSuccessor has work to do.
 				this.LicenceInfoToolButton.Visible = (this.Text  ==  "Mitarbeiter - Eintritt");
 				this.toolStripSeparator2.Visible = (this.Text  ==  "Mitarbeiter - Eintritt");
-				this.SuccessorToolButton.Visible = (this.Text  ==  "Mitarbeiter - Eintritt");
-				this.toolStripSeparator3.Visible = (this.Text  ==  "Mitarbeiter - Eintritt");
+				this.SuccessorToolButton.Visible = (this.Text  !=  "Mitarbeiter - Eintritt");
+				this.toolStripSeparator3.Visible = (this.Text  !=  "Mitarbeiter - Eintritt");
 
 				SetReload(false);
 				SetBack(false);

@@ -42,6 +42,15 @@ namespace ValviRio
         #endregion
         #region methods
 
+        public EntryErrorListState(TVEntryErrorListFrame frame, EntryController controller, DataSource<Error, EmptyData> dataSource)
+            : base(controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mDataSource = dataSource;
+            mGrid = frame.Grid;
+        }
+
         void ReleaseState()
 		{
             // Clearing the back-references stops the frame and grid from calling into this state
@@ -204,6 +213,16 @@ namespace ValviRio
         
         #endregion
         #region methods
+
+        public EntryMfAListState(TVEntryMfAListFrame frame, EntryController controller, DataSource<WorkflowQueue, EmptyData> dataSource)
+            : base(controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mDataSource = dataSource;
+            mGrid = frame.Grid;
+            mWfFunctionEnumStringList = new WorkflowFunctionEnumStringList();
+        }
 
         void ReleaseState()
 		{

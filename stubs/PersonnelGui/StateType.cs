@@ -1,5 +1,5 @@
 // Stand-in for the host's personnel GUI library (PersonnelGui): the kind of list a personnel document shows.
 namespace PersonnelGui
 {
-    public enum StateType { Standard = 0, History = 1, Effective = 2 }
+    public enum StateType { ListStateCurrent, ReadGridViewState, ReadGridViewHistState, ReadGridViewEffState }
 }

@@ -1,5 +1,10 @@
 // Stand-in for the host's personnel business layer (PersonnelWrapper): kinds of designation (keys and texts a company defines).
 namespace PersonnelWrapper
 {
-    public enum TypeOfDesignationEnum { ENTRYREASON, EMPLOYEECIRCLE, EMPLSUBGROUP, EMPLOYEEGROUP, GROUP, ALLGFUNCTION, FUNCTION, DEPARTMENT, ORGUNIT }
+    public enum TypeOfDesignationEnum
+    {
+        ENTRYREASON, EMPLOYEECIRCLE, EMPLOYEEGROUP, ALLGFUNCTION, DEPARTMENT, ORGUNIT,
+        // the same kinds under the names the entry screen searches with
+        EMPLSUBGROUP = EMPLOYEECIRCLE, GROUP = EMPLOYEEGROUP, FUNCTION = ALLGFUNCTION
+    }
 }

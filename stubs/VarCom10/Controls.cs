@@ -103,7 +103,7 @@ namespace VarCom10
     }
 
     /// <summary>The host's translation component; the stand-in keeps the texts as written.</summary>
-    public partial class TVTranslator : Control, ISupportInitialize
+    public partial class TVTranslator : UserControl, ISupportInitialize
     {
         public TVTranslator() { Visible = false; }
         public string Module { get; set; }

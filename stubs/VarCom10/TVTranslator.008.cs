@@ -7,11 +7,6 @@ using BaseWrapper;
 
 namespace VarCom10
 {
-    public partial class TVTranslator
-    {
-        public BorderStyle BorderStyle { get; set; }
-    }
-
     public partial class TVHelpInfo
     {
         public BorderStyle BorderStyle { get; set; }
