@@ -1,0 +1,28 @@
+// Stand-in for the host's personnel business layer (PersonnelWrapper): an employee's short record.
+using BaseWrapper;
+
+namespace PersonnelWrapper
+{
+    public partial class EmployeeShort : BoBase
+    {
+        public int PersonnelNumber;
+        public string Surname = "";
+        public string Firstname = "";
+        public string CompanyOid;
+        public VDate ExitDate = new VDate();
+
+        public EmployeeShort() { }
+        /// <summary>A copy of the employee (the same object id).</summary>
+        public EmployeeShort(EmployeeShort other)
+        {
+            if (other == null) return;
+            ObjectID = other.ObjectID; PersonnelNumber = other.PersonnelNumber; Surname = other.Surname;
+            Firstname = other.Firstname; CompanyOid = other.CompanyOid; ExitDate = new VDate(other.ExitDate);
+        }
+
+        public int GetPersonnelNumber() { return PersonnelNumber; }
+        public string GetSurname() { return Surname; }
+        public string GetFirstname() { return Firstname; }
+        public override bool IsNew() { return ObjectID == null; }
+    }
+}
