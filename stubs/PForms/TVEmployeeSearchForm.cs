@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using BaseWrapper;
-using PersonnelWrapper;
+using PersonnelBosEEWrapper;
 
 namespace PForms
 {

@@ -2,7 +2,6 @@
 // queue of follow-up dialogs that the parts hand on to each other.
 using System.Collections.Generic;
 using BaseWrapper;
-using PersonnelWrapper;
 
 namespace PersonnelBosEEWrapper
 {

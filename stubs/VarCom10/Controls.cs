@@ -20,11 +20,20 @@ namespace VarCom10
     {
         public SharedImageList1() { }
         public SharedImageList1(IContainer container) { if (container != null) container.Add(this); }
-        public ImageList ImageList { get; set; } = new ImageList();
+        public ImageList BaseImageListSmall { get; set; } = new ImageList();
+        public SharedImageList1 GetSharedImageLists() { return this; }
+        /// <summary>A new image list holding the shared list's images.</summary>
+        public ImageList NewImageList(IContainer container, ImageList shared)
+        {
+            ImageList list = container == null ? new ImageList() : new ImageList(container);
+            if (shared != null) foreach (Image i in shared.Images) list.Images.Add(i);
+            return list;
+        }
     }
 
     public partial class TVPanel : Panel
     {
+        public bool ShouldTranslate { get; set; }
         public string Caption { get { return Text; } set { Text = value; } }
         public bool ParentBackground { get; set; }
     }
@@ -33,12 +42,17 @@ namespace VarCom10
     {
         public string Caption { get { return Text; } set { Text = value; } }
         public Control FocusControl { get; set; }
+        public bool AutoTruncate { get; set; }
+        public AutoSizeMode AutoSizeMode { get; set; }
+        public CheckBox CheckBox { get; set; }
     }
 
     public partial class TVEdit : TextBox
     {
         public string Caption { get { return Text; } set { Text = value; } }
         public bool EnterLikeTab { get; set; }
+        public bool Required { get; set; }
+        public Color RequiredColor { get; set; }
     }
 
     /// <summary>A number field: an edit holding an integer or an amount.</summary>
@@ -46,6 +60,11 @@ namespace VarCom10
     {
         public int DecimalPlaces { get; set; }
         public bool ShowZero { get; set; }
+        public bool EmptyValueAllowed { get; set; }
+        public bool IntegerOnly { get; set; }
+        public int MinDigits { get; set; }
+        public bool PositiveValuesOnly { get; set; }
+        public bool ShowThousandSeparator { get; set; }
         public int GetInt() { int i; return int.TryParse(Text.Trim(), out i) ? i : 0; }
         public void SetInt(int value) { Text = value.ToString(); }
         public VFixed GetFixed() { decimal d; return new VFixed(decimal.TryParse(Text.Trim().Replace(',', '.'), NumberStyles.Any, CultureInfo.InvariantCulture, out d) ? d : 0); }
@@ -103,7 +122,7 @@ namespace VarCom10
     }
 
     /// <summary>The host's translation component; the stand-in keeps the texts as written.</summary>
-    public partial class TVTranslator : Control, ISupportInitialize
+    public partial class TVTranslator : UserControl, ISupportInitialize
     {
         public TVTranslator() { Visible = false; }
         public string Module { get; set; }
@@ -115,7 +134,7 @@ namespace VarCom10
         public void EndInit() { }
     }
 
-    public partial class TVHelpInfo : Control
+    public partial class TVHelpInfo : UserControl
     {
         public TVHelpInfo() { Visible = false; }
         public TVHelpInfo(IContainer container) : this() { if (container != null) container.Add(this); }
@@ -171,7 +190,7 @@ namespace VarCom10
     /// Opens another document of the application by its class and package and passes it messages.
     /// The host's document registry (the start) sets Opener.
     /// </summary>
-    public partial class TVObjectDetails : Control
+    public partial class TVObjectDetails : UserControl
     {
         /// <summary>Opens a document by package and class name; set by the program's start.</summary>
         public static Func<string, string, TVDocument> Opener;

@@ -21,6 +21,23 @@ namespace VOevInformationsEmployee
         readonly VDate mVDate;
         readonly OevInformationsEmployeeWrapper mInfEmployeeWrapper;
 
+        public OevInformationsEmployeeListState(TVOevInformationsEmployeeListFrame frame, OevInformationsEmployeeController controller, DataSource<OevInformationsEmployeeWrapper, EmptyData> dataSource)
+            : base(controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mDataSource = dataSource;
+            mGrid = frame.Grid;
+            mVDate = new VDate();
+            mInfEmployeeWrapper = new OevInformationsEmployeeWrapper();
+        }
+
+        /// <summary>The current list is page 0; the controller enables the history views only there.</summary>
+        public override string GetId()
+        {
+            return "OevInformationsEmployeeListState" + GetPageIndex();
+        }
+
         /// <summary>
         /// Detaches this state from the frame and the grid before the string lists are disposed.
         /// </summary>
@@ -172,7 +189,7 @@ namespace VOevInformationsEmployee
         /// </summary>
         public override bool GridIsCellEditable(int column, int row)
         {
-            if (IsValid(row) && mListType == StateType.ListStateCurrent)
+            if (IsValid(row) && mListType == StateType.ReadGridViewState)
             {
                 switch (column)
                 {
@@ -264,6 +281,24 @@ namespace VOevInformationsEmployee
             {
                 EnableSave();
             }
+        }
+
+        /// <summary>Opens the employee search of the controller for the number or name given.</summary>
+        public void SearchEmployee(bool showAll, string personnelNumber, string surname)
+        {
+            mController.GetEmployeeSearchForm().Search(mController.GetCurrentCompany(), showAll ? "" : personnelNumber, surname);
+        }
+
+        /// <summary>A new record for the employee that the workflow hands on.</summary>
+        public void CreateFromWorkflow()
+        {
+            Create();
+            EEEmployment lEmployment = mController.Workflow.WfEmployment;
+            if (lEmployment != null && lEmployment.Employee != null)
+            {
+                GetSelected().SetRoot(lEmployment.Employee);
+            }
+            FillData();
         }
 
         public List<OevInformationsEmployeeFilter> GetFilter()

@@ -1,7 +1,7 @@
-// Stand-in for the host's personnel business layer (PersonnelWrapper): an employee's short record.
+// Stand-in for the host's personnel business layer (PersonnelBosEEWrapper): an employee's short record.
 using BaseWrapper;
 
-namespace PersonnelWrapper
+namespace PersonnelBosEEWrapper
 {
     public partial class EmployeeShort : BoBase
     {
