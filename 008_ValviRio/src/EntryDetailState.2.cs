@@ -6,7 +6,9 @@ using PersonnelCompassignmentWrapper;
 using PersonnelGlobalWrapper;
 using PersonnelStringLists;
 using PersonnelWrapper;
+using PForms;
 using VarCom10;
+using System.Windows.Forms;
 
 namespace ValviRio
 {
@@ -180,13 +182,41 @@ namespace ValviRio
 		}
 
 		/// <summary>
-		/// Looks the reference personnel number up in the reference company and loads that employee.
+		/// Looks the reference personnel number up in the reference company and loads that employee:
+		/// a number typed in full is taken directly, otherwise the employee search offers a choice.
 		/// </summary>
 		public void SearchReferencePno(bool showAlways)
 		{
 			CompanyShort company = mCompanyStringList.GetCompany(mFrame.ReferenceCompanyVComboBox.SelectedIndex);
-			EEEmployment e = company == null ? null : mController.GetEmployeeSearchForm().Search(showAlways, mFrame.ReferencePnoVEditPanel.Text, company.ObjectID);
-			if (e == null)
+			string oid = null;
+			int personnelNumber = 0;
+			if (!showAlways && company != null && int.TryParse(mFrame.ReferencePnoVEditPanel.Text.Trim(), out personnelNumber))
+			{
+				List<EEEmploymentFilter> filters = new List<EEEmploymentFilter>();
+				filters.Add(new EEEmploymentFilter());
+				filters[0].SetOidPCompany(company.ObjectID);
+				filters[0].SetPnr(personnelNumber);
+				List<EEEmployment> found = EEEmployment.GetActiveEmployments(filters, null);
+				if (found.Count == 1)
+				{
+					oid = found[0].GetOidEE();
+				}
+				else
+				{
+					personnelNumber = 0;
+				}
+				NetHelpers.delVec(ref filters);
+			}
+			if (oid == null)
+			{
+				TVEmployeeSearchForm searchForm = mController.GetEmployeeSearchForm();
+				if (searchForm.Search(company, mFrame.ReferencePnoVEditPanel.Text, "") == DialogResult.OK)
+				{
+					oid = searchForm.GetSelected().GetRoot().ObjectID;
+					personnelNumber = searchForm.GetSelected().GetRoot().GetPersonnelNumber();
+				}
+			}
+			if (oid == null)
 			{
 				if (showAlways)
 				{
@@ -197,8 +227,8 @@ namespace ValviRio
 				EmployeeCopyVCheckBoxEnable();
 				return;
 			}
-			mFrame.ReferencePnoVEditPanel.Text = e.GetPersonnelNumber().ToString();
-			mOidReferenceEmployee = e.GetOidEE();
+			mOidReferenceEmployee = oid;
+			mFrame.ReferencePnoVEditPanel.Text = personnelNumber.ToString();
 			LoadReferenceEmployee();
 		}
 

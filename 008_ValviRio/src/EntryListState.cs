@@ -1,4 +1,3 @@
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 using PersonnelBosEEWrapper;
 using PersonnelGui;
 using System;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using BaseWrapper;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 using PersonnelBosEEWrapper;
 using PersonnelCompassignmentWrapper;
 using PersonnelGlobalWrapper;

@@ -9,7 +9,7 @@ namespace PersonnelBosEEWrapper
         private int mPnr;
         public void SetOidPCompany(string oid) { mOidPCompany = oid; }
         public void SetPnr(int pnr) { mPnr = pnr; }
-        public bool Matches(EEEmployment e) { return (string.IsNullOrEmpty(mOidPCompany) || e.OidPCompany == mOidPCompany) && (mPnr == 0 || e.PersonnelNumber == mPnr); }
+        public bool Matches(EEEmployment e) { return (string.IsNullOrEmpty(mOidPCompany) || e.GetOidPCompany() == mOidPCompany) && (mPnr == 0 || e.GetPersonnelNumber() == mPnr); }
         public void Dispose() { }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for the host's personnel business layer (PersonnelBosEEWrapper): an employee of a company
-// with personnel number and personal data.
+// with personnel number and personal data (same object id as the employee's short record).
 using System;
+using System.Linq;
 using BaseWrapper;
 
 namespace PersonnelBosEEWrapper
@@ -25,6 +26,29 @@ namespace PersonnelBosEEWrapper
         public int GetPersonnelNumber() { return PersonnelNumber; }
         public string GetOidPCompany() { return OidPCompany; }
 
-        public new void TakeFrom(Entry e) { base.TakeFrom(e); OidPCompany = e.OidPCompany; PersonnelNumber = e.PersonnelNumber; }
+        /// <summary>Whether a personnel number is taken in the company.</summary>
+        public static bool IsUsed(string oidPCompany, int personnelNumber)
+        {
+            return Store.All<EmployeeShort>().Any(e => e.CompanyOid == oidPCompany && e.PersonnelNumber == personnelNumber);
+        }
+
+        /// <summary>Stores a new employee: short record, personal data and employment from the entry date on.</summary>
+        public static EEMaster Hire(Master personal, string oidPCompany, int personnelNumber, VDate dateOfEntry, Employment contract)
+        {
+            if (IsUsed(oidPCompany, personnelNumber))
+                throw new VException("Priravio", "Die Personalnummer " + personnelNumber + " ist bereits vergeben.", 0, false);
+            EmployeeShort shortRecord = new EmployeeShort { PersonnelNumber = personnelNumber, Surname = personal.Surname, Firstname = personal.Firstname, CompanyOid = oidPCompany };
+            shortRecord.Commit();
+            EEMaster master = new EEMaster();
+            master.CopyFrom(personal);
+            master.ObjectID = shortRecord.ObjectID;
+            master.OidPCompany = oidPCompany;
+            master.PersonnelNumber = personnelNumber;
+            master.Commit();
+            Employment employment = new Employment(contract) { ObjectID = null };
+            employment.Commit();
+            new EEEmployment { Employee = shortRecord, DateOfEntry = new VDate(dateOfEntry), Employment = employment }.Commit();
+            return master;
+        }
     }
 }

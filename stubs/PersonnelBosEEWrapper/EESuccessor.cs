@@ -20,12 +20,7 @@ namespace PersonnelBosEEWrapper
             if (entry.DateOfEntry.IsEmpty()) throw new VException("Priravio", "Das Eintrittsdatum fehlt.", 0, false);
             string company = string.IsNullOrEmpty(entry.OidPCompany) ? old.OidPCompany : entry.OidPCompany;
             int pnr = entry.PersonnelNumber > 0 ? entry.PersonnelNumber : Entry.GetNextNotUsedPersonnelnumber(company, 1);
-            if (Store.Where<EEMaster>(m => m.OidPCompany == company && m.PersonnelNumber == pnr).Count > 0)
-                throw new VException("Priravio", "Die Personalnummer " + pnr + " ist bereits vergeben.", 0, false);
-            EEMaster master = new EEMaster(old) { ObjectID = null, OidPCompany = company, PersonnelNumber = pnr };
-            master.Commit();
-            EEEmployment employment = new EEEmployment(oldEmployment) { ObjectID = null, OidEE = master.ObjectID, OidPCompany = company, PersonnelNumber = pnr, DateOfEntry = new VDate(entry.DateOfEntry) };
-            employment.Commit();
+            EEMaster master = EEMaster.Hire(old, company, pnr, entry.DateOfEntry, oldEmployment.GetEmployment());
             Store.Record("successor " + pnr + " created from employee " + old.PersonnelNumber);
             return new EESuccessorResult(master.ObjectID, pnr);
         }

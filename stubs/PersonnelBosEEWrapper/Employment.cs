@@ -25,5 +25,14 @@ namespace PersonnelBosEEWrapper
         public bool GetLtdResidencePermit() { return LtdResidencePermit; }
         public VDate GetResidPermitLtdBy() { return ResidPermitLtdBy; }
         public VDate GetPassportValidTo() { return PassportValidTo; }
+
+        /// <summary>Takes the contract data of an entry.</summary>
+        public void TakeFrom(Entry e)
+        {
+            ContractStart = e.ContractStart; ProbationStart = e.ProbationStart; ProbationEnd = e.ProbationEnd; AllowableEntryDate = e.AllowableEntryDate;
+            EntryDateBranche = e.EntryDateBranche; LimitedEmployment = e.LimitedEmployment; EmploymentLtdBy = e.EmploymentLtdBy;
+            LimitedWorkPermit = e.LimitedWorkPermit; WorkPermitLtdBy = e.WorkPermitLtdBy; LtdResidencePermit = e.LtdResidencePermit;
+            ResidPermitLtdBy = e.ResidPermitLtdBy; PassportValidTo = e.PassportValidTo;
+        }
     }
 }

@@ -193,25 +193,21 @@ namespace PersonnelBosEEWrapper
         /// <summary>The smallest personnel number from the given one on that no employee of the company has.</summary>
         public static int GetNextNotUsedPersonnelnumber(string oidPCompany, int from)
         {
-            HashSet<int> used = new HashSet<int>(Store.Where<EEMaster>(m => m.OidPCompany == oidPCompany).Select(m => m.PersonnelNumber));
             int n = Math.Max(from, 1);
-            while (used.Contains(n)) n++;
+            while (EEMaster.IsUsed(oidPCompany, n)) n++;
             return n;
         }
 
-        /// <summary>Hires the employee: a new employee record and its employment.</summary>
+        /// <summary>Hires the employee: stored under the entered personnel number, or the next free one.</summary>
         public EEMaster CreateEntry(bool retroactive, DateTime journalizedUntil)
         {
-            if (PersonnelNumber <= 0) PersonnelNumber = GetNextNotUsedPersonnelnumber(OidPCompany, 1);
-            else if (Store.Where<EEMaster>(m => m.OidPCompany == OidPCompany && m.PersonnelNumber == PersonnelNumber).Count > 0)
-                throw new VException("Priravio", "Die Personalnummer " + PersonnelNumber + " ist bereits vergeben.", 0, false);
-            EEMaster master = new EEMaster();
-            master.TakeFrom(this);
-            master.Commit();
-            EEEmployment employment = new EEEmployment();
-            employment.TakeFrom(this, master);
-            employment.Commit();
-            Store.Record("entry " + PersonnelNumber + (retroactive ? " retroactive, journalized until " + journalizedUntil.ToString("dd.MM.yyyy") : ""));
+            Master personal = new Master();
+            personal.TakeFrom(this);
+            Employment contract = new Employment();
+            contract.TakeFrom(this);
+            int pnr = PersonnelNumber > 0 ? PersonnelNumber : GetNextNotUsedPersonnelnumber(OidPCompany, 1);
+            EEMaster master = EEMaster.Hire(personal, OidPCompany, pnr, DateOfEntry, contract);
+            Store.Record("entry " + pnr + (retroactive ? " retroactive, journalized until " + journalizedUntil.ToString("dd.MM.yyyy") : ""));
             return master;
         }
 

@@ -1,43 +1,54 @@
-// Stand-in for the host's personnel business layer (PersonnelBosEEWrapper): a personnel workflow (the
-// steps that follow an entry), and what is handed on to the document of a step.
-using System;
+// Stand-in for the host's personnel workflow objects (PersonnelBosEEWrapper): a workflow is a
+// queue of follow-up dialogs that the parts hand on to each other.
 using System.Collections.Generic;
-using System.Linq;
 using BaseWrapper;
-using PersonnelWrapper;
 
 namespace PersonnelBosEEWrapper
 {
     public partial class PWorkflow : BoBase
     {
-        public string Name;
-        public WorkflowTypeEnum WfType;
-        public string EndString;
+        public string Name = "";
+        public string EndString = "Der Workflow ist beendet.";
+        public List<WorkflowQueue> Queues = new List<WorkflowQueue>();
+        public EEEmployment WfEmployment;
         public string OidReferenceEmployee;
         public bool IsEmployeeCopy;
-        public EEEmployment WfEmployment;
-        public VarCom10.VDocumentController PreviousController;
-        private CompanyShort mCompany;
-        private List<WorkflowQueue> mQueues;
+        public CompanyShort Company;
+        /// <summary>The controller of the dialog that handed the workflow on.</summary>
+        public PersonnelGui.VPWfDocumentController PreviousController;
 
         public PWorkflow() { }
-        public PWorkflow(PWorkflow other) { CopyFrom(other); }
-
-        public static List<PWorkflow> GetWorkflows(WorkflowTypeEnum type) { return Store.Where<PWorkflow>(w => w.WfType == type); }
-
-        public void SetWfType(WorkflowTypeEnum type) { WfType = type; }
-        public void SetCompanyShort(CompanyShort company) { mCompany = company; }
-        public CompanyShort GetCompanyShort() { return mCompany; }
-        public string GetEndString() { return EndString; }
-
-        /// <summary>The steps handed on, or else the workflow's steps in their order (fresh copies).</summary>
-        public List<WorkflowQueue> GetWorkflowQueues()
+        public PWorkflow(PWorkflow other)
         {
-            if (mQueues != null) return mQueues;
-            return Store.Where<WorkflowQueue>(q => q.OidWorkflow == ObjectID).OrderBy(q => q.SerialNumber).Select(q => new WorkflowQueue(q)).ToList();
+            if (other == null) return;
+            ObjectID = other.ObjectID; Name = other.Name; EndString = other.EndString; Queues = new List<WorkflowQueue>(other.Queues);
         }
 
-        public void SetWorkflowQueues(List<WorkflowQueue> queues) { mQueues = queues; }
+        public List<WorkflowQueue> GetWorkflowQueues() { return Queues; }
+        public void SetWorkflowQueues(List<WorkflowQueue> queues) { Queues = queues; }
+        public string GetEndString() { return EndString; }
+        public void SetCompanyShort(CompanyShort company) { Company = company; }
         public override string ToString() { return Name; }
+    }
+
+    /// <summary>One step of a workflow: the dialog it opens and the question that offers it.</summary>
+    public partial class WorkflowQueue : BoBase
+    {
+        public string Question = "";
+        public string FormClassName = "";
+        public string PackageName = "";
+        public bool Done;
+
+        public string GetQuestion() { return Question; }
+        public string GetFormClassName() { return FormClassName; }
+        public string GetPackageName() { return PackageName; }
+        /// <summary>The licence for the step's module: the stand-in never grants it.</summary>
+        public bool CheckLicense() { return false; }
+    }
+
+    /// <summary>An employee's employment.</summary>
+    public partial class EEEmployment : BoBase
+    {
+        public EmployeeShort Employee;
     }
 }

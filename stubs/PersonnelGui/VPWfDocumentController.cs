@@ -1,16 +1,11 @@
-// Stand-in for the host's personnel GUI library (PersonnelGui): the controller of the personnel documents.
+// Stand-in for the host's personnel GUI library (PersonnelGui): the company settings a personnel controller answers.
 using BaseWrapper;
 using PersonnelCompassignmentWrapper;
-using VarCom10;
 
 namespace PersonnelGui
 {
-    /// <summary>A document controller that also answers the current company's settings.</summary>
-    public partial class VPWfDocumentController : VDocumentController
+    public partial class VPWfDocumentController
     {
-        public VPWfDocumentController() { }
-        public VPWfDocumentController(TVDocument document) : base(document) { }
-
         /// <summary>The current company's settings valid at the given dates (the stored record, or all off).</summary>
         public void GetCompanySetting(ref CompanySettings settings, VDate validFrom, VDate effectiveFrom)
         {

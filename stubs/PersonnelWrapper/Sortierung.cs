@@ -1,4 +1,4 @@
-// Stand-in for the host's personnel business layer (PersonnelWrapper): the sort order of a query.
+// Stand-in for the host's personnel business layer (PersonnelWrapper): the sort order of an employee list.
 using System;
 using System.Collections.Generic;
 
@@ -6,10 +6,9 @@ namespace PersonnelWrapper
 {
     public partial class Sortierung : IDisposable
     {
-        private List<string> mElements = new List<string>();
+        public List<string> Elements = new List<string>();
         public Sortierung() { }
-        public Sortierung(Sortierung other) { if (other != null) mElements = new List<string>(other.mElements); }
-        public void SetSortierungElements(List<string> elements) { mElements = elements == null ? new List<string>() : new List<string>(elements); }
+        public Sortierung(Sortierung other) { if (other != null) Elements = new List<string>(other.Elements); }
         public void Dispose() { }
     }
 }

@@ -9,7 +9,6 @@ namespace VarCom10
 {
     public partial class TVPanel
     {
-        public bool ShouldTranslate { get; set; }
         public bool ShowBorderFrame { get; set; }
     }
 }
