@@ -43,6 +43,7 @@ namespace ValviRio
 			mController.GetFormOfAddressEnumStringList().FillComboBox(mFrame.FormOfAddrEnumVComboBox);
 			mCompanyStringList.FillComboBox(mFrame.ReferenceCompanyVComboBox);
 			ClearFields();
+			FillData();
 		}
 
 		/// <summary>

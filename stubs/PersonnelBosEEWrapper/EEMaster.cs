@@ -32,6 +32,12 @@ namespace PersonnelBosEEWrapper
             return Store.All<EmployeeShort>().Any(e => e.CompanyOid == oidPCompany && e.PersonnelNumber == personnelNumber);
         }
 
+        /// <summary>The number a new employee gets when none is entered: the one after the company's highest.</summary>
+        public static int NextPersonnelNumber(string oidPCompany)
+        {
+            return Store.All<EmployeeShort>().Where(e => e.CompanyOid == oidPCompany).Select(e => e.PersonnelNumber).DefaultIfEmpty(0).Max() + 1;
+        }
+
         /// <summary>Stores a new employee: short record, personal data and employment from the entry date on.</summary>
         public static EEMaster Hire(Master personal, string oidPCompany, int personnelNumber, VDate dateOfEntry, Employment contract)
         {

@@ -11,7 +11,7 @@ namespace PersonnelBosEEWrapper
     public static partial class EESuccessor
     {
         /// <summary>Creates the successor: the reference employee's personal data and employment under the
-        /// next free personnel number of the entry's company, from the entry date on.</summary>
+        /// entered personnel number (or the company's next one), from the entry date on.</summary>
         public static EESuccessorResult CreateEESuccessor(EESuccessorCreate create)
         {
             EEMaster old = EEMaster.GetObjectFromObjectId(create.OldOidEE, VDate.MAXDATE, VDate.MAXDATE);
@@ -19,7 +19,7 @@ namespace PersonnelBosEEWrapper
             Entry entry = create.Entry;
             if (entry.DateOfEntry.IsEmpty()) throw new VException("Priravio", "Das Eintrittsdatum fehlt.", 0, false);
             string company = string.IsNullOrEmpty(entry.OidPCompany) ? old.OidPCompany : entry.OidPCompany;
-            int pnr = entry.PersonnelNumber > 0 ? entry.PersonnelNumber : Entry.GetNextNotUsedPersonnelnumber(company, 1);
+            int pnr = entry.PersonnelNumber > 0 ? entry.PersonnelNumber : EEMaster.NextPersonnelNumber(company);
             EEMaster master = EEMaster.Hire(old, company, pnr, entry.DateOfEntry, oldEmployment.GetEmployment());
             Store.Record("successor " + pnr + " created from employee " + old.PersonnelNumber);
             return new EESuccessorResult(master.ObjectID, pnr);

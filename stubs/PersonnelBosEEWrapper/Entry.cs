@@ -205,7 +205,7 @@ namespace PersonnelBosEEWrapper
             personal.TakeFrom(this);
             Employment contract = new Employment();
             contract.TakeFrom(this);
-            int pnr = PersonnelNumber > 0 ? PersonnelNumber : GetNextNotUsedPersonnelnumber(OidPCompany, 1);
+            int pnr = PersonnelNumber > 0 ? PersonnelNumber : EEMaster.NextPersonnelNumber(OidPCompany);
             EEMaster master = EEMaster.Hire(personal, OidPCompany, pnr, DateOfEntry, contract);
             Store.Record("entry " + pnr + (retroactive ? " retroactive, journalized until " + journalizedUntil.ToString("dd.MM.yyyy") : ""));
             return master;
