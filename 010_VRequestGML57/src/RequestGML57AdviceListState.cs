@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 
@@ -17,6 +18,39 @@ namespace VRequestGML57 {
     new public static string STATE_ID = "RequestGML57AdviceListState";
     internal RequestGML57Controller mController;
     private TVRequestGML57AdviceListFrame mFrame;
+    // Every column of the list is shown.
+    private bool mWhole = true;
+
+    public RequestGML57AdviceListState(TVRequestGML57AdviceListFrame frame, RequestGML57Controller controller) : base(controller) {
+      mFrame = frame;
+      mController = controller;
+      mGrid = frame.Grid;
+      // The status filter offers the request states; no selection lists every state.
+      mFrame.StatusVComboBox.VItems = mController.GetStatusEnumStringList();
+    }
+
+    public override void Initialize() {
+      mFrame.SetState(this);
+      mGrid.SetState(this);
+      if (mBos == null) {
+        Load();
+      } else {
+        FillData();
+      }
+      mDocumentController.SetBoInterface(IsValid() ? (BWBoInterface)GetSelected() : new EmptyBoInterface());
+      mController.UpdateActions();
+    }
+
+    /// <summary>
+    /// The company's requests that match the filter fields.
+    /// </summary>
+    public override List<RvbeaDxarAccount> GetBos() {
+      int status = mFrame.StatusVComboBox.SelectedIndex;
+      return RvbeaDxarAccount.GetRvbeaDxarAccounts(mDocumentController.GetCurrentCompany(), mFrame.PersNumberVEdit.Text, mFrame.SurnameVEdit.Text,
+        mFrame.CreatedOnFromVDateField.GetVDate(), mFrame.CreatedOnUntilVDateField.GetVDate(),
+        mFrame.RequestFromVDateField.GetVDate(), mFrame.RequestUntilVDateField.GetVDate(),
+        status < 0 ? -1 : (int)mController.GetStatusEnumStringList().GetObject(status));
+    }
 
 		public override String GetId() {
 			return STATE_ID;
@@ -78,7 +112,7 @@ namespace VRequestGML57 {
       }
     }
 
-    public override bool GridIsCellEditable(int row, int col) {
+    public override bool GridIsCellEditable(int col, int row) {
 			return false; 
 		}
 
@@ -170,5 +204,12 @@ namespace VRequestGML57 {
         base.Dispose(disposing);
       }
     }
+  }
+
+  /// <summary>
+  /// The columns of the request list, in grid order.
+  /// </summary>
+  public enum PersonnelAdviceRequestListColumn {
+    PersonnelNumber, PersonnelName, Vsnr, CreatedOn, DateFrom, DateUntil, Reason, CurrentFileNumber, Status, StatusText
   }
 }

@@ -20,6 +20,27 @@ namespace VRequestGML57
 		internal RequestGML57Controller mController;
 		private TVRequestGML57ListFrame mFrame;
 
+		public RequestGML57ListState(TVRequestGML57ListFrame frame, RequestGML57Controller controller) : base(controller)
+		{
+			mFrame = frame;
+			mController = controller;
+			mGrid = frame.Grid;
+			// The sender box lists the controller's senders in the same order, as GetOidDeuvSender
+			// expects; the first one is preselected.
+			mFrame.DEUVSenderVComboBox.VItems = mController.GetDEUVSenderForDateStringList();
+			if (mFrame.DEUVSenderVComboBox.Items.Count > 0)
+				mFrame.DEUVSenderVComboBox.SelectedIndex = 0;
+		}
+
+		/// <summary>
+		/// The company plants that report through the selected DEÜV sender.
+		/// </summary>
+		public override List<CompanyPlant> GetBos()
+		{
+			int i = mFrame.DEUVSenderVComboBox.SelectedIndex;
+			return CompanyPlant.GetCompanyPlants(mController.GetDEUVSenderForDateStringList().GetObject(ref i));
+		}
+
 		private void ReleaseState()
 		{
 		 // Detaches the frame and the grid from this state so that their event handlers stop

@@ -108,6 +108,7 @@ namespace VRequestGML57
             this.mRequestGML57DetailState.AddState(StateNavigation.PREVIOUS_STATE, this.mRequestGML57AdviceListState);
             // These page indices match VPageControlWithoutTabs: 0 is ListTabSheet and 1 is
             // DetailTabSheet.
+            this.mRequestGML57ListState.SetPageIndex(0);
             this.mRequestGML57AdviceListState.SetPageIndex(0);
             this.mRequestGML57DetailState.SetPageIndex(1);
             // The frame needs its state before the state's own Initialize runs.

@@ -81,7 +81,7 @@ namespace VRequestGML57
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			System.Resources.ComponentResourceManager resources = new System.Resources.ComponentResourceManager(typeof(TVRequestGML57ListFrame));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TVRequestGML57ListFrame));
 			DataGridViewCellStyle dataGridViewCellStyle2 = new DataGridViewCellStyle();
 			this.ActionList1 = new VarCom10.TTntActionList(this.components);
 			this.ReverseSelectionAction = new Burkovsky.Controls.TTntAction();
@@ -157,6 +157,7 @@ namespace VRequestGML57
 			this.Grid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
 			this.Grid_column_0,
 			this.Grid_column_1});
+			this.Grid.ContextMenuStrip = this.TablePopupMenu;
 			this.Grid.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.Grid.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
 			this.Grid.EditorMode = false;

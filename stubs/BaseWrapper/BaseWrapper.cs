@@ -22,7 +22,7 @@ namespace BaseWrapper
         public VDate(VDate other) { if (other != null) mDate = other.mDate; }
         public VDate(int year, int month, int day) { mDate = new DateTime(year, month, day); }
 
-        public static VDate Today() { return new VDate(DateTime.Today); }
+        public static VDate Today { get { return new VDate(DateTime.Today); } }
         public bool IsEmpty() { return mDate == null; }
         public bool IsMaxDate() { return mDate == Max; }
         public DateTime GetDate() { return mDate ?? DateTime.MinValue; }

@@ -131,7 +131,7 @@ namespace VarCom10
         public virtual void Reload() { ReloadImpl(); }
         public virtual void ReloadImpl() { mChanged = false; Initialize(); }
         public virtual void Print() { DoPrint(); }
-        public virtual void DoPrint() { }
+        public virtual void DoPrint() { VPrintCallback callback = GetPrintCallback(); if (callback != null) callback.Run(); }
         public virtual void FirstItem() { }
         public virtual void PreviousItem() { }
         public virtual void NextItem() { }
