@@ -171,10 +171,10 @@ namespace VRequestGML57 {
       mFrame.SurnameVEdit.Text = "";
       // The creation-date filter defaults to the current month, e.g. from the 1st to the 31st of a
       // 31-day month; request dates start empty.
-      using (VDate firstOfMonth = VDate.Today) {
+      using (VDate firstOfMonth = VDate.Today()) {
         mFrame.CreatedOnFromVDateField.SetDate(firstOfMonth.GetFirstDayOfMonth());
       }
-      using (VDate today = VDate.Today) {
+      using (VDate today = VDate.Today()) {
         mFrame.CreatedOnUntilVDateField.SetDate(today.GetLastDayOfMonth());
       }
       mFrame.RequestFromVDateField.Text = "";

@@ -187,7 +187,7 @@ namespace PReportsWrapper
             if (account.Status == STATUS_OBSTACLE) throw new VException("Die Hinderung ist bereits erfasst.");
             return new VPrintCallback("RVBEA obstacle for " + account.PersonnelNumber + " " + account.EmployeeName, () =>
             {
-                Store.Add(new RvbeaObstacle { Account = account, Reason = reply.GetHinderungsgrund(), CreatedOn = VDate.Today });
+                Store.Add(new RvbeaObstacle { Account = account, Reason = reply.GetHinderungsgrund(), CreatedOn = VDate.Today() });
                 account.Status = STATUS_OBSTACLE;
             });
         }

@@ -7,38 +7,12 @@ using System.Windows.Forms;
 
 namespace VarCom10
 {
-    public partial class TVEdit
-    {
-        public bool Required { get; set; }
-        public Color RequiredColor { get; set; }
-    }
-
     /// <summary>A multi-line edit.</summary>
     public partial class TVMemo : TVEdit
     {
         public TVMemo() { Multiline = true; }
         public int MaxLines { get; set; }
         public bool UseMaxDBSize { get; set; }
-    }
-
-    public partial class TVLabel
-    {
-        public bool AutoTruncate { get; set; }
-        public Control CheckBox { get; set; }
-        public AutoSizeMode AutoSizeMode { get; set; }
-    }
-
-    public partial class TVPanel
-    {
-        public bool ShouldTranslate { get; set; }
-    }
-
-    public partial class TVNumberField
-    {
-        public bool EmptyValueAllowed { get; set; }
-        public bool IntegerOnly { get; set; }
-        public int MinDigits { get; set; }
-        public bool ShowThousandSeparator { get; set; }
     }
 
     public partial class TVCheckBox
@@ -67,18 +41,5 @@ namespace VarCom10
             Items.AddRange(items);
             SelectedIndex = index < Items.Count ? index : -1;
         }
-    }
-}
-
-namespace VarCom10
-{
-    public partial class TVTranslator
-    {
-        public System.Windows.Forms.BorderStyle BorderStyle { get; set; }
-    }
-
-    public partial class TVHelpInfo
-    {
-        public System.Windows.Forms.BorderStyle BorderStyle { get; set; }
     }
 }
