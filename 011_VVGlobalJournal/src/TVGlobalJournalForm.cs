@@ -20,13 +20,12 @@ namespace VVGlobalJournal {
         private GlobalJournalController mGlobalJournalController;
       
         public TVGlobalJournalForm() {
-            // If InitializeComponent or Initialize throws, the partly built form is disposed here,
+            // If InitializeComponent throws, the partly built form is disposed here,
             // so its components are released even though the caller never receives the instance.
             bool success = false;
             try {
                 //Required by Windows Forms designer
                 InitializeComponent();
-                this.Initialize();
                 success = true;
             } finally {
                 if (!success) {

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using VarCom10;
-using Nomledger;
 
 
 

@@ -10,6 +10,10 @@ namespace VarCom10
     {
         private VPrintHelper mPrintHelper;
         private VPrintServiceHelper mPrintServiceHelper;
+        protected bool mPreconditionsFailed;
+
+        /// <summary>Checks what the state needs before it can work; a failure sets mPreconditionsFailed.</summary>
+        public virtual void CheckPreconditions() { mPreconditionsFailed = false; }
 
         /// <summary>The work the framework runs when this state prints; null prints nothing.</summary>
         public virtual VPrintCallback GetPrintCallback() { return null; }
