@@ -1,0 +1,224 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BaseWrapper;
+using FrameworkWrapper;
+using InformationWrapper;
+using NomledgerWrapper;
+using VarCom10;
+using VVGlobalJournal;
+using Xunit;
+
+namespace Tests
+{
+    public class VVGlobalJournalTests : IDisposable
+    {
+        private readonly Start.MainForm mMain = new Start.MainForm();
+        private readonly TVGlobalJournalForm mDoc;
+        private readonly CompanyShort mMuster, mBeispiel;
+        private readonly GlobalJournalPreset mJournal, mAuditTrail;
+        private readonly FinancialPeriod mClosed, mOpen;
+        private readonly ManualCarryOver mCarryOver;
+
+        public VVGlobalJournalTests()
+        {
+            Store.Clear();
+            TVMessageDialog.Answers.Clear();
+            TVMessageDialog.Shown.Clear();
+            TVForm.DialogAnswers.Clear();
+            mMuster = Add(new CompanyShort { ObjectID = "1", Name = "Muster GmbH" });
+            mBeispiel = Add(new CompanyShort { ObjectID = "2", Name = "Beispiel AG" });
+            Add(new User { ObjectID = "U1", Name = "Admin" });
+            Add(new Language { ObjectID = "L1", Code = "de", Name = "Deutsch" });
+            Add(new Currency { ObjectID = "C1", Code = "EUR" });
+            Add(new Currency { ObjectID = "C2", Code = "USD" });
+            FinancialYear year = Add(new FinancialYear { ObjectID = "FY", Company = mMuster, Name = "2026", From = new VDate(2026, 1, 1), Until = new VDate(2026, 12, 31) });
+            mClosed = Add(new FinancialPeriod { ObjectID = "P1", Year = year, Number = 1, StartDate = new VDate(2026, 1, 1), EndDate = new VDate(2026, 1, 31), Closed = true });
+            mOpen = Add(new FinancialPeriod { ObjectID = "P12", Year = year, Number = 12, StartDate = new VDate(2026, 12, 1), EndDate = new VDate(2026, 12, 31) });
+            Add(new DocumentType { ObjectID = "D1", Company = mMuster, Code = "AR" });
+            Add(new DocumentType { ObjectID = "D2", Company = mMuster, Code = "ER" });
+            Add(new AnalysisCodeTable { ObjectID = "T1", Company = mMuster, Code = "KST", Codes = "100;200" });
+            mJournal = Add(new GlobalJournalPreset { ObjectID = "G1", Company = mMuster, PresetName = "Monatsjournal", Creator = "Admin", FinancialYear = year, PeriodStartDate = new VDate(2026, 1, 1), PeriodEndDate = new VDate(2026, 1, 31) });
+            mAuditTrail = Add(new GlobalJournalPreset { ObjectID = "G2", Company = mMuster, PresetName = "Prüfprotokoll", Creator = "Admin", IsForAuditTrail = true, JournalType = GlobalJournalTypeEnum.VGJT_AUDIT_TRAIL, FinancialYear = year });
+            Add(new GlobalJournalPreset { ObjectID = "G3", Company = mBeispiel, PresetName = "Jahresjournal", Creator = "Admin" });
+            mCarryOver = Add(new ManualCarryOver { ObjectID = "M1", Company = mMuster, DebitAmount = new VFixed(1250.5m), CreditAmount = new VFixed(980m), PageNumber = 12, JournalRowNumber = 30 });
+            mMain.Show();
+            mDoc = (TVGlobalJournalForm)mMain.OpenDocument("VVGlobalJournal");
+        }
+
+        public void Dispose() { mMain.Dispose(); }
+
+        private static T Add<T>(T bo) where T : BoBase { Store.Add(bo); return bo; }
+
+        private VStateGrid ListGrid { get { return mDoc.VGlobalJournalListFrame1.Grid; } }
+        private TVGlobalJournalDetailFrame Detail { get { return mDoc.VGlobalJournalDetailFrame1; } }
+
+        private static List<string> Column(VGrid grid, int col)
+        {
+            return Enumerable.Range(0, grid.GetRowCount()).Select(r => grid.GetCellValueAsString(col, r)).ToList();
+        }
+
+        private void Open(GlobalJournalPreset preset)
+        {
+            ListGrid.SelectRow(Column(ListGrid, 0).IndexOf(preset.PresetName));
+            Assert.True(mMain.Execute("DetailAction"));
+            Assert.Equal(1, mDoc.VPageControlWithoutTabs1.ActivePageIndex);
+        }
+
+        private static void Commit(ComboBox box)
+        {
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void ListsCreatesOpensAndDeletesTheCompanysPresets()
+        {
+            Assert.Same(mDoc.mGlobalJournalListState, mDoc.GetDocumentController().GetState());
+            Assert.Equal(new[] { "Monatsjournal", "Prüfprotokoll" }, Column(ListGrid, 0));
+
+            Assert.True(mMain.Execute("NewAction"));
+            Assert.Equal(1, mDoc.VPageControlWithoutTabs1.ActivePageIndex);
+            Assert.Equal(Environment.UserName, Detail.CreatedByEdit.Text);
+            Detail.NameEdit.Text = "Quartal";
+            Assert.True(mMain.Execute("SaveAction"));
+            GlobalJournalPreset created = Store.All<GlobalJournalPreset>().Single(p => p.PresetName == "Quartal");
+            Assert.Same(mMuster, created.Company);
+            Assert.Equal(Environment.UserName, created.Creator);
+
+            Assert.True(mMain.Execute("BackAction"));
+            Assert.Equal(new[] { "Monatsjournal", "Prüfprotokoll", "Quartal" }, Column(ListGrid, 0));
+            // The list still counts the created row as a change: it is not saved again.
+            TVMessageDialog.Answers.Enqueue(DialogResult.No);
+            Open(mAuditTrail);
+            Assert.Equal("Prüfprotokoll", Detail.NameEdit.Text);
+            Assert.True(Detail.AuditTrailCheckBox.Checked);
+            mMain.Execute("BackAction");
+
+            ListGrid.SelectRow(2);
+            Assert.True(mMain.Execute("DeleteAction"));
+            Assert.Null(Store.Find<GlobalJournalPreset>(created.ObjectID));
+            Assert.Equal(new[] { "Monatsjournal", "Prüfprotokoll" }, Column(ListGrid, 0));
+
+            mDoc.FirmaComboBox.SelectedIndex = 1;
+            Assert.Equal(new[] { "Jahresjournal" }, Column(ListGrid, 0));
+        }
+
+        [Fact]
+        public void SavesTheEditedSettingsAndShowsThemAgain()
+        {
+            Open(mJournal);
+            // Without a name the preset cannot be saved.
+            Detail.NameEdit.Text = "";
+            Assert.False(mMain.Execute("SaveAction"));
+
+            Detail.NameEdit.Text = "Journal Januar";
+            Detail.NoteMemo.Text = "geprüft";
+            Detail.CurrencyComboBox.SelectedIndex = 1;
+            Detail.LanguageComboBox.SelectedIndex = 0;
+            Detail.UserComboBox.SelectedIndex = 0;
+            Detail.SortTypeComboBox.SelectedIndex = 2;
+            Detail.TransactionStateComboBox.SelectedIndex = 2;
+            Detail.PrintNameComboBox.SelectedIndex = 1;
+            Detail.PrintNotesCheckBox.Checked = true;
+            Detail.CostingSplitCheckBox.Checked = true;
+            Detail.OnlyReverseEntriesCheckBox.Checked = true;
+            Detail.AccordingNLGroupsCheckBox.Checked = true;
+            Detail.DocumentTypeGrid.SetCellValue(1, 1, true);
+            Detail.TransactionTypeGrid.SetCellValue(1, 0, true);
+            Detail.AnalysisCodesGrid.SetCellValue(1, 0, "200");
+            Assert.True(mMain.Execute("SaveAction"));
+
+            Assert.Equal("Journal Januar", mJournal.PresetName);
+            Assert.Equal("USD", mJournal.Currency.Code);
+            Assert.Equal("Admin", mJournal.SelectedUser.Name);
+            Assert.Equal(SortTypeEnum.stTransactionDate, mJournal.SortType);
+            Assert.Equal(JournalTransactionStateEnum.jtsAll, mJournal.TransactionState);
+            Assert.Equal(GlobalJournalPrintNameTypeEnum.VGJPN_ACCOUNT_NAME, mJournal.PrintNameType);
+            Assert.True(mJournal.PrintNotes && mJournal.WithCostingSplit && mJournal.OnlyReverseEntries && mJournal.PrintAccordingNomLedgerGroups);
+            Assert.Equal(new[] { "ER" }, mJournal.SelectedDocumentTypes.Select(d => d.Code));
+            Assert.Equal(TransactionTypeEnum.ttNormal, mJournal.SelectedTransactionTypes.Single());
+            Assert.Equal(new[] { "200" }, mJournal.AnalysisCodes);
+            Assert.Equal("FY", mJournal.FinancialYear.ObjectID);
+            Assert.Equal(new VDate(2026, 1, 31), mJournal.PeriodEndDate);
+
+            // Switching to the audit trail clears the filters it ignores.
+            Detail.JournalTypeComboBox.SelectedIndex = 1;
+            Commit(Detail.JournalTypeComboBox);
+            Assert.True(Detail.AuditTrailCheckBox.Checked);
+            Assert.Equal(-1, Detail.UserComboBox.SelectedIndex);
+            Assert.False(Detail.DocumentTypeGrid.GetCellValueAsBool(1, 1));
+            Assert.Equal("", Detail.AnalysisCodesGrid.GetCellValueAsString(1, 0));
+            TVMessageDialog.Answers.Enqueue(DialogResult.No);
+            Assert.True(mMain.Execute("BackAction"));
+            Open(mJournal);
+            Assert.Equal("Journal Januar", Detail.NameEdit.Text);
+            Assert.Equal("geprüft", Detail.NoteMemo.Text);
+            Assert.Equal("USD", Detail.CurrencyComboBox.Text);
+            Assert.Equal(2, Detail.SortTypeComboBox.SelectedIndex);
+            Assert.True(Detail.DocumentTypeGrid.GetCellValueAsBool(1, 1));
+            Assert.False(Detail.DocumentTypeGrid.GetCellValueAsBool(1, 0));
+            Assert.Equal("200", Detail.AnalysisCodesGrid.GetCellValueAsString(1, 0));
+            Assert.False(Detail.AuditTrailCheckBox.Checked);
+        }
+
+        [Fact]
+        public void PrintsTheJournalAndTheAuditTrailOfAClosedPeriodOnly()
+        {
+            ListGrid.SelectRow(0);
+            Assert.True(mMain.Execute("PrintAction"));
+            Assert.Contains(Store.Requests, r => r.StartsWith("print global journal 'Monatsjournal'") && r.Contains("period= "));
+
+            // An audit-trail preset prints from its detail: an open period is refused.
+            Open(mAuditTrail);
+            Detail.VEnterDatePanel1.PeriodComboBox.SelectedIndex = 1;
+            Store.Requests.Clear();
+            Assert.True(mMain.Execute("PrintAction"));
+            Assert.Contains("Can't print Audit Trail with an open period!", TVMessageDialog.Shown);
+            Assert.Empty(Store.Requests);
+
+            // A closed period asks for the first page number, seeded from the stored one.
+            Add(new GlobalJournalFirstPageNumber { Preset = mAuditTrail, PeriodOid = mClosed.ObjectID, FirstPageNumber = 37 });
+            Detail.VEnterDatePanel1.PeriodComboBox.SelectedIndex = 0;
+            TVForm.DialogAnswers.Enqueue(DialogResult.Cancel);
+            mMain.Execute("PrintAction");
+            Assert.Empty(Store.Requests);
+            TVForm.DialogAnswers.Enqueue(DialogResult.OK);
+            mMain.Execute("PrintAction");
+            Assert.Contains(Store.Requests, r => r.StartsWith("print audit trail 'Prüfprotokoll'") && r.Contains("period=P1 first page=37"));
+        }
+
+        [Fact]
+        public void EditsAndSavesTheCompanysManualCarryOver()
+        {
+            Assert.True(mDoc.ManualCarryOverAction.DoExecute());
+            TVManualCarryOverFrame frame = mDoc.VManualCarryOverFrame1;
+            Assert.Equal(2, mDoc.VPageControlWithoutTabs1.ActivePageIndex);
+            Assert.Equal(new[] { "1250.50", "980.00", "12", "30" }, new[] { frame.DebitNumberField.Text, frame.CreditNumberField.Text, frame.PageNumberField.Text, frame.RowNumberField.Text });
+
+            frame.DebitNumberField.Text = "2000.00";
+            frame.CreditNumberField.Text = "";
+            frame.PageNumberField.Text = "13";
+            frame.RowNumberField.Text = "1";
+            Assert.True(mMain.Execute("SaveAction"));
+            Assert.Equal(2000m, mCarryOver.DebitAmount.Value);
+            Assert.True(mCarryOver.CreditAmount.IsEmpty());
+            Assert.Equal(13, mCarryOver.PageNumber);
+            Assert.Equal(1, mCarryOver.JournalRowNumber);
+
+            // A company without a carry-over gets a new one, stored only once something is entered.
+            Assert.True(mMain.Execute("BackAction"));
+            mDoc.FirmaComboBox.SelectedIndex = 1;
+            mDoc.ManualCarryOverAction.DoExecute();
+            Assert.Equal("", frame.DebitNumberField.Text);
+            frame.PageNumberField.Text = "5";
+            frame.PageNumberField.Text = "";
+            mMain.Execute("SaveAction");
+            Assert.Empty(ManualCarryOver.GetManualCarryOver(mBeispiel));
+            frame.RowNumberField.Text = "4";
+            Assert.True(mMain.Execute("SaveAction"));
+            Assert.Equal(4, ManualCarryOver.GetManualCarryOver(mBeispiel).Single().JournalRowNumber);
+        }
+    }
+}
