@@ -1,8 +1,10 @@
-// Stand-in for the host's business layer base (BaseWrapper): an error that has already been reported
-// (or needs no report) and only stops the action under way.
+// Stand-in for the host's business layer base (BaseWrapper): an error of the program's own state
+// (no company, no financial year chosen), which callers handle instead of showing it.
+using System;
+
 namespace BaseWrapper
 {
-    public partial class InternalException : VException
+    public partial class InternalException : Exception
     {
         public InternalException() { }
         public InternalException(string message) : base(message) { }
