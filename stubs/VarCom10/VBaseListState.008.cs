@@ -16,11 +16,9 @@ namespace VarCom10
 
 namespace VarCom10
 {
-    /// <summary>What a list frame asks of its state when it creates a row.</summary>
-    public interface VBaseListStateImpl
+    public static partial class VBaseListStateImplExtensions
     {
-        void Create();
+        /// <summary>A list frame's New: the state creates a row.</summary>
+        public static void Create(this VBaseListStateImpl state) { ((VState)state).Create(); }
     }
-
-    public partial class VBaseListState : VBaseListStateImpl { }
 }
