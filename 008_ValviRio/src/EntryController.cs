@@ -231,8 +231,8 @@ namespace ValviRio
 		}
 
 		/// <summary>
-		/// Throws NullReferenceException if SetWorkflowString was never called or was given null;
-		/// an empty string falls back to the default workflow name.
+		/// Throws NullReferenceException if SetWorkflowString was given null; an empty string (as
+		/// set when the controller is created) falls back to the default workflow name.
 		/// </summary>
 		public string GetWorkflowString()
 		{
