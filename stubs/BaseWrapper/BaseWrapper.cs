@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace BaseWrapper
 {
-    /// <summary>A date that may be empty; MAXDATE stands for "open end".</summary>
+    /// <summary>A date that may be empty (EMPTYDATE); MAXDATE stands for "open end"; new VDate() is today.</summary>
     public partial class VDate : IDisposable, IComparable<VDate>
     {
         public const int MAXDATE = 1;
@@ -16,7 +16,7 @@ namespace BaseWrapper
         public static readonly DateTime Max = new DateTime(9999, 12, 31);
         private DateTime? mDate;
 
-        public VDate() { }
+        public VDate() { mDate = DateTime.Today; }
         public VDate(int kind) { if (kind == MAXDATE) mDate = Max; }
         public VDate(DateTime date) { mDate = date.Date; }
         public VDate(VDate other) { if (other != null) mDate = other.mDate; }
@@ -33,8 +33,8 @@ namespace BaseWrapper
         public int GetYear() { return GetDate().Year; }
         public int GetMonth() { return GetDate().Month; }
         public int GetDay() { return GetDate().Day; }
-        public VDate AddDays(int days) { return IsEmpty() ? new VDate() : new VDate(GetDate().AddDays(days)); }
-        public VDate SubMonth(int months) { return IsEmpty() ? new VDate() : new VDate(GetDate().AddMonths(-months)); }
+        public VDate AddDays(int days) { return IsEmpty() ? new VDate(VDate.EMPTYDATE) : new VDate(GetDate().AddDays(days)); }
+        public VDate SubMonth(int months) { return IsEmpty() ? new VDate(VDate.EMPTYDATE) : new VDate(GetDate().AddMonths(-months)); }
         public int CompareTo(VDate other)
         {
             DateTime a = mDate ?? DateTime.MinValue, b = other == null || other.mDate == null ? DateTime.MinValue : other.mDate.Value;
@@ -52,7 +52,7 @@ namespace BaseWrapper
             DateTime d;
             if (!string.IsNullOrWhiteSpace(s) && DateTime.TryParseExact(s.Trim(), new[] { "dd.MM.yyyy", "d.M.yyyy", "yyyy-MM-dd" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out d))
                 return new VDate(d);
-            return new VDate();
+            return new VDate(VDate.EMPTYDATE);
         }
         public void Dispose() { }
     }

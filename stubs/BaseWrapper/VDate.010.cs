@@ -3,7 +3,7 @@ namespace BaseWrapper
 {
     public partial class VDate
     {
-        public VDate GetFirstDayOfMonth() { return IsEmpty() ? new VDate() : new VDate(GetYear(), GetMonth(), 1); }
-        public VDate GetLastDayOfMonth() { return IsEmpty() ? new VDate() : new VDate(GetYear(), GetMonth(), System.DateTime.DaysInMonth(GetYear(), GetMonth())); }
+        public VDate GetFirstDayOfMonth() { return IsEmpty() ? new VDate(VDate.EMPTYDATE) : new VDate(GetYear(), GetMonth(), 1); }
+        public VDate GetLastDayOfMonth() { return IsEmpty() ? new VDate(VDate.EMPTYDATE) : new VDate(GetYear(), GetMonth(), System.DateTime.DaysInMonth(GetYear(), GetMonth())); }
     }
 }

@@ -25,7 +25,7 @@ namespace InformationWrapper
         public Language Language;
         public User SelectedUser;
         public FinancialYear FinancialYear;
-        public VDate PeriodStartDate = new VDate(), PeriodEndDate = new VDate();
+        public VDate PeriodStartDate = new VDate(VDate.EMPTYDATE), PeriodEndDate = new VDate(VDate.EMPTYDATE);
         public List<DocumentType> SelectedDocumentTypes = new List<DocumentType>();
         public List<TransactionTypeEnum> SelectedTransactionTypes = new List<TransactionTypeEnum>();
         public List<string> AnalysisCodes = new List<string>();

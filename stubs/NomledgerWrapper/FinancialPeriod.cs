@@ -6,8 +6,8 @@ namespace NomledgerWrapper
     public partial class FinancialPeriod : BoBase
     {
         public int Number;
-        public VDate StartDate = new VDate();
-        public VDate EndDate = new VDate();
+        public VDate StartDate = new VDate(VDate.EMPTYDATE);
+        public VDate EndDate = new VDate(VDate.EMPTYDATE);
 
         public FinancialPeriod() { }
         public FinancialPeriod(FinancialPeriod other)

@@ -10,7 +10,7 @@ namespace NomledgerWrapper
     {
         public CompanyShort Company;
         public string Name;
-        public VDate From = new VDate(), Until = new VDate();
+        public VDate From = new VDate(VDate.EMPTYDATE), Until = new VDate(VDate.EMPTYDATE);
 
         public override string ToString() { return Name; }
 

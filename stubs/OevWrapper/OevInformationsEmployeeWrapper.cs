@@ -42,8 +42,8 @@ namespace OevWrapper
 
     public partial class OevInformationsEmployeeFilter : IDisposable
     {
-        public string OidPCompany; public VDate FromDate = new VDate(); public VDate UntilDate = new VDate();
-        public int? Pnr; public string SurnameEmployee = ""; public VDate FixedDateOfWithDrawal = new VDate();
+        public string OidPCompany; public VDate FromDate = new VDate(VDate.EMPTYDATE); public VDate UntilDate = new VDate(VDate.EMPTYDATE);
+        public int? Pnr; public string SurnameEmployee = ""; public VDate FixedDateOfWithDrawal = new VDate(VDate.EMPTYDATE);
 
         public void SetOidPCompany(string v) { OidPCompany = v; }
         public void SetFromDate(VDate v) { FromDate = v; }
@@ -61,8 +61,8 @@ namespace OevWrapper
         public string RecordOid;
         public EmployeeShort Root = new EmployeeShort();
         public OevInformationsEmployeeTPWrapper History = new OevInformationsEmployeeTPWrapper();
-        public VDate ValidFrom = new VDate(), ValidUntil = new VDate(VDate.MAXDATE);
-        public VDate EffectiveFrom = new VDate(), EffectiveUntil = new VDate(VDate.MAXDATE);
+        public VDate ValidFrom = new VDate(VDate.EMPTYDATE), ValidUntil = new VDate(VDate.MAXDATE);
+        public VDate EffectiveFrom = new VDate(VDate.EMPTYDATE), EffectiveUntil = new VDate(VDate.MAXDATE);
 
         public EmployeeShort GetRoot() { return Root; }
         public void SetRoot(EmployeeShort root) { Root = new EmployeeShort(root); }

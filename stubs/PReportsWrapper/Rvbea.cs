@@ -37,9 +37,9 @@ namespace PReportsWrapper
         public int PersonnelNumber;
         public string EmployeeName = "";
         public string Vsnr = "";
-        public VDate CreatedOn = new VDate();
-        public VDate RequestFrom = new VDate();
-        public VDate RequestUntil = new VDate();
+        public VDate CreatedOn = new VDate(VDate.EMPTYDATE);
+        public VDate RequestFrom = new VDate(VDate.EMPTYDATE);
+        public VDate RequestUntil = new VDate(VDate.EMPTYDATE);
         public string Reason = "";
         public int CurrentFileNumber;
         /// <summary>Index into RvbeaDxarStatusEnumStringList.</summary>

@@ -9,7 +9,7 @@ namespace PersonnelBosEEWrapper
 {
     public partial class EEEmployment
     {
-        public VDate DateOfEntry = new VDate();
+        public VDate DateOfEntry = new VDate(VDate.EMPTYDATE);
         public Employment Employment = new Employment();
 
         public EEEmployment() { }

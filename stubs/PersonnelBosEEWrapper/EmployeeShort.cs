@@ -9,7 +9,7 @@ namespace PersonnelBosEEWrapper
         public string Surname = "";
         public string Firstname = "";
         public string CompanyOid;
-        public VDate ExitDate = new VDate();
+        public VDate ExitDate = new VDate(VDate.EMPTYDATE);
 
         public EmployeeShort() { }
         /// <summary>A copy of the employee (the same object id).</summary>

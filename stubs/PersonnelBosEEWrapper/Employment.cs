@@ -6,8 +6,8 @@ namespace PersonnelBosEEWrapper
 {
     public partial class Employment : BoBase
     {
-        public VDate ContractStart = new VDate(), ProbationStart = new VDate(), ProbationEnd = new VDate(), AllowableEntryDate = new VDate(),
-            EntryDateBranche = new VDate(), EmploymentLtdBy = new VDate(), WorkPermitLtdBy = new VDate(), ResidPermitLtdBy = new VDate(), PassportValidTo = new VDate();
+        public VDate ContractStart = new VDate(VDate.EMPTYDATE), ProbationStart = new VDate(VDate.EMPTYDATE), ProbationEnd = new VDate(VDate.EMPTYDATE), AllowableEntryDate = new VDate(VDate.EMPTYDATE),
+            EntryDateBranche = new VDate(VDate.EMPTYDATE), EmploymentLtdBy = new VDate(VDate.EMPTYDATE), WorkPermitLtdBy = new VDate(VDate.EMPTYDATE), ResidPermitLtdBy = new VDate(VDate.EMPTYDATE), PassportValidTo = new VDate(VDate.EMPTYDATE);
         public bool LimitedEmployment, LimitedWorkPermit, LtdResidencePermit;
 
         public Employment() { }

@@ -14,7 +14,7 @@ namespace PersonnelBosEEWrapper
         public int PersonnelNumber;
         public string Surname = "";
         public string Firstname = "";
-        public VDate DateOfBirth = new VDate();
+        public VDate DateOfBirth = new VDate(VDate.EMPTYDATE);
         public string OidStateLanguage = "";
         public string NamePrefix = "";
         public string NameAffix = "";
@@ -30,21 +30,21 @@ namespace PersonnelBosEEWrapper
         public string Domicile = "";
         public string AddressAddendum = "";
         public CivilStatusEnum CivilStatus;
-        public VDate DateOfEntry = new VDate();
-        public VDate DateOfEntrySI = new VDate();
-        public VDate ContractStart = new VDate();
-        public VDate ProbationStart = new VDate();
-        public VDate ProbationEnd = new VDate();
-        public VDate AllowableEntryDate = new VDate();
-        public VDate EntryDateBranche = new VDate();
+        public VDate DateOfEntry = new VDate(VDate.EMPTYDATE);
+        public VDate DateOfEntrySI = new VDate(VDate.EMPTYDATE);
+        public VDate ContractStart = new VDate(VDate.EMPTYDATE);
+        public VDate ProbationStart = new VDate(VDate.EMPTYDATE);
+        public VDate ProbationEnd = new VDate(VDate.EMPTYDATE);
+        public VDate AllowableEntryDate = new VDate(VDate.EMPTYDATE);
+        public VDate EntryDateBranche = new VDate(VDate.EMPTYDATE);
         public string OidEntryReason = "";
         public bool LimitedEmployment;
-        public VDate EmploymentLtdBy = new VDate();
+        public VDate EmploymentLtdBy = new VDate(VDate.EMPTYDATE);
         public bool LimitedWorkPermit;
-        public VDate WorkPermitLtdBy = new VDate();
+        public VDate WorkPermitLtdBy = new VDate(VDate.EMPTYDATE);
         public bool LtdResidencePermit;
-        public VDate ResidPermitLtdBy = new VDate();
-        public VDate PassportValidTo = new VDate();
+        public VDate ResidPermitLtdBy = new VDate(VDate.EMPTYDATE);
+        public VDate PassportValidTo = new VDate(VDate.EMPTYDATE);
         public string OidOccupationPriorER = "";
         public string OidOccupationGroupPriorER = "";
         public string OidOccupationReEntry = "";
@@ -77,7 +77,7 @@ namespace PersonnelBosEEWrapper
         public string GetFirstname() { return Firstname; }
         public void SetFirstname(string value) { Firstname = value ?? ""; }
         public VDate GetDateOfBirth() { return DateOfBirth; }
-        public void SetDateOfBirth(VDate value) { DateOfBirth = value == null ? new VDate() : new VDate(value); }
+        public void SetDateOfBirth(VDate value) { DateOfBirth = value == null ? new VDate(VDate.EMPTYDATE) : new VDate(value); }
         public string GetOidStateLanguage() { return OidStateLanguage; }
         public void SetOidStateLanguage(string value) { OidStateLanguage = value ?? ""; }
         public string GetNamePrefix() { return NamePrefix; }
@@ -109,35 +109,35 @@ namespace PersonnelBosEEWrapper
         public CivilStatusEnum GetCivilStatus() { return CivilStatus; }
         public void SetCivilStatus(CivilStatusEnum value) { CivilStatus = value; }
         public VDate GetDateOfEntry() { return DateOfEntry; }
-        public void SetDateOfEntry(VDate value) { DateOfEntry = value == null ? new VDate() : new VDate(value); }
+        public void SetDateOfEntry(VDate value) { DateOfEntry = value == null ? new VDate(VDate.EMPTYDATE) : new VDate(value); }
         public VDate GetDateOfEntrySI() { return DateOfEntrySI; }
-        public void SetDateOfEntrySI(VDate value) { DateOfEntrySI = value == null ? new VDate() : new VDate(value); }
+        public void SetDateOfEntrySI(VDate value) { DateOfEntrySI = value == null ? new VDate(VDate.EMPTYDATE) : new VDate(value); }
         public VDate GetContractStart() { return ContractStart; }
-        public void SetContractStart(VDate value) { ContractStart = value == null ? new VDate() : new VDate(value); }
+        public void SetContractStart(VDate value) { ContractStart = value == null ? new VDate(VDate.EMPTYDATE) : new VDate(value); }
         public VDate GetProbationStart() { return ProbationStart; }
-        public void SetProbationStart(VDate value) { ProbationStart = value == null ? new VDate() : new VDate(value); }
+        public void SetProbationStart(VDate value) { ProbationStart = value == null ? new VDate(VDate.EMPTYDATE) : new VDate(value); }
         public VDate GetProbationEnd() { return ProbationEnd; }
-        public void SetProbationEnd(VDate value) { ProbationEnd = value == null ? new VDate() : new VDate(value); }
+        public void SetProbationEnd(VDate value) { ProbationEnd = value == null ? new VDate(VDate.EMPTYDATE) : new VDate(value); }
         public VDate GetAllowableEntryDate() { return AllowableEntryDate; }
-        public void SetAllowableEntryDate(VDate value) { AllowableEntryDate = value == null ? new VDate() : new VDate(value); }
+        public void SetAllowableEntryDate(VDate value) { AllowableEntryDate = value == null ? new VDate(VDate.EMPTYDATE) : new VDate(value); }
         public VDate GetEntryDateBranche() { return EntryDateBranche; }
-        public void SetEntryDateBranche(VDate value) { EntryDateBranche = value == null ? new VDate() : new VDate(value); }
+        public void SetEntryDateBranche(VDate value) { EntryDateBranche = value == null ? new VDate(VDate.EMPTYDATE) : new VDate(value); }
         public string GetOidEntryReason() { return OidEntryReason; }
         public void SetOidEntryReason(string value) { OidEntryReason = value ?? ""; }
         public bool GetLimitedEmployment() { return LimitedEmployment; }
         public void SetLimitedEmployment(bool value) { LimitedEmployment = value; }
         public VDate GetEmploymentLtdBy() { return EmploymentLtdBy; }
-        public void SetEmploymentLtdBy(VDate value) { EmploymentLtdBy = value == null ? new VDate() : new VDate(value); }
+        public void SetEmploymentLtdBy(VDate value) { EmploymentLtdBy = value == null ? new VDate(VDate.EMPTYDATE) : new VDate(value); }
         public bool GetLimitedWorkPermit() { return LimitedWorkPermit; }
         public void SetLimitedWorkPermit(bool value) { LimitedWorkPermit = value; }
         public VDate GetWorkPermitLtdBy() { return WorkPermitLtdBy; }
-        public void SetWorkPermitLtdBy(VDate value) { WorkPermitLtdBy = value == null ? new VDate() : new VDate(value); }
+        public void SetWorkPermitLtdBy(VDate value) { WorkPermitLtdBy = value == null ? new VDate(VDate.EMPTYDATE) : new VDate(value); }
         public bool GetLtdResidencePermit() { return LtdResidencePermit; }
         public void SetLtdResidencePermit(bool value) { LtdResidencePermit = value; }
         public VDate GetResidPermitLtdBy() { return ResidPermitLtdBy; }
-        public void SetResidPermitLtdBy(VDate value) { ResidPermitLtdBy = value == null ? new VDate() : new VDate(value); }
+        public void SetResidPermitLtdBy(VDate value) { ResidPermitLtdBy = value == null ? new VDate(VDate.EMPTYDATE) : new VDate(value); }
         public VDate GetPassportValidTo() { return PassportValidTo; }
-        public void SetPassportValidTo(VDate value) { PassportValidTo = value == null ? new VDate() : new VDate(value); }
+        public void SetPassportValidTo(VDate value) { PassportValidTo = value == null ? new VDate(VDate.EMPTYDATE) : new VDate(value); }
         public string GetOidOccupationPriorER() { return OidOccupationPriorER; }
         public void SetOidOccupationPriorER(string value) { OidOccupationPriorER = value ?? ""; }
         public string GetOidOccupationGroupPriorER() { return OidOccupationGroupPriorER; }

@@ -9,7 +9,7 @@ namespace PersonnelBosEEWrapper
     {
         public string Surname = "", Firstname = "", OidStateLanguage = "", NamePrefix = "", NameAffix = "", Title = "",
             FormOfAddress = "", FormOfLetter = "", Street = "", StreetNumber = "", OidState = "", PostalCode = "", Domicile = "", AddressAddendum = "";
-        public VDate DateOfBirth = new VDate();
+        public VDate DateOfBirth = new VDate(VDate.EMPTYDATE);
         public SexEnum Sex;
         public CivilStatusEnum CivilStatus;
         public FormOfAddressEnum FormOfAddrEnum;

@@ -7,7 +7,7 @@ namespace PersonnelWrapper
     public partial class DEUVSender : BoBase
     {
         public string Name;
-        public VDate ValidFrom = new VDate();
+        public VDate ValidFrom = new VDate(VDate.EMPTYDATE);
         public VDate ValidUntil = new VDate(VDate.MAXDATE);
 
         public string GetName() { return Name; }

@@ -11,7 +11,7 @@ namespace VDEUVAccount
     public partial class DEUVDsme : BoBase
     {
         public string Abgabegrund = "", Personengruppe = "", Beitragsgruppe = "", Taetigkeitsschluessel = "";
-        public VDate From = new VDate(), Until = new VDate();
+        public VDate From = new VDate(VDate.EMPTYDATE), Until = new VDate(VDate.EMPTYDATE);
         public DEUVDsme() { }
         public DEUVDsme(DEUVDsme other)
         {
@@ -25,7 +25,7 @@ namespace VDEUVAccount
     public partial class DEUVDbme : BoBase
     {
         public string Entgelt = "", Statuskennzeichen = "";
-        public VDate From = new VDate(), Until = new VDate();
+        public VDate From = new VDate(VDate.EMPTYDATE), Until = new VDate(VDate.EMPTYDATE);
         public DEUVDbme() { }
         public DEUVDbme(DEUVDbme other)
         {
