@@ -145,6 +145,7 @@ namespace Start
         {
             TVDocument doc = (TVDocument)Activator.CreateInstance(type);
             doc.MdiParent = this;
+            doc.WindowState = FormWindowState.Maximized;
             doc.Show();
             mLastDocument = doc;
             doc.Initialize();
