@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using ActionListProvider;
 using BaseWrapper;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 using PersonnelBosEEWrapper;
 using PersonnelCompassignmentWrapper;
 using PersonnelGlobalWrapper;
@@ -42,6 +40,15 @@ namespace ValviRio
 
         #endregion
         #region methods
+
+        public EntryErrorListState(TVEntryErrorListFrame frame, EntryController controller, DataSource<Error, EmptyData> dataSource)
+            : base(controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mDataSource = dataSource;
+            mGrid = frame.Grid;
+        }
 
         void ReleaseState()
 		{
@@ -205,6 +212,16 @@ namespace ValviRio
         
         #endregion
         #region methods
+
+        public EntryMfAListState(TVEntryMfAListFrame frame, EntryController controller, DataSource<WorkflowQueue, EmptyData> dataSource)
+            : base(controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mDataSource = dataSource;
+            mGrid = frame.Grid;
+            mWfFunctionEnumStringList = new WorkflowFunctionEnumStringList();
+        }
 
         void ReleaseState()
 		{

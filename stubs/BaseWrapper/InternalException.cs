@@ -1,21 +1,12 @@
-// Stand-in for the host's business layer base (BaseWrapper): InternalException.
+// Stand-in for the host's business layer base (BaseWrapper): an error of the program's own state
+// (no company, no financial year chosen), which callers handle instead of showing it.
 using System;
-using System.Collections.Generic;
-using System.Windows.Forms;
-using VarCom10;
-using NomledgerWrapper;
-using FrameworkWrapper;
-using BasicCostingWrapper;
-using NomledgerStringLists;
-using FrameworkStringLists;
-using CostingStringLists;
-using NomledgerHelpers;
 
 namespace BaseWrapper
 {
-    public partial class InternalException : VException
+    public partial class InternalException : Exception
     {
-        public InternalException() : base("Internal error") { }
+        public InternalException() { }
         public InternalException(string message) : base(message) { }
     }
 }

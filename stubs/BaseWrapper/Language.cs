@@ -13,14 +13,14 @@ using NomledgerHelpers;
 
 namespace BaseWrapper
 {
-    /// <summary>A language of the texts that depend on the user's language.</summary>
     public partial class Language
     {
-        public string Code;
-        public Language() { }
-        public Language(string code) { Code = code; }
-        public static readonly Language German = new Language("de"), English = new Language("en");
-        public static List<Language> GetLanguagesUsedForDependentText() { return new List<Language> { German, English }; }
-        public override string ToString() { return Code; }
+        /// <summary>The languages account descriptions are kept in: the stored ones, else the user's.</summary>
+        public static List<Language> GetLanguagesUsedForDependentText()
+        {
+            List<Language> l = Store.All<Language>();
+            if (l.Count == 0) l.Add(LocaleManager.Instance().GetCurrentLanguage());
+            return l;
+        }
     }
 }

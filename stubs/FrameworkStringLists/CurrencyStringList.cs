@@ -1,20 +1,12 @@
-// Stand-in for the host's framework string lists (FrameworkStringLists): CurrencyStringList.
-using System;
-using System.Collections.Generic;
-using VarCom10;
-using BaseWrapper;
+// Stand-in for the host's framework string lists (FrameworkStringLists): the currency list as the nominal ledger builds it.
 using FrameworkWrapper;
-using System.Windows.Forms;
-using NomledgerWrapper;
-using BasicCostingWrapper;
-using NomledgerStringLists;
-using CostingStringLists;
-using NomledgerHelpers;
 
 namespace FrameworkStringLists
 {
-    public partial class CurrencyStringList : VNewObjectStringList<VCurrency>
+    public partial class CurrencyStringList
     {
-        public CurrencyStringList(bool withEmpty) { if (withEmpty) Add("", null); foreach (VCurrency c in VCurrency.GetCurrencies()) Add(c.Code, c); }
+        /// <summary>The currencies by code, led by an empty entry when withEmpty.</summary>
+        public CurrencyStringList(bool withEmpty) : this() { if (withEmpty) Insert(0, ""); }
+        public new VCurrency GetObject(ref int index) { Currency c = GetObject(index) as Currency; return c == null ? null : c as VCurrency ?? new VCurrency(c); }
     }
 }

@@ -1,21 +1,25 @@
-// Stand-in for the host's framework string lists (FrameworkStringLists): UserStringList.
-using System;
-using System.Collections.Generic;
-using VarCom10;
+// Stand-in for the host's framework string lists (FrameworkStringLists): users and currencies by name.
+using System.Linq;
 using BaseWrapper;
 using FrameworkWrapper;
-using System.Windows.Forms;
-using NomledgerWrapper;
-using BasicCostingWrapper;
-using NomledgerStringLists;
-using CostingStringLists;
-using NomledgerHelpers;
+using VarCom10;
 
 namespace FrameworkStringLists
 {
-    /// <summary>The users of the application (the stand-in knows the logged-in user).</summary>
-    public partial class UserStringList : TTntStringList
+    public partial class UserStringList : VObjectStringList<User>
     {
-        public UserStringList(bool withEmpty) { if (withEmpty) Add("", null); Add(Priravio.Instance().GetUserID(), Priravio.Instance().GetUserID()); }
+        /// <summary>The users by name; onlyActive leaves out the deactivated ones.</summary>
+        public UserStringList(bool onlyActive)
+        {
+            foreach (User u in Store.All<User>().Where(u => u.Active || !onlyActive).OrderBy(u => u.Name)) Add(u.Name, u);
+        }
+    }
+
+    public partial class CurrencyStringList : VObjectStringList<Currency>
+    {
+        public CurrencyStringList()
+        {
+            foreach (Currency c in Store.All<Currency>().OrderBy(c => c.Code)) Add(c.Code, c);
+        }
     }
 }

@@ -1,31 +1,32 @@
-// Stand-in for the host's framework business layer (FrameworkWrapper): AnalysisCodeTable.
-using System;
+// Stand-in for the host's framework business layer (FrameworkWrapper): a company's analysis code
+// table (Auswertungsschlüssel) and its codes, kept in the in-memory store.
 using System.Collections.Generic;
+using System.Linq;
 using BaseWrapper;
-using System.Windows.Forms;
 using VarCom10;
-using NomledgerWrapper;
-using BasicCostingWrapper;
-using NomledgerStringLists;
-using FrameworkStringLists;
-using CostingStringLists;
-using NomledgerHelpers;
 
 namespace FrameworkWrapper
 {
-    /// <summary>A table of analysis codes (or of transaction codes) of a company.</summary>
     public partial class AnalysisCodeTable : BoBase
     {
-        public string OidCompany;
-        public LocalizedString ShortName = new LocalizedString();
-        public bool TransactionCodes, Stop;
-        public List<string> Codes = new List<string>();
-        public LocalizedString GetLocalizedShortName() { return ShortName; }
-        /// <summary>The table's codes as a list for a combo, the first entry empty.</summary>
-        public TTntStringList GetCodeStringList() { TTntStringList l = new TTntStringList(); l.Add(""); foreach (string c in Codes) l.Add(c, c); return l; }
-        public static List<AnalysisCodeTable> GetAnalysisCodeTables(CompanyShort company, bool transactionCodes)
+        public CompanyShort Company;
+        public string Code;
+        /// <summary>The table's codes, separated by ';'.</summary>
+        public string Codes = "";
+
+        public string GetCode() { return Code; }
+
+        /// <summary>The table's codes as a list to choose from.</summary>
+        public TTntStringList GetCodeStringList()
         {
-            return Store.All<AnalysisCodeTable>().FindAll(t => t.TransactionCodes == transactionCodes && (t.OidCompany == null || (company != null && t.OidCompany == company.ObjectID)));
+            TTntStringList list = new TTntStringList();
+            foreach (string c in (Codes ?? "").Split(';').Where(c => c.Trim().Length > 0)) list.Add(c.Trim());
+            return list;
+        }
+
+        public static List<AnalysisCodeTable> GetAnalysisCodeTables(CompanyShort company)
+        {
+            return Store.Where<AnalysisCodeTable>(t => company != null && t.Company != null && t.Company.ObjectID == company.ObjectID).OrderBy(t => t.Code).ToList();
         }
     }
 }

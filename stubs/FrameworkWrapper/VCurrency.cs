@@ -13,18 +13,18 @@ using NomledgerHelpers;
 
 namespace FrameworkWrapper
 {
-    public partial class VCurrency : BoBase
+    /// <summary>A currency with its decimal places (the stored currencies of the application).</summary>
+    public partial class VCurrency : Currency
     {
         public VCurrency() { }
         public VCurrency(object other) { if (other != null) foreach (var f in GetType().GetFields()) { var o = other.GetType().GetField(f.Name); if (o != null && f.FieldType.IsAssignableFrom(o.FieldType)) f.SetValue(this, o.GetValue(other)); } }
-        public int DecimalPlaces;
+        public int DecimalPlaces = 2;
         /// <summary>Rounds an amount to the currency's decimal places.</summary>
         public decimal RoundAmount(decimal amount) { return Math.Round(amount, DecimalPlaces, MidpointRounding.AwayFromZero); }
         public bool IsEqual(VCurrency other) { return other != null && other.Code == Code; }
         public decimal RoundAmountClient(decimal amount) { return RoundAmount(amount); }
-        public static List<VCurrency> GetCurrencies() { return Store.All<VCurrency>(); }
-        public override string ToString() { return Code; }
-        public string Code;
+        /// <summary>The application's currencies.</summary>
+        public static List<VCurrency> GetCurrencies() { return Store.All<Currency>().ConvertAll(c => c as VCurrency ?? new VCurrency(c)); }
         public string Description;
     }
 }

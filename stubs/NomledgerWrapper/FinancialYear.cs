@@ -1,29 +1,27 @@
-// Stand-in for the host's business layer for the nominal ledger (NomledgerWrapper): FinancialYear.
-using System;
+// Stand-in for the host's nominal ledger business layer (NomledgerWrapper): a company's financial
+// year and its periods, kept in the in-memory store.
 using System.Collections.Generic;
+using System.Linq;
 using BaseWrapper;
-using System.Windows.Forms;
-using VarCom10;
-using FrameworkWrapper;
-using BasicCostingWrapper;
-using NomledgerStringLists;
-using FrameworkStringLists;
-using CostingStringLists;
-using NomledgerHelpers;
 
 namespace NomledgerWrapper
 {
-    public partial class FinancialYear : CopyableBoBase
+    public partial class FinancialYear : BoBase
     {
-        public string OidCompany;
-        public VDate From;
-        public VDate To;
-        public FinancialYear() { }
-        public FinancialYear(object other) : base(other) { }
-        /// <summary>The company's financial year holding the date, null when there is none.</summary>
-        public static FinancialYear GetFinancialYear(CompanyShort company, VDate date)
+        public CompanyShort Company;
+        public string Name;
+        public VDate From = new VDate(VDate.EMPTYDATE), Until = new VDate(VDate.EMPTYDATE);
+
+        public override string ToString() { return Name; }
+
+        public static List<FinancialYear> GetFinancialYears(CompanyShort company)
         {
-            return Store.All<FinancialYear>().Find(y => (company == null || y.OidCompany == company.ObjectID) && y.From != null && y.To != null && y.From <= date && date <= y.To);
+            return Store.Where<FinancialYear>(y => company != null && y.Company != null && y.Company.ObjectID == company.ObjectID).OrderBy(y => y.From.GetDate()).ToList();
+        }
+
+        public List<FinancialPeriod> GetPeriods()
+        {
+            return Store.Where<FinancialPeriod>(p => p.Year == this).OrderBy(p => p.Number).ToList();
         }
     }
 }

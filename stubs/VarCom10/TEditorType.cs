@@ -3,13 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BaseWrapper;
-using NomledgerWrapper;
-using FrameworkWrapper;
-using BasicCostingWrapper;
-using NomledgerStringLists;
-using FrameworkStringLists;
-using CostingStringLists;
-using NomledgerHelpers;
 
 namespace VarCom10
 {

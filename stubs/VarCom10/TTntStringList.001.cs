@@ -8,16 +8,12 @@ namespace VarCom10
 {
     public partial class TTntStringList
     {
-        /// <summary>The display strings, in list order.</summary>
-        public List<string> Strings { get { return mStrings; } }
-
-        public void Add(string s) { Add(s, null); }
         public void Insert(int index, string s) { mStrings.Insert(index, s); mObjects.Insert(index, null); }
 
         /// <summary>Index of a display string, or of the object (business objects match by id); -1 when absent.</summary>
         public int GetIndex(object o)
         {
-            if (o is string || o is VString) return mStrings.IndexOf(o.ToString());
+            if (o is VString) return mStrings.IndexOf(o.ToString());
             for (int i = 0; i < mObjects.Count; i++) if (Same(mObjects[i], o)) return i;
             return -1;
         }
@@ -38,7 +34,6 @@ namespace VarCom10
         public string GetStringByOid(string oid) { return GetString(GetIndexByOid(oid)); }
         public void RemoveVObject(object o) { int i = GetIndex(o); if (i >= 0) { mStrings.RemoveAt(i); mObjects.RemoveAt(i); } }
         public void Empty() { Clear(); }
-        public static implicit operator StringCollection(TTntStringList list) { return list == null ? null : list.GetStrings(); }
     }
 
     /// <summary>A string list whose objects are of one type.</summary>

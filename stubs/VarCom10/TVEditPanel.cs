@@ -1,53 +1,51 @@
-// Stand-in for the host's GUI framework (VarCom10): TVEditPanel.
+// Stand-in for the host's control library (VarCom10): an edit field with a lookup button beside it.
 using System;
-using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
-using BaseWrapper;
-using NomledgerWrapper;
-using FrameworkWrapper;
-using BasicCostingWrapper;
-using NomledgerStringLists;
-using FrameworkStringLists;
-using CostingStringLists;
-using NomledgerHelpers;
 
 namespace VarCom10
 {
-    public delegate void ButtonClickEventHandler(object Sender);
-    public delegate void PanelExitEventHandler(object Sender);
-    public delegate void ChangeEventHandler(object Sender);
-    /// <summary>An edit with a lookup button ("..."): the owner looks the entered value up on exit or on the button.</summary>
+    public delegate void ButtonClickEventHandler(object sender);
+    public delegate void PanelExitEventHandler(object sender);
+    public delegate void ChangeEventHandler(object sender);
+
+    /// <summary>An edit with a button: the button asks for a lookup, leaving a changed text reports PanelExit.</summary>
     public partial class TVEditPanel : UserControl
     {
         private readonly TextBox mEdit = new TextBox();
         private readonly Button mButton = new Button();
         private bool mChanged;
+
         public event ButtonClickEventHandler OnButtonClick;
         public event PanelExitEventHandler OnPanelExit;
         public event ChangeEventHandler OnEditChange;
 
         public TVEditPanel()
         {
-            Height = 22; Width = 160;
-            mButton.Text = "..."; mButton.Dock = DockStyle.Right; mButton.Width = 24;
+            mButton.Text = "...";
+            mButton.Width = 22;
+            mButton.Dock = DockStyle.Right;
             mEdit.Dock = DockStyle.Fill;
-            Controls.Add(mEdit); Controls.Add(mButton);
-            mEdit.TextChanged += (s, e) => { mChanged = true; OnEditChange?.Invoke(this); };
-            mButton.Click += (s, e) => ButtonClick();
+            Controls.Add(mEdit);
+            Controls.Add(mButton);
+            Height = 21;
+            mButton.Click += (s, e) => PerformButtonClick();
+            mEdit.TextChanged += (s, e) => { mChanged = true; OnEditChange?.Invoke(this); base.OnTextChanged(e); };
+            mEdit.Leave += (s, e) => PerformExit();
         }
 
-        [System.ComponentModel.Browsable(true)]
         public override string Text { get { return mEdit.Text; } set { mEdit.Text = value ?? ""; mChanged = false; } }
-        public System.Drawing.Image Bitmap { get; set; }
         public int MaxLength { get { return mEdit.MaxLength; } set { mEdit.MaxLength = value; } }
+        public Bitmap Bitmap { get; set; }
         public bool Required { get; set; }
-        public System.Drawing.Color RequiredColor { get; set; }
-        /// <summary>True when the text was typed since it was last set.</summary>
+        public Color RequiredColor { get; set; }
+        public string Caption { get { return Text; } set { Text = value; } }
+
+        /// <summary>True when the user typed since the text was last set or left.</summary>
         public bool IsChanged() { return mChanged; }
-        /// <summary>The lookup button: the owner shows its selection.</summary>
-        public void ButtonClick() { OnButtonClick?.Invoke(this); mChanged = false; }
-        protected override void OnLeave(EventArgs e) { base.OnLeave(e); if (mChanged) OnPanelExit?.Invoke(this); mChanged = false; }
-        /// <summary>Leaving the edit after typing: the owner looks the text up.</summary>
-        public void PanelExit() { OnPanelExit?.Invoke(this); mChanged = false; }
+        public void PerformButtonClick() { OnButtonClick?.Invoke(this); }
+        public void PerformExit() { OnPanelExit?.Invoke(this); mChanged = false; }
+        /// <summary>Types a text as a user would (the change is marked).</summary>
+        public void TypeText(string text) { mEdit.Text = text; }
     }
 }

@@ -23,8 +23,6 @@ namespace VarCom10
         public void SetParameter(string key, string value) { mParameters[key] = value; }
         public string GetParameterValue(ref string key) { string v; return mParameters.TryGetValue(key, out v) ? v : null; }
         public void ClearParameter() { mParameters.Clear(); }
-        public bool IsValid() { return mState != null && mState.IsValid(); }
-        public virtual bool OnClose() { return mState == null || mState.OnClose(); }
         /// <summary>Shows the change log of the current object.</summary>
         public void Protocol() { if (mState != null) mState.NextState(StateNavigation.PROTOCOL_STATE); }
     }

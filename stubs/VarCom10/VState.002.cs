@@ -19,8 +19,7 @@ namespace VarCom10
         public void SetNavigator(VState navigator) { mNavigator = navigator; }
         public VState GetNavigator() { return mNavigator; }
         private VState mNavigator;
-        public VDocumentController GetController() { return mDocumentController; }
-        /// <summary>True while the host writes the translation files; the stand-in never does.</summary>
+            /// <summary>True while the host writes the translation files; the stand-in never does.</summary>
         public bool IsWritingTranslation() { return false; }
         /// <summary>True when there are entries that Save would store.</summary>
         public virtual bool ShouldSave() { return mChanged; }
