@@ -95,6 +95,14 @@ namespace Nomledger {
 		}
 		
 		/// <summary>
+		/// Takes the ledger from the data source (the ledger detail) and loads its currency accounts.
+		/// </summary>
+		public override void Initialize() {
+			mBo = mDataSource.GetSelected();
+			Load();
+		}
+
+		/// <summary>
 		/// A new, unsaved ledger has no currency accounts yet and returns null.
 		/// </summary>
 		public override List<NominalLedgerCurrencyAccount> GetBos() {

@@ -197,6 +197,7 @@ namespace BaseWrapper
             else if (t == typeof(VFixed)) v = new VFixed(decimal.Parse(value, CultureInfo.InvariantCulture));
             else if (t.IsEnum) v = Enum.Parse(t, value);
             else if (typeof(BoBase).IsAssignableFrom(t)) v = Find(t, value);
+            else if (t.GetConstructor(new[] { typeof(string) }) != null) v = Activator.CreateInstance(t, value);
             else return;
             f.SetValue(bo, v);
         }

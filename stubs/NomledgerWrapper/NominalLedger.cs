@@ -40,7 +40,8 @@ namespace NomledgerWrapper
         public bool IsMulituse() { return Companies != null; }
         public List<CompanyShort> GetCompanies() { return Companies == null ? new List<CompanyShort>() : new List<CompanyShort>(Companies); }
         public void SetCompanies(List<CompanyShort> value) { Companies = value == null ? new List<CompanyShort>() : new List<CompanyShort>(value); Company = null; }
-        public CompanyShort GetCompany() { return Company; }
+        /// <summary>The company of a single-use ledger (an empty one while a new ledger has none yet).</summary>
+        public CompanyShort GetCompany() { return Company ?? new CompanyShort(); }
         public void SetCompany(CompanyShort value) { Company = value; Companies = null; }
         public bool IsNewCopy() { return CopyOf != null; }
         public NominalLedgerItemShort GetSupplierDiscountAccount() { return SupplierDiscountAccount; }
@@ -63,8 +64,8 @@ namespace NomledgerWrapper
         public bool IsUsedBy(CompanyShort company)
         {
             if (company == null) return false;
-            if (Companies != null) return Companies.Exists(c => c.ObjectID == company.ObjectID);
-            return Company != null && Company.ObjectID == company.ObjectID;
+            if (Company != null) return Company.ObjectID == company.ObjectID;
+            return Companies != null && Companies.Exists(c => c.ObjectID == company.ObjectID);
         }
 
         /// <summary>The ledgers a company uses.</summary>
@@ -91,7 +92,7 @@ namespace NomledgerWrapper
         {
             if (Code == null || Code.Value.Trim().Length == 0) throw new VException("NominalLedger", "The code of the ledger is missing.", 10001, false);
             if (Store.All<NominalLedger>().Exists(n => n.ObjectID != ObjectID && n.Code != null && n.Code.Value == Code.Value)) throw new VException("NominalLedger", "A ledger with the code " + Code + " exists already.", 10002, false);
-            if (!IsMulituse() && Company == null) throw new VException("NominalLedger", "The ledger has no company.", 10003, false);
+            if (Company == null && (Companies == null || Companies.Count == 0)) throw new VException("NominalLedger", "The ledger has no company.", 10003, false);
             string source = CopyOf;
             CopyOf = null;
             base.Commit();

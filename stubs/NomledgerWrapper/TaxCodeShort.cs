@@ -19,7 +19,8 @@ namespace NomledgerWrapper
         public string OidCompany;
         public VString Code = new VString();
         public bool InputTax, OutputTax, RitenutaTax, SplitPaymentTax, EcPurchase, Manual, UseTax, Confirmation;
-        public List<TaxRate> Rates = new List<TaxRate>();
+        /// <summary>The code's rates (TaxRate.OidTaxCode names the code).</summary>
+        public List<TaxRate> Rates { get { return Store.All<TaxRate>().FindAll(r => r.OidTaxCode == ObjectID); } }
         public TaxCodeShort() { }
         public TaxCodeShort(object other) : base(other) { }
         public VString GetCode() { return Code; }

@@ -16,7 +16,8 @@ namespace NomledgerWrapper
     /// <summary>A tax rate in percent, valid from a date.</summary>
     public partial class TaxRate : CopyableBoBase
     {
-        public decimal Rate;
+        public string OidTaxCode;
+    public decimal Rate;
         public VDate ValidFrom;
         public VString LocalizedDescription = new VString();
         public bool ActTaxation, InputTaxDeduction;

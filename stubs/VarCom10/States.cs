@@ -126,7 +126,12 @@ namespace VarCom10
         public virtual void NotSaved() { }
         public virtual void Create() { DoCreate(); }
         public virtual void DoCreate() { }
-        public virtual void Delete() { DeleteImpl(); }
+        /// <summary>Deletes through DeleteImpl; a VException (the business layer's refusal) is shown and nothing is deleted.</summary>
+        public virtual void Delete()
+        {
+            try { DeleteImpl(); }
+            catch (VException e) { if (mDocumentController != null) mDocumentController.ShowException(e); else TVMessageDialog.ShowError(e.Message); }
+        }
         public virtual void DeleteImpl() { }
         public virtual void Reload() { ReloadImpl(); }
         public virtual void ReloadImpl() { mChanged = false; Initialize(); }
