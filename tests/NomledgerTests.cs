@@ -76,5 +76,65 @@ namespace Tests
             Assert.Empty(Store.All<NominalLedgerItem>().Where(i => i.OidLedger == "L2"));
             Assert.Empty(Column(LedgerGrid, 0));
         }
+
+        [Fact]
+        public void ReopensALedgerAndSetsItsDefaultAccountsAndCompanies()
+        {
+            Assert.True(mMain.Execute("DetailAction"));
+            Assert.Equal("SKR04", Detail.NominalLederDetailCodeTextField.Text);
+            Detail.SupplierDiscountAccountEditPanel.TypeText("5730");
+            Detail.SupplierDiscountAccountEditPanel.PerformExit();
+            Assert.Equal("Erh. Skonti", Detail.SupplierDiscountShortAccountEdit.Text);
+            // 1800 is a bank account, not a sales discount: the lookup offers nothing and the field stays unset.
+            Detail.CustomerDiscountAcountEditPanel.TypeText("1800");
+            Detail.CustomerDiscountAcountEditPanel.PerformExit();
+            Assert.Equal("", Detail.CustomerDiscountShortAccountEdit.Text);
+            Detail.NominalLederDetailMulituseCheckBox.Checked = true;
+            VFrameworkDialogs.TCompanySelectForm.Answers.Enqueue(new[] { "100", "200" });
+            mDoc.mNominalLedgerDetailState.AddCompaniesActionExecute();
+            Assert.True(mMain.Execute("SaveAction"));
+
+            NominalLedger saved = Store.Find<NominalLedger>("L1");
+            Assert.Equal("5730", (string)saved.GetSupplierDiscountAccount().GetCode());
+            Assert.False(saved.HasCustomerDiscountAccount());
+            Assert.Equal(new[] { "1", "2" }, saved.GetCompanies().Select(c => c.ObjectID).OrderBy(o => o));
+
+            mMain.Execute("BackAction");
+            mDoc.FirmaComboBox.SelectedIndex = 1;
+            Assert.Equal(new[] { "SKR03", "SKR04" }, Column(LedgerGrid, 0).OrderBy(c => c));
+        }
+
+        [Fact]
+        public void CopiesALedgerWithItsAccounts()
+        {
+            mDoc.VNominalLedgerListFrame1.CopyAction.DoExecute();
+            Assert.Same(mDoc.mNominalLedgerDetailState, State);
+            Assert.Equal("SKR04-2", Detail.NominalLederDetailCodeTextField.Text);
+            Detail.NominalLederDetailCodeTextField.Text = "SKR04K";
+            Assert.True(mMain.Execute("SaveAction"));
+
+            NominalLedger copy = Store.All<NominalLedger>().Single(l => l.Code == "SKR04K");
+            List<NominalLedgerItem> accounts = Store.All<NominalLedgerItem>().Where(i => i.OidLedger == copy.ObjectID).ToList();
+            Assert.Equal(13, accounts.Count);
+            NominalLedgerItem group = accounts.Single(a => a.Code == "0");
+            Assert.Equal(group.ObjectID, accounts.Single(a => a.Code == "0400").ParentGroupOid);
+            mMain.Execute("BackAction");
+            Assert.Equal(new[] { "SKR04", "SKR04K" }, Column(LedgerGrid, 0).OrderBy(c => c));
+        }
+
+        [Fact]
+        public void CopiesTheSettingsIntoAllCompaniesAfterConfirmation()
+        {
+            Store.Add(new NominalLedgerTaxAccount { OidLedger = "L1", OidCompany = "1", TaxCodeShort = Store.Find<TaxCodeShort>("T1"), InputTaxAccount = new NominalLedgerItemShort(Store.Find<NominalLedgerItem>("I5")) });
+            TVMessageDialog.Answers.Enqueue(DialogResult.Cancel);
+            mDoc.VNominalLedgerListFrame1.CopySettingsIntoAllCompaniesAction.DoExecute();
+            Assert.Empty(Store.All<NominalLedgerTaxAccount>().Where(a => a.OidCompany == "2"));
+
+            TVMessageDialog.Answers.Enqueue(DialogResult.OK);
+            mDoc.VNominalLedgerListFrame1.CopySettingsIntoAllCompaniesAction.DoExecute();
+            NominalLedgerTaxAccount copied = Store.All<NominalLedgerTaxAccount>().Single(a => a.OidCompany == "2");
+            Assert.Equal("1406", (string)copied.GetInputTaxAccount().GetCode());
+            Assert.Contains(Store.Requests, r => r.StartsWith("copy settings of ledger SKR04"));
+        }
     }
 }

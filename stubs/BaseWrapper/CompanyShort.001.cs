@@ -18,7 +18,8 @@ namespace BaseWrapper
     {
         public string OidConsolidationCompany;
         public string ShortName;
-        public PostalAddress PostalAddress;
+        /// <summary>The company's stored address (an empty one when it has none).</summary>
+        public PostalAddress PostalAddress { get { return Store.All<PostalAddress>().Find(a => a.OidCompany == ObjectID) ?? new PostalAddress { OidCompany = ObjectID }; } }
         public JurisdictionEnum Jurisdiction;
         public bool IsEqual(CompanyShort other) { return other != null && other.ObjectID == ObjectID; }
     }

@@ -15,6 +15,6 @@ namespace BaseWrapper
 {
     public partial class Country : BoBase
     {
-        public object CodeAndLocalizedDescription;
+        public string CodeAndLocalizedDescription = "";
     }
 }

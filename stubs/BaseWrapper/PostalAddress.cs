@@ -13,12 +13,11 @@ using NomledgerHelpers;
 
 namespace BaseWrapper
 {
-    public partial class PostalAddress
+    /// <summary>A company's postal address (OidCompany names the company).</summary>
+    public partial class PostalAddress : BoBase
     {
-        public object Name;
-        public object Street;
-        public object Town;
-        public object PostalCode;
-        public Country Country;
+        public string OidCompany;
+        public string Name = "", Street = "", Town = "", PostalCode = "";
+        public Country Country = new Country();
     }
 }
