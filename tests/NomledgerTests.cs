@@ -73,7 +73,7 @@ namespace Tests
             mDoc.FirmaComboBox.SelectedIndex = 1;
             Assert.True(mMain.Execute("DeleteAction"));
             Assert.Empty(Store.All<NominalLedger>().Where(l => l.Code == "SKR03"));
-            Assert.Empty(Store.All<NominalLedgerItem>().Where(i => i.OidLedger == "L2"));
+            Assert.Empty(Store.All<NominalLedgerItem>().Where(i => i.OidLedger == "NL2"));
             Assert.Empty(Column(LedgerGrid, 0));
         }
 
@@ -94,7 +94,7 @@ namespace Tests
             mDoc.mNominalLedgerDetailState.AddCompaniesActionExecute();
             Assert.True(mMain.Execute("SaveAction"));
 
-            NominalLedger saved = Store.Find<NominalLedger>("L1");
+            NominalLedger saved = Store.Find<NominalLedger>("NL1");
             Assert.Equal("5730", (string)saved.GetSupplierDiscountAccount().GetCode());
             Assert.False(saved.HasCustomerDiscountAccount());
             Assert.Equal(new[] { "1", "2" }, saved.GetCompanies().Select(c => c.ObjectID).OrderBy(o => o));
@@ -125,7 +125,7 @@ namespace Tests
         [Fact]
         public void CopiesTheSettingsIntoAllCompaniesAfterConfirmation()
         {
-            Store.Add(new NominalLedgerTaxAccount { OidLedger = "L1", OidCompany = "1", TaxCodeShort = Store.Find<TaxCodeShort>("T1"), InputTaxAccount = new NominalLedgerItemShort(Store.Find<NominalLedgerItem>("I5")) });
+            Store.Add(new NominalLedgerTaxAccount { OidLedger = "NL1", OidCompany = "1", TaxCodeShort = Store.Find<TaxCodeShort>("T1"), InputTaxAccount = new NominalLedgerItemShort(Store.Find<NominalLedgerItem>("I5")) });
             TVMessageDialog.Answers.Enqueue(DialogResult.Cancel);
             mDoc.VNominalLedgerListFrame1.CopySettingsIntoAllCompaniesAction.DoExecute();
             Assert.Empty(Store.All<NominalLedgerTaxAccount>().Where(a => a.OidCompany == "2"));
@@ -135,6 +135,49 @@ namespace Tests
             NominalLedgerTaxAccount copied = Store.All<NominalLedgerTaxAccount>().Single(a => a.OidCompany == "2");
             Assert.Equal("1406", (string)copied.GetInputTaxAccount().GetCode());
             Assert.Contains(Store.Requests, r => r.StartsWith("copy settings of ledger SKR04"));
+        }
+
+        [Fact]
+        public void SavesTheTaxAccountsPerTaxCode()
+        {
+            mMain.Execute("DetailAction");
+            VStateGrid grid = Detail.VTaxListFrame1.Grid;
+            Assert.Equal(new[] { "U19", "U7", "V19" }, Column(grid, 0));
+            VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("1406");
+            grid.InvokeDetail(4, 2);
+            // The bank account is no output tax account: the pick is refused and the field stays empty.
+            VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("1800");
+            grid.InvokeDetail(6, 0);
+            VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("3806");
+            grid.InvokeDetail(6, 1);
+            Assert.True(mMain.Execute("SaveAction"));
+
+            List<NominalLedgerTaxAccount> saved = Store.All<NominalLedgerTaxAccount>().Where(a => a.OidLedger == "NL1" && a.OidCompany == "1").ToList();
+            Assert.Equal("1406", (string)saved.Single(a => a.TaxCodeShort.ObjectID == "T1").GetInputTaxAccount().GetCode());
+            Assert.False(saved.Single(a => a.TaxCodeShort.ObjectID == "T2").HasOutputTaxAccount());
+            Assert.Equal("3806", (string)saved.Single(a => a.TaxCodeShort.ObjectID == "T3").GetOutputTaxAccount().GetCode());
+        }
+
+        [Fact]
+        public void SavesTheCurrencyAccounts()
+        {
+            mMain.Execute("DetailAction");
+            VStateGrid grid = Detail.VNLCurrencyListFrame1.Grid;
+            Assert.Equal(new[] { "CHF", "EUR", "USD" }, Column(grid, 0).OrderBy(c => c));
+            int usd = Column(grid, 0).IndexOf("USD"), chf = Column(grid, 0).IndexOf("CHF");
+            VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("6880");
+            grid.InvokeDetail(2, usd);
+            VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("1800");
+            grid.InvokeDetail(3, usd);
+            // A bank account is no profit or loss account, so it cannot be the rounding account.
+            VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("1800");
+            grid.InvokeDetail(2, chf);
+            Assert.True(mMain.Execute("SaveAction"));
+
+            NominalLedgerCurrencyAccount saved = Store.All<NominalLedgerCurrencyAccount>().Single(a => a.OidLedger == "NL1" && a.Currency.Code == "USD");
+            Assert.Equal("6880", (string)saved.GetRoundingAccount().GetCode());
+            Assert.Equal("1800", (string)saved.GetRealizedGainAccount().GetCode());
+            Assert.False(Store.All<NominalLedgerCurrencyAccount>().Single(a => a.Currency.Code == "CHF").HasRoundingAccount());
         }
     }
 }

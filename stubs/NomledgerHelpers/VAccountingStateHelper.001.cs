@@ -15,7 +15,7 @@ namespace NomledgerHelpers
         /// <summary>The financial year set, else the company's year holding today.</summary>
         public FinancialYear GetFinancialYear() { return mFinancialYear ?? FinancialYear.GetFinancialYear(mCompany, VDate.Today()); }
         public void SetFinancialYear(FinancialYear year) { mFinancialYear = year; }
-        public VCurrency GetBaseCurrency() { FinanceSetup s = GetFinanceSetup(); return s == null ? null : s.BaseCurrency; }
+        public VCurrency GetBaseCurrency() { FinanceSetup s = GetFinanceSetup(); return s == null ? null : s.GetBaseCurrency(); }
         public Jurisdiction GetJurisdiction() { return Jurisdiction.For(mCompany == null ? JurisdictionEnum.DE : mCompany.Jurisdiction); }
     }
 }

@@ -18,13 +18,13 @@ namespace NomledgerWrapper
     {
         public string OidCompany;
         public NominalLedger Ledger;
-        public VCurrency BaseCurrency;
+        public Currency BaseCurrency;
         public AnalyseCodeOrderInNLSplitEnum AnalyseCodeOrderInNLSplit;
         public DisplayCurrencyRateEnum DisplayCurrencyRate;
         public FinanceSetupShort() { }
         public FinanceSetupShort(object other) : base(other) { }
         public NominalLedger GetLedger() { return Ledger; }
-        public VCurrency GetBaseCurrency() { return BaseCurrency; }
+        public VCurrency GetBaseCurrency() { return BaseCurrency == null ? null : BaseCurrency as VCurrency ?? new VCurrency(BaseCurrency); }
         public AnalyseCodeOrderInNLSplitEnum GetAnalyseCodeOrderInNLSplit() { return AnalyseCodeOrderInNLSplit; }
         public DisplayCurrencyRateEnum GetDisplayCurrencyRate() { return DisplayCurrencyRate; }
         public void Assign(FinanceSetupShort other) { CopyFrom(other); }

@@ -66,8 +66,9 @@ namespace VNomledgerDialogs
 
         private List<NominalLedgerItemShort> Candidates(NominalLedger ledger, object[] filters)
         {
-            List<NominalLedgerItemShort> all = Store.All<NominalLedgerItem>().FindAll(i => ledger != null && i.OidLedger == ledger.ObjectID && !i.IsGroup() && !i.Stopped)
-                .ConvertAll(i => new NominalLedgerItemShort(i));
+            List<NominalLedgerItem> items = Store.All<NominalLedgerItem>().FindAll(i => ledger != null && i.OidLedger == ledger.ObjectID && !i.IsGroup() && !i.Stopped);
+            if (Array.IndexOf(filters, AccountTypeEnum.CONTROL_ACCOUNT) >= 0) items = items.FindAll(i => i.ControlAccount);
+            List<NominalLedgerItemShort> all = items.ConvertAll(i => new NominalLedgerItemShort(i));
             List<Predicate<NominalLedgerItemShort>> any = new List<Predicate<NominalLedgerItemShort>>();
             foreach (object f in filters)
             {
