@@ -160,6 +160,150 @@ namespace Nomledger
             }
         }
 
+        /// <summary>
+        /// The costing split of one ledger line (nlSplitState set) or of a manual costing posting
+        /// (nlSplitState null: mUsedByMA).
+        /// </summary>
+        public DBCostingSplitState(DBCostingSplitPanel frame, VDocumentController controller, NominalLedgerSplitState nlSplitState) : base(controller)
+        {
+            mFrame = frame;
+            mGrid = frame.Grid;
+            mNLSplitState = nlSplitState;
+            mUsedByMA = nlSplitState == null;
+            mActCosting = new ActCosting();
+            mDataChangedListener = new List<DataChangedListenerInterface<int>>();
+            mACFunctions = new DBCostingACSplitState();
+            mACFunctions.DocumentController = controller;
+            mCosttypeStrings = new KostenartShortStringList(new List<CostTypeBaseShort>());
+            mMessages = new TTntStringList();
+            foreach (string text in new[] { "The percentages must add up to 100.", "Enter a valid amount.", "Enter a valid quantity.",
+                "The amount is larger than the amount of the line.", "The cost unit is not valid.",
+                "The cost centre does not allow this cost type.", "Amount" })
+                mMessages.Add(text, null);
+            mIsEditable = true;
+            mDate = DateTime.Today;
+            mQuantityUnitCache = new QuantityUnitCache();
+            mCostingQuantityShortCache = new CostingQuantityShortCache();
+            mCostingQuantityCache = new CostingQuantityCache();
+            mCostTypeBaseCache = new CostTypeBaseCache();
+            mCostUnitCache = new CostUnitCache();
+            mCostCentreCache = new CostCentreCache();
+            HideACCols();
+            frame.SetState(this);
+        }
+
+        /// <summary>A copy of the split as it stands in the grid.</summary>
+        public void GetActCosting(ref ActCosting costing)
+        {
+            costing = new ActCosting(mActCosting);
+        }
+
+        /// <summary>More than one cost type can be chosen for the account.</summary>
+        private bool IsMultyCostType
+        {
+            get { return mCosttypeStrings != null && mCosttypeStrings.Count > 1; }
+        }
+
+        private bool GetIsAnalysisCodeEditable(int col, int row)
+        {
+            return mACFunctions.HasCategoryHelper && mACFunctions.CategoryHelper.IsAnalysisCodeEditable(col - 8);
+        }
+
+        /// <summary>The preset of the analysis column for the row's cost type, centre or unit ("" without one).</summary>
+        private string GetAnalysisCodePresetValue(int col, int pos)
+        {
+            if (mAnalysisCodePresets == null || col - 8 >= mAnalysisCodePresets.Count)
+                return "";
+            return AnalysisCodePresetValue(mAnalysisCodePresets, col - 8);
+        }
+
+        /// <summary>
+        /// The cost type of the typed code among those the account allows; an empty code keeps the
+        /// current one, or takes the only one there is. Any other code is refused.
+        /// </summary>
+        private CostTypeBaseShort SelectCTFrom(bool mustShow, string code, CostTypeBaseShort current)
+        {
+            code = (code ?? "").Trim();
+            int index = mCosttypeStrings.IndexOf(code);
+            if (index >= 0)
+                return new CostTypeBaseShort(mCosttypeStrings.GetObject(index));
+            if (code.Length == 0 && current != null)
+                return current;
+            if (code.Length == 0 && mCosttypeStrings.Count == 1)
+                return new CostTypeBaseShort(mCosttypeStrings.GetObject(0));
+            throw new VException("ActCosting", "The cost type " + code + " cannot be used for this account.", 10002, false);
+        }
+
+        /// <summary>
+        /// Takes a typed value into the row: codes are looked up (a dialog opens where the code
+        /// does not name exactly one), percent and amount recompute each other against the line's
+        /// amount. Returns true (cancel the edit) for a value that is refused.
+        /// </summary>
+        private bool Grid_CellValidatingImpl(int col, int row, ref string value)
+        {
+            if (!IsValid(row) || !((DataGridView)mGrid)[col, row].IsInEditMode)
+                return false;
+            try
+            {
+                decimal number;
+                switch (col)
+                {
+                    case 1:
+                    case 2:
+                    case 3:
+                        if (value.Trim() == GetCellValueAsString(col, row))
+                            return false;
+                        Grid_DetailInvoked(col, row, ref value, false);
+                        break;
+                    case 4:
+                        if (!decimal.TryParse(value, out number)) { mFrame.BeginInvoke((Action)(() => TVMessageDialog.ShowMessage(mMessages.Strings[2]))); return true; }
+                        mBos[row].Quantity = number;
+                        break;
+                    case 6:
+                        if (!decimal.TryParse(value, out number) || number < 0 || number > 100) { mFrame.BeginInvoke((Action)ShowInvalidPercentageMessage); return true; }
+                        mBos[row].Percent = number;
+                        mBos[row].Amount = CalculateAmount(col, number);
+                        ValidateLastEntry();
+                        break;
+                    case 7:
+                        if (!decimal.TryParse(value, out number)) { mFrame.BeginInvoke((Action)(() => TVMessageDialog.ShowMessage(mMessages.Strings[1]))); return true; }
+                        mBos[row].Amount = RoundAmount(number);
+                        mBos[row].Percent = CalculatePercent(col, number);
+                        ValidateLastEntry();
+                        break;
+                    default:
+                        SetCellValue(col, row, value);
+                        break;
+                }
+            }
+            catch (VException e)
+            {
+                mDocumentController.ShowException(e);
+                return true;
+            }
+            EnableSave();
+            ((DataGridView)mGrid).InvalidateRow(row);
+            return false;
+        }
+
+        /// <summary>The analysis-code cells, which no member of the row is bound to.</summary>
+        public void Grid_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
+        {
+            if (IsAcCol(e.ColumnIndex) && IsValid(e.RowIndex))
+            {
+                List<string> codes = mBos[e.RowIndex].CostingSplitBase.AnalyseCodes;
+                e.Value = e.ColumnIndex - 8 < codes.Count ? codes[e.ColumnIndex - 8] : "";
+            }
+        }
+
+        /// <summary>Remembers the cell being edited; Enter on the last row adds the next row (DoKeyUp).</summary>
+        public void Grid_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            mEnterCell = mGrid.CurrentCell;
+            e.Control.Leave -= EditingControlLeave;
+            e.Control.Leave += EditingControlLeave;
+        }
+
         public override TVTranslator GetTranslator()
 		{
 			TVTranslator result = mFrame.Translator;

@@ -182,9 +182,13 @@ namespace Nomledger {
 			}
 		}
 		public void GetCostingAmount(ref BaseWrapper.VFixed result) {
-			// Uses the current row and passes no amount. The private overload disposes amount only
-			// when it is not null.
 			this.GetCostingAmount(ref result, this.mPos);
+		}
+		/// <summary>The costing amount of the row, from the amount the grid shows for it.</summary>
+		public void GetCostingAmount(ref BaseWrapper.VFixed result, int row) {
+			VFixed amount = new VFixed(0);
+			GetAmount(row, amount);
+			this.GetCostingAmount(ref result, row, amount);
 		}
 		private void AdjustGui(Jurisdiction jurisdiction) {
 			mFrame.RoundEntryAction.Enabled = jurisdiction.UsesRoundingInNLSplit;

@@ -547,7 +547,7 @@ namespace Nomledger
                 }
             }
         }
-        private void ReleaseResources()
+        private void DisposeResources()
         {
             mFrame.SetState(null);
             (mSelectTaxRatesDialog as IDisposable)?.Dispose();
@@ -582,9 +582,91 @@ namespace Nomledger
             (mCostingSplitState as IDisposable)?.Dispose();
         }
 
+        /// <summary>
+        /// The split-posting editor on its panel. The calling document hands in its controller (a
+        /// TransactionBaseController), then the company (CompanyChanged), the valid tax codes and
+        /// the entries, and listens to DataChanged.
+        /// </summary>
+        public NominalLedgerSplitState(TVNominalLedgerSplitPanel frame, TransactionBaseController controller) : base(controller)
+        {
+            mFrame = frame;
+            mGrid = frame.NLGrid;
+            mPos = 0;
+            NOMINALACCOUNT_COL = 0; DEBIT_COL = 1; CREDIT_COL = 2; BASEAMOUNT_COL = 3; TAXCODE_COL = 4; NET_AMOUNT_COL = 5;
+            GROSS_COL = 6; NET_BASEAMOUNT_COL = 7; DISCOUNT_COL = 8; RELATEDCOMPANY_COL = 9; QUANTITY_COL = 10; UNIT_COL = 11;
+            DESCRIPTION_COL = 12; FIRSTANALYSISCODE_COL = DESCRIPTION_COL; FIRST_COLUMN_AFTER_ANALYSISCODE_COL = DESCRIPTION_COL;
+            mStateHelper = new VAccountingStateHelper();
+            mStateHelper.SetCompanyShort(controller.GetCurrentCompany());
+            mEntries = new List<NominalLedgerEntry>();
+            mTaxEntries = new List<NominalLedgerEntry>();
+            mDataChangedListener = new List<DataChangedListenerInterface<int>>();
+            mTaxAmountMap = new SortedList<string, VFixed>();
+            mAccountSettingMap = new SortedList<string, SpecificNLAccountCompanySetting>();
+            mAccountCodes = new List<List<TTntStringList>>();
+            mStringList = new TTntStringList();
+            foreach (string text in new[] { "This tax code cannot be used here", "", "", "Balance", "Discount" })
+                mStringList.Add(text, null);
+            mFixedFormatter = new VFixedCellFormatter();
+            mDetailFormatter = new VDetailCellFormatter();
+            mBoolFormatter = new VBoolCellFormatter();
+            mCellFormatter = new VCellFormatter();
+            mPreferredTaxCode = new TaxCode();
+            mTransactionDate = new VDate();
+            mTransactionType = TransactionType.NL_TRANSACTION;
+            mPostDescriptionArea = PostDescriptionAreaEnum.AccountingPlace;
+            mIsEditable = mIsTaxSumEditable = mIsFirstAccountEditable = mIsFirstTaxEditable = true;
+            mIsFirstDebitEditable = mIsFirstCreditEditable = mIsFirstGrossEditable = true;
+            mImpl = new NominalLedgerSplitStateImpl(this);
+            mCostingSplitState = new DBCostingSplitState(frame.VCostingSplitFrame1, controller, this);
+            mCostingSplitState.AddDataChangedListener(this);
+            frame.SetState(this);
+        }
+
+        private void DeleteStringList(List<TTntStringList> lists)
+        {
+            foreach (TTntStringList list in lists)
+                (list as IDisposable)?.Dispose();
+        }
+
+        /// <summary>A detail button on the account cell opens the account selection, on the description the description dialog.</summary>
+        public override void GridDetailInvoked(int col, int row, ref string s, bool mustShow)
+        {
+            if (!IsValid(row) || !mIsEditable)
+                return;
+            if (col == DESCRIPTION_COL)
+                DescriptionAction(this);
+            else if (col == NOMINALACCOUNT_COL && GetAccountSelectionDialog().ShowAccounts(s, mStateHelper.GetFinanceSetup().GetLedger(), mustShow) == DialogResult.OK)
+            {
+                s = GetAccountSelectionDialog().GetSelectedAccount().GetCode().ToString();
+                SetAccount(row, new NominalLedgerItemMedium(GetAccountSelectionDialog().GetSelectedAccount()));
+            }
+        }
+
+        /// <summary>A typed account code is taken when the company's ledger holds it; else the edit is refused.</summary>
+        public override void GridEditorExit(int col, int row, ref string value, ref bool valid)
+        {
+            if (col != NOMINALACCOUNT_COL || !IsValid(row) || value == GetPos(row).GetAccount().GetCode().ToString())
+                return;
+            FinanceSetup setup = mStateHelper.GetFinanceSetup();
+            string code = value.Trim();
+            NominalLedgerItem item = Store.All<NominalLedgerItem>().Find(a => setup != null && setup.GetLedger() != null && a.OidLedger == setup.GetLedger().ObjectID && a.GetCode().ToString() == code && !a.IsGroup());
+            valid = item != null;
+            if (valid)
+                SetAccount(row, new NominalLedgerItemMedium(item));
+            else
+                mDocumentController.ShowException(new VException("NominalLedgerTransaction", "The account " + code + " does not exist.", 10010, false));
+        }
+
+        private void SetAccount(int row, NominalLedgerItemMedium account)
+        {
+            GetPos(row).SetAccount(account);
+            mGrid.SetCellValue(NOMINALACCOUNT_COL, row, account.GetCode().ToString());
+            mUpdateState = UPDATE_ALL;
+            EnableSave();
+        }
+
         public bool mIsDownPaymentRequest;
         public TVNominalLedgerSplitPanel mFrame;
-        public VStateGrid mGrid;
         public VAccountingStateHelper mStateHelper;
 
         public List<NominalLedgerEntry> mEntries;
@@ -626,7 +708,6 @@ namespace Nomledger
         bool mAllDiscount;
         bool mHasDiscount;
         bool mEnableDiscountSelection;
-        int mPos;
         readonly List<DataChangedListenerInterface<int>> mDataChangedListener;
         List<List<TTntStringList>> mAccountCodes;
         TVSelectAccountForm mAccountSelectionDialog;

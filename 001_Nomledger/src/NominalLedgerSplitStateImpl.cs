@@ -124,6 +124,29 @@ namespace Nomledger
          return taxRates;
       }
 
+      /// <summary>
+      /// Whether a tax code the lines use is missing from the list or stands there with another rate
+      /// (a new tax date), so that the lines' tax must be taken anew.
+      /// </summary>
+      public bool HaveUsedTaxCodesChanged(ValidTaxCodeWithAccountStringList list)
+      {
+         if (mState.mEntries == null)
+            return false;
+         foreach (NominalLedgerEntry entry in mState.mEntries)
+         {
+            if (!entry.HasTaxCode())
+               continue;
+            int index = list.GetIndexOf(entry.GetTaxCode().GetTaxCodeShort());
+            if (index < 0)
+               return true;
+            TaxCode code = null;
+            list.GetTaxCode(ref code, index);
+            if (code.GetTaxRate().ObjectID != entry.GetTaxCode().GetTaxRate().ObjectID)
+               return true;
+         }
+         return false;
+      }
+
       public void SetValidTaxCodeWithAccountStringList(ValidTaxCodeWithAccountStringList list)
       {
          mValidTaxCodeWithAccountStringList = list;

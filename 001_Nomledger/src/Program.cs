@@ -563,5 +563,230 @@ namespace Nomledger {
         FIRST_COLUMN_AFTER_ANALYSISCODE_COL = DESCRIPTION_COL;
       }
     }
+    /// <summary>Writes entry row into the entry grid (and its account into the costing grid).</summary>
+    private void FillNominalLedgerData(int row)
+    {
+      NomledgerWrapper.NominalLedgerEntry entry = GetPos(row);
+      using (new VarCom10.Guard(mDocumentController)) {
+        while (mGrid.GetRowCount() <= row) {
+          mGrid.AppendRow();
+        }
+        mGrid.SetCellValue(NOMINALACCOUNT_COL, row, entry.GetAccount().GetCode().ToString());
+        FillDebitCredit(mGrid, row);
+        string taxCode = "";
+        if (entry.HasTaxCode() && mValidTaxCodeWithAccountStringList != null) {
+          taxCode = mValidTaxCodeWithAccountStringList.GetStringOf(entry.GetTaxCode().GetTaxCodeShort());
+        }
+        mGrid.SetCellValue(TAXCODE_COL, row, taxCode);
+        mGrid.SetCellValue(NET_AMOUNT_COL, row, entry.GetNetAmount());
+        mGrid.SetCellValue(GROSS_COL, row, entry.IsGross());
+        mGrid.SetCellValue(DISCOUNT_COL, row, entry.IsDiscountable());
+        mGrid.SetCellValue(QUANTITY_COL, row, entry.Quantity == null ? "" : entry.Quantity.ToString());
+        mGrid.SetCellValue(DESCRIPTION_COL, row, entry.GetDescription().ToString());
+      }
+    }
+    /// <summary>Shows the tax entries in the tax grid: tax code, account, amount on its side, base amount.</summary>
+    public void FillTaxData()
+    {
+      VarCom10.VGrid grid = mFrame.TaxGrid;
+      using (new VarCom10.Guard(mDocumentController)) {
+        grid.RowsCount = mTaxEntries == null ? 0 : mTaxEntries.Count;
+        for (int row = 0; mTaxEntries != null && row < mTaxEntries.Count; row++) {
+          NomledgerWrapper.NominalLedgerEntry entry = mTaxEntries[row];
+          grid.SetCellValue(NOMINALACCOUNT_COL, row, entry.GetAccount() == null ? "" : entry.GetAccount().GetCode().ToString());
+          grid.SetCellValue(TAXCODE_COL, row, mValidTaxCodeWithAccountStringList == null ? "" : mValidTaxCodeWithAccountStringList.GetStringOf(entry.GetTaxCode().GetTaxCodeShort()));
+          grid.SetCellValue(DEBIT_COL, row, entry.IsDebit() ? (object)entry.GetDebit() : "");
+          grid.SetCellValue(CREDIT_COL, row, entry.IsDebit() ? "" : (object)entry.GetCredit());
+          grid.SetCellValue(BASEAMOUNT_COL, row, entry.GetBaseAmount());
+          grid.SetCellValue(DESCRIPTION_COL, row, entry.GetDescription().ToString());
+        }
+      }
+    }
+    /// <summary>
+    /// Builds the tax entries anew from the lines: each line with a tax code gives its tax (from the
+    /// net or gross amount), posted on the line's side to the code's tax account; lines of one code,
+    /// side and account share one tax entry. Manual tax lines stay as they are.
+    /// </summary>
+    public void RecalculateTax()
+    {
+      if (!mWithTax || mEntries == null) {
+        return;
+      }
+      System.Collections.Generic.List<NomledgerWrapper.NominalLedgerEntry> manual = mTaxEntries == null ? new System.Collections.Generic.List<NomledgerWrapper.NominalLedgerEntry>()
+        : mTaxEntries.FindAll(t => t.HasTaxCode() && t.GetTaxCode().GetTaxCodeShort().IsManual());
+      mTaxEntries = manual;
+      foreach (NomledgerWrapper.NominalLedgerEntry entry in mEntries) {
+        if (!entry.HasTaxCode() || entry.GetTaxCode().GetTaxCodeShort().IsManual() || entry.GetAmount() == 0) {
+          continue;
+        }
+        NomledgerWrapper.CalculateTaxReturnData data = null;
+        mImpl.GetCalculateTaxReturnData(ref data, entry.GetAmount(), entry, entry.IsGross(), GetDiscountable(entry));
+        using (data) {
+          entry.SetTaxAmount(data.GetTaxAmount());
+          entry.SetNetAmount(data.GetNetAmount());
+          NomledgerWrapper.NominalLedgerEntry tax = new NomledgerWrapper.NominalLedgerEntry();
+          tax.SetTaxCode(new NomledgerWrapper.TaxCode(entry.GetTaxCode()));
+          NomledgerWrapper.NominalLedgerItemMedium account = null;
+          mValidTaxCodeWithAccountStringList.GetTaxAccount(ref account, mValidTaxCodeWithAccountStringList.GetIndexOf(entry.GetTaxCode().GetTaxCodeShort()));
+          tax.SetAccount(account ?? new NomledgerWrapper.NominalLedgerItemMedium());
+          tax.SetDescription(entry.GetTaxCode().GetTaxRate().GetLocalizedDescription());
+          if (entry.IsDebit()) {
+            tax.SetDebit(data.GetTaxAmount(), GetConversionRateForTaxEntry(), mStateHelper.GetBaseCurrency());
+          } else {
+            tax.SetCredit(data.GetTaxAmount(), GetConversionRateForTaxEntry(), mStateHelper.GetBaseCurrency());
+          }
+          AddTaxEntry(tax, false);
+        }
+      }
+    }
+    /// <summary>
+    /// Sets the tax entry to the tax of the summed amounts of its lines (rather than the sum of each
+    /// line's rounded tax) and returns by how much it changed.
+    /// </summary>
+    private void AdjustEntry(ref BaseWrapper.VFixed adjustment, NomledgerWrapper.NominalLedgerEntry taxEntry)
+    {
+      decimal sum = 0;
+      foreach (NomledgerWrapper.NominalLedgerEntry entry in mEntries) {
+        if (entry.HasTaxCode() && !entry.IsGross() && entry.GetTaxCode().IsEqual(taxEntry.GetTaxCode()) && entry.IsDebit() == taxEntry.IsDebit()) {
+          sum += entry.GetAmount().ToDecimal();
+        }
+      }
+      NomledgerWrapper.CalculateTaxReturnData data = null;
+      mImpl.GetCalculateTaxReturnData(ref data, new BaseWrapper.VFixed(sum), taxEntry.GetTaxCode().GetTaxRate(), false, false);
+      using (data) {
+        adjustment = new BaseWrapper.VFixed(data.GetTaxAmount() - taxEntry.GetAmount());
+        if (adjustment != 0) {
+          if (taxEntry.IsDebit()) {
+            taxEntry.SetDebit(data.GetTaxAmount(), GetConversionRateForTaxEntry(), mStateHelper.GetBaseCurrency());
+          } else {
+            taxEntry.SetCredit(data.GetTaxAmount(), GetConversionRateForTaxEntry(), mStateHelper.GetBaseCurrency());
+          }
+        }
+      }
+    }
+    /// <summary>Whether the tax line's code is a withholding (ritenuta) tax.</summary>
+    private bool IsRitenuta(int row)
+    {
+      return GetTaxEntry(row).HasTaxCode() && GetTaxEntry(row).GetTaxCode().GetTaxCodeShort().IsRitenutaTax();
+    }
+    /// <summary>Adds a line for the account, with the defaults of a new line (the open balance on the side that clears it).</summary>
+    private void Create(NomledgerWrapper.NominalLedgerItemShort account)
+    {
+      NomledgerWrapper.NominalLedgerEntry entry = new NomledgerWrapper.NominalLedgerEntry();
+      entry.SetAccount(new NomledgerWrapper.NominalLedgerItemMedium(account));
+      mEntries.Add(entry);
+      FillNominalLedgerEntry(mEntries.Count - 1, entry);
+      mEntries.RemoveAt(mEntries.Count - 1);
+      AddNominalLedgerEntry(entry);
+      mUpdateState = UPDATE_ALL;
+      EnableSave();
+    }
+    /// <summary>Removes one line and its grid rows; the last line is never removed but emptied.</summary>
+    private void Delete(int pos)
+    {
+      if (!IsValid(pos)) {
+        return;
+      }
+      if (mEntries.Count == 1) {
+        mEntries[0] = new NomledgerWrapper.NominalLedgerEntry { Account = new NomledgerWrapper.NominalLedgerItemMedium() };
+        FillNominalLedgerData(0);
+      } else {
+        mEntries.RemoveAt(pos);
+        using (new VarCom10.Guard(mDocumentController)) {
+          mGrid.RemoveRow(pos);
+          mFrame.CostingGrid.RemoveRow(pos);
+        }
+        if (mPos >= mEntries.Count) {
+          mPos = mEntries.Count - 1;
+        }
+      }
+      RecalculateTax();
+      FillTaxData();
+      mUpdateState = UPDATE_ALL;
+      EnableSave();
+    }
+    /// <summary>Puts the split's out-of-balance onto the selected line, so that debit and credit meet.</summary>
+    public void RoundEntryActionExecute()
+    {
+      if (!IsValid(mPos)) {
+        return;
+      }
+      RetrieveData();
+      BaseWrapper.VFixed outOfBalance = null;
+      GetOutOfBalance(ref outOfBalance);
+      using (outOfBalance) {
+        if (outOfBalance == 0) {
+          return;
+        }
+        NomledgerWrapper.NominalLedgerEntry entry = GetPos(mPos);
+        if (entry.IsDebit()) {
+          entry.SetDebit(new BaseWrapper.VFixed(entry.GetDebit() - outOfBalance), GetConversionRateForNominalEntry(), mStateHelper.GetBaseCurrency());
+        } else {
+          entry.SetCredit(new BaseWrapper.VFixed(entry.GetCredit() + outOfBalance), GetConversionRateForNominalEntry(), mStateHelper.GetBaseCurrency());
+        }
+      }
+      FillNominalLedgerData(mPos);
+      RecalculateTaxAndAdjust(GetPos(mPos));
+      mUpdateState = UPDATE_ALL;
+      EnableSave();
+    }
+    public VarCom10.TEditorType TaxGridGetEditor(int col, int row)
+    {
+      return VarCom10.TEditorType.EdEdit;
+    }
+    /// <summary>An amount typed into the tax grid must be a number.</summary>
+    public void TaxGridEditorExit(int col, int row, ref string value, ref bool valid)
+    {
+      if (col == DEBIT_COL || col == CREDIT_COL || col == BASEAMOUNT_COL || col == NET_BASEAMOUNT_COL) {
+        decimal number;
+        valid = value.Trim().Length == 0 || decimal.TryParse(value, out number);
+      }
+    }
+    /// <summary>
+    /// What may be edited: nothing in a split that is not editable; on the first line what the caller
+    /// allows; the tax code and gross flag with tax; discount when it may be chosen; quantity for
+    /// accounts with a quantity; the computed columns never.
+    /// </summary>
+    public override bool GridIsCellEditable(int col, int row)
+    {
+      if (!mIsEditable || !IsValid(row)) {
+        return false;
+      }
+      NomledgerWrapper.NominalLedgerEntry entry = GetPos(row);
+      if (entry.GetDiscountForAssetAccounting() || entry.IsDownPayment()) {
+        return false;
+      }
+      if (col == NOMINALACCOUNT_COL) {
+        return row > 0 || mIsFirstAccountEditable;
+      }
+      if (col == DEBIT_COL) {
+        return row > 0 || mIsFirstDebitEditable;
+      }
+      if (col == CREDIT_COL) {
+        return row > 0 || mIsFirstCreditEditable;
+      }
+      if (col == TAXCODE_COL) {
+        return mWithTax && (row > 0 || mIsFirstTaxEditable);
+      }
+      if (col == GROSS_COL) {
+        return mWithTax && (row > 0 || mIsFirstGrossEditable);
+      }
+      if (col == NET_AMOUNT_COL) {
+        return mWithTax && mImpl.HasUseTax(entry);
+      }
+      if (col == DISCOUNT_COL) {
+        return mHasDiscount && mEnableDiscountSelection;
+      }
+      if (col == QUANTITY_COL) {
+        return entry.GetAccount().HasQuantity();
+      }
+      if (col == RELATEDCOMPANY_COL) {
+        return mUseRelatedCompanyInNLSplit;
+      }
+      if (col >= FIRSTANALYSISCODE_COL && col < FIRST_COLUMN_AFTER_ANALYSISCODE_COL) {
+        return mCategoryHelper != null && mCategoryHelper.IsAnalysisCodeEditable(col - FIRSTANALYSISCODE_COL);
+      }
+      return col == DESCRIPTION_COL;
+    }
   }
 }

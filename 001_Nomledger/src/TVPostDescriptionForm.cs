@@ -102,6 +102,7 @@ namespace Nomledger
 
 		public PostDescriptionAreaEnum PostAreaType
 		{
+			get { return this.mPostDescriptionAreaStringList.GetEnum(this.PostAreaComboBox.SelectedIndex); }
 			set
 			{
 				this.PostAreaComboBox.SelectedIndex = this.mPostDescriptionAreaStringList.GetIndex(value);
@@ -675,6 +676,14 @@ namespace Nomledger
 			}
 			this.FillData();
 			this.CountNumberField.SetInt(this.mBos.Count);
+		}
+
+		/// <summary>The chosen text: the selected row, or the only row found.</summary>
+		public string GetSelected()
+		{
+			if (this.ItemsGrid.CurrentRow != null && this.ItemsGrid.CurrentRow.Index < this.mBos.Count)
+				return this.mBos[this.ItemsGrid.CurrentRow.Index].Description;
+			return this.mBos.Count == 1 ? this.mBos[0].Description : "";
 		}
 
 		public DialogResult ShowForm(bool mustShow)

@@ -15,6 +15,8 @@ namespace BaseWrapper
 {
     public partial class StringListException : VException
     {
+        public StringListException() { }
+        public StringListException(string message) : base(message) { }
         public int ErrorNumber() { return default(int); }
     }
 }

@@ -1,33 +1,25 @@
-// Stand-in for the host's costing business layer (BasicCostingWrapper): ActCosting.
+// Stand-in for the host's costing business layer (BasicCostingWrapper): ActCosting, the costing split of one posting line.
 using System;
 using System.Collections.Generic;
-using BaseWrapper;
-using System.Windows.Forms;
-using VarCom10;
-using NomledgerWrapper;
-using FrameworkWrapper;
-using NomledgerStringLists;
-using FrameworkStringLists;
-using CostingStringLists;
-using NomledgerHelpers;
 
 namespace BasicCostingWrapper
 {
-    public partial class ActCosting
+    public partial class ActCosting : IDisposable
     {
+        public List<CostingSplit> CostingSplits = new List<CostingSplit>();
         public ActCosting() { }
-        public ActCosting(object other) { if (other != null) foreach (var f in GetType().GetFields()) { var o = other.GetType().GetField(f.Name); if (o != null && f.FieldType.IsAssignableFrom(o.FieldType)) f.SetValue(this, o.GetValue(other)); } }
-        public int NumberOfCostingSplits;
-        public int GetNumberOfCostingSplits() { return NumberOfCostingSplits; }
-        public System.Collections.Generic.List<BasicCostingWrapper.CostingSplit> CostingSplits;
-        public System.Collections.Generic.List<BasicCostingWrapper.CostingSplit> GetCostingSplits() { return CostingSplits; }
-        public void SetCostingSplits(System.Collections.Generic.List<BasicCostingWrapper.CostingSplit> value) { CostingSplits = value; }
-        public BasicCostingWrapper.ActCosting ObjectStruct;
-        public void SetObjectStruct(BasicCostingWrapper.ActCosting value) { ObjectStruct = value; }
-        public void op_Assign(BasicCostingWrapper.ActCosting a0) {}
-        public void AddCostingSplit(BasicCostingWrapper.CostingSplit a0) {}
-        public void RemoveCostingSplit(int a0) {}
-        public void RemoveEmptySplits() {}
-        public void Dispose() {}
+        public ActCosting(ActCosting other) { op_Assign(other); }
+        public int GetNumberOfCostingSplits() { return CostingSplits.Count; }
+        public List<CostingSplit> GetCostingSplits() { return CostingSplits; }
+        public void SetCostingSplits(List<CostingSplit> value) { CostingSplits = value ?? new List<CostingSplit>(); }
+        /// <summary>Takes a copy of the other's splits.</summary>
+        public void op_Assign(ActCosting other) { CostingSplits = other == null ? new List<CostingSplit>() : other.CostingSplits.ConvertAll(s => new CostingSplit(s)); }
+        public void AddCostingSplit(CostingSplit split) { CostingSplits.Add(split); }
+        public void RemoveCostingSplit(int index) { CostingSplits.RemoveAt(index); }
+        /// <summary>Drops the splits that name neither cost centre nor cost unit and carry no amount.</summary>
+        public void RemoveEmptySplits() { CostingSplits.RemoveAll(s => !s.HasCostcenter && !s.HasCostunit && s.Amount == 0); }
+        public ActCosting ObjectStruct;
+        public void SetObjectStruct(ActCosting value) { ObjectStruct = value; }
+        public void Dispose() { }
     }
 }

@@ -2,21 +2,14 @@
 using System;
 using System.Collections.Generic;
 using BaseWrapper;
-using System.Windows.Forms;
-using VarCom10;
-using NomledgerWrapper;
 using FrameworkWrapper;
-using NomledgerStringLists;
-using FrameworkStringLists;
-using CostingStringLists;
-using NomledgerHelpers;
 
 namespace BasicCostingWrapper
 {
+    /// <summary>The cost account of a ledger account: the cost types it may be split on.</summary>
     public partial class CostAccount : BoBase
     {
-        public object CostTypeBaseShortsForCA;
-        public object GetCostTypeBaseShortsForCA() { return CostTypeBaseShortsForCA; }
-        public object Code;
+        public string Code = "";
+        public List<CostTypeBaseShort> GetCostTypeBaseShortsForCA() { return Store.All<CostTypeBaseShort>().FindAll(t => t.Account != null && t.Account.ObjectID == ObjectID); }
     }
 }

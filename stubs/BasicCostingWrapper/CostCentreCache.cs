@@ -2,19 +2,20 @@
 using System;
 using System.Collections.Generic;
 using BaseWrapper;
-using System.Windows.Forms;
-using VarCom10;
-using NomledgerWrapper;
 using FrameworkWrapper;
-using NomledgerStringLists;
-using FrameworkStringLists;
-using CostingStringLists;
-using NomledgerHelpers;
 
 namespace BasicCostingWrapper
 {
+    /// <summary>Reads CostCentreBase by id, each once.</summary>
     public partial class CostCentreCache
     {
-        public CostCentreBase GetBo(object a0) { return default(CostCentreBase); }
+        private readonly Dictionary<string, CostCentreBase> mBos = new Dictionary<string, CostCentreBase>();
+        public CostCentreBase GetBo(string oid)
+        {
+            CostCentreBase bo;
+            if (oid == null) return null;
+            if (!mBos.TryGetValue(oid, out bo)) mBos[oid] = bo = Store.Find<CostCentreBase>(oid);
+            return bo;
+        }
     }
 }

@@ -2,19 +2,20 @@
 using System;
 using System.Collections.Generic;
 using BaseWrapper;
-using System.Windows.Forms;
-using VarCom10;
-using NomledgerWrapper;
 using FrameworkWrapper;
-using NomledgerStringLists;
-using FrameworkStringLists;
-using CostingStringLists;
-using NomledgerHelpers;
 
 namespace BasicCostingWrapper
 {
+    /// <summary>Reads CostTypeBase by id, each once.</summary>
     public partial class CostTypeBaseCache
     {
-        public CostTypeBase GetBo(object a0) { return default(CostTypeBase); }
+        private readonly Dictionary<string, CostTypeBase> mBos = new Dictionary<string, CostTypeBase>();
+        public CostTypeBase GetBo(string oid)
+        {
+            CostTypeBase bo;
+            if (oid == null) return null;
+            if (!mBos.TryGetValue(oid, out bo)) mBos[oid] = bo = Store.Find<CostTypeBase>(oid);
+            return bo;
+        }
     }
 }

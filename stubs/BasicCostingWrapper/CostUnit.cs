@@ -1,15 +1,8 @@
-// Stand-in for the host's costing business layer (BasicCostingWrapper): CostUnit.
+// Stand-in for the host's costing business layer (BasicCostingWrapper): CostUnit, a cost unit with its presets.
 using System;
 using System.Collections.Generic;
 using BaseWrapper;
-using System.Windows.Forms;
-using VarCom10;
-using NomledgerWrapper;
 using FrameworkWrapper;
-using NomledgerStringLists;
-using FrameworkStringLists;
-using CostingStringLists;
-using NomledgerHelpers;
 
 namespace BasicCostingWrapper
 {
@@ -17,7 +10,7 @@ namespace BasicCostingWrapper
     {
         public CostUnit() { }
         public CostUnit(object other) : base(other) { }
-        public object CostUnitShort;
-        public System.Collections.Generic.List<FrameworkWrapper.AnalysisCodePreset> AnalysisCodePresets;
+        public CostUnitShort CostUnitShort { get { return new CostUnitShort(this); } }
+        public List<AnalysisCodePreset> AnalysisCodePresets = new List<AnalysisCodePreset>();
     }
 }

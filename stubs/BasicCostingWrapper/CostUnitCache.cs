@@ -2,19 +2,20 @@
 using System;
 using System.Collections.Generic;
 using BaseWrapper;
-using System.Windows.Forms;
-using VarCom10;
-using NomledgerWrapper;
 using FrameworkWrapper;
-using NomledgerStringLists;
-using FrameworkStringLists;
-using CostingStringLists;
-using NomledgerHelpers;
 
 namespace BasicCostingWrapper
 {
+    /// <summary>Reads CostUnit by id, each once.</summary>
     public partial class CostUnitCache
     {
-        public CostUnit GetBo(object a0) { return default(CostUnit); }
+        private readonly Dictionary<string, CostUnit> mBos = new Dictionary<string, CostUnit>();
+        public CostUnit GetBo(string oid)
+        {
+            CostUnit bo;
+            if (oid == null) return null;
+            if (!mBos.TryGetValue(oid, out bo)) mBos[oid] = bo = Store.Find<CostUnit>(oid);
+            return bo;
+        }
     }
 }

@@ -1,21 +1,17 @@
-// Stand-in for the host's costing business layer (BasicCostingWrapper): CostUnitShort.
+// Stand-in for the host's costing business layer (BasicCostingWrapper): CostUnitShort, a cost unit.
 using System;
 using System.Collections.Generic;
 using BaseWrapper;
-using System.Windows.Forms;
-using VarCom10;
-using NomledgerWrapper;
 using FrameworkWrapper;
-using NomledgerStringLists;
-using FrameworkStringLists;
-using CostingStringLists;
-using NomledgerHelpers;
 
 namespace BasicCostingWrapper
 {
     public partial class CostUnitShort : CopyableBoBase
     {
+        public string Code = "";
+        public LocalizedString Description = new LocalizedString();
         public CostUnitShort() { }
         public CostUnitShort(object other) : base(other) { }
+        public override string ToString() { return Code; }
     }
 }

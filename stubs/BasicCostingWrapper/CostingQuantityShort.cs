@@ -18,6 +18,6 @@ namespace BasicCostingWrapper
         public CostingQuantityShort() { }
         public CostingQuantityShort(object other) : base(other) { }
         public string OidQuantityUnit;
-        public object Code;
+        public string Code;
     }
 }

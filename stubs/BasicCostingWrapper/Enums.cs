@@ -1,17 +1,17 @@
-// Stand-in for the host's costing business layer (BasicCostingWrapper): Enums.
+// Stand-in for the host's costing business layer (BasicCostingWrapper): enums and filters.
 using System;
 using System.Collections.Generic;
 using BaseWrapper;
-using System.Windows.Forms;
-using VarCom10;
-using NomledgerWrapper;
 using FrameworkWrapper;
-using NomledgerStringLists;
-using FrameworkStringLists;
-using CostingStringLists;
-using NomledgerHelpers;
 
 namespace BasicCostingWrapper
 {
     public enum CostingUseEnum { Costcentre, Costtype, Costunit, Quantity }
+    /// <summary>How a split's cost centre or unit is taken: chosen freely, preset by the cost type, or not used.</summary>
+    public enum CTBRulesEnum { Select, Preset, None }
+    public enum CCBTypeEnum { All, Depriciation }
+    /// <summary>Criteria of the cost centre selection dialog.</summary>
+    public partial class CostCentreBaseFilter { public string OidCompany; public string FromCode; public CCBTypeEnum CCBType; }
+    /// <summary>Criteria of the cost type selection dialog.</summary>
+    public partial class CostTypeBaseFilter { public string OidCompany; public string FromCode; }
 }

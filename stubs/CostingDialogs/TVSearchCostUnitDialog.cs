@@ -1,22 +1,16 @@
-// Stand-in for the host's costing dialogs (CostingDialogs): TVSearchCostUnitDialog.
+// Stand-in for the host's costing dialogs (CostingDialogs): TVSearchCostUnitDialog, the search for a cost unit.
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using VarCom10;
 using BaseWrapper;
 using BasicCostingWrapper;
-using NomledgerWrapper;
-using FrameworkWrapper;
-using NomledgerStringLists;
-using FrameworkStringLists;
-using CostingStringLists;
-using NomledgerHelpers;
 
 namespace CostingDialogs
 {
     public partial class TVSearchCostUnitDialog : TVForm
     {
-        public object DocumentController;
-        public void SetDocumentController(object value) { DocumentController = value; }
+        public VDocumentController DocumentController;
+        public void SetDocumentController(VDocumentController value) { DocumentController = value; }
     }
 }

@@ -1,33 +1,20 @@
-// Stand-in for the host's costing dialogs (CostingDialogs): TVTinyCUForm.
+// Stand-in for the host's costing dialogs (CostingDialogs): TVTinyCUForm, the choice of a cost unit.
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using VarCom10;
 using BaseWrapper;
 using BasicCostingWrapper;
-using NomledgerWrapper;
-using FrameworkWrapper;
-using NomledgerStringLists;
-using FrameworkStringLists;
-using CostingStringLists;
-using NomledgerHelpers;
 
 namespace CostingDialogs
 {
-    public partial class TVTinyCUForm : TVForm
+    public partial class TVTinyCUForm : CostingPickForm
     {
-        public object SelectedCU;
-        public object GetSelectedCU() { return SelectedCU; }
-        public string HierarchyOid;
-        public string CodeFrom;
-        public string CodeTo;
-        public string CompanyOid;
-        public bool WithDebitor;
-        public bool WithValid;
-        public bool WithValues;
-        public System.DateTime ValidFrom;
-        public System.DateTime ValidTo;
-        public DialogResult ShowForm(bool a0) { return default(DialogResult); }
-        public bool IsCallHierarchyDialog;
+        public TVTinyCUForm() : base("Cost units") { }
+        public string HierarchyOid, CodeFrom, CodeTo, CompanyOid;
+        public bool WithDebitor, WithValid, WithValues, IsCallHierarchyDialog;
+        public DateTime ValidFrom, ValidTo;
+        public CostUnitShort GetSelectedCU() { return Selected as CostUnitShort; }
+        public DialogResult ShowForm(bool mustShow) { return Pick(Store.All<CostUnitShort>(), u => u.Code, CodeFrom, mustShow); }
     }
 }

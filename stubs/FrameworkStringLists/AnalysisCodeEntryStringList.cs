@@ -14,5 +14,11 @@ using NomledgerHelpers;
 namespace FrameworkStringLists
 {
     /// <summary>The codes of one analysis code table.</summary>
-    public partial class AnalysisCodeEntryStringList : TTntStringList { }
+    /// <summary>An analysis code of a table; Stop: it may no longer be chosen.</summary>
+    public partial class AnalysisCodeEntry { public string Code; public bool Stop; }
+
+    public partial class AnalysisCodeEntryStringList : TTntStringList
+    {
+        public new AnalysisCodeEntry GetObject(ref int index) { return base.GetObject(index) as AnalysisCodeEntry ?? new AnalysisCodeEntry { Code = GetString(index) }; }
+    }
 }

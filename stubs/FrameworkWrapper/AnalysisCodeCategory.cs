@@ -17,7 +17,8 @@ namespace FrameworkWrapper
     {
         public AnalysisCodeCategory() { }
         public AnalysisCodeCategory(object other) : base(other) { }
-        public static void GetAnalysisCodeCategory(BaseWrapper.CompanyShort a0, FrameworkWrapper.AnalysisCodeCategoryEnum a1) {}
+        /// <summary>The company's analysis-code category for a use; the stand-in keeps no categories, so it has no tables.</summary>
+        public static AnalysisCodeCategory GetAnalysisCodeCategory(BaseWrapper.CompanyShort company, FrameworkWrapper.AnalysisCodeCategoryEnum use) { return new AnalysisCodeCategory { CodeCategoryRelations = new System.Collections.Generic.List<FrameworkWrapper.CodeCategoryRelation>() }; }
         public System.Collections.Generic.List<FrameworkWrapper.CodeCategoryRelation> CodeCategoryRelations;
     }
 }

@@ -1,17 +1,12 @@
-// Stand-in for the host's list states over data-bound grids (MAStates): MADBListState.
+// Stand-in for the host's list states over data-bound grids (MAStates): MADBListState, a list state whose rows are
+// business objects bound to a DBGrid (the grid shows and edits their members by name).
 using System;
 using System.Collections.Generic;
-using VarCom10;
-using VWE.Framework.Base.Data;
 using System.Windows.Forms;
 using BaseWrapper;
-using NomledgerWrapper;
-using FrameworkWrapper;
-using BasicCostingWrapper;
-using NomledgerStringLists;
-using FrameworkStringLists;
-using CostingStringLists;
-using NomledgerHelpers;
+using VarCom10;
+using VWE.Framework.Base.Data;
+using VWE.Framework.Base.Controls;
 
 namespace MAStates
 {
@@ -19,11 +14,39 @@ namespace MAStates
     {
         public MADBListState() { }
         public MADBListState(VDocumentController controller) : base(controller) { }
+        /// <summary>The grid the rows are bound to (hides the list state's VStateGrid).</summary>
+        protected new DBGrid mGrid;
         /// <summary>The rows of the grid, bound to it by SetDataSource.</summary>
         protected SortableBindingList<BoT> mBos;
+        /// <summary>The objects as GetBos read them; SetmBos binds them (the same list, not a copy).</summary>
+        protected List<BoT> DataFromServer;
+        private bool mNew;
+
         public virtual SortableBindingList<BoT> GetBos() { return mBos ?? new SortableBindingList<BoT>(); }
         public bool HasBos() { return mBos != null && mBos.Count > 0; }
-        public virtual void Load() { }
+        protected SortableBindingList<BoT> SetmBos() { mBos = new SortableBindingList<BoT>(DataFromServer ?? new List<BoT>()); return mBos; }
+
+        /// <summary>Reads the rows and shows them.</summary>
+        public virtual void Load() { mBos = GetBos(); mNew = false; mChanged = false; FillData(); }
         public virtual void FillFields() { }
+        public override void Create() { mNew = true; }
+        public bool IsNew() { return mNew; }
+        public bool IsChanged() { return mChanged; }
+        public override int GetCount() { return mBos == null ? 0 : mBos.Count; }
+        public override bool IsValid() { return mGrid != null && mGrid.CurrentCell != null && IsValid(mGrid.CurrentCell.RowIndex); }
+
+        protected void GeneralExceptionHandler(VException e) { if (mDocumentController != null) mDocumentController.ShowException(e); else TVMessageDialog.ShowError(e.Message); }
+        public string GetCellValueAsString(int col, int row)
+        {
+            if (mGrid == null || row < 0 || row >= mGrid.RowCount || col < 0 || col >= mGrid.ColumnCount) return "";
+            object v = mGrid.GetBoundValue(col, row) ?? mGrid[col, row].Value;
+            return v == null ? "" : v.ToString();
+        }
+        public void SelectCellAt(int col, int row) { if (mGrid != null && row >= 0 && row < mGrid.RowCount && mGrid.Columns[col].Visible) mGrid.CurrentCell = mGrid[col, row]; }
+        public void SetFocus() { if (mGrid != null && mGrid.CanFocus) mGrid.Focus(); }
+        /// <summary>Puts the cursor on the first cell of the row (the cost type code).</summary>
+        public void SetStartPos(int row) { SelectCellAt(1, row); }
+        /// <summary>The text box of the cell being edited (null when no text cell is in edit).</summary>
+        public TextBox GetPtrColumnTextBox() { return mGrid == null ? null : mGrid.EditingControl as TextBox; }
     }
 }

@@ -32,7 +32,7 @@ namespace NomledgerWrapper
         public Batch(object other) : base(other) { }
         /// <summary>A new open batch of the company, created by the current user today.</summary>
         public Batch(CompanyShort company) { OidCompany = company == null ? null : company.ObjectID; Creator = Priravio.Instance().GetUserID(); CreationDate = VDate.Today(); }
-        public bool IsEmpty() { return Transactions == 0; }
+        public bool IsEmpty { get { return Transactions == 0; } }
 
         /// <summary>The company's batches that the filter's restriction lets through.</summary>
         public static BatchCallback GetBatches(CompanyShort company, BatchFilter filter)

@@ -28,7 +28,7 @@ namespace NomledgerWrapper
         public CompanyShort RelatedCompany;
         public NominalEntryPreset Preset;
         public bool Gross, Discountable, DiscountForAssetAccounting, NonDeductibleInputTax, DownPayment, InverseTax;
-        public int Deductible = 100, PAEntry;
+        public int Deductible, PAEntry;
         public NominalLedgerEntry() { }
         public NominalLedgerEntry(object other) : base(other)
         {
@@ -63,8 +63,9 @@ namespace NomledgerWrapper
         public void SetDescription(VString value) { Description = new VString(value); }
         public TaxCode GetTaxCode() { return TaxCode; }
         public bool HasTaxCode() { return TaxCode != null; }
-        public void SetTaxCode(TaxCode value) { TaxCode = value; }
-        public void ClearTaxCode() { TaxCode = null; }
+        /// <summary>The line's tax code; its rate is the one the tax is calculated with.</summary>
+        public void SetTaxCode(TaxCode value) { TaxCode = value; OidTaxRates = value == null ? new List<ObjectID>() : new List<ObjectID> { new ObjectID(value.GetTaxRate().ObjectID) }; }
+        public void ClearTaxCode() { TaxCode = null; OidTaxRates = new List<ObjectID>(); }
         public void SetTaxCodes(List<TaxCode> value) { TaxCodes = value == null ? new List<TaxCode>() : value.ConvertAll(t => new TaxCode(t)); }
         public List<ObjectID> GetOidTaxRates() { return OidTaxRates; }
         public List<string> GetAnalysisCodes() { return new List<string>(AnalysisCodes); }
@@ -95,6 +96,7 @@ namespace NomledgerWrapper
         public bool IsDownPayment() { return DownPayment; }
         public bool IsInverseTax() { return InverseTax; }
         public int IsPAEntry() { return PAEntry; }
-        public void SetObjectStruct(NominalLedgerEntry other) { CopyFrom(other); }
+        /// <summary>Takes the stored identity of the original line (its id), not its values.</summary>
+        public void SetObjectStruct(NominalLedgerEntry other) { if (other != null) ObjectID = other.ObjectID; }
     }
 }

@@ -1,20 +1,12 @@
-// Stand-in for the host's GUI framework (VarCom10): FixedHelper.
-using System;
-using System.Collections.Generic;
-using System.Windows.Forms;
-using BaseWrapper;
-using NomledgerWrapper;
-using FrameworkWrapper;
-using BasicCostingWrapper;
-using NomledgerStringLists;
-using FrameworkStringLists;
-using CostingStringLists;
-using NomledgerHelpers;
+// Stand-in for the host's GUI framework (VarCom10): FixedHelper, amounts as the grids show them.
+using System.Globalization;
 
 namespace VarCom10
 {
     public static partial class FixedHelper
     {
-        public static string GetViewFixed(decimal a0) { return default(string); }
+        public static string GetViewFixed(decimal value) { return GetViewFixed(value, false); }
+        /// <summary>Two decimal places at least; with thousands: grouped digits.</summary>
+        public static string GetViewFixed(decimal value, bool thousands) { return value.ToString(thousands ? "#,##0.00##" : "0.00##", CultureInfo.CurrentCulture); }
     }
 }

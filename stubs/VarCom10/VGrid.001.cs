@@ -68,7 +68,7 @@ namespace VarCom10
         public TEditorType GetEditorType(int col, int row) { TEditorType t = TEditorType.EdEdit; if (OnGetEditorType != null) OnGetEditorType(col, row, ref t); return t; }
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
-            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && OnGetAlignment != null) e.CellStyle.Alignment = OnGetAlignment(e.ColumnIndex, e.RowIndex);
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && OnGetAlignment != null) { DataGridViewContentAlignment a = e.CellStyle.Alignment; OnGetAlignment(this, e.ColumnIndex, e.RowIndex, ref a); e.CellStyle.Alignment = a; }
             base.OnCellPainting(e);
         }
 

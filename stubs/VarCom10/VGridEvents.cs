@@ -19,6 +19,6 @@ namespace VarCom10
     public delegate void OnCellChangingEvent(object Sender, int OldRow, int OldCol, int NewRow, int NewCol, ref bool Allow);
     public delegate void OnCellValidateEvent(object Sender, int ACol, int ARow, ref string Value, ref bool Valid);
     public delegate void OnRowChangingEvent(object Sender, int OldRow, int NewRow, ref bool Allow);
-    public delegate System.Windows.Forms.DataGridViewContentAlignment OnGetAlignmentEvent(int col, int row);
+    public delegate void OnGetAlignmentEvent(object Sender, int ACol, int ARow, ref System.Windows.Forms.DataGridViewContentAlignment Align);
     public delegate void OnGetFormatTypeEvent(int ACol, int Row, ref VFormatType vFormat, ref int DecimalPlaces);
 }
