@@ -35,6 +35,25 @@ namespace Nomledger
 
 		public abstract void GetBatchFilter(ref BatchFilter filter);
 
+		/// <summary>
+		/// The batches of the company on their panel; the state filter starts at open batches.
+		/// </summary>
+		protected BatchListState(TVBatchListPanel frame, VDocumentController controller) : base(controller)
+		{
+			mFrame = frame;
+			mController = controller;
+			mGrid = frame.Grid;
+			mStrings = new TTntStringList();
+			foreach (string text in new[] { "", "", "", "The batches are journalized.", "The batches are closed." })
+				mStrings.Add(text, null);
+			mBatchStateStringList = new BatchStateStringList();
+			mFrame.StateComboBox.Items.AddRange(mBatchStateStringList.Strings.ToArray());
+			mFrame.StateComboBox.SelectedIndex = 0;
+			mPrintType = PrintDocumentTypeEnum.Journal;
+			mOidBatch = new ObjectID();
+			mFrame.SetState(this);
+		}
+
         protected override void Dispose(bool disposing)
         {
             // When disposing, owned resources are released, and base.Dispose still runs if one of
@@ -100,6 +119,7 @@ namespace Nomledger
 		public override void Load()
 		{
 
+			InitializeOnce();
 			// The id of the focused batch is saved before reloading, so Finished can reselect the
 			// same row.
 			if (IsValid() && this.GetSelected().IsUsed)
@@ -155,8 +175,9 @@ namespace Nomledger
 			return deleteable;
 
 		}
-		public void DeleteImpl()
+		public override void DeleteImpl()
 		{
+			mBatchToDelete = GetSelected();
 
 			VException exc = null;
 			FinancialYear fy;
@@ -235,6 +256,7 @@ namespace Nomledger
 					mBatchToDelete.Delete();
 				}
 				mBatchToDelete = null;
+				Load();
 			}
 
 		}

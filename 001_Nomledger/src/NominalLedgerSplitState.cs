@@ -645,6 +645,17 @@ namespace Nomledger
         /// <summary>A typed account code is taken when the company's ledger holds it; else the edit is refused.</summary>
         public override void GridEditorExit(int col, int row, ref string value, ref bool valid)
         {
+            if (col == TAXCODE_COL && IsValid(row) && mValidTaxCodeWithAccountStringList != null)
+            {
+                // The tax code is one of the valid codes ("" for none); the line takes it once the cell holds it.
+                int index = mValidTaxCodeWithAccountStringList.GetIndex(value.Trim());
+                valid = index >= 0;
+                if (valid)
+                    mFrame.BeginInvoke((Action)(() => GridComboBoxDataChanged(col, row, index)));
+                else
+                    mDocumentController.ShowException(new VException("NominalTransactionBase", "The tax code " + value + " cannot be used here.", 10001, false));
+                return;
+            }
             if (col != NOMINALACCOUNT_COL || !IsValid(row) || value == GetPos(row).GetAccount().GetCode().ToString())
                 return;
             FinanceSetup setup = mStateHelper.GetFinanceSetup();

@@ -605,7 +605,7 @@ namespace Nomledger {
     /// <summary>
     /// Builds the tax entries anew from the lines: each line with a tax code gives its tax (from the
     /// net or gross amount), posted on the line's side to the code's tax account; lines of one code,
-    /// side and account share one tax entry. Manual tax lines stay as they are.
+    /// side and account share one tax entry. Manual tax lines stay as the user left them.
     /// </summary>
     public void RecalculateTax()
     {
@@ -616,7 +616,8 @@ namespace Nomledger {
         : mTaxEntries.FindAll(t => t.HasTaxCode() && t.GetTaxCode().GetTaxCodeShort().IsManual());
       mTaxEntries = manual;
       foreach (NomledgerWrapper.NominalLedgerEntry entry in mEntries) {
-        if (!entry.HasTaxCode() || entry.GetTaxCode().GetTaxCodeShort().IsManual() || entry.GetAmount() == 0) {
+        // A manual tax line is made once, when the line takes its code (tax amount -1); after that it is the user's.
+        if (!entry.HasTaxCode() || entry.GetAmount() == 0 || (entry.GetTaxCode().GetTaxCodeShort().IsManual() && entry.GetTaxAmount() != -1)) {
           continue;
         }
         NomledgerWrapper.CalculateTaxReturnData data = null;

@@ -630,6 +630,11 @@ namespace Nomledger
 
         private void JournalizeAllTntActionExecute(object Sender, EventArgs e)
         {
+            if (this.mState != null)
+            {
+                this.mState.SelectAllActionExecute(true);
+                this.mState.Journalize();
+            }
         }
 
         private void RevertSelectionActionExecute(object Sender, EventArgs e)

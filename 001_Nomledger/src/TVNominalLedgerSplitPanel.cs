@@ -514,9 +514,9 @@ namespace Nomledger {
                     this.TaxGrid_column_4,
                     this.TaxGrid_column_BaseNetAmount,
                     this.TaxGrid_column_5,
+                    this.TaxGrid_column_RelatedCompany,
                     this.TaxGrid_column_6,
                     this.TaxGrid_column_7,
-                    this.TaxGrid_column_RelatedCompany,
                     this.TaxGrid_column_8};
             this.TaxGrid.Columns.AddRange(TaxGrid_columns__);
             this.TaxGrid.ContextMenuStrip = this.TaxGridPopupMenu;
@@ -620,7 +620,6 @@ namespace Nomledger {
             // 
             this.TaxGrid_column_RelatedCompany.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.TaxGrid_column_RelatedCompany.HeaderText = "Related Company";
-            this.TaxGrid_column_RelatedCompany.MinimumWidth = 100;
             this.TaxGrid_column_RelatedCompany.Name = "TaxGrid_column_RelatedCompany";
             // 
             // TaxGridPopupMenu

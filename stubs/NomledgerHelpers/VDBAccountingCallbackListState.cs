@@ -18,6 +18,22 @@ namespace NomledgerHelpers
     {
         protected VAccountingStateHelper mAccountingStateHelper = new VAccountingStateHelper();
         protected BoT mSelectedBo;
+        private DRADAZO.Framework.Base.Controls.DBGrid mDBGrid;
+        /// <summary>The data-bound grid of the list (hides the list state's VStateGrid); its current row is the selected object.</summary>
+        protected new DRADAZO.Framework.Base.Controls.DBGrid mGrid
+        {
+            get { return mDBGrid; }
+            set
+            {
+                mDBGrid = value;
+                if (value != null) value.CurrentCellChanged += (s, e) =>
+                {
+                    if (value.CurrentCell == null || value.CurrentCell.RowIndex == mPos) return;
+                    mPos = value.CurrentCell.RowIndex;
+                    if (mDocumentController != null) mDocumentController.UpdateActions();
+                };
+            }
+        }
         public VDBAccountingCallbackListState() { }
         public VDBAccountingCallbackListState(VDocumentController controller) : base(controller) { }
         /// <summary>Takes the document's current company when it changed.</summary>

@@ -23,9 +23,11 @@ namespace NomledgerWrapper
         public int Transactions;
         public bool IsBatchSelected { get; set; }
         public bool IsUsed { get { return Transactions > 0; } }
-        public bool IsClosed { get { return State == BatchStateEnum.Closed; } }
-        public bool IsJournalized { get { return State != BatchStateEnum.Open; } }
-        public bool HasUnfinishedTransactions { get { return State == BatchStateEnum.Open && Transactions > 0; } }
+        /// <summary>Closed batches take no more postings; journalizing needs a closed batch and keeps it closed.</summary>
+        public bool IsClosed { get { return State != BatchStateEnum.Open; } }
+        public bool IsJournalized { get { return State == BatchStateEnum.Journalized; } }
+        /// <summary>Postings still being entered (not yet complete): the batch cannot be closed.</summary>
+        public bool HasUnfinishedTransactions { get; set; }
         public bool HasFinalInvoice { get { return false; } }
         public string ObjectidOfBatch { get { return ObjectID; } }
         public Batch() { }
@@ -48,7 +50,7 @@ namespace NomledgerWrapper
         {
             Batch stored = (Batch)Original();
             if (stored == null) throw new VException("Batch", "The batch is not saved.", 10001, false);
-            if (stored.IsClosed) throw new VException("Batch", "The batch is closed.", 10002, false);
+            if (!stored.IsClosed) throw new VException("Batch", "Only a closed batch can be journalized.", 10002, false);
             Store.Record("journalize batch " + ObjectID);
             stored.State = State = BatchStateEnum.Journalized;
         }
@@ -68,7 +70,7 @@ namespace NomledgerWrapper
         public void DeleteWithTransactions(VDate date) { DeleteWithTransactions(date, null); }
         public void DeleteWithTransactions(VDate date, string oidFinancialYear)
         {
-            if (IsJournalized && (date == null || date.IsEmpty())) throw new VException("Batch", "A cancellation date is needed.", 10003, false);
+            if (Transactions > 0 && (date == null || date.IsEmpty())) throw new VException("Transaction", "The batch holds postings: they are cancelled on a date to be given.", 416, false);
             Store.Record("delete batch " + ObjectID + " with its postings" + (date == null || date.IsEmpty() ? "" : " cancelled on " + date) + (oidFinancialYear == null ? "" : " in financial year " + oidFinancialYear));
             Delete();
         }

@@ -65,7 +65,7 @@ namespace NomledgerWrapper
         public SpecificNLAccountCompanySetting SpecificItemSetting;
         public SpecificNLAccountCompanySetting GetSpecificItemSetting() { return SpecificItemSetting; }
         public bool HasSpecificItemSetting() { return SpecificItemSetting != null; }
-        public VString ShortName;
+        public VString ShortName = new VString();
         public VString GetShortName() { return ShortName; }
     }
 }

@@ -54,11 +54,14 @@ namespace NomledgerWrapper
             if (rate != null && rate.Rate != null && rate.Rate.Value != 0) v = rate.Multiply ? v * rate.Rate.Value : v / rate.Rate.Value;
             return new VFixed(baseCurrency == null ? v : baseCurrency.RoundAmount(v));
         }
-        public VFixed GetBaseAmount() { return BaseAmount; }
+        /// <summary>The amount in the base currency, on the line's side.</summary>
+        public VFixed GetBaseAmount() { return BaseDebit.Value != 0 ? BaseDebit : BaseCredit; }
         public VFixed GetNetAmount() { return NetAmount; }
         public void SetNetAmount(VFixed value) { NetAmount = new VFixed(value); }
         public void SetBaseNetAmount(VFixed value) { BaseNetAmount = new VFixed(value); }
         public void SetTaxAmount(VFixed value) { TaxAmount = new VFixed(value); }
+        /// <summary>The line's tax; -1 until it is calculated.</summary>
+        public VFixed GetTaxAmount() { return TaxAmount; }
         public VString GetDescription() { return Description; }
         public void SetDescription(VString value) { Description = new VString(value); }
         public TaxCode GetTaxCode() { return TaxCode; }

@@ -18,7 +18,10 @@ namespace NomledgerWrapper
         public SpecificNLAccountCompanySetting() { }
         public SpecificNLAccountCompanySetting(object other) : base(other) { }
         public List<CostTypeBaseShort> KostenartenShort;
-        public List<CostTypeBaseShort> GetKostenartenShort() { return KostenartenShort; }
+        /// <summary>The codes of the cost types the account may be split on, separated by ';' (the starting data's form).</summary>
+        public string CostTypeCodes = "";
+        /// <summary>The cost types the account's postings may be split on.</summary>
+        public List<CostTypeBaseShort> GetKostenartenShort() { return KostenartenShort ?? Store.All<CostTypeBaseShort>().FindAll(t => Array.IndexOf(CostTypeCodes.Split(';'), t.Code) >= 0); }
         public List<string> AnalysisCodes;
         public List<string> GetAnalysisCodes() { return AnalysisCodes; }
         public void SetAnalysisCodes(List<string> value) { AnalysisCodes = value; }

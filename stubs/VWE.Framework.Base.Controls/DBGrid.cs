@@ -72,6 +72,20 @@ namespace VWE.Framework.Base.Controls
             CellValueNeeded?.Invoke(this, e);
         }
 
+        /// <summary>An edited cell writes its value back into the member of the row's object.</summary>
+        protected override void OnCellValuePushed(DataGridViewCellValueEventArgs e)
+        {
+            base.OnCellValuePushed(e);
+            if (mList == null || e.RowIndex < 0 || e.RowIndex >= mList.Count || e.ColumnIndex >= mNames.Length || string.IsNullOrEmpty(mNames[e.ColumnIndex])) return;
+            object o = mList[e.RowIndex];
+            PropertyInfo p = o.GetType().GetProperty(mNames[e.ColumnIndex]);
+            if (p == null || !p.CanWrite) return;
+            Type t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+            object v = e.Value;
+            if (v is string && t != typeof(string)) { decimal d; if (t == typeof(decimal) && !decimal.TryParse((string)v, out d)) return; }
+            try { p.SetValue(o, v == null || t.IsInstanceOfType(v) ? v : Convert.ChangeType(v, t), null); } catch (FormatException) { }
+        }
+
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
             CellIsEditable?.Invoke(this, e);

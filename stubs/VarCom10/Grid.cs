@@ -164,14 +164,20 @@ namespace VarCom10
             base.OnCellBeginEdit(e);
         }
 
-        protected override void OnCellParsing(DataGridViewCellParsingEventArgs e)
+        /// <summary>
+        /// The state checks an edited value as the editor is left (Mono raises no CellParsing): a refused
+        /// value gives way to the cell's old one, a changed one is taken.
+        /// </summary>
+        protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
         {
-            base.OnCellParsing(e);
-            if (mState == null || e.Value == null) return;
-            string value = e.Value.ToString();
+            base.OnCellValidating(e);
+            if (e.Cancel || mState == null || mFilling || !IsCurrentCellInEditMode || EditingControl == null) return;
+            string value = e.FormattedValue == null ? "" : e.FormattedValue.ToString();
+            string typed = value;
             bool valid = true;
             mState.GridEditorExit(e.ColumnIndex, e.RowIndex, ref value, ref valid);
-            if (valid) { e.Value = value; e.ParsingApplied = true; }
+            if (!valid) EditingControl.Text = GetCellValueAsString(e.ColumnIndex, e.RowIndex);
+            else if (value != typed) EditingControl.Text = value;
         }
 
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)

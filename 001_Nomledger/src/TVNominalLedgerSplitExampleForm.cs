@@ -1,0 +1,134 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using BaseWrapper;
+using NomledgerHelpers;
+using NomledgerStringLists;
+using NomledgerWrapper;
+using VarCom10;
+
+namespace Nomledger
+{
+	/// <summary>
+	/// Example of a document that uses the posting-entry library parts as a calling document does:
+	/// page 0 lists the company's batches (BatchListState on TVBatchListPanel), page 1 (Detail) holds
+	/// a split posting (NominalLedgerSplitState on TVNominalLedgerSplitPanel, with the costing split
+	/// and the posting-description dialog). The document hands the split its company, currency, the
+	/// valid tax codes and the lines, and shows the out-of-balance whenever the split reports a change.
+	/// </summary>
+	public class TVNominalLedgerSplitExampleForm : TVDocument, DataChangedListenerInterface<int>
+	{
+		public TabControl PageControl;
+		public TVBatchListPanel BatchListPanel;
+		public TVNominalLedgerSplitPanel SplitPanel;
+		public Label BalanceLabel;
+		public ExampleBatchListState BatchListState;
+		public NominalLedgerSplitState SplitState;
+		private TransactionBaseController mController;
+		private bool mInDataChanged;
+
+		public TVNominalLedgerSplitExampleForm()
+		{
+			Text = "Split posting (example)";
+			ID = "VNominalLedgerSplitExampleForm";
+			BatchListPanel = new TVBatchListPanel { Dock = DockStyle.Fill };
+			SplitPanel = new TVNominalLedgerSplitPanel { Dock = DockStyle.Fill };
+			BalanceLabel = new Label { Dock = DockStyle.Bottom, Height = 20 };
+			PageControl = new TabControl { Dock = DockStyle.Fill };
+			PageControl.TabPages.Add("Batches");
+			PageControl.TabPages.Add("Split posting");
+			PageControl.TabPages[0].Controls.Add(BatchListPanel);
+			PageControl.TabPages[1].Controls.Add(SplitPanel);
+			PageControl.TabPages[1].Controls.Add(BalanceLabel);
+			PageControl.Selected += (s, e) => mController.SetState(PageControl.SelectedIndex == 0 ? (VState)BatchListState : SplitState);
+			Controls.Add(PageControl);
+			Load += (s, e) => MdiParent = Application.OpenForms[0];
+		}
+
+		public override VDocumentController GetDocumentController()
+		{
+			return mController;
+		}
+
+		public override void Initialize()
+		{
+			mController = new TransactionBaseController(this);
+			BatchListState = new ExampleBatchListState(BatchListPanel, mController);
+			SplitState = new NominalLedgerSplitState(SplitPanel, mController);
+			BatchListState.SetPageIndex(0);
+			SplitState.SetPageIndex(1);
+			BatchListState.AddState(StateNavigation.NEXT_STATE, SplitState);
+			mController.AddState(BatchListState);
+			mController.AddState(SplitState);
+
+			CompanyShort company = mController.GetCurrentCompany();
+			VAccountingStateHelper helper = new VAccountingStateHelper();
+			helper.SetCompanyShort(company);
+			SplitState.SetVAccountingStateHelper(helper);
+			SplitState.CompanyChanged();
+			SplitState.SetCurrency(helper.GetBaseCurrency());
+			SplitState.SetWithTax(true);
+			SplitState.SetValidTaxCodeWithAccountStringList(new ValidTaxCodeWithAccountStringList(company, VDate.Today(), false));
+			SplitState.SetEntries(new List<NominalLedgerEntry>());
+			SplitState.AddDataChangedListener(this);
+			mController.SetState(BatchListState);
+		}
+
+		/// <summary>The split changed: once the change is through, lines are taken from the grid, tax recalculated and the balance shown.</summary>
+		public void DataChanged(int kind)
+		{
+			if (!mInDataChanged && !mController.IsInUpdate())
+				BeginInvoke((Action)(() => UpdateSplit(kind)));
+		}
+
+		private void UpdateSplit(int kind)
+		{
+			mInDataChanged = true;
+			try
+			{
+				if (kind == NominalLedgerSplitState.UPDATE_ALL || kind == NominalLedgerSplitState.UPDATE_SAVE)
+				{
+					SplitState.RetrieveData();
+					SplitState.UpdateGrids();
+				}
+				VFixed balance = null;
+				SplitState.GetOutOfBalance(ref balance);
+				BalanceLabel.Text = "Out of balance: " + FixedHelper.GetViewFixed(balance.ToDecimal(), true);
+			}
+			finally
+			{
+				mInDataChanged = false;
+			}
+		}
+
+		public override void UpdateVActions()
+		{
+			if (mController == null)
+				return;
+			SetSave(mController.IsSaveable());
+			SetNew(mController.IsCreateable());
+			SetDelete(mController.IsDeleteable());
+			SetPrint(mController.IsPrintable());
+			SetReload(mController.IsReloadable());
+			SetDetail(mController.IsStateEnabled(StateNavigation.NEXT_STATE));
+		}
+
+		public override void SetActivePageIndex(int index)
+		{
+			PageControl.SelectedIndex = index;
+		}
+	}
+
+	/// <summary>The batch list of the example: every batch of the company that the panel's fields let through.</summary>
+	public class ExampleBatchListState : BatchListState
+	{
+		public ExampleBatchListState(TVBatchListPanel frame, VDocumentController controller) : base(frame, controller)
+		{
+		}
+
+		public override void GetBatchFilter(ref BatchFilter filter)
+		{
+			filter = new BatchFilter();
+		}
+	}
+}

@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BaseWrapper;
+using BasicCostingWrapper;
+using Nomledger;
+using NomledgerWrapper;
+using VarCom10;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The posting-entry library parts (split posting, costing split, description dialog, batch list)
+    /// through their example document, opened as Start.exe opens it, on the stand-in's starting data.
+    /// </summary>
+    public class NomledgerLibraryTests : IDisposable
+    {
+        private readonly Start.MainForm mMain = new Start.MainForm();
+        private readonly TVNominalLedgerSplitExampleForm mDoc;
+
+        public NomledgerLibraryTests()
+        {
+            Store.Reload();
+            // The ledger's tax accounts and a manual tax code (kept out of the shared starting data).
+            Store.Add(new NominalLedgerTaxAccount { OidLedger = "NL1", OidCompany = "1", TaxCodeShort = Store.Find<TaxCodeShort>("T2"), OutputTaxAccount = new NominalLedgerItemShort(Store.Find<NominalLedgerItem>("I6")) });
+            TaxCodeShort manual = new TaxCodeShort { ObjectID = "T4", Code = new VString("M19"), OutputTax = true, Manual = true };
+            Store.Add(manual);
+            Store.Add(new TaxRate { ObjectID = "R4", OidTaxCode = "T4", Rate = 19, ValidFrom = new VDate(2007, 1, 1) });
+            Store.Add(new NominalLedgerTaxAccount { OidLedger = "NL1", OidCompany = "1", TaxCodeShort = manual, OutputTaxAccount = new NominalLedgerItemShort(Store.Find<NominalLedgerItem>("I6")) });
+            // Rounding in the split is a Swiss rule.
+            Store.Find<CompanyShort>("1").Jurisdiction = JurisdictionEnum.CH;
+            TVMessageDialog.Answers.Clear();
+            TVMessageDialog.Shown.Clear();
+            TVForm.DialogAnswers.Clear();
+            mMain.Show();
+            mDoc = (TVNominalLedgerSplitExampleForm)mMain.OpenDocument("TVNominalLedgerSplitExampleForm");
+        }
+
+        public void Dispose() { mMain.Dispose(); }
+
+        private TVNominalLedgerSplitPanel Split { get { return mDoc.SplitPanel; } }
+
+        /// <summary>Types into a cell as a person does (edit, leave), then lets the posted work run.</summary>
+        private static void Type(DataGridView grid, int col, int row, string text)
+        {
+            grid.CurrentCell = grid[col, row];
+            Assert.True(grid.IsCurrentCellInEditMode || grid.BeginEdit(true), "cell " + col + "/" + row + " is not editable");
+            grid.EditingControl.Text = text;
+            grid.NotifyCurrentCellDirty(true);
+            grid.EndEdit();
+            Application.DoEvents();
+        }
+
+        private static string Cell(DataGridView grid, int col, int row) { return Convert.ToString(grid[col, row].Value); }
+
+        private void OpenSplit()
+        {
+            mDoc.PageControl.SelectedIndex = 1;
+            Application.DoEvents();
+            Assert.Same(mDoc.SplitState, mDoc.GetDocumentController().GetState());
+        }
+
+        [Fact]
+        public void EntersASplitPostingWithTaxRoundsAndDeletesLines()
+        {
+            OpenSplit();
+            NominalLedgerSplitState s = mDoc.SplitState;
+            Type(Split.NLGrid, s.NOMINALACCOUNT_COL, 0, "1800");
+            Type(Split.NLGrid, s.DEBIT_COL, 0, "119.05");
+            Split.NewAction.DoExecute();
+            Type(Split.NLGrid, s.NOMINALACCOUNT_COL, 1, "4400");
+            Type(Split.NLGrid, s.CREDIT_COL, 1, "100");
+            Type(Split.NLGrid, s.TAXCODE_COL, 1, "U19");
+            NominalLedgerEntry tax = s.GetTaxEntries().Single();
+            Assert.Equal(19m, tax.GetCredit().ToDecimal());
+            Assert.Equal("3806", Cell(Split.TaxGrid, s.NOMINALACCOUNT_COL, 0));
+            Assert.Equal("Out of balance: 0.05", mDoc.BalanceLabel.Text);
+
+            // Rounding puts the difference on the selected line.
+            Split.NLGrid.CurrentCell = Split.NLGrid[s.DEBIT_COL, 0];
+            Assert.True(Split.RoundEntryAction.DoExecute());
+            Application.DoEvents();
+            Assert.Equal(119m, s.GetEntries()[0].GetDebit().ToDecimal());
+            Assert.Equal("Out of balance: 0.00", mDoc.BalanceLabel.Text);
+
+            // An account the ledger does not hold is refused; the line is then deleted.
+            Split.NewAction.DoExecute();
+            Type(Split.NLGrid, s.NOMINALACCOUNT_COL, 2, "9999");
+            Assert.Contains(TVMessageDialog.Shown, m => m.Contains("9999"));
+            Assert.True(s.GetEntries()[2].GetAccount().IsNew());
+            Split.DeleteAction.DoExecute();
+            Application.DoEvents();
+            Assert.Equal(new[] { "1800", "4400" }, s.GetEntries().Select(e => e.GetAccount().GetCode().ToString()));
+
+            // A manual tax line is the user's: it can be deleted; a changed tax amount is recalculated.
+            Type(Split.NLGrid, s.TAXCODE_COL, 1, "M19");
+            Assert.Equal(19m, s.GetTaxEntries().Single().GetCredit().ToDecimal());
+            Split.TaxGrid.CurrentCell = Split.TaxGrid[s.CREDIT_COL, 0];
+            Split.DeleteTaxEntryAction.DoExecute();
+            Application.DoEvents();
+            Assert.Empty(s.GetTaxEntries());
+            Assert.Equal("Out of balance: 19.00", mDoc.BalanceLabel.Text);
+            Type(Split.NLGrid, s.TAXCODE_COL, 1, "U19");
+            Type(Split.TaxGrid, s.CREDIT_COL, 0, "18");
+            Assert.Equal("Out of balance: 1.00", mDoc.BalanceLabel.Text);
+            Split.RecalculateTaxEntriesAction.DoExecute();
+            Application.DoEvents();
+            Assert.Equal(19m, s.GetTaxEntries().Single().GetCredit().ToDecimal());
+            Assert.Equal("Out of balance: 0.00", mDoc.BalanceLabel.Text);
+        }
+    }
+}
