@@ -4,7 +4,6 @@ namespace VAEins
 	using BaseWrapper;
 	using ForwardSoftware.Models.Wrappers;
 	using PersonnelBosEEWrapper;
-	using PReportsStringLists;
 	using PReportsWrapper;
 	using VarCom10;
 

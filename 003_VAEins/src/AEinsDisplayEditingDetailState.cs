@@ -3,10 +3,8 @@ namespace VAEins
 	using System;
 	using BaseWrapper;
 	using ForwardSoftware.Models.Wrappers;
-	using PReportsStringLists;
 	using PReportsWrapper;
 	using VarCom10;
-	using PersonnelGlobalWrapper;
 	using PersonnelCompassignmentWrapper;
 	
 	/// <summary>

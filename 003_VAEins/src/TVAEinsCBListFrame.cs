@@ -1042,10 +1042,10 @@ namespace VAEins
             // 
             // ActionList1
             // 
-			((ActionListProvider)this.ActionList1).ActionImages = this.BaseImageListSmall;
-			((ActionListProvider)this.ActionList1).Actions.Add(this.DeleteAction);
-			((ActionListProvider)this.ActionList1).Actions.Add(this.DetailAction);
-			((ActionListProvider)this.ActionList1).Actions.Add(this.NewAction);
+			((Dalvador.Controls.ActionListProvider)this.ActionList1).ActionImages = this.BaseImageListSmall;
+			((Dalvador.Controls.ActionListProvider)this.ActionList1).Actions.Add(this.DeleteAction);
+			((Dalvador.Controls.ActionListProvider)this.ActionList1).Actions.Add(this.DetailAction);
+			((Dalvador.Controls.ActionListProvider)this.ActionList1).Actions.Add(this.NewAction);
             this.ActionList1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ActionList1.BackgroundImage")));
             this.ActionList1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.ActionList1.Location = new System.Drawing.Point(344, 232);

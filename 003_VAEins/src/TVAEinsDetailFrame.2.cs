@@ -1,8 +1,6 @@
 using System;
 using PReportsWrapper;
-using PReportsComponents;
 using PersonnelWrapper;
-using PersonnelGlobalWrapper;
 using PersonnelStringLists;
 using BaseWrapper;
 using VarCom10;

@@ -2,30 +2,9 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ObdaniaSystem.ParameterSystem;
-using ObdaniaSystem.Translation;
-using ObdaniaSystem.WindowsManager.Forms;
-using ObdaniaSystem.WindowsManager.Managers;
-using ObdaniaSystem.WindowsManager.ReportGenerators;
-using ObdaniaSystem.License;
-using ObdaniaSystem.Exceptions;
-using ObdaniaSystem.Forms;
 
 using VarCom10;
-using VarCom10.DataPool;
-using VarCom10.DataServices;
 
-using VFramework;
-using VHelp;
-using VFramework.Gui;
-using VFrameworkWrapper.Remoting;
-using ObdaniaPersonnelMenu;
-using FrameworkWrapper.Gui;
-using VPersonnelGlobalWrapper;
-using VPersonnelWrapper.Gui;
-using VPersonnelCompAssignmentWrapper.Business;
-using VPersonnelCompAssignmentWrapper.Gui;
-using PersonnelEE.BLL.TaskArea.Group;
 
 namespace VAEins {
 	public partial class TVAEinsDetailFrame : System.Windows.Forms.UserControl {

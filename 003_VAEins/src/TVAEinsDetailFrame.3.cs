@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using VarCom10;
-using PReportsComponents;
 using PReportsWrapper;
 
 namespace VAEins

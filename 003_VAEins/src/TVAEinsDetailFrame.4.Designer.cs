@@ -122,9 +122,9 @@ namespace VAEins
             this.EStateVEditPanel.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.EStateVEditPanel.Size = new System.Drawing.Size(55, 21);
             this.EStateVEditPanel.TabIndex = 0;
-            this.EStateVEditPanel.OnPanelExit += new VarCom10.DBuildInBasics.VUIClasses.PanelExitEventHandler(this.StateVEditPanelPanelExit);
-            this.EStateVEditPanel.OnButtonClick += new VarCom10.DBuildInBasics.VUIClasses.ButtonClickEventHandler(this.StateVEditPanelButtonClick);
-            this.EStateVEditPanel.OnEditChange += new VarCom10.DBuildInBasics.VUIClasses.ChangeEventHandler(this.Change);
+            this.EStateVEditPanel.OnPanelExit += new VarCom10.PanelExitEventHandler(this.StateVEditPanelPanelExit);
+            this.EStateVEditPanel.OnButtonClick += new VarCom10.ButtonClickEventHandler(this.StateVEditPanelButtonClick);
+            this.EStateVEditPanel.OnEditChange += new VarCom10.ChangeEventHandler(this.Change);
             // 
             // AnueberlassungVCheckBox
             // 
@@ -166,9 +166,9 @@ namespace VAEins
             this.TaetigkeitauslandVEditPanel.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.TaetigkeitauslandVEditPanel.Size = new System.Drawing.Size(65, 21);
             this.TaetigkeitauslandVEditPanel.TabIndex = 4;
-            this.TaetigkeitauslandVEditPanel.OnPanelExit += new VarCom10.DBuildInBasics.VUIClasses.PanelExitEventHandler(this.OidOccupationLongVEditPanelPanelExit);
-            this.TaetigkeitauslandVEditPanel.OnButtonClick += new VarCom10.DBuildInBasics.VUIClasses.ButtonClickEventHandler(this.OidOccupationLongVEditPanelButtonClick);
-            this.TaetigkeitauslandVEditPanel.OnEditChange += new VarCom10.DBuildInBasics.VUIClasses.ChangeEventHandler(this.Change);
+            this.TaetigkeitauslandVEditPanel.OnPanelExit += new VarCom10.PanelExitEventHandler(this.OidOccupationLongVEditPanelPanelExit);
+            this.TaetigkeitauslandVEditPanel.OnButtonClick += new VarCom10.ButtonClickEventHandler(this.OidOccupationLongVEditPanelButtonClick);
+            this.TaetigkeitauslandVEditPanel.OnEditChange += new VarCom10.ChangeEventHandler(this.Change);
             // 
             // AnzahlentsendungVNumberField
             // 

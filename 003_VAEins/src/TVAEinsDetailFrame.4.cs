@@ -3,28 +3,17 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using VarCom10;
-using PComponents;
-using VarComUserCommon;
-using VarComUserOther;
-using VarComUser;
 using PersonnelStringLists;
 using PersonnelWrapper;
 using PersonnelBosEEWrapper;
 
 using PersonnelGui;
-using PersonnelGlobalWrapper;
 using PersonnelCompassignmentWrapper;
 using BaseWrapper;
-using FrameworkWrapper;
 using PForms;
-using PersonnelCertificatesStringLists;
-using PersonnelCertificateWrapper;
-using PReportsComponents;
 using PReportsWrapper;
 using PersonnelReportsStringLists;
 using System.Drawing;
-using ActionListProvider;
-using VFrameworkStringLists;
 
 namespace VAEins
 {

@@ -1,11 +1,8 @@
 using BaseWrapper;
-using FrameworkWrapper;
 using PersonnelBosEEWrapper;
 using PersonnelCompassignmentWrapper;
-using PersonnelGlobalWrapper;
 using PersonnelWrapper;
 using PForms;
-using PReportsComponents;
 using PReportsWrapper;
 using System;
 using System.Collections.Generic;
@@ -353,9 +350,9 @@ namespace VAEins
             FStateVEditPanel.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             FStateVEditPanel.Size = new System.Drawing.Size(55, 21);
             FStateVEditPanel.TabIndex = 4;
-            FStateVEditPanel.OnPanelExit += new PForms.PanelExitEventHandler(StateVEditPanelPanelExit);
-            FStateVEditPanel.OnButtonClick += new PForms.ButtonClickEventHandler(StateVEditPanelButtonClick);
-            FStateVEditPanel.OnEditChange += new PForms.ChangeEventHandler(Change);
+            FStateVEditPanel.OnPanelExit += new VarCom10.PanelExitEventHandler(StateVEditPanelPanelExit);
+            FStateVEditPanel.OnButtonClick += new VarCom10.ButtonClickEventHandler(StateVEditPanelButtonClick);
+            FStateVEditPanel.OnEditChange += new VarCom10.ChangeEventHandler(Change);
             //
             // FWohnortVEditPanel
             //
@@ -368,9 +365,9 @@ namespace VAEins
             FWohnortVEditPanel.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             FWohnortVEditPanel.Size = new System.Drawing.Size(289, 21);
             FWohnortVEditPanel.TabIndex = 6;
-            FWohnortVEditPanel.OnPanelExit += new PForms.PanelExitEventHandler(DomicileVEditPanelPanelExit);
-            FWohnortVEditPanel.OnButtonClick += new PForms.ButtonClickEventHandler(DomicileVEditPanelButtonClick);
-            FWohnortVEditPanel.OnEditChange += new PForms.ChangeEventHandler(Change);
+            FWohnortVEditPanel.OnPanelExit += new VarCom10.PanelExitEventHandler(DomicileVEditPanelPanelExit);
+            FWohnortVEditPanel.OnButtonClick += new VarCom10.ButtonClickEventHandler(DomicileVEditPanelButtonClick);
+            FWohnortVEditPanel.OnEditChange += new VarCom10.ChangeEventHandler(Change);
             //
             // FTelefonnummerVEdit
             //

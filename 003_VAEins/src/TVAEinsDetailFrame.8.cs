@@ -1,4 +1,3 @@
-using PComponents;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -284,9 +283,9 @@ namespace VAEins
             this.WohnortBvVEditPanel.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.WohnortBvVEditPanel.Size = new System.Drawing.Size(289, 21);
             this.WohnortBvVEditPanel.TabIndex = 6;
-            this.WohnortBvVEditPanel.OnPanelExit += new PComponents.PanelExitEventHandler(this.DomicileVEditPanelPanelExit);
-            this.WohnortBvVEditPanel.OnButtonClick += new PComponents.ButtonClickEventHandler(this.DomicileVEditPanelButtonClick);
-            this.WohnortBvVEditPanel.OnEditChange += new PComponents.ChangeEventHandler(this.Change);
+            this.WohnortBvVEditPanel.OnPanelExit += new VarCom10.PanelExitEventHandler(this.DomicileVEditPanelPanelExit);
+            this.WohnortBvVEditPanel.OnButtonClick += new VarCom10.ButtonClickEventHandler(this.DomicileVEditPanelButtonClick);
+            this.WohnortBvVEditPanel.OnEditChange += new VarCom10.ChangeEventHandler(this.Change);
             this.TelefonnummerVEdit.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TelefonnummerVEdit.ForeColor = System.Drawing.SystemColors.ControlText;
             this.TelefonnummerVEdit.Location = new System.Drawing.Point(472, 268);
@@ -512,9 +511,9 @@ namespace VAEins
             this.WohnortEzVEditPanel.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.WohnortEzVEditPanel.Size = new System.Drawing.Size(289, 21);
             this.WohnortEzVEditPanel.TabIndex = 4;
-            this.WohnortEzVEditPanel.OnPanelExit += new PComponents.PanelExitEventHandler(this.DomicileVEditPanelPanelExit);
-            this.WohnortEzVEditPanel.OnButtonClick += new PComponents.ButtonClickEventHandler(this.DomicileVEditPanelButtonClick);
-            this.WohnortEzVEditPanel.OnEditChange += new PComponents.ChangeEventHandler(this.Change);
+            this.WohnortEzVEditPanel.OnPanelExit += new VarCom10.PanelExitEventHandler(this.DomicileVEditPanelPanelExit);
+            this.WohnortEzVEditPanel.OnButtonClick += new VarCom10.ButtonClickEventHandler(this.DomicileVEditPanelButtonClick);
+            this.WohnortEzVEditPanel.OnEditChange += new VarCom10.ChangeEventHandler(this.Change);
             this.AntragspflichtVComboBox.AdditionalColor = System.Drawing.SystemColors.Info;
             this.AntragspflichtVComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.AntragspflichtVComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;

@@ -6,13 +6,7 @@ namespace VAEins
     using System.Drawing;
     using System.Windows.Forms;
     using PForms;
-    using ActionListProvider;
-    using SelreRen.VARCOM;
-    using SelreRen.VARCOM.Formatter;
     using VarCom10;
-    using FrameworkGUIWrapper;
-    using SelreRen.VARCOM.Controls;
-    using PersonnelGUIWrapper;
     public partial class TVAEinsDetailFrame: System.Windows.Forms.UserControl
     {
 
@@ -796,9 +790,9 @@ namespace VAEins
             this.TaetigkeitdeutschVEditPanel.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.TaetigkeitdeutschVEditPanel.Size = new System.Drawing.Size(70, 21);
             this.TaetigkeitdeutschVEditPanel.TabIndex = 2;
-            this.TaetigkeitdeutschVEditPanel.OnPanelExit += new PForms.PanelExitEventHandler(this.OidOccupationLongVEditPanelPanelExit);
-            this.TaetigkeitdeutschVEditPanel.OnButtonClick += new PForms.ButtonClickEventHandler(this.OidOccupationLongVEditPanelButtonClick);
-            this.TaetigkeitdeutschVEditPanel.OnEditChange += new PForms.ChangeEventHandler(this.Change);
+            this.TaetigkeitdeutschVEditPanel.OnPanelExit += new VarCom10.PanelExitEventHandler(this.OidOccupationLongVEditPanelPanelExit);
+            this.TaetigkeitdeutschVEditPanel.OnButtonClick += new VarCom10.ButtonClickEventHandler(this.OidOccupationLongVEditPanelButtonClick);
+            this.TaetigkeitdeutschVEditPanel.OnEditChange += new VarCom10.ChangeEventHandler(this.Change);
             // 
             // AussagearbvertragVLabel
             // 

@@ -1,5 +1,4 @@
 using BaseWrapper;
-using FrameworkWrapper;
 using PersonnelWrapper;
 using PReportsWrapper;
 using System;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PersonnelGlobalWrapper;
 using PersonnelBosEEWrapper;
 using VarCom10;
 

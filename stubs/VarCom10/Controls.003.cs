@@ -1,0 +1,84 @@
+// Stand-in members of the host's controls (VarCom10) that part 003's designers set and its code calls.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace VarCom10
+{
+    public partial class TVLabel
+    {
+        public bool AutoTruncate { get; set; }
+        public CheckBox CheckBox { get; set; }
+    }
+
+    public partial class TVPanel
+    {
+        public bool ShouldTranslate { get; set; }
+        public bool ShowBorderFrame { get; set; }
+    }
+
+    public partial class TVEdit
+    {
+        private string mEntered = "";
+        public bool Required { get; set; }
+        public Color RequiredColor { get; set; }
+        protected override void OnEnter(EventArgs e) { mEntered = Text; base.OnEnter(e); }
+        /// <summary>True when the text differs from what it was when the edit was entered.</summary>
+        public bool IsChanged() { return Text != mEntered; }
+    }
+
+    public partial class TVNumberField
+    {
+        public bool ShowThousandSeparator { get; set; }
+        public bool PositiveValuesOnly { get; set; }
+        public int MinDigits { get; set; }
+        public bool IntegerOnly { get; set; }
+        public bool EmptyValueAllowed { get; set; }
+    }
+
+    public partial class TVCheckBox
+    {
+        public TVLabel VLabel { get; set; }
+    }
+
+    public partial class TVComboBox
+    {
+        public Color AdditionalColor { get; set; }
+        public char Delimiter { get; set; }
+        public int DropDownColumns { get; set; }
+        public string LicenseCode { get; set; }
+        public int OldIndex { get; set; }
+        public bool Required { get; set; }
+        public Color RequiredColor { get; set; }
+        /// <summary>The selected entry's position; -1 or a position beyond the list selects nothing.</summary>
+        public int ItemIndex
+        {
+            get { return SelectedIndex; }
+            set { SelectedIndex = value >= 0 && value < Items.Count ? value : -1; }
+        }
+    }
+
+    public partial class TVPageControl
+    {
+        private readonly System.Collections.Generic.List<TabPage> mAllPages = new System.Collections.Generic.List<TabPage>();
+
+        /// <summary>Hides a page (its tab goes away); ShowPage brings it back at its place.</summary>
+        public void HidePage(TabPage page)
+        {
+            if (page == null || !TabPages.Contains(page)) return;
+            Remember();
+            TabPages.Remove(page);
+        }
+
+        public void ShowPage(TabPage page)
+        {
+            if (page == null || TabPages.Contains(page)) return;
+            Remember();
+            int at = 0;
+            foreach (TabPage p in mAllPages) { if (p == page) break; if (TabPages.Contains(p)) at++; }
+            TabPages.Insert(at, page);
+        }
+
+        private void Remember() { foreach (TabPage p in TabPages) if (!mAllPages.Contains(p)) mAllPages.Add(p); }
+    }
+}
