@@ -1,4 +1,4 @@
-// Stand-in for the host's sort order (BaseWrapper.Sortierung): which columns a query sorts by.
+// Stand-in for the host's personnel business layer (BaseWrapper): the sort order of an employee list.
 using System;
 using System.Collections.Generic;
 
@@ -6,9 +6,9 @@ namespace BaseWrapper
 {
     public partial class Sortierung : IDisposable
     {
-        public readonly List<string> Columns = new List<string>();
+        public List<string> Elements = new List<string>();
         public Sortierung() { }
-        public Sortierung(Sortierung other) { if (other != null) Columns.AddRange(other.Columns); }
+        public Sortierung(Sortierung other) { if (other != null) Elements = new List<string>(other.Elements); }
         public void Dispose() { }
     }
 }

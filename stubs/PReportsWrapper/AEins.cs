@@ -804,7 +804,7 @@ namespace PReportsWrapper
         private static EmployeeShort Employee(string oidCompany, string oidEmployee)
         {
             EmployeeShort ee = Store.Find<EmployeeShort>(oidEmployee);
-            if (ee == null || ee.OidCompany != oidCompany) throw new VException("Der Mitarbeiter ist in dieser Firma nicht vorhanden");
+            if (ee == null || ee.CompanyOid != oidCompany) throw new VException("Der Mitarbeiter ist in dieser Firma nicht vorhanden");
             return ee;
         }
 

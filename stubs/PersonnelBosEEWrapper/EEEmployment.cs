@@ -10,31 +10,6 @@ using PersonnelStringLists;
 
 namespace PersonnelBosEEWrapper
 {
-    /// <summary>An employee with the personal data the personnel documents show.</summary>
-    public partial class EmployeeShort : BoBase
-    {
-        public string OidCompany;
-        public int PersonnelNumber;
-        public string Surname = "", Firstname = "", Sex = "", BirthName = "", PlaceOfBirth = "", InsuranceNumber = "", Nationality = "";
-        public string Street = "", HouseNumber = "", PostalCode = "", City = "", Country = "";
-        public VDate DateOfBirth = new VDate(), DateOfEntry = new VDate(), DateOfWithDrawal = new VDate(), JournalizedUntil = new VDate();
-
-        public EmployeeShort() { }
-        public EmployeeShort(EmployeeShort other)
-        {
-            if (other == null) return;
-            foreach (var f in typeof(EmployeeShort).GetFields()) f.SetValue(this, f.GetValue(other));
-        }
-
-        public int GetPersonnelNumber() { return PersonnelNumber; }
-        public string GetSurname() { return Surname; }
-        public string GetFirstname() { return Firstname; }
-        public VDate GetDateOfEntry() { return DateOfEntry; }
-        public VDate GetDateOfWithDrawal() { return DateOfWithDrawal; }
-        public VDate GetJournalizedUntil() { return JournalizedUntil; }
-        public override bool IsNew() { return false; }
-    }
-
     /// <summary>The organisational assignment of one employment.</summary>
     public partial class Employment : IDisposable
     {
@@ -173,7 +148,7 @@ namespace PersonnelBosEEWrapper
             if (mListDisplay == ListDisplayOfEmployeeEnum.DEFAULT)
             {
                 VDate day = mFixedDateOfWithDrawal.IsEmpty() ? VDate.Today() : mFixedDateOfWithDrawal;
-                if (!ee.DateOfWithDrawal.IsEmpty() && ee.DateOfWithDrawal < day) return false;
+                if (!ee.ExitDate.IsEmpty() && ee.ExitDate < day) return false;
             }
             return true;
         }

@@ -11,7 +11,7 @@ namespace PersonnelGui
         /// <summary>Marks the cell of an employee who has left (withdrawal date reached) in grey italics.</summary>
         public static void MarkWithDrawalEE(DataGridViewCellPaintingEventArgs e, EmployeeShort ee, VGrid grid)
         {
-            if (ee == null || ee.DateOfWithDrawal == null || ee.DateOfWithDrawal.IsEmpty() || ee.DateOfWithDrawal.GetDate() > System.DateTime.Today) return;
+            if (ee == null || ee.ExitDate == null || ee.ExitDate.IsEmpty() || ee.ExitDate.GetDate() > System.DateTime.Today) return;
             e.CellStyle.ForeColor = Color.Gray;
             e.CellStyle.Font = new Font(e.CellStyle.Font ?? grid.Font, FontStyle.Italic);
         }

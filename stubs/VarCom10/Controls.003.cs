@@ -5,35 +5,17 @@ using System.Windows.Forms;
 
 namespace VarCom10
 {
-    public partial class TVLabel
-    {
-        public bool AutoTruncate { get; set; }
-        public CheckBox CheckBox { get; set; }
-    }
-
     public partial class TVPanel
     {
-        public bool ShouldTranslate { get; set; }
         public bool ShowBorderFrame { get; set; }
     }
 
     public partial class TVEdit
     {
         private string mEntered = "";
-        public bool Required { get; set; }
-        public Color RequiredColor { get; set; }
         protected override void OnEnter(EventArgs e) { mEntered = Text; base.OnEnter(e); }
         /// <summary>True when the text differs from what it was when the edit was entered.</summary>
         public bool IsChanged() { return Text != mEntered; }
-    }
-
-    public partial class TVNumberField
-    {
-        public bool ShowThousandSeparator { get; set; }
-        public bool PositiveValuesOnly { get; set; }
-        public int MinDigits { get; set; }
-        public bool IntegerOnly { get; set; }
-        public bool EmptyValueAllowed { get; set; }
     }
 
     public partial class TVCheckBox
