@@ -37,6 +37,36 @@ namespace VAEins
 
 		private ListDisplayOfEmployeeEnumStringList mListDisplayStringListForFilter;
 
+		/// <summary>The numbers FillFilterComboBoxes takes for each filter combo box.</summary>
+		public static class FilterComboBoxIndices
+		{
+			public const int PlantVComboBoxIndex = 1;
+			public const int CostCenterVComboBoxIndex = 2;
+			public const int CostUnitVComboBoxIndex = 3;
+			public const int EmployeeCircleVComboBoxIndex = 4;
+			public const int EmployeeGroupVComboBoxIndex = 5;
+			public const int EmployeeFunctionVComboBoxIndex = 6;
+			public const int DepartmentVComboBoxIndex = 7;
+			public const int OrgUnitVComboBoxIndex = 8;
+			public const int PersonInCharge1VComboBoxIndex = 9;
+			public const int PersonInCharge2VComboBoxIndex = 10;
+		}
+
+		/// <summary>
+		/// The list of active employments shown in the frame's grid; the list display filter starts
+		/// at its default.
+		/// </summary>
+		public AEinsCBListState(TVAEinsCBListFrame frame, AEinsController controller, DataSource<EEEmployment, EmptyData> dataSource) : base(controller)
+		{
+			mFrame = frame;
+			mController = controller;
+			mDataSource = dataSource;
+			mGrid = frame.Grid;
+			mListDisplayStringListForFilter = new ListDisplayOfEmployeeEnumStringList();
+			mFrame.ListDisplayForFilterVComboBox.VItems = mListDisplayStringListForFilter;
+			mFrame.ListDisplayForFilterVComboBox.SelectedIndex = mListDisplayStringListForFilter.GetIndex(ListDisplayOfEmployeeEnum.DEFAULT);
+		}
+
 		/// <summary>
 		/// The frame and grid are detached first, so they stop calling back into this state while
 		/// its lists are disposed. Each list may be null if its combo box was never filled.

@@ -227,6 +227,13 @@ namespace VAEins {
 			return (PForms.TVEmployeeSearchForm)mVEmployeeSearchForm;
 		}
 
+		/// <summary>
+		/// Shows the "Anzeige / Bearbeitung" page of the list frame, where the stored requests are.
+		/// </summary>
+		public void ShowDisplayEditingPage() {
+			mForm.VAEinsCBListFrame1.PageControl1.ActivePageIndex = 1;
+		}
+
 		public void ClientToolBarRefresh() {
 			mForm.ClientToolBar.Refresh();
 		}

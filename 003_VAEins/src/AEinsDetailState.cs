@@ -76,7 +76,7 @@ namespace VAEins
 		/// <summary>
 		/// Saves the content of the tab page vorgaben eingabe.
 		/// </summary>
-		public override void Save()
+		public override void SaveImpl()
 		{
 			AEinsAccount account = null;
             account = new AEinsAccount(AEins.CreateAEinsData(this.mController.GetCurrentCompany().ObjectID,
@@ -142,6 +142,32 @@ namespace VAEins
                 if (this.IsCurrentState())
                     mDocumentController.SetState(GetState(StateNavigation.PREVIOUS_STATE));
             }
+		}
+
+		/// <summary>Looks a postal code (or, without one, the place) up for the field pair 1 to 6 of the frame.</summary>
+		public void SearchPostalCode(bool showDialog, String postalCode, String place, int field)
+		{
+			mFrame.TakePostalCode(mController.GetPostalCodeSearchForm(), showDialog, postalCode, place, field);
+		}
+
+		/// <summary>Looks an occupation up for the occupation field 1 to 4 of the frame.</summary>
+		public void SearchOccupation(bool showDialog, String key, String text, int field)
+		{
+			mFrame.TakeOccupation(mController.GetOccupationLongSearchForm(), showDialog, key, text, field);
+		}
+
+		/// <summary>Looks a country up for a state field of the frame.</summary>
+		public void SearchState(bool showDialog, TVEditPanel panel)
+		{
+			mFrame.TakeState(mController.GetStateSearchForm(), showDialog, panel);
+		}
+
+		/// <summary>Takes the replaced person from the employee with the reference number in the chosen company.</summary>
+		public void SearchReferencePno(bool showDialog)
+		{
+			int index = mFrame.ReferenceCompanyVComboBox.SelectedIndex;
+			CompanyShort company = mCompanyStringList.GetObject(ref index) ?? mController.GetCurrentCompany();
+			mFrame.TakeReferencePerson(mController.GetEmployeeSearchForm(), showDialog, company);
 		}
 
 		public override String GetId()

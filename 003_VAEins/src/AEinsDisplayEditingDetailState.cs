@@ -83,7 +83,7 @@ namespace VAEins
         /// <summary>
         /// Saves the content of the tab page vorgaben eingabe support.
         /// </summary>
-        public override void Save()
+        public override void SaveImpl()
         {
             // The advice collected on the frame is saved over the shown request for the current
             // company, and the returned data replaces the selected object in the data source.
@@ -142,6 +142,32 @@ namespace VAEins
 				mFrame.FieldsEnabled(false);
 
 			this.mController.UpdateActions();
+		}
+
+		/// <summary>Looks a postal code (or, without one, the place) up for the field pair 1 to 6 of the frame.</summary>
+		public void SearchPostalCode(bool showDialog, String postalCode, String place, int field)
+		{
+			mFrame.TakePostalCode(mController.GetPostalCodeSearchForm(), showDialog, postalCode, place, field);
+		}
+
+		/// <summary>Looks an occupation up for the occupation field 1 to 4 of the frame.</summary>
+		public void SearchOccupation(bool showDialog, String key, String text, int field)
+		{
+			mFrame.TakeOccupation(mController.GetOccupationLongSearchForm(), showDialog, key, text, field);
+		}
+
+		/// <summary>Looks a country up for a state field of the frame.</summary>
+		public void SearchState(bool showDialog, TVEditPanel panel)
+		{
+			mFrame.TakeState(mController.GetStateSearchForm(), showDialog, panel);
+		}
+
+		/// <summary>Takes the replaced person from the employee with the reference number in the chosen company.</summary>
+		public void SearchReferencePno(bool showDialog)
+		{
+			int index = mFrame.ReferenceCompanyVComboBox.SelectedIndex;
+			CompanyShort company = mCompanyStringList.GetObject(ref index) ?? mController.GetCurrentCompany();
+			mFrame.TakeReferencePerson(mController.GetEmployeeSearchForm(), showDialog, company);
 		}
 
 		public override String GetId()

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using VarCom10;
 using Forms = System.Windows.Forms;
 using PersonnelGui;
 

@@ -5,6 +5,7 @@ using Microsoft.Win32;
 using System.Drawing;
 
 using BaseWrapper;
+using VarCom10;
 
 namespace VAEins
 {

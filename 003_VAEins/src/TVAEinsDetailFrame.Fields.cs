@@ -3,6 +3,7 @@ namespace VAEins
 {
     public partial class TVAEinsDetailFrame
     {
+        public VarCom10.TVLabel AnStaatsangehörigkeitVLabel;
         public VarCom10.TVPanel AEinsAccountFehlerVPanel;
         public System.Windows.Forms.TabPage AGDatenTabSheet;
         public VarCom10.TVEdit AGFamiliennameVEdit;

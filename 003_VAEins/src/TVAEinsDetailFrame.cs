@@ -87,7 +87,7 @@ namespace VAEins
                 this.VPageControl1.ShowPage(this.RueckmeldungTabSheet);
                 if (advice.HasAEinsDxaa())
                 {
-                    dxaa = advice.GetAEinsDaa();
+                    dxaa = advice.GetAEinsDxaa();
                     this.AntwortVLabel.Text = "DXAB A1 Ablehnung";
                     // The rejection reason controls exist only for this reply kind. The other
                     // branch hides them, so both branches must keep setting Visible.

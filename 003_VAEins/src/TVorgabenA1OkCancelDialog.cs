@@ -44,6 +44,44 @@ namespace VAEins
 
     #region TVorgabenA1OkCancelDialog
 
+    public TVorgabenA1OkCancelDialog(AEinsController controller)
+    {
+      InitializeComponent();
+      mController = controller;
+      mHealthFund = new PersonnelWrapper.HealthFund();
+      mEnterLikeTab = true;
+    }
+
+    /// <summary>
+    /// Looks the different health insurer up by the text typed; showDialog offers the choice even
+    /// for a single match. Without a match the field is emptied.
+    /// </summary>
+    public void SearchHealthFund(bool showDialog)
+    {
+      PForms.TVHealthFundSearchForm form = mController.GetHealthFundSearchForm();
+      if (form.Search(showDialog, HealthfundVEditPanel.Text) == DialogResult.OK)
+      {
+        mHealthFund.SetHealthFund(form.GetSelected());
+        HealthfundVEditPanel.Text = form.GetSelected().Name;
+      }
+      else
+      {
+        mHealthFund.SetHealthFund(null);
+        HealthfundVEditPanel.Text = "";
+      }
+      HealthfundVEditPanel.ResetChanged();
+    }
+
+    /// <summary>
+    /// A different health insurer is asked for (and then required) for a posting that begins
+    /// before 2019: later postings are reported through the employee's own health insurer.
+    /// </summary>
+    public bool HealthFundVisible()
+    {
+      VDate beginn = GetBeginn();
+      return !beginn.IsEmpty() && beginn.GetDate() < new DateTime(2019, 1, 1);
+    }
+
     public string GetOidEmployee()
     {
       string Result = mOidEmployee;

@@ -41,7 +41,6 @@ namespace PersonnelBosEEWrapper
     public partial class EEEmployment : BoBase
     {
         public string OidCompany;
-        public EmployeeShort Employee;
         public string OidPlant = "", OidEmployeeCircle = "", OidEmployeeGroup = "", OidEmployeeFunction = "",
             OidCostCenter = "", OidCostUnit = "", OidDepartment = "", OidOrgUnit = "", OidPersonInCharge1 = "", OidPersonInCharge2 = "";
         public VDate ValidFrom = new VDate(), ValidUntil = new VDate(VDate.MAXDATE), EffectiveFrom = new VDate(), EffectiveUntil = new VDate(VDate.MAXDATE);

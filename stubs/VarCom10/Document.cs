@@ -210,7 +210,7 @@ namespace VarCom10
     public partial class EmptyData : IDisposable { public void Dispose() { } }
 
     /// <summary>What a state offers the states that depend on it: its selected object.</summary>
-    public interface DataSource<BoT, DataT>
+    public partial interface DataSource<BoT, DataT>
     {
         BoT GetSelected();
         DataT GetSelectedData();
