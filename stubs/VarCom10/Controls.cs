@@ -95,7 +95,7 @@ namespace VarCom10
         public StringCollection VItems
         {
             get { StringCollection c = new StringCollection(); foreach (object o in Items) c.Add(o.ToString()); return c; }
-            set { Items.Clear(); if (value != null) foreach (string s in value) Items.Add(s); }
+            set { if (value == null) return; Items.Clear(); foreach (string s in value) Items.Add(s); }
         }
     }
 
