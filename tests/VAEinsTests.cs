@@ -24,7 +24,7 @@ namespace Tests
             Store.Clear();
             TVMessageDialog.Answers.Clear();
             TVMessageDialog.Shown.Clear();
-            TVForm.DialogAnswers.Clear();
+            TVForm.DialogHandlers.Clear();
             Store.Add(new CompanyShort { ObjectID = "1", Name = "Muster GmbH", Code = "100" });
             Store.Add(new CompanyShort { ObjectID = "2", Name = "Beispiel AG", Code = "200" });
             Store.Add(new PersonnelWrapper.SystemOptions());
@@ -88,7 +88,7 @@ namespace Tests
         /// <summary>Fills the defaults dialog and confirms it; a refused confirmation is corrected once.</summary>
         private static void AnswerDefaults(string begin, string end, int reason, string correctedEnd)
         {
-            TVForm.DialogAnswers.Enqueue(form =>
+            TVForm.DialogHandlers.Enqueue(form =>
             {
                 TVorgabenA1OkCancelDialog dialog = (TVorgabenA1OkCancelDialog)form;
                 dialog.ReasonOfDeliveryVComboBox.SelectedIndex = reason;

@@ -1,4 +1,5 @@
-// Stand-in for the host's internal exception (BaseWrapper.InternalException): ends a running operation.
+// Stand-in for the host's business layer base (BaseWrapper): an error of the program's own state
+// (no company, no financial year chosen), which callers handle instead of showing it.
 using System;
 
 namespace BaseWrapper

@@ -18,28 +18,6 @@ namespace VarCom10
         public bool IsChanged() { return Text != mEntered; }
     }
 
-    public partial class TVCheckBox
-    {
-        public TVLabel VLabel { get; set; }
-    }
-
-    public partial class TVComboBox
-    {
-        public Color AdditionalColor { get; set; }
-        public char Delimiter { get; set; }
-        public int DropDownColumns { get; set; }
-        public string LicenseCode { get; set; }
-        public int OldIndex { get; set; }
-        public bool Required { get; set; }
-        public Color RequiredColor { get; set; }
-        /// <summary>The selected entry's position; -1 or a position beyond the list selects nothing.</summary>
-        public int ItemIndex
-        {
-            get { return SelectedIndex; }
-            set { SelectedIndex = value >= 0 && value < Items.Count ? value : -1; }
-        }
-    }
-
     public partial class TVPageControl
     {
         private readonly System.Collections.Generic.List<TabPage> mAllPages = new System.Collections.Generic.List<TabPage>();
