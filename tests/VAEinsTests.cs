@@ -28,8 +28,8 @@ namespace Tests
             Store.Add(new CompanyShort { ObjectID = "1", Name = "Muster GmbH", Code = "100" });
             Store.Add(new CompanyShort { ObjectID = "2", Name = "Beispiel AG", Code = "200" });
             Store.Add(new PersonnelWrapper.SystemOptions());
-            Store.Add(new PPlantFoundation { ObjectID = "P1", OidCompany = "1", Key = "01", Name = "Werk München" });
-            Store.Add(new PPlantFoundation { ObjectID = "P2", OidCompany = "1", Key = "02", Name = "Werk Hamburg" });
+            Store.Add(new PPlantFoundation { ObjectID = "P1", OidPCompany = "1", PlantKey = "01", LongDescription = "Werk München" });
+            Store.Add(new PPlantFoundation { ObjectID = "P2", OidPCompany = "1", PlantKey = "02", LongDescription = "Werk Hamburg" });
             Employment(Employee("31", 1010, "Hofmann", "Erik", "1", null), "P1");
             Employment(Employee("32", 1011, "Keller", "Frieda", "1", null), "P2");
             Employment(Employee("13", 1003, "Wagner", "Clara", "1", new VDate(2020, 3, 31)), "P1");
@@ -57,7 +57,7 @@ namespace Tests
 
         private static void Employment(EmployeeShort employee, string plant)
         {
-            Store.Add(new EEEmployment { ObjectID = "EM" + employee.ObjectID, OidCompany = employee.CompanyOid, Employee = employee, OidPlant = plant, ValidFrom = new VDate(2020, 1, 1) });
+            Store.Add(new EEEmployment { ObjectID = "EM" + employee.ObjectID, Employee = employee, Employment = new Employment { OidPlant = plant }, DateOfEntry = new VDate(2020, 1, 1) });
         }
 
         /// <summary>A stored request of employee oid, created in the given month, in the given state.</summary>
@@ -238,7 +238,7 @@ namespace Tests
 
             EditingFrame.PersNumberVEditPanel.Text = "";
             EditingFrame.PersNumberVEditPanel.PerformExit();
-            EditingFrame.OidPlantVEditPanel.Text = "01";
+            EditingFrame.OidPlantVEditPanel.TypeText("01");
             EditingFrame.OidPlantVEditPanel.PerformExit();
             Assert.Equal("Werk München", EditingFrame.DescriptionVEdit.Text);
             mMain.Execute("ReloadAction");

@@ -157,7 +157,6 @@ namespace VAEins
 				PersonnelBosEEWrapper.EmployeeShort ee = form.GetSelected().GetRoot();
 				mOidEmployee = ee.GetObjectID();
 				mFrame.PersNumberVEditPanel.Text = ee.GetPersonnelNumber().ToString();
-				mFrame.PersNumberVEditPanel.ResetChanged();
 				mFrame.SurnameVEdit.Text = ee.GetSurname() + ", " + ee.GetFirstname();
 			}
 			else
@@ -169,27 +168,15 @@ namespace VAEins
 		/// <summary>Looks the plant up by the key or name typed; the chosen one filters the list.</summary>
 		public void SearchPlantForFilter(bool showDialog)
 		{
-			PForms.TVPlantSearchForm form = mController.GetPlantSearchForm();
 			string text = mFrame.OidPlantVEditPanel.Text.Trim();
-			if (!showDialog && text.Length == 0)
+			PersonnelCompassignmentWrapper.PPlantFoundation plant = null;
+			if (showDialog || text.Length > 0)
 			{
-				mOidPlant = null;
-				mFrame.DescriptionVEdit.Text = "";
-				return;
+				plant = mController.GetPlantSearchForm().Search(showDialog, text, mController.GetCurrentCompany().ObjectID);
 			}
-			if (form.Search(showDialog, text, mController.GetCurrentCompany().ObjectID) == DialogResult.OK)
-			{
-				mOidPlant = form.GetSelected().GetObjectID();
-				mFrame.OidPlantVEditPanel.Text = form.GetSelected().GetPlantKey();
-				mFrame.DescriptionVEdit.Text = form.GetSelected().Name;
-			}
-			else
-			{
-				mOidPlant = null;
-				mFrame.OidPlantVEditPanel.Text = "";
-				mFrame.DescriptionVEdit.Text = "";
-			}
-			mFrame.OidPlantVEditPanel.ResetChanged();
+			mOidPlant = plant == null ? null : plant.GetObjectID();
+			mFrame.OidPlantVEditPanel.Text = plant == null ? "" : plant.GetPlantKey();
+			mFrame.DescriptionVEdit.Text = plant == null ? "" : plant.GetLongDescription();
 		}
 	}
 }

@@ -211,6 +211,11 @@ namespace VAEins
             VPageControl1.ActivePageIndex = 0;
         }
 
+        private void Change(object sender)
+        {
+            Change(sender, EventArgs.Empty);
+        }
+
         /// <summary>A field was edited: the current state has changes to save.</summary>
         private void Change(object sender, EventArgs e)
         {
@@ -411,36 +416,34 @@ namespace VAEins
         /// <summary>Looks a postal code or place up and writes both into the field pair 1 to 6.</summary>
         internal void TakePostalCode(PForms.TVPostalCodeSearchForm form, bool showDialog, string code, string place, int field)
         {
-            if (field < 1 || field > 6 || form.Search(showDialog, code, place) != DialogResult.OK)
+            PersonnelGlobalWrapper.PostalCode found = field < 1 || field > 6 ? null : form.Search(showDialog, code, place);
+            if (found == null)
             {
                 return;
             }
-            PostalCodeEdits()[field - 1].Text = form.GetSelected().Key;
-            PlaceEditPanels()[field - 1].Text = form.GetSelected().Name;
-            PlaceEditPanels()[field - 1].ResetChanged();
+            PostalCodeEdits()[field - 1].Text = found.GetPostalCode();
+            PlaceEditPanels()[field - 1].Text = found.GetTown();
         }
 
         /// <summary>Looks an occupation up and writes its text into the occupation field 1 to 4.</summary>
         internal void TakeOccupation(PForms.TVOccupationLongSearchForm form, bool showDialog, string key, string text, int field)
         {
             TVEditPanel[] panels = { TaetigkeitauslandVEditPanel, TaetigkeitinlandVEditPanel, TaetigkeitauslandVVEditPanel, TaetigkeitdeutschVEditPanel };
-            if (field < 1 || field > 4 || form.Search(showDialog, key, text) != DialogResult.OK)
+            PersonnelWrapper.Occupation found = field < 1 || field > 4 ? null : form.Search(showDialog, key, text);
+            if (found != null)
             {
-                return;
+                panels[field - 1].Text = found.Name;
             }
-            panels[field - 1].Text = form.GetSelected().Name;
-            panels[field - 1].ResetChanged();
         }
 
         /// <summary>Looks a country up and writes its key into the panel.</summary>
         internal void TakeState(PForms.TVStateSearchForm form, bool showDialog, TVEditPanel panel)
         {
-            if (form.Search(showDialog, panel.Text) != DialogResult.OK)
+            PersonnelGlobalWrapper.State found = form.Search(showDialog, panel.Text, "");
+            if (found != null)
             {
-                return;
+                panel.Text = found.GetStateTag();
             }
-            panel.Text = form.GetSelected().Key;
-            panel.ResetChanged();
         }
 
         /// <summary>Takes the replaced person (Ablösung) from the employee with the reference personnel number.</summary>
@@ -452,7 +455,6 @@ namespace VAEins
             }
             PersonnelBosEEWrapper.EmployeeShort ee = form.GetSelected().GetRoot();
             ReferencePnoVEditPanel.Text = ee.GetPersonnelNumber().ToString();
-            ReferencePnoVEditPanel.ResetChanged();
             AbPGeschlechtVComboBox.ItemIndex = GetSexIndexMuss(ee.Sex);
             AbPVornameVEdit.Text = ee.GetFirstname();
             AbPNameVEdit.Text = ee.GetSurname();

@@ -58,18 +58,9 @@ namespace VAEins
     /// </summary>
     public void SearchHealthFund(bool showDialog)
     {
-      PForms.TVHealthFundSearchForm form = mController.GetHealthFundSearchForm();
-      if (form.Search(showDialog, HealthfundVEditPanel.Text) == DialogResult.OK)
-      {
-        mHealthFund.SetHealthFund(form.GetSelected());
-        HealthfundVEditPanel.Text = form.GetSelected().Name;
-      }
-      else
-      {
-        mHealthFund.SetHealthFund(null);
-        HealthfundVEditPanel.Text = "";
-      }
-      HealthfundVEditPanel.ResetChanged();
+      HealthFund fund = mController.GetHealthFundSearchForm().Search(showDialog, HealthfundVEditPanel.Text);
+      mHealthFund.SetHealthFund(fund);
+      HealthfundVEditPanel.Text = fund == null ? "" : fund.Name;
     }
 
     /// <summary>

@@ -1,9 +1,7 @@
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 using PersonnelBosEEWrapper;
 using PersonnelGui;
 using System;
 using VarCom10;
-using XLSExporter;
 
 namespace ValviRio
 {
@@ -19,6 +17,14 @@ namespace ValviRio
 		private TVEntryListFrame mFrame;
 
 		private StateType mListType;
+
+		public EntryListState(TVEntryListFrame frame, EntryController controller)
+			: base(controller)
+		{
+			mFrame = frame;
+			mController = controller;
+			mGrid = frame.Grid;
+		}
 
 		public override string GetId()
 		{

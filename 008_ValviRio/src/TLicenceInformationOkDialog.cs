@@ -1,5 +1,4 @@
 using BaseWrapper;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 using PersonnelBosEEWrapper;
 using System;
 using System.ComponentModel;

@@ -1,15 +1,16 @@
-// Stand-in for the host's occupation search (PForms.TVOccupationLongSearchForm): by key or text.
-using System.Windows.Forms;
+// Stand-in for the host's personnel search dialogs (PForms): the search for an occupation by code or text.
 using BaseWrapper;
 using PersonnelWrapper;
 
 namespace PForms
 {
-    public partial class TVOccupationLongSearchForm : TVSearchForm<Occupation>
+    public partial class TVOccupationLongSearchForm : TVSearchForm
     {
-        public DialogResult Search(bool showAlways, string key, string text)
+        public TVOccupationLongSearchForm() { Text = "Tätigkeiten"; }
+
+        public Occupation Search(bool showAlways, string key, string text)
         {
-            return Find(showAlways, string.IsNullOrEmpty(key) ? text : key, Store.All<Occupation>(), o => o.Key, o => o.Name);
+            return Find(showAlways, Store.All<Occupation>(), o => Starts(o.Key, key) && Starts(o.Name, text), o => o.Key + "  " + o.Name);
         }
     }
 }

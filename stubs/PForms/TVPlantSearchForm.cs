@@ -1,15 +1,17 @@
-// Stand-in for the host's plant search (PForms.TVPlantSearchForm): the company's plants by key or name.
-using System.Windows.Forms;
+// Stand-in for the host's personnel search dialogs (PForms): the search for a plant of the company.
+using System.Collections.Generic;
 using BaseWrapper;
 using PersonnelCompassignmentWrapper;
 
 namespace PForms
 {
-    public partial class TVPlantSearchForm : TVSearchForm<PPlantFoundation>
+    public partial class TVPlantSearchForm : TVSearchForm
     {
-        public DialogResult Search(bool showAlways, string text, string oidCompany)
+        public TVPlantSearchForm() { Text = "Betriebe"; }
+
+        public PPlantFoundation Search(bool showAlways, string key, string oidPCompany)
         {
-            return Find(showAlways, text, Store.Where<PPlantFoundation>(p => p.OidCompany == oidCompany), p => p.Key, p => p.Name);
+            return Find(showAlways, PPlantFoundation.GetPlants(oidPCompany), p => Starts(p.PlantKey, key), p => p.PlantKey + "  " + p.LongDescription);
         }
     }
 }

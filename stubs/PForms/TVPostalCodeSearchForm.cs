@@ -1,19 +1,17 @@
-// Stand-in for the host's postal code search (PForms.TVPostalCodeSearchForm): by code or place.
-using System.Linq;
-using System.Windows.Forms;
+// Stand-in for the host's personnel search dialogs (PForms): the search for a postal code or town.
+using System.Collections.Generic;
 using BaseWrapper;
-using PersonnelWrapper;
+using PersonnelGlobalWrapper;
 
 namespace PForms
 {
-    public partial class TVPostalCodeSearchForm : TVSearchForm<PostalCode>
+    public partial class TVPostalCodeSearchForm : TVSearchForm
     {
-        /// <summary>A code finds the places whose code starts with it; without a code the place is searched.</summary>
-        public DialogResult Search(bool showAlways, string code, string place)
+        public TVPostalCodeSearchForm() { Text = "Postleitzahlen"; }
+
+        public PostalCode Search(bool showAlways, string code, string town)
         {
-            code = (code ?? "").Trim();
-            if (code.Length > 0) return Find(showAlways, "", Store.Where<PostalCode>(p => p.Key.StartsWith(code)), p => p.Key, p => p.Name);
-            return Find(showAlways, place, Store.All<PostalCode>(), p => p.Key, p => p.Name);
+            return Find(showAlways, PostalCode.GetPostalCodes(), p => Starts(p.Code, code) && Starts(p.Town, town), p => p.Code + "  " + p.Town);
         }
     }
 }

@@ -1,59 +1,50 @@
-// Stand-in for the host's search dialogs (PForms): a list of the store's objects that match the
-// text typed; one match is taken without asking, several are offered in a list to choose from.
+// Stand-in for the host's personnel search dialogs (PForms): a list of the matching records from which
+// the user picks one.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using BaseWrapper;
 using VarCom10;
 
 namespace PForms
 {
-    public partial class TVSearchForm<T> : TVForm where T : BoBase
+    public partial class TVSearchForm : TVForm
     {
-        private readonly ListBox mList = new ListBox { Dock = DockStyle.Fill };
-        private List<T> mFound = new List<T>();
-        private T mSelected;
+        /// <summary>Answers the next searches instead of a person: the row to take, -1 to cancel (tests set it).</summary>
+        public static readonly Queue<int> Answers = new Queue<int>();
 
-        public TVSearchForm()
+        /// <summary>A single match is taken as it is unless the user asked for the list; otherwise the
+        /// matches (or, with none, all candidates) are offered to pick from. Null when nothing is picked.</summary>
+        protected T Find<T>(bool showAlways, IEnumerable<T> candidates, Func<T, bool> match, Func<T, string> row) where T : class
         {
-            Text = "Suche";
-            Width = 420; Height = 300;
-            StartPosition = FormStartPosition.CenterParent;
-            var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
-            Controls.Add(mList);
-            Controls.Add(ok);
-            AcceptButton = ok;
-            mList.DoubleClick += (s, e) => { DialogResult = DialogResult.OK; };
+            List<T> all = candidates.ToList();
+            List<T> hits = all.Where(match).ToList();
+            if (hits.Count == 1 && !showAlways) return hits[0];
+            List<T> offer = hits.Count > 0 ? hits : all;
+            if (offer.Count == 0) return null;
+            int index = Choose(offer.Select(row).ToList());
+            return index >= 0 && index < offer.Count ? offer[index] : null;
         }
 
-        public T GetSelected() { return mSelected; }
-
-        /// <summary>
-        /// Looks for the objects whose text matches; DialogResult tells whether one was chosen.
-        /// showAlways offers the list even for one match (the search button); without it a single
-        /// match is taken and no match is reported.
-        /// </summary>
-        protected DialogResult Find(bool showAlways, string text, IEnumerable<T> candidates, Func<T, string> key, Func<T, string> name)
+        protected static bool Starts(string value, string text)
         {
-            text = (text ?? "").Trim();
-            mFound = candidates.Where(c => text.Length == 0 || string.Equals(key(c), text, StringComparison.CurrentCultureIgnoreCase)
-                || name(c).StartsWith(text, StringComparison.CurrentCultureIgnoreCase)).ToList();
-            mSelected = null;
-            if (!showAlways && mFound.Count == 1) { mSelected = mFound[0]; return DialogResult = DialogResult.OK; }
-            if (mFound.Count == 0)
-            {
-                TVMessageDialog.ShowMessage("Kein passender Eintrag gefunden");
-                return DialogResult = DialogResult.Cancel;
-            }
-            if (Environment.GetEnvironmentVariable("HOST_NO_DIALOGS") == "1") { mSelected = mFound[0]; return DialogResult = DialogResult.OK; }
-            mList.Items.Clear();
-            foreach (T c in mFound) mList.Items.Add(key(c) + "  " + name(c));
-            mList.SelectedIndex = 0;
-            DialogResult r = ShowDialog();
-            if (r == DialogResult.OK && mList.SelectedIndex >= 0) mSelected = mFound[mList.SelectedIndex];
-            else r = DialogResult.Cancel;
-            return DialogResult = r;
+            return string.IsNullOrEmpty(text) || (value ?? "").StartsWith(text, StringComparison.OrdinalIgnoreCase);
+        }
+
+        private int Choose(List<string> rows)
+        {
+            if (Answers.Count > 0) return Answers.Dequeue();
+            if (Environment.GetEnvironmentVariable("HOST_NO_DIALOGS") == "1") return -1;
+            ListBox list = new ListBox { Dock = DockStyle.Fill };
+            list.Items.AddRange(rows.ToArray());
+            list.DoubleClick += (s, e) => { DialogResult = DialogResult.OK; };
+            Button ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+            Controls.Clear();
+            Controls.Add(list);
+            Controls.Add(ok);
+            AcceptButton = ok;
+            StartPosition = FormStartPosition.CenterParent;
+            return ShowDialog() == DialogResult.OK ? list.SelectedIndex : -1;
         }
     }
 }

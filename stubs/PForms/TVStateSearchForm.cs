@@ -1,12 +1,22 @@
-// Stand-in for the host's state (country) search (PForms.TVStateSearchForm): by country key or name.
-using System.Windows.Forms;
+// Stand-in for the host's personnel search dialogs (PForms): the search for a country by key, name or nationality.
+using System.Collections.Generic;
 using BaseWrapper;
-using PersonnelWrapper;
+using PersonnelGlobalWrapper;
 
 namespace PForms
 {
-    public partial class TVStateSearchForm : TVSearchForm<State>
+    public partial class TVStateSearchForm : TVSearchForm
     {
-        public DialogResult Search(bool showAlways, string text) { return Find(showAlways, text, Store.All<State>(), s => s.Key, s => s.Name); }
+        public TVStateSearchForm() { Text = "Staaten"; }
+
+        public State Search(bool showAlways, string tag, string description)
+        {
+            return Find(showAlways, State.GetStates(), s => Starts(s.StateTag, tag) && Starts(s.LongDescription, description), s => s.StateTag + "  " + s.LongDescription);
+        }
+
+        public State SearchNationality(bool showAlways, string nationality)
+        {
+            return Find(showAlways, State.GetStates(), s => Starts(s.Nationality, nationality), s => s.Nationality + "  (" + s.StateTag + ")");
+        }
     }
 }

@@ -878,10 +878,10 @@ namespace PReportsWrapper
         {
             EmployeeShort ee = Employee(oidCompany, oidEmployee);
             if (advice == null || (!advice.HasAEinsDxa1() && advice.Dxav == null)) throw new VException("Der Antrag enthält keine Daten");
-            EEEmployment employment = Store.Where<EEEmployment>(e => e.Employee == ee && e.OidCompany == oidCompany).FirstOrDefault();
+            EEEmployment employment = Store.Where<EEEmployment>(e => e.Employee != null && e.Employee.ObjectID == ee.ObjectID && e.Employment != null).FirstOrDefault();
             var account = new AEinsAccount
             {
-                OidCompany = oidCompany, OidEmployee = oidEmployee, OidPlant = employment == null ? "" : employment.OidPlant,
+                OidCompany = oidCompany, OidEmployee = oidEmployee, OidPlant = employment == null ? "" : employment.Employment.OidPlant,
                 PersonnelNumber = ee.PersonnelNumber, CreationDate = VDate.Today(), AdviceState = 0
             };
             Describe(account, advice);

@@ -13,5 +13,6 @@ namespace PersonnelBosEEWrapper
         public VDate GetDateOfEntry() { return DateOfEntry; }
         public VDate GetDateOfWithDrawal() { return ExitDate; }
         public VDate GetJournalizedUntil() { return JournalizedUntil; }
+        public string GetOidPCompany() { return CompanyOid; }
     }
 }

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Linq;
 using BaseWrapper;
+using PersonnelCompassignmentWrapper;
 using PersonnelWrapper;
 
 namespace PersonnelStringLists
@@ -22,45 +23,48 @@ namespace PersonnelStringLists
         public virtual void Dispose() { }
     }
 
-    /// <summary>Objects from the store, an empty first entry when asked for.</summary>
-    public partial class PBoStringList<T> : PStringList<T> where T : OrgObject
+    /// <summary>Objects from the store in key order, an empty first entry when asked for.</summary>
+    public partial class PBoStringList<T> : PStringList<T> where T : BoBase
     {
-        protected void Fill(IEnumerable<T> items, bool emptyFirst)
+        protected void Fill(IEnumerable<T> items, Func<T, string> key, Func<T, string> text, bool emptyFirst)
         {
             if (emptyFirst) Add("", null);
-            foreach (T i in items.OrderBy(x => x.Key).ThenBy(x => x.Name)) Add(i.ToString(), i);
+            foreach (T i in items.OrderBy(key)) Add((key(i) + " " + text(i)).Trim(), i);
         }
     }
 
-    public partial class PlantStringList : PBoStringList<PersonnelCompassignmentWrapper.PPlantFoundation>
+    public partial class PlantStringList : PBoStringList<PPlantFoundation>
     {
         public PlantStringList(string oidCompany, VDate from, VDate until, bool emptyFirst)
-        { Fill(Store.Where<PersonnelCompassignmentWrapper.PPlantFoundation>(p => p.OidCompany == oidCompany), emptyFirst); }
+        { Fill(PPlantFoundation.GetPlants(oidCompany), p => p.PlantKey, p => p.LongDescription, emptyFirst); }
     }
 
     public partial class CostCenterStringList : PBoStringList<CostCenter>
     {
         public CostCenterStringList(string oidCompany, VDate from, VDate until, bool emptyFirst)
-        { Fill(Store.Where<CostCenter>(p => p.OidCompany == oidCompany), emptyFirst); }
+        { Fill(CostCenter.GetCostCenters(oidCompany), c => c.Key, c => c.LongDescription, emptyFirst); }
     }
 
     public partial class CostUnitStringList : PBoStringList<PCostUnit>
     {
         public CostUnitStringList(string oidCompany, VDate from, VDate until, bool emptyFirst)
-        { Fill(Store.Where<PCostUnit>(p => p.OidCompany == oidCompany), emptyFirst); }
+        { Fill(PCostUnit.GetPCostUnits(oidCompany), c => c.Key, c => c.LongDescription, emptyFirst); }
     }
 
     /// <summary>The designations of one kind; a company id limits them to that company's and the common ones.</summary>
     public partial class DesignationStringList : PBoStringList<Designation>
     {
         public DesignationStringList(string oidCompany, VDate from, VDate until, TypeOfDesignationEnum type, bool emptyFirst)
-        { Fill(Store.Where<Designation>(d => d.Type == type && (string.IsNullOrEmpty(oidCompany) || d.OidCompany == "" || d.OidCompany == oidCompany)), emptyFirst); }
+        {
+            Fill(Store.Where<Designation>(d => d.Type == type && (string.IsNullOrEmpty(oidCompany) || string.IsNullOrEmpty(d.OidPCompany) || d.OidPCompany == oidCompany)),
+                d => d.Key, d => d.LongDescription, emptyFirst);
+        }
     }
 
     public partial class PersonInChargeStringList : PBoStringList<PersonInCharge>
     {
         public PersonInChargeStringList(string oid, VDate from, VDate until, bool emptyFirst)
-        { Fill(Store.All<PersonInCharge>(), emptyFirst); }
+        { Fill(Store.All<PersonInCharge>(), p => p.Key, p => p.LongDescription, emptyFirst); }
     }
 
     public enum ListDisplayOfEmployeeEnum { DEFAULT, DISPLAY_ALL }

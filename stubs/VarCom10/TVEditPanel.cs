@@ -1,56 +1,51 @@
-// Stand-in for the host's edit panel (VarCom10.TVEditPanel): an edit with a search button beside it.
-// Leaving the edit raises OnPanelExit, the button OnButtonClick, a change of text OnEditChange.
+// Stand-in for the host's control library (VarCom10): an edit field with a lookup button beside it.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace VarCom10
 {
-    public delegate void PanelExitEventHandler(object sender);
     public delegate void ButtonClickEventHandler(object sender);
-    public delegate void ChangeEventHandler(object sender, EventArgs e);
+    public delegate void PanelExitEventHandler(object sender);
+    public delegate void ChangeEventHandler(object sender);
 
+    /// <summary>An edit with a button: the button asks for a lookup, leaving a changed text reports PanelExit.</summary>
     public partial class TVEditPanel : UserControl
     {
         private readonly TextBox mEdit = new TextBox();
         private readonly Button mButton = new Button();
-        private string mEntered = "";
+        private bool mChanged;
 
-        public event PanelExitEventHandler OnPanelExit;
         public event ButtonClickEventHandler OnButtonClick;
+        public event PanelExitEventHandler OnPanelExit;
         public event ChangeEventHandler OnEditChange;
 
         public TVEditPanel()
         {
             mButton.Text = "...";
-            mButton.Dock = DockStyle.Right;
             mButton.Width = 22;
+            mButton.Dock = DockStyle.Right;
             mEdit.Dock = DockStyle.Fill;
             Controls.Add(mEdit);
             Controls.Add(mButton);
-            mEdit.Enter += (s, e) => mEntered = mEdit.Text;
-            mEdit.Leave += (s, e) => OnPanelExit?.Invoke(this);
-            mEdit.TextChanged += (s, e) => OnEditChange?.Invoke(this, e);
-            mButton.Click += (s, e) => OnButtonClick?.Invoke(this);
+            Height = 21;
+            mButton.Click += (s, e) => PerformButtonClick();
+            mEdit.TextChanged += (s, e) => { mChanged = true; OnEditChange?.Invoke(this); base.OnTextChanged(e); };
+            mEdit.Leave += (s, e) => PerformExit();
         }
 
-        public override string Text { get { return mEdit.Text; } set { mEdit.Text = value ?? ""; } }
+        public override string Text { get { return mEdit.Text; } set { mEdit.Text = value ?? ""; mChanged = false; } }
         public int MaxLength { get { return mEdit.MaxLength; } set { mEdit.MaxLength = value; } }
-        public Image Bitmap { get; set; }
+        public Bitmap Bitmap { get; set; }
         public bool Required { get; set; }
         public Color RequiredColor { get; set; }
-        public bool EnterLikeTab { get; set; }
-        public TextBox Edit { get { return mEdit; } }
+        public string Caption { get { return Text; } set { Text = value; } }
 
-        /// <summary>True when the text differs from what it was when the edit was entered.</summary>
-        public bool IsChanged() { return mEdit.Text != mEntered; }
-
-        /// <summary>Makes the current text the unchanged one (after a lookup has filled it).</summary>
-        public void ResetChanged() { mEntered = mEdit.Text; }
-
-        /// <summary>Runs the button's search, as a click on it does.</summary>
+        /// <summary>True when the user typed since the text was last set or left.</summary>
+        public bool IsChanged() { return mChanged; }
         public void PerformButtonClick() { OnButtonClick?.Invoke(this); }
-        /// <summary>Leaves the edit, as tabbing out of it does.</summary>
-        public void PerformExit() { OnPanelExit?.Invoke(this); }
+        public void PerformExit() { OnPanelExit?.Invoke(this); mChanged = false; }
+        /// <summary>Types a text as a user would (the change is marked).</summary>
+        public void TypeText(string text) { mEdit.Text = text; }
     }
 }

@@ -1,6 +1,6 @@
-// Stand-in for the host's employee/employment business objects (PersonnelBosEEWrapper):
-// employees and their employments live in the stand-in store; the active-employment query
-// applies the filter it is given and hands the rows over by a callback.
+// Stand-in members of the host's employment objects (PersonnelBosEEWrapper) used by part 003: the
+// organisational assignment of an employment, its validity, and the query of the active employments
+// that applies the filter it is given and hands the rows over by a callback.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,20 +10,18 @@ using PersonnelStringLists;
 
 namespace PersonnelBosEEWrapper
 {
-    /// <summary>The organisational assignment of one employment.</summary>
-    public partial class Employment : IDisposable
+    public partial class Employment
     {
-        public string OidEmployee = "", OidPlant = "", OidEmployeeCircle = "", OidEmployeeGroup = "", OidEmployeeFunction = "",
+        public string OidPlant = "", OidEmployeeCircle = "", OidEmployeeGroup = "", OidEmployeeFunction = "",
             OidCostCenter = "", OidCostUnit = "", OidDepartment = "", OidOrgUnit = "", OidPersonInCharge1 = "", OidPersonInCharge2 = "";
 
-        public Employment() { }
-        public Employment(Employment other)
+        /// <summary>The employee whose employment this is (the one of the stored employment with this id).</summary>
+        public string GetOidEmployee()
         {
-            if (other == null) return;
-            foreach (var f in typeof(Employment).GetFields()) f.SetValue(this, f.GetValue(other));
+            EEEmployment e = Store.All<EEEmployment>().FirstOrDefault(x => x.Employment == this || (ObjectID != null && x.Employment != null && x.Employment.ObjectID == ObjectID));
+            return e == null || e.Employee == null ? "" : e.Employee.ObjectID;
         }
 
-        public string GetOidEmployee() { return OidEmployee; }
         public string GetOidPlant() { return OidPlant; }
         public string GetOidEmployeeCircle() { return OidEmployeeCircle; }
         public string GetOidEmployeeGroup() { return OidEmployeeGroup; }
@@ -34,42 +32,25 @@ namespace PersonnelBosEEWrapper
         public string GetOidOrgUnit() { return OidOrgUnit; }
         public string GetOidPersonInCharge1() { return OidPersonInCharge1; }
         public string GetOidPersonInCharge2() { return OidPersonInCharge2; }
-        public void Dispose() { }
     }
 
-    /// <summary>An employment of an employee in a company, with its validity.</summary>
-    public partial class EEEmployment : BoBase
+    public partial class EEEmployment
     {
-        public string OidCompany;
-        public string OidPlant = "", OidEmployeeCircle = "", OidEmployeeGroup = "", OidEmployeeFunction = "",
-            OidCostCenter = "", OidCostUnit = "", OidDepartment = "", OidOrgUnit = "", OidPersonInCharge1 = "", OidPersonInCharge2 = "";
-        public VDate ValidFrom = new VDate(), ValidUntil = new VDate(VDate.MAXDATE), EffectiveFrom = new VDate(), EffectiveUntil = new VDate(VDate.MAXDATE);
+        public VDate ValidFrom = new VDate(), ValidUntil = new VDate(VDate.MAXDATE), EffectiveUntil = new VDate(VDate.MAXDATE);
 
-        public EmployeeShort GetRoot() { return Employee; }
-
-        public Employment GetEmployment()
-        {
-            return new Employment
-            {
-                OidEmployee = Employee == null ? "" : Employee.ObjectID, OidPlant = OidPlant, OidEmployeeCircle = OidEmployeeCircle,
-                OidEmployeeGroup = OidEmployeeGroup, OidEmployeeFunction = OidEmployeeFunction, OidCostCenter = OidCostCenter,
-                OidCostUnit = OidCostUnit, OidDepartment = OidDepartment, OidOrgUnit = OidOrgUnit,
-                OidPersonInCharge1 = OidPersonInCharge1, OidPersonInCharge2 = OidPersonInCharge2
-            };
-        }
-
-        public VDate GetValidFrom() { return ValidFrom; }
-        public VDate GetInternalValidFrom() { return ValidFrom; }
+        /// <summary>Valid from the date given, else from the date of entry.</summary>
+        public VDate GetValidFrom() { return ValidFrom.IsEmpty() ? DateOfEntry : ValidFrom; }
+        public VDate GetInternalValidFrom() { return GetValidFrom(); }
         public VDate GetValidUntil() { return ValidUntil; }
-        public VDate GetEffectiveFrom() { return EffectiveFrom; }
+        public VDate GetEffectiveFrom() { return GetValidFrom(); }
         public void GetEffectiveUntil(ref VDate date) { date = EffectiveUntil; }
 
-        /// <summary>The company's employments that match one of the filters, sorted by personnel number, at most maxHits.</summary>
+        /// <summary>The employments that match one of the filters, sorted by personnel number, at most maxHits.</summary>
         public static EEEmploymentCallback GetActiveEEEmploymentsCB(List<EEEmploymentFilter> filters, Sortierung sort, int maxHits)
         {
             List<EEEmployment> rows = Store.All<EEEmployment>()
-                .Where(e => e.Employee != null && filters.Any(f => f.Matches(e)))
-                .OrderBy(e => e.Employee.PersonnelNumber).ThenBy(e => e.ValidFrom)
+                .Where(e => e.Employee != null && e.Employment != null && filters.Any(f => f.MatchesAll(e)))
+                .OrderBy(e => e.Employee.PersonnelNumber).ThenBy(e => e.GetValidFrom())
                 .Take(maxHits).ToList();
             return new EEEmploymentCallback(rows);
         }
@@ -103,17 +84,13 @@ namespace PersonnelBosEEWrapper
         public void Dispose() { }
     }
 
-    /// <summary>The criteria of the employment query; an empty criterion is not applied.</summary>
-    public partial class EEEmploymentFilter : IDisposable
+    public partial class EEEmploymentFilter
     {
-        private string mOidPCompany, mSurname = "", mOidPlant, mOidEmployeeCircle, mOidEmployeeGroup, mOidEmployeeFunction,
+        private string mSurname = "", mOidPlant, mOidEmployeeCircle, mOidEmployeeGroup, mOidEmployeeFunction,
             mOidCostCenter, mOidCostUnit, mOidDepartment, mOidOrgUnit, mOidPersonInCharge1, mOidPersonInCharge2;
-        private int? mPnr;
         private VDate mFixedDateOfWithDrawal = new VDate();
         private ListDisplayOfEmployeeEnum mListDisplay = ListDisplayOfEmployeeEnum.DEFAULT;
 
-        public void SetOidPCompany(string v) { mOidPCompany = v; }
-        public void SetPnr(int v) { mPnr = v; }
         public void SetSurname(string v) { mSurname = v ?? ""; }
         public void SetFixedDateOfWithDrawal(VDate v) { mFixedDateOfWithDrawal = v ?? new VDate(); }
         public void SetOidPlant(string v) { mOidPlant = v; }
@@ -131,19 +108,20 @@ namespace PersonnelBosEEWrapper
         private static bool Is(string wanted, string actual) { return string.IsNullOrEmpty(wanted) || wanted == actual; }
 
         /// <summary>
-        /// DEFAULT shows the employees who have not left by the reference date (today when none is
-        /// given); DISPLAY_ALL shows those who have left as well. The name matches from its start.
+        /// Company and number as Matches does, then the other criteria: DEFAULT shows the employees who
+        /// have not left by the reference date (today when none is given), DISPLAY_ALL also those who
+        /// have; the name matches from its start.
         /// </summary>
-        public bool Matches(EEEmployment e)
+        public bool MatchesAll(EEEmployment e)
         {
             EmployeeShort ee = e.Employee;
-            if (!Is(mOidPCompany, e.OidCompany)) return false;
-            if (mPnr.HasValue && ee.PersonnelNumber != mPnr.Value) return false;
+            Employment m = e.Employment;
+            if (!Matches(e)) return false;
             if (mSurname.Trim().Length > 0 && !ee.Surname.StartsWith(mSurname.Trim(), StringComparison.CurrentCultureIgnoreCase)) return false;
-            if (!Is(mOidPlant, e.OidPlant) || !Is(mOidEmployeeCircle, e.OidEmployeeCircle) || !Is(mOidEmployeeGroup, e.OidEmployeeGroup)
-                || !Is(mOidEmployeeFunction, e.OidEmployeeFunction) || !Is(mOidCostCenter, e.OidCostCenter) || !Is(mOidCostUnit, e.OidCostUnit)
-                || !Is(mOidDepartment, e.OidDepartment) || !Is(mOidOrgUnit, e.OidOrgUnit)
-                || !Is(mOidPersonInCharge1, e.OidPersonInCharge1) || !Is(mOidPersonInCharge2, e.OidPersonInCharge2)) return false;
+            if (!Is(mOidPlant, m.OidPlant) || !Is(mOidEmployeeCircle, m.OidEmployeeCircle) || !Is(mOidEmployeeGroup, m.OidEmployeeGroup)
+                || !Is(mOidEmployeeFunction, m.OidEmployeeFunction) || !Is(mOidCostCenter, m.OidCostCenter) || !Is(mOidCostUnit, m.OidCostUnit)
+                || !Is(mOidDepartment, m.OidDepartment) || !Is(mOidOrgUnit, m.OidOrgUnit)
+                || !Is(mOidPersonInCharge1, m.OidPersonInCharge1) || !Is(mOidPersonInCharge2, m.OidPersonInCharge2)) return false;
             if (mListDisplay == ListDisplayOfEmployeeEnum.DEFAULT)
             {
                 VDate day = mFixedDateOfWithDrawal.IsEmpty() ? VDate.Today() : mFixedDateOfWithDrawal;
@@ -151,7 +129,5 @@ namespace PersonnelBosEEWrapper
             }
             return true;
         }
-
-        public void Dispose() { }
     }
 }
