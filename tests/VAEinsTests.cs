@@ -48,7 +48,7 @@ namespace Tests
         {
             EmployeeShort e = new EmployeeShort
             {
-                ObjectID = oid, PersonnelNumber = number, Surname = surname, Firstname = firstname, CompanyOid = company, ExitDate = exit ?? new VDate(),
+                ObjectID = oid, PersonnelNumber = number, Surname = surname, Firstname = firstname, CompanyOid = company, ExitDate = exit ?? new VDate(VDate.EMPTYDATE),
                 Sex = "M", InsuranceNumber = "12120580H0" + number % 100, Nationality = "000", Street = "Hauptstraße", City = "München", DateOfEntry = new VDate(2015, 4, 1)
             };
             Store.Add(e);

@@ -127,7 +127,7 @@ namespace PReportsWrapper
         public string Geburtsname = "";
         public string GetGeburtsname() { return Geburtsname; }
         public void SetGeburtsname(string value) { Geburtsname = value; }
-        public VDate Geburtsdatum = new VDate();
+        public VDate Geburtsdatum = new VDate(VDate.EMPTYDATE);
         public VDate GetGeburtsdatum() { return Geburtsdatum; }
         public void SetGeburtsdatum(VDate value) { Geburtsdatum = value; }
         public string Geburtsort = "";
@@ -229,10 +229,10 @@ namespace PReportsWrapper
     {
         public AEinsEntsendung() { }
         public AEinsEntsendung(AEinsEntsendung other) { CopyFrom(other); }
-        public VDate Beginn = new VDate();
+        public VDate Beginn = new VDate(VDate.EMPTYDATE);
         public VDate GetBeginn() { return Beginn; }
         public void SetBeginn(VDate value) { Beginn = value; }
-        public VDate Ende = new VDate();
+        public VDate Ende = new VDate(VDate.EMPTYDATE);
         public VDate GetEnde() { return Ende; }
         public void SetEnde(VDate value) { Ende = value; }
     }
@@ -241,10 +241,10 @@ namespace PReportsWrapper
     {
         public AEinsAuslandseinsatz() { }
         public AEinsAuslandseinsatz(AEinsAuslandseinsatz other) { CopyFrom(other); }
-        public VDate Beginneinsatz = new VDate();
+        public VDate Beginneinsatz = new VDate(VDate.EMPTYDATE);
         public VDate GetBeginneinsatz() { return Beginneinsatz; }
         public void SetBeginneinsatz(VDate value) { Beginneinsatz = value; }
-        public VDate Endeeinsatz = new VDate();
+        public VDate Endeeinsatz = new VDate(VDate.EMPTYDATE);
         public VDate GetEndeeinsatz() { return Endeeinsatz; }
         public void SetEndeeinsatz(VDate value) { Endeeinsatz = value; }
         public string Namestelle = "";
@@ -265,19 +265,19 @@ namespace PReportsWrapper
         public Person Person = new Person();
         public Person GetPerson() { return Person; }
         public void SetPerson(Person value) { Person = value; }
-        public VDate Geburtsdatum = new VDate();
+        public VDate Geburtsdatum = new VDate(VDate.EMPTYDATE);
         public VDate GetGeburtsdatum() { return Geburtsdatum; }
         public void SetGeburtsdatum(VDate value) { Geburtsdatum = value; }
-        public VDate Geplanterbeginn = new VDate();
+        public VDate Geplanterbeginn = new VDate(VDate.EMPTYDATE);
         public VDate GetGeplanterbeginn() { return Geplanterbeginn; }
         public void SetGeplanterbeginn(VDate value) { Geplanterbeginn = value; }
-        public VDate Geplantesende = new VDate();
+        public VDate Geplantesende = new VDate(VDate.EMPTYDATE);
         public VDate GetGeplantesende() { return Geplantesende; }
         public void SetGeplantesende(VDate value) { Geplantesende = value; }
-        public VDate Tatsachenbeginn = new VDate();
+        public VDate Tatsachenbeginn = new VDate(VDate.EMPTYDATE);
         public VDate GetTatsachenbeginn() { return Tatsachenbeginn; }
         public void SetTatsachenbeginn(VDate value) { Tatsachenbeginn = value; }
-        public VDate Tatsachenende = new VDate();
+        public VDate Tatsachenende = new VDate(VDate.EMPTYDATE);
         public VDate GetTatsachenende() { return Tatsachenende; }
         public void SetTatsachenende(VDate value) { Tatsachenende = value; }
         public int Abloesungsgrund;
@@ -325,10 +325,10 @@ namespace PReportsWrapper
     {
         public AEinsPreset() { }
         public AEinsPreset(AEinsPreset other) { CopyFrom(other); }
-        public VDate Beginn = new VDate();
+        public VDate Beginn = new VDate(VDate.EMPTYDATE);
         public VDate GetBeginn() { return Beginn; }
         public void SetBeginn(VDate value) { Beginn = value; }
-        public VDate Ende = new VDate();
+        public VDate Ende = new VDate(VDate.EMPTYDATE);
         public VDate GetEnde() { return Ende; }
         public void SetEnde(VDate value) { Ende = value; }
         public string OidHealthFund = "";
@@ -381,7 +381,7 @@ namespace PReportsWrapper
         public List<AEinsStelle> Stellen = new List<AEinsStelle>();
         public List<AEinsStelle> GetStellen() { return Stellen; }
         public void SetStellen(List<AEinsStelle> value) { Stellen = value; }
-        public VDate Beginnbesch = new VDate();
+        public VDate Beginnbesch = new VDate(VDate.EMPTYDATE);
         public VDate GetBeginnbesch() { return Beginnbesch; }
         public void SetBeginnbesch(VDate value) { Beginnbesch = value; }
         public string Taetigkeitdeutsch = "";
@@ -416,10 +416,10 @@ namespace PReportsWrapper
         public string Befristentsendung = "";
         public string GetBefristentsendung() { return Befristentsendung; }
         public void SetBefristentsendung(string value) { Befristentsendung = value; }
-        public VDate Beginnentsendung = new VDate();
+        public VDate Beginnentsendung = new VDate(VDate.EMPTYDATE);
         public VDate GetBeginnentsendung() { return Beginnentsendung; }
         public void SetBeginnentsendung(VDate value) { Beginnentsendung = value; }
-        public VDate Endeentsendung = new VDate();
+        public VDate Endeentsendung = new VDate(VDate.EMPTYDATE);
         public VDate GetEndeentsendung() { return Endeentsendung; }
         public void SetEndeentsendung(VDate value) { Endeentsendung = value; }
         public int Anzahlstelle;
@@ -521,7 +521,7 @@ namespace PReportsWrapper
         public List<AEinsStelle> Stellen = new List<AEinsStelle>();
         public List<AEinsStelle> GetStellen() { return Stellen; }
         public void SetStellen(List<AEinsStelle> value) { Stellen = value; }
-        public VDate Beginnbesch = new VDate();
+        public VDate Beginnbesch = new VDate(VDate.EMPTYDATE);
         public VDate GetBeginnbesch() { return Beginnbesch; }
         public void SetBeginnbesch(VDate value) { Beginnbesch = value; }
         public string Taetigkeitdeutsch = "";
@@ -568,10 +568,10 @@ namespace PReportsWrapper
         public string Vorhermitgliedland = "";
         public string GetVorhermitgliedland() { return Vorhermitgliedland; }
         public void SetVorhermitgliedland(string value) { Vorhermitgliedland = value; }
-        public VDate Beginnantrag = new VDate();
+        public VDate Beginnantrag = new VDate(VDate.EMPTYDATE);
         public VDate GetBeginnantrag() { return Beginnantrag; }
         public void SetBeginnantrag(VDate value) { Beginnantrag = value; }
-        public VDate Endeantrag = new VDate();
+        public VDate Endeantrag = new VDate(VDate.EMPTYDATE);
         public VDate GetEndeantrag() { return Endeantrag; }
         public void SetEndeantrag(VDate value) { Endeantrag = value; }
         public string Gesamtdauer = "";
@@ -592,7 +592,7 @@ namespace PReportsWrapper
         public List<AEinsAuslandseinsatz> Auslandseinsaetze = new List<AEinsAuslandseinsatz>();
         public List<AEinsAuslandseinsatz> GetAuslandseinsaetze() { return Auslandseinsaetze; }
         public void SetAuslandseinsaetze(List<AEinsAuslandseinsatz> value) { Auslandseinsaetze = value; }
-        public VDate Endebesch = new VDate();
+        public VDate Endebesch = new VDate(VDate.EMPTYDATE);
         public VDate GetEndebesch() { return Endebesch; }
         public void SetEndebesch(VDate value) { Endebesch = value; }
         public string Rechtsvorschrift = "";
@@ -745,7 +745,7 @@ namespace PReportsWrapper
         public string OidCompany = "", OidEmployee = "", OidPlant = "";
         public int PersonnelNumber;
         public string Name = "", Versicherungsnr = "", FileNumber = "", ErrorMessage = "";
-        public VDate ValidFrom = new VDate(), ValidUntil = new VDate(), CreationDate = new VDate();
+        public VDate ValidFrom = new VDate(VDate.EMPTYDATE), ValidUntil = new VDate(VDate.EMPTYDATE), CreationDate = new VDate(VDate.EMPTYDATE);
         /// <summary>1 DXA1, 2 DXAV.</summary>
         public int ReasonOfDelivery = 1;
         public bool Storno;

@@ -36,7 +36,7 @@ namespace PersonnelBosEEWrapper
 
     public partial class EEEmployment
     {
-        public VDate ValidFrom = new VDate(), ValidUntil = new VDate(VDate.MAXDATE), EffectiveUntil = new VDate(VDate.MAXDATE);
+        public VDate ValidFrom = new VDate(VDate.EMPTYDATE), ValidUntil = new VDate(VDate.MAXDATE), EffectiveUntil = new VDate(VDate.MAXDATE);
 
         /// <summary>Valid from the date given, else from the date of entry.</summary>
         public VDate GetValidFrom() { return ValidFrom.IsEmpty() ? DateOfEntry : ValidFrom; }
@@ -88,11 +88,11 @@ namespace PersonnelBosEEWrapper
     {
         private string mSurname = "", mOidPlant, mOidEmployeeCircle, mOidEmployeeGroup, mOidEmployeeFunction,
             mOidCostCenter, mOidCostUnit, mOidDepartment, mOidOrgUnit, mOidPersonInCharge1, mOidPersonInCharge2;
-        private VDate mFixedDateOfWithDrawal = new VDate();
+        private VDate mFixedDateOfWithDrawal = new VDate(VDate.EMPTYDATE);
         private ListDisplayOfEmployeeEnum mListDisplay = ListDisplayOfEmployeeEnum.DEFAULT;
 
         public void SetSurname(string v) { mSurname = v ?? ""; }
-        public void SetFixedDateOfWithDrawal(VDate v) { mFixedDateOfWithDrawal = v ?? new VDate(); }
+        public void SetFixedDateOfWithDrawal(VDate v) { mFixedDateOfWithDrawal = v ?? new VDate(VDate.EMPTYDATE); }
         public void SetOidPlant(string v) { mOidPlant = v; }
         public void SetOidEmployeeCircle(string v) { mOidEmployeeCircle = v; }
         public void SetOidEmployeeGroup(string v) { mOidEmployeeGroup = v; }

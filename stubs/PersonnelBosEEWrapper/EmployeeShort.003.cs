@@ -8,7 +8,7 @@ namespace PersonnelBosEEWrapper
     {
         public string Sex = "", BirthName = "", PlaceOfBirth = "", InsuranceNumber = "", Nationality = "";
         public string Street = "", HouseNumber = "", PostalCode = "", City = "", Country = "";
-        public VDate DateOfBirth = new VDate(), DateOfEntry = new VDate(), JournalizedUntil = new VDate();
+        public VDate DateOfBirth = new VDate(VDate.EMPTYDATE), DateOfEntry = new VDate(VDate.EMPTYDATE), JournalizedUntil = new VDate(VDate.EMPTYDATE);
 
         public VDate GetDateOfEntry() { return DateOfEntry; }
         public VDate GetDateOfWithDrawal() { return ExitDate; }
