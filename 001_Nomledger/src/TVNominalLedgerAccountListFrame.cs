@@ -3,6 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Reflection;
+using ForwardSoftware.Windows.Forms;
 using Burkovsky.Controls;
 using VarCom10;
 namespace Nomledger
@@ -130,7 +131,7 @@ namespace Nomledger
 			this.CollapseAllAction = new Burkovsky.Controls.TTntAction();
 			this.Translator = new VarCom10.TVTranslator();
 			this.sharedImageList11 = new VarCom10.SharedImageList1(this.components);
-			this.BaseImageListSmall = ((VarCom10.SharedImageLists)(this.sharedImageList11)).NewImageList(this.components, ((VarCom10.SharedImageList1)(this.sharedImageList11.GetSharedImageLists())).BaseImageListSmall);
+			this.BaseImageListSmall = ((ForwardSoftware.Windows.Forms.SharedImageLists)(this.sharedImageList11)).NewImageList(this.components, ((VarCom10.SharedImageList1)(this.sharedImageList11.GetSharedImageLists())).BaseImageListSmall);
 			this.Panel_Aligner.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.Grid)).BeginInit();
 			this.Grid.SuspendLayout();

@@ -24,7 +24,7 @@ namespace PersonnelBosEEWrapper
         }
 
         /// <summary>The employments of employees who have not left that match any of the filters.</summary>
-        public static List<EEEmployment> GetActiveEmployments(List<EEEmploymentFilter> filters, PersonnelWrapper.Sortierung sortierung)
+        public static List<EEEmployment> GetActiveEmployments(List<EEEmploymentFilter> filters, BaseWrapper.Sortierung sortierung)
         {
             return Store.Where<EEEmployment>(e => e.IsActive() && (filters == null || filters.Count == 0 || filters.Any(f => f.Matches(e))))
                 .OrderBy(e => e.GetOidPCompany()).ThenBy(e => e.GetPersonnelNumber()).ToList();
@@ -34,7 +34,7 @@ namespace PersonnelBosEEWrapper
 
         public bool IsActive() { return Employee != null && (Employee.ExitDate.IsEmpty() || Employee.ExitDate >= VDate.Today()); }
         public void Assign(EEEmployment other) { CopyFrom(other); }
-        public EEEmployment GetRoot() { return this; }
+        public EmployeeShort GetRoot() { return Employee; }
         public Employment GetEmployment() { return Employment; }
         public string GetOidPCompany() { return Employee == null ? "" : Employee.CompanyOid; }
         public string GetOidEE() { return Employee == null ? null : Employee.ObjectID; }

@@ -16,8 +16,9 @@ namespace PersonnelBosEEWrapper
         public EmployeeShort(EmployeeShort other)
         {
             if (other == null) return;
-            ObjectID = other.ObjectID; PersonnelNumber = other.PersonnelNumber; Surname = other.Surname;
-            Firstname = other.Firstname; CompanyOid = other.CompanyOid; ExitDate = new VDate(other.ExitDate);
+            ObjectID = other.ObjectID;
+            foreach (System.Reflection.FieldInfo f in typeof(EmployeeShort).GetFields()) f.SetValue(this, f.GetValue(other));
+            ExitDate = new VDate(other.ExitDate);
         }
 
         public int GetPersonnelNumber() { return PersonnelNumber; }

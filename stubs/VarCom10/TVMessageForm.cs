@@ -1,20 +1,10 @@
-// Stand-in for the host's GUI framework (VarCom10): TVMessageForm.
+// Stand-in for the host's exception window (VarCom10.TVMessageForm): shows the error through TVMessageDialog.
 using System;
-using System.Collections.Generic;
-using System.Windows.Forms;
-using BaseWrapper;
-using NomledgerWrapper;
-using FrameworkWrapper;
-using BasicCostingWrapper;
-using NomledgerStringLists;
-using FrameworkStringLists;
-using CostingStringLists;
-using NomledgerHelpers;
 
 namespace VarCom10
 {
-    public partial class TVMessageForm : TVForm
+    public static partial class TVMessageForm
     {
-        public static void ShowException(BaseWrapper.VException a0) {}
+        public static void ShowException(Exception e) { TVMessageDialog.ShowError(e.Message); }
     }
 }
