@@ -179,5 +179,41 @@ namespace Tests
             Assert.Equal("1800", (string)saved.GetRealizedGainAccount().GetCode());
             Assert.False(Store.All<NominalLedgerCurrencyAccount>().Single(a => a.Currency.Code == "CHF").HasRoundingAccount());
         }
+
+        private VStateGrid AccountGrid { get { return mDoc.VNominalLedgerAccountListFrame1.Grid; } }
+
+        [Fact]
+        public void ShowsTheChartOfAccountsAsATreeAndMovesAnAccount()
+        {
+            mDoc.LedgerAction.DoExecute();
+            NominalLedgerAccountListState accounts = mDoc.mNominalLedgerAccountListState;
+            Assert.Same(accounts, State);
+            Assert.Equal(new[] { "", "0", "1406", "1800", "3806", "4", "4840", "5730", "6300", "6880" }, Column(AccountGrid, 0));
+            Assert.Equal("Standard 04", AccountGrid.GetCellValueAsString(1, 0));
+
+            accounts.CellClicked(1, 1);
+            Assert.Equal(new[] { "", "0", "0400", "0650", "1406" }, Column(AccountGrid, 0).Take(5));
+            accounts.CellClicked(1, 1);
+            Assert.Equal(10, AccountGrid.RowCount);
+            mDoc.VNominalLedgerAccountListFrame1.ExpandAllAction.DoExecute();
+            Assert.Equal(14, AccountGrid.RowCount);
+            mDoc.VNominalLedgerAccountListFrame1.CollapseAllAction.DoExecute();
+            Assert.Equal(10, AccountGrid.RowCount);
+
+            // Dropping the bank account on another account (no group) moves nothing.
+            accounts.GridSetSelected(3);
+            System.Drawing.Rectangle onAccount = AccountGrid.GetCellDisplayRectangle(0, 2, false);
+            int x = onAccount.X + 2, y = onAccount.Y + 2;
+            accounts.Drop(ref x, ref y);
+            Assert.Null(Store.Find<NominalLedgerItem>("I4").ParentGroupOid);
+
+            accounts.GridSetSelected(3);
+            System.Drawing.Rectangle onGroup = AccountGrid.GetCellDisplayRectangle(0, 1, false);
+            x = onGroup.X + 2; y = onGroup.Y + 2;
+            TVMessageDialog.Answers.Enqueue(DialogResult.OK);
+            accounts.Drop(ref x, ref y);
+            Assert.Equal("I1", Store.Find<NominalLedgerItem>("I4").ParentGroupOid);
+            Assert.DoesNotContain("1800", Column(AccountGrid, 0));
+        }
     }
 }

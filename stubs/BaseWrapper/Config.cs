@@ -13,9 +13,17 @@ using NomledgerHelpers;
 
 namespace BaseWrapper
 {
+    /// <summary>The installation's settings; settings per company are kept under "key:companyCode".</summary>
     public partial class Config
     {
-        public static BaseWrapper.Config GetConfig() { return default(BaseWrapper.Config); }
-        public string GetCustSuppAddressBpl(string a0) { return default(string); }
+        private static readonly Config sConfig = new Config();
+        public readonly Dictionary<string, string> Settings = new Dictionary<string, string>();
+        public static Config GetConfig() { return sConfig; }
+        /// <summary>The address book proposal for customers and suppliers of a company ("" when none is set).</summary>
+        public string GetCustSuppAddressBpl(string companyCode)
+        {
+            string v;
+            return Settings.TryGetValue("CustSuppAddressBpl:" + companyCode, out v) ? v : "";
+        }
     }
 }

@@ -147,7 +147,7 @@ namespace NomledgerWrapper
             foreach (NominalLedgerItem i in NominalLedgerItem.Children(ObjectID, parent, depth))
             {
                 all.Add(i);
-                if (i.IsGroup()) AddTree(all, i.ObjectID, depth + 1);
+                if (i.IsGroup()) { i.Closed = false; AddTree(all, i.ObjectID, depth + 1); }
             }
         }
 

@@ -35,12 +35,12 @@ namespace NomledgerWrapper
         /// <summary>A new account of the ledger for the company.</summary>
         public NominalLedgerItem(CompanyShort company, NominalLedger ledger) { OidLedger = ledger == null ? null : ledger.ObjectID; if (ledger != null) ShortName = new VString(ledger.ShortName); }
 
-        /// <summary>The accounts of a ledger directly below a group (null: the top), ordered by code.</summary>
+        /// <summary>The accounts of a ledger directly below a group (null: the top), ordered by code; groups come closed.</summary>
         public static List<NominalLedgerItem> Children(string ledgerOid, string parentOid, int depth)
         {
             List<NominalLedgerItem> l = Store.All<NominalLedgerItem>().FindAll(i => i.OidLedger == ledgerOid && (string.IsNullOrEmpty(i.ParentGroupOid) ? parentOid == null : i.ParentGroupOid == parentOid));
             l.Sort((a, b) => string.CompareOrdinal(a.Code, b.Code));
-            return l.ConvertAll(i => new NominalLedgerItem(i) { Depth = depth });
+            return l.ConvertAll(i => new NominalLedgerItem(i) { Depth = depth, Closed = i.IsGroup() });
         }
 
         /// <summary>The accounts of this group.</summary>
