@@ -215,5 +215,35 @@ namespace Tests
             Assert.Equal("I1", Store.Find<NominalLedgerItem>("I4").ParentGroupOid);
             Assert.DoesNotContain("1800", Column(AccountGrid, 0));
         }
+
+        private TNominalLedgerAccountDetailPanel AccountDetail { get { return mDoc.VNominalLedgerAccountDetailFrame1; } }
+
+        [Fact]
+        public void EditsAndCreatesAnAccountInTheAccountDetail()
+        {
+            mDoc.LedgerAction.DoExecute();
+            mDoc.mNominalLedgerAccountListState.GridSetSelected(3);
+            Assert.True(mMain.Execute("DetailAction"));
+            Assert.Same(mDoc.mNominalLedgerAccountDetailState, State);
+            Assert.Equal("1800", AccountDetail.NominalLedgerAccountDetailCodeEdit.Text);
+            AccountDetail.NominalLedgerAccountDetailShortNameEdit.Text = "Hausbank";
+            Assert.True(mMain.Execute("SaveAction"));
+            Assert.Equal("Hausbank", (string)Store.Find<NominalLedgerItem>("I4").ShortName);
+
+            Assert.True(mMain.Execute("NewAction"));
+            AccountDetail.NominalLedgerAccountDetailCodeEdit.Text = "1800";
+            AccountDetail.NominalLedgerAccountDetailShortNameEdit.Text = "Sparkasse";
+            AccountDetail.NominalLedgerAccountDetailAccountTypeComboBox.SelectedIndex = 0;
+            Assert.True(mMain.Execute("SaveAction"));
+            Assert.Contains("An account with the code 1800 exists already.", TVMessageDialog.Shown);
+            Assert.Single(Store.All<NominalLedgerItem>().Where(i => i.Code == "1800" && i.OidLedger == "NL1"));
+
+            AccountDetail.NominalLedgerAccountDetailCodeEdit.Text = "1810";
+            Assert.True(mMain.Execute("SaveAction"));
+            NominalLedgerItem created = Store.All<NominalLedgerItem>().Single(i => i.Code == "1810");
+            Assert.Equal("NL1", created.OidLedger);
+            Assert.Equal("Sparkasse", (string)created.ShortName);
+            Assert.Equal(AccountTypeEnum.atAsset, created.AccountType);
+        }
     }
 }

@@ -503,6 +503,14 @@ namespace Nomledger
             }
         }
 		
+        /// <summary>
+        /// A new account belongs to the ledger shown.
+        /// </summary>
+        public override NominalLedgerItem CreateBo()
+        {
+            return new NominalLedgerItem(mController.GetCurrentCompany(), mBo);
+        }
+
         public override void Save()
         {
             NominalLedgerItem nominalLedgerItemSave = null;

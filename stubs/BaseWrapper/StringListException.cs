@@ -15,6 +15,6 @@ namespace BaseWrapper
 {
     public partial class StringListException : VException
     {
-        public int ErrorNumber() { return default(int); }
+        public StringListException(string message) : base(message) { }
     }
 }

@@ -18,7 +18,8 @@ namespace NomledgerStringLists
     {
         public ValidTaxCodeStringList(string companyOid, bool withEmpty)
         {
-            if (withEmpty) Add("", null);
+            // The empty entry stands for "no tax code": an empty code without id.
+            if (withEmpty) Add("", new TaxCodeShort());
             foreach (TaxCodeShort t in TaxCodeShort.GetTaxCodeShorts(companyOid)) Add(t.ToString(), t);
         }
     }

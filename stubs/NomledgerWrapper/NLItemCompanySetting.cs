@@ -30,22 +30,22 @@ namespace NomledgerWrapper
         public int XBRLDurationUpTo1;
         public int GetXBRLDurationUpTo1() { return XBRLDurationUpTo1; }
         public void SetXBRLDurationUpTo1(int value) { XBRLDurationUpTo1 = value; }
-        public VString XBRLDurationAccount1;
+        public VString XBRLDurationAccount1 = new VString();
         public VString GetXBRLDurationAccount1() { return XBRLDurationAccount1; }
         public void SetXBRLDurationAccount1(BaseWrapper.VString value) { XBRLDurationAccount1 = (VString)(object)value; }
         public int XBRLDurationUpTo2;
         public int GetXBRLDurationUpTo2() { return XBRLDurationUpTo2; }
         public void SetXBRLDurationUpTo2(int value) { XBRLDurationUpTo2 = value; }
-        public VString XBRLDurationAccount2;
+        public VString XBRLDurationAccount2 = new VString();
         public VString GetXBRLDurationAccount2() { return XBRLDurationAccount2; }
         public void SetXBRLDurationAccount2(BaseWrapper.VString value) { XBRLDurationAccount2 = (VString)(object)value; }
         public int XBRLDurationUpTo3;
         public int GetXBRLDurationUpTo3() { return XBRLDurationUpTo3; }
         public void SetXBRLDurationUpTo3(int value) { XBRLDurationUpTo3 = value; }
-        public VString XBRLDurationAccount3;
+        public VString XBRLDurationAccount3 = new VString();
         public VString GetXBRLDurationAccount3() { return XBRLDurationAccount3; }
         public void SetXBRLDurationAccount3(BaseWrapper.VString value) { XBRLDurationAccount3 = (VString)(object)value; }
-        public VString XBRLLongerDurationAccount;
+        public VString XBRLLongerDurationAccount = new VString();
         public VString GetXBRLLongerDurationAccount() { return XBRLLongerDurationAccount; }
         public void SetXBRLLongerDurationAccount(BaseWrapper.VString value) { XBRLLongerDurationAccount = (VString)(object)value; }
         public NomledgerWrapper.XBRLSplitTypeEnum XBRLRegrouping;
@@ -65,7 +65,7 @@ namespace NomledgerWrapper
         public SpecificNLAccountCompanySetting SpecificItemSetting;
         public SpecificNLAccountCompanySetting GetSpecificItemSetting() { return SpecificItemSetting; }
         public bool HasSpecificItemSetting() { return SpecificItemSetting != null; }
-        public VString ShortName;
+        public VString ShortName = new VString();
         public VString GetShortName() { return ShortName; }
     }
 }

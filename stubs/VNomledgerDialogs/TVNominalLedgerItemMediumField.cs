@@ -17,6 +17,6 @@ namespace VNomledgerDialogs
     public partial class TVNominalLedgerItemMediumField : TVNominalLedgerItemShortField
     {
         public void SetNominalLedgerItemMedium(NominalLedgerItemMedium account) { SetNominalLedgerItemShort(account); }
-        public void GetNominalLedgerItemMedium(ref NominalLedgerItemMedium account) { NominalLedgerItem item = Find(); account = item == null ? null : new NominalLedgerItemMedium(item); }
+        public void GetNominalLedgerItemMedium(ref NominalLedgerItemMedium account) { NominalLedgerItem item = Find(); account = item == null ? new NominalLedgerItemMedium() : new NominalLedgerItemMedium(item); }
     }
 }

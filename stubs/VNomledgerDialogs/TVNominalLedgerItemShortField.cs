@@ -24,8 +24,8 @@ namespace VNomledgerDialogs
         public void SetFinanceSetupShort(FinanceSetupShort setup) { mSetup = setup; }
         public void SetNominalAccountFilter(NominalAccountFilter filter) { mFilter = filter; }
         public void SetNominalLedgerItemShort(NominalLedgerItemShort account) { mEdit.Text = account == null || account.Code == null ? "" : account.Code.ToString(); }
-        /// <summary>The account whose code is entered (null when empty or unknown).</summary>
-        public void GetNominalLedgerItemShort(ref NominalLedgerItemShort account) { NominalLedgerItem item = Find(); account = item == null ? null : new NominalLedgerItemShort(item); }
+        /// <summary>The account whose code is entered (a new, empty one when none is).</summary>
+        public void GetNominalLedgerItemShort(ref NominalLedgerItemShort account) { NominalLedgerItem item = Find(); account = item == null ? new NominalLedgerItemShort() : new NominalLedgerItemShort(item); }
         protected NominalLedgerItem Find()
         {
             string code = mEdit.Text.Trim();

@@ -30,8 +30,14 @@ namespace VarCom10
         public object GetObject(string s) { return GetObject(mStrings.IndexOf(s)); }
         /// <summary>The display string of an object ("" when absent).</summary>
         public string GetString(object o) { return GetString(GetIndex(o)); }
-        public int GetIndexByOid(string oid) { for (int i = 0; i < mObjects.Count; i++) { BoBase b = mObjects[i] as BoBase; if (b != null && oid != null && b.ObjectID == oid) return i; } return -1; }
-        public string GetStringByOid(string oid) { return GetString(GetIndexByOid(oid)); }
+        /// <summary>Index of the object with the id (an empty id finds the entry without id); StringListException when none has it.</summary>
+        public int GetIndexByOid(string oid)
+        {
+            if (oid == "") oid = null;
+            for (int i = 0; i < mObjects.Count; i++) { BoBase b = mObjects[i] as BoBase; if (b != null && b.ObjectID == oid) return i; }
+            throw new StringListException("No entry for " + oid);
+        }
+        public string GetStringByOid(string oid) { try { return GetString(GetIndexByOid(oid)); } catch (StringListException) { return ""; } }
         public void RemoveVObject(object o) { int i = GetIndex(o); if (i >= 0) { mStrings.RemoveAt(i); mObjects.RemoveAt(i); } }
         public void Empty() { Clear(); }
     }
