@@ -245,5 +245,32 @@ namespace Tests
             Assert.Equal("Sparkasse", (string)created.ShortName);
             Assert.Equal(AccountTypeEnum.atAsset, created.AccountType);
         }
+
+        [Fact]
+        public void ShowsTheChangeLogOfAnAccount()
+        {
+            mDoc.LedgerAction.DoExecute();
+            mDoc.mNominalLedgerAccountListState.GridSetSelected(3);
+            mMain.Execute("DetailAction");
+            AccountDetail.NominalLedgerAccountDetailShortNameEdit.Text = "Hausbank";
+            mMain.Execute("SaveAction");
+            AccountDetail.NominalLedgerAccountDetailShortNameEdit.Text = "Girokonto";
+            mMain.Execute("SaveAction");
+
+            Assert.True(mDoc.ProtocolAction.Enabled);
+            mDoc.ProtocolAction.DoExecute();
+            Assert.Same(mDoc.mProtocolState, State);
+            DataGridView log = mDoc.VProtocolPanel1.Grid;
+            Assert.Equal(new[] { "Update", "Update" }, Column(log, 2));
+            Assert.Equal(new[] { "1800 Hausbank", "1800 Girokonto" }, Column(log, 3));
+
+            // The ledger's own row (the root) has no change log.
+            mMain.Execute("BackAction");
+            mMain.Execute("BackAction");
+            mDoc.LedgerAction.DoExecute();
+            mDoc.mNominalLedgerAccountListState.GridSetSelected(0);
+            mDoc.ProtocolAction.DoExecute();
+            Assert.Equal(0, log.RowCount);
+        }
     }
 }

@@ -791,6 +791,8 @@ namespace Nomledger
 			// ExtraMenu
 			//             
 			this.ExtraMenu.Location = new System.Drawing.Point(0, 0);
+			this.ExtraMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.Extra});
 			this.ExtraMenu.Name = "ExtraMenu";
 			this.ExtraMenu.Size = new System.Drawing.Size(200, 24);
 			this.ExtraMenu.TabIndex = 0;
@@ -808,6 +810,7 @@ namespace Nomledger
 			this.Controls.Add(this.ToolbarTranslator);
 			this.Controls.Add(this.VHelpInfo1);
 			this.Controls.Add(this.ClientToolBar);
+			this.Controls.Add(this.ExtraMenu);
 			this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.ForeColor = System.Drawing.SystemColors.ControlText;
 			this.ID = "VNominalLedgerForm";

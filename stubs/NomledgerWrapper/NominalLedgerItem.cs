@@ -164,7 +164,10 @@ namespace NomledgerWrapper
             if (Root) throw new InternalException();
             if (Code == null || Code.Value.Trim().Length == 0) throw new VException("NominalLedger", "The code of the account is missing.", 10005, false);
             if (Store.All<NominalLedgerItem>().Exists(i => i.ObjectID != ObjectID && i.OidLedger == OidLedger && i.Code != null && i.Code.Value == Code.Value)) throw new VException("NominalLedger", "An account with the code " + Code + " exists already.", 10006, false);
+            bool created = IsNew();
             base.Commit();
+            // The server keeps a change log of the accounts (object class "NLAccount").
+            FrameworkWrapper.ProtocolEntry.Write("NLAccount", ObjectID, created ? "Insert" : "Update", Code + " " + ShortName);
         }
 
         public override void Delete()
