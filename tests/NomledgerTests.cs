@@ -179,5 +179,98 @@ namespace Tests
             Assert.Equal("1800", (string)saved.GetRealizedGainAccount().GetCode());
             Assert.False(Store.All<NominalLedgerCurrencyAccount>().Single(a => a.Currency.Code == "CHF").HasRoundingAccount());
         }
+
+        private VStateGrid AccountGrid { get { return mDoc.VNominalLedgerAccountListFrame1.Grid; } }
+
+        [Fact]
+        public void ShowsTheChartOfAccountsAsATreeAndMovesAnAccount()
+        {
+            mDoc.LedgerAction.DoExecute();
+            NominalLedgerAccountListState accounts = mDoc.mNominalLedgerAccountListState;
+            Assert.Same(accounts, State);
+            Assert.Equal(new[] { "", "0", "1406", "1800", "3806", "4", "4840", "5730", "6300", "6880" }, Column(AccountGrid, 0));
+            Assert.Equal("Standard 04", AccountGrid.GetCellValueAsString(1, 0));
+
+            accounts.CellClicked(1, 1);
+            Assert.Equal(new[] { "", "0", "0400", "0650", "1406" }, Column(AccountGrid, 0).Take(5));
+            accounts.CellClicked(1, 1);
+            Assert.Equal(10, AccountGrid.RowCount);
+            mDoc.VNominalLedgerAccountListFrame1.ExpandAllAction.DoExecute();
+            Assert.Equal(14, AccountGrid.RowCount);
+            mDoc.VNominalLedgerAccountListFrame1.CollapseAllAction.DoExecute();
+            Assert.Equal(10, AccountGrid.RowCount);
+
+            // Dropping the bank account on another account (no group) moves nothing.
+            accounts.GridSetSelected(3);
+            System.Drawing.Rectangle onAccount = AccountGrid.GetCellDisplayRectangle(0, 2, false);
+            int x = onAccount.X + 2, y = onAccount.Y + 2;
+            accounts.Drop(ref x, ref y);
+            Assert.Null(Store.Find<NominalLedgerItem>("I4").ParentGroupOid);
+
+            accounts.GridSetSelected(3);
+            System.Drawing.Rectangle onGroup = AccountGrid.GetCellDisplayRectangle(0, 1, false);
+            x = onGroup.X + 2; y = onGroup.Y + 2;
+            TVMessageDialog.Answers.Enqueue(DialogResult.OK);
+            accounts.Drop(ref x, ref y);
+            Assert.Equal("I1", Store.Find<NominalLedgerItem>("I4").ParentGroupOid);
+            Assert.DoesNotContain("1800", Column(AccountGrid, 0));
+        }
+
+        private TNominalLedgerAccountDetailPanel AccountDetail { get { return mDoc.VNominalLedgerAccountDetailFrame1; } }
+
+        [Fact]
+        public void EditsAndCreatesAnAccountInTheAccountDetail()
+        {
+            mDoc.LedgerAction.DoExecute();
+            mDoc.mNominalLedgerAccountListState.GridSetSelected(3);
+            Assert.True(mMain.Execute("DetailAction"));
+            Assert.Same(mDoc.mNominalLedgerAccountDetailState, State);
+            Assert.Equal("1800", AccountDetail.NominalLedgerAccountDetailCodeEdit.Text);
+            AccountDetail.NominalLedgerAccountDetailShortNameEdit.Text = "Hausbank";
+            Assert.True(mMain.Execute("SaveAction"));
+            Assert.Equal("Hausbank", (string)Store.Find<NominalLedgerItem>("I4").ShortName);
+
+            Assert.True(mMain.Execute("NewAction"));
+            AccountDetail.NominalLedgerAccountDetailCodeEdit.Text = "1800";
+            AccountDetail.NominalLedgerAccountDetailShortNameEdit.Text = "Sparkasse";
+            AccountDetail.NominalLedgerAccountDetailAccountTypeComboBox.SelectedIndex = 0;
+            Assert.True(mMain.Execute("SaveAction"));
+            Assert.Contains("An account with the code 1800 exists already.", TVMessageDialog.Shown);
+            Assert.Single(Store.All<NominalLedgerItem>().Where(i => i.Code == "1800" && i.OidLedger == "NL1"));
+
+            AccountDetail.NominalLedgerAccountDetailCodeEdit.Text = "1810";
+            Assert.True(mMain.Execute("SaveAction"));
+            NominalLedgerItem created = Store.All<NominalLedgerItem>().Single(i => i.Code == "1810");
+            Assert.Equal("NL1", created.OidLedger);
+            Assert.Equal("Sparkasse", (string)created.ShortName);
+            Assert.Equal(AccountTypeEnum.atAsset, created.AccountType);
+        }
+
+        [Fact]
+        public void ShowsTheChangeLogOfAnAccount()
+        {
+            mDoc.LedgerAction.DoExecute();
+            mDoc.mNominalLedgerAccountListState.GridSetSelected(3);
+            mMain.Execute("DetailAction");
+            AccountDetail.NominalLedgerAccountDetailShortNameEdit.Text = "Hausbank";
+            mMain.Execute("SaveAction");
+            AccountDetail.NominalLedgerAccountDetailShortNameEdit.Text = "Girokonto";
+            mMain.Execute("SaveAction");
+
+            Assert.True(mDoc.ProtocolAction.Enabled);
+            mDoc.ProtocolAction.DoExecute();
+            Assert.Same(mDoc.mProtocolState, State);
+            DataGridView log = mDoc.VProtocolPanel1.Grid;
+            Assert.Equal(new[] { "Update", "Update" }, Column(log, 2));
+            Assert.Equal(new[] { "1800 Hausbank", "1800 Girokonto" }, Column(log, 3));
+
+            // The ledger's own row (the root) has no change log.
+            mMain.Execute("BackAction");
+            mMain.Execute("BackAction");
+            mDoc.LedgerAction.DoExecute();
+            mDoc.mNominalLedgerAccountListState.GridSetSelected(0);
+            mDoc.ProtocolAction.DoExecute();
+            Assert.Equal(0, log.RowCount);
+        }
     }
 }

@@ -17,6 +17,5 @@ namespace BaseWrapper
     {
         public StringListException() { }
         public StringListException(string message) : base(message) { }
-        public int ErrorNumber() { return default(int); }
     }
 }

@@ -14,7 +14,7 @@ namespace VarCom10
         /// <summary>Remembers the designed pages so that hidden ones can be shown again in their place.</summary>
         public void InitializeOriginalState() { mAllPages.Clear(); foreach (TabPage p in TabPages) mAllPages.Add(p); }
 
-        public void HidePage(TabPage page) { if (TabPages.Contains(page)) TabPages.Remove(page); }
+        public void HidePage(TabPage page) { if (mAllPages.Count == 0) InitializeOriginalState(); if (TabPages.Contains(page)) TabPages.Remove(page); }
 
         public void ShowPage(TabPage page)
         {

@@ -1,7 +1,7 @@
-// Stand-in for the host's personnel business layer (PersonnelWrapper): setting a sort order's elements.
+// Stand-in for the host's personnel business layer (BaseWrapper): setting a sort order's elements.
 using System.Collections.Generic;
 
-namespace PersonnelWrapper
+namespace BaseWrapper
 {
     public partial class Sortierung
     {
