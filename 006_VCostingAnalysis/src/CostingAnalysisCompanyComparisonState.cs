@@ -98,7 +98,7 @@ namespace VCostingAnalysis
       return aData;
     }
 
-    public override void LoadDataValues()
+    protected override void LoadDataValues()
     {
 
       VException aException = null;
@@ -132,7 +132,7 @@ namespace VCostingAnalysis
 
 
     #region ExportAdditional
-    public override void ExportAddtionalExcelInfo()
+    protected override void ExportAddtionalExcelInfo()
     {
 
       base.ExportAddtionalExcelInfo();

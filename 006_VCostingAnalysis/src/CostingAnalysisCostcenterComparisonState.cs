@@ -111,7 +111,7 @@ namespace VCostingAnalysis
             return result;
         }
 
-        public override void LoadDataValues()
+        protected override void LoadDataValues()
         {
             VException ex = null;
             try
@@ -135,7 +135,7 @@ namespace VCostingAnalysis
             }
         }
 
-        public override void ExportAddtionalExcelInfo()
+        protected override void ExportAddtionalExcelInfo()
         {
             base.ExportAddtionalExcelInfo();
         }

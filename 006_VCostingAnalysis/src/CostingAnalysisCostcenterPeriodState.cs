@@ -114,7 +114,7 @@ namespace VCostingAnalysis
         /// Data is loaded only when no controller parameter is pending. A backend VException is
         /// shown to the user and leaves mDataValues null instead of propagating.
         /// </summary>
-        public override void LoadDataValues()
+        protected override void LoadDataValues()
         {
             VException ve=null;
             if(!mController.HasParameter())
@@ -141,7 +141,7 @@ namespace VCostingAnalysis
             }
         }
 
-        public override void ExportAddtionalExcelInfo()
+        protected override void ExportAddtionalExcelInfo()
         {
             base.ExportAddtionalExcelInfo();
         }

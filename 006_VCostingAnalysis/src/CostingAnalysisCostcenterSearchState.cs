@@ -273,7 +273,7 @@ namespace VCostingAnalysis
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        public override bool GetAnalyseFilter()
+        protected override bool GetAnalyseFilter()
         {
             // This reads the filter for the cost-centre comparison program type, not the period
             // type set in RetrieveData.

@@ -89,7 +89,7 @@ namespace VCostingAnalysis
         /// Unlike the cost-centre period state, this load runs whether or not a controller
         /// parameter is pending. A VException is shown and leaves mDataValues null.
         /// </summary>
-        public override void LoadDataValues()
+        protected override void LoadDataValues()
         {
             VException ve=null;
             try
@@ -111,7 +111,7 @@ namespace VCostingAnalysis
             }
         }
 
-        public override void ExportAddtionalExcelInfo()
+        protected override void ExportAddtionalExcelInfo()
         {
             base.ExportAddtionalExcelInfo();
         }

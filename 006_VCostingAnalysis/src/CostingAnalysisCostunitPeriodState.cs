@@ -100,7 +100,7 @@ namespace VCostingAnalysis
 			mCostingAnalysisPeriodListState.Load();
 		}
 
-		public override void LoadDataValues()
+		protected override void LoadDataValues()
 		{
 			// Suppress loading if parameter is set to avoid double callback
 			if (mController.HasParameter())
@@ -131,7 +131,7 @@ namespace VCostingAnalysis
 			}
 		}
 
-		public override void ExportAddtionalExcelInfo()
+		protected override void ExportAddtionalExcelInfo()
 		{
 			base.ExportAddtionalExcelInfo();
 		}

@@ -374,7 +374,7 @@ namespace VCostingAnalysis
     /// </summary>
     /// <return></return>True, if all queries could be performed, false otherwise
     [return:MarshalAs(UnmanagedType.U1)]
-    public override bool GetAnalyseFilter()
+    protected override bool GetAnalyseFilter()
     {
       // Returns false when any part of the filter could not be resolved for the current company.
       return mFilter.GetAnalyseFilter(mController.GetCurrentCompany().ObjectID, BasicCostingWrapper.AnalyseProgramTypeEnum.KOSTENTRAEGER);

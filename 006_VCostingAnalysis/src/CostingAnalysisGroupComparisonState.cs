@@ -323,7 +323,7 @@ namespace VCostingAnalysis
     /// Should be overriden by the implementing classes. Retrieves the comparison 
     /// analysis and sets the result for later use in each state.
     /// </summary>
-    public override void LoadDataValues()
+    protected override void LoadDataValues()
     {
       BaseWrapper.VException e = null;
 
@@ -359,7 +359,7 @@ namespace VCostingAnalysis
     /// Inherited from {@link ComparisonAnalysisDetailState }. Exports the
     /// additional Excel information of the base class.
     /// </summary>
-    public override void ExportAddtionalExcelInfo()
+    protected override void ExportAddtionalExcelInfo()
     {
       base.ExportAddtionalExcelInfo();
     }

@@ -309,7 +309,7 @@ namespace VCostingAnalysis
 		}
 
 
-		public override void LoadDataValues()
+		protected override void LoadDataValues()
 		{
 			VException VEx = null;
 			try
@@ -353,7 +353,7 @@ namespace VCostingAnalysis
 		}
 
 
-		public override void ExportAddtionalExcelInfo()
+		protected override void ExportAddtionalExcelInfo()
 		{
 			base.ExportAddtionalExcelInfo();
 		}

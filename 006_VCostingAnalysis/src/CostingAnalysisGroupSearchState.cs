@@ -296,7 +296,7 @@ namespace VCostingAnalysis
 
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		public override bool GetAnalyseFilter()
+		protected override bool GetAnalyseFilter()
 		{
 			bool RetVal;
 			if (mController.GetType() == 1)

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
@@ -204,6 +204,28 @@ namespace VCostingAnalysis
 			}
 
 			mFilter.Period.Type = saveBwaType;
+		}
+		/*<summary>
+		The values of the analysis with the grid position and the header's period, for the single postings.
+		</summary>
+		*/
+		public new virtual CostingAnalysisPeriodData GetSelectedData()
+		{
+			CostingAnalysisPeriodData result = new CostingAnalysisPeriodData();
+			result.mDataValues = mDataValues;
+			result.mPeriodAnalyses = mCostingAnalysisPeriodListState == null ? null : mCostingAnalysisPeriodListState.GetBosWithoutLoading();
+			DBGrid grid = mFrame.VCostingAnalysisPeriodListPanel1.Grid;
+			if (grid.CurrentCell != null)
+			{
+				result.mGridRow = grid.CurrentCell.RowIndex;
+				result.mGridCol = grid.CurrentCell.ColumnIndex - 4;
+			}
+			if (!mFrame.PeriodeVonVDateField.IsEmpty()) result.mFromDate = (DateTime)mFrame.PeriodeVonVDateField.GetDate();
+			if (!mFrame.PeriodeBisVDateField.IsEmpty()) result.mToDate = (DateTime)mFrame.PeriodeBisVDateField.GetDate();
+			result.AreaPlanVariant = mCostingAreaText + ": " + mFrame.BudgetOderPlanVarianteVEdit.Text;
+			result.isHierarchy = !string.IsNullOrEmpty(mFrame.HierarchieCodeVEdit.Text);
+			result.currencyCode = mFilter == null || mFilter.Currency == null ? "" : mFilter.Currency.Code;
+			return result;
 		}
 		public virtual void SetSelectedBo(AnalyseFilter value)
 		{
@@ -430,6 +452,28 @@ namespace VCostingAnalysis
 			}
 
 			mFilter.Period.Type = saveBwaType;
+		}
+		/*<summary>
+		The values of the analysis with the grid position and the header's period, for the single postings.
+		</summary>
+		*/
+		public new virtual CostingAnalysisPeriodData GetSelectedData()
+		{
+			CostingAnalysisPeriodData result = new CostingAnalysisPeriodData();
+			result.mDataValues = mDataValues;
+			result.mPeriodAnalyses = mCostingAnalysisPeriodListState == null ? null : mCostingAnalysisPeriodListState.GetBosWithoutLoading();
+			DBGrid grid = mFrame.VCostingAnalysisPeriodListPanel1.Grid;
+			if (grid.CurrentCell != null)
+			{
+				result.mGridRow = grid.CurrentCell.RowIndex;
+				result.mGridCol = grid.CurrentCell.ColumnIndex - 4;
+			}
+			if (!mFrame.PeriodeVonVDateField.IsEmpty()) result.mFromDate = (DateTime)mFrame.PeriodeVonVDateField.GetDate();
+			if (!mFrame.PeriodeBisVDateField.IsEmpty()) result.mToDate = (DateTime)mFrame.PeriodeBisVDateField.GetDate();
+			result.AreaPlanVariant = mCostingAreaText + ": " + mFrame.BudgetOderPlanVarianteVEdit.Text;
+			result.isHierarchy = !string.IsNullOrEmpty(mFrame.HierarchieCodeVEdit.Text);
+			result.currencyCode = mFilter == null || mFilter.Currency == null ? "" : mFilter.Currency.Code;
+			return result;
 		}
 		public virtual void SetSelectedBo(AnalyseFilter value)
 		{

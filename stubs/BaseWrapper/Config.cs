@@ -1,0 +1,8 @@
+// Stand-in for the host's business layer base (BaseWrapper): Config.
+using System;
+using System.Collections.Generic;
+
+namespace BaseWrapper
+{
+    public partial class Config { }
+}

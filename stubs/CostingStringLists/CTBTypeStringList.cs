@@ -1,0 +1,10 @@
+// Stand-in for the host's costing string lists (CostingStringLists): CTBTypeStringList.
+using System;
+using System.Collections.Generic;
+using BaseWrapper;
+using VarCom10;
+
+namespace CostingStringLists
+{
+    public partial class CTBTypeStringList : TTntStringList { }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the host's framework business layer (FrameworkWrapper): PeriodDistributionShort.
+using System;
+using System.Collections.Generic;
+using BaseWrapper;
+
+namespace FrameworkWrapper
+{
+    public partial class PeriodDistributionShort : BoBase { }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the host's framework base classes (VWE.Framework.Base.Classes): VWELockException.
+using System;
+using System.Collections.Generic;
+using BaseWrapper;
+
+namespace VWE.Framework.Base.Classes
+{
+    public partial class VWELockException { }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the host's data-bound grid library (VWE.Framework.Base.Controls): DrawImageInCellEventArgs.
+using System;
+using System.Collections.Generic;
+using BaseWrapper;
+
+namespace VWE.Framework.Base.Controls
+{
+    public partial class DrawImageInCellEventArgs : EventArgs { }
+}
