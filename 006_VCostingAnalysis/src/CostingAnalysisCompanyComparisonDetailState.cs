@@ -29,6 +29,16 @@ namespace VCostingAnalysis
         private TVCostingAnalysisUniversalDetailFrame mFrame;
         private CostingAnalysisController mController;
 
+
+        public CostingAnalysisCompanyComparisonDetailState(TVCostingAnalysisUniversalDetailFrame frame, CostingAnalysisController controller, CostingAnalysisCompanyComparisonState parent)
+            : base(controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mParent = parent;
+            mGrid = frame.Grid;
+        }
+
         /// <summary>
         /// Managed cleanup runs in a try block, so the base class is disposed even if releasing the
         /// messages or parent data throws.
@@ -540,7 +550,7 @@ namespace VCostingAnalysis
             if (!mIsLeft)
             {
                 mBwaEnum = mParent.GetSelected().Comparison.RightSide.Type;
-                if (mBwaEnum == AnalyseBwaEnum.Plan)
+                if (mBwaEnum == AnalyseBwaEnum.ANALYSEBWAENUM_PLANKOSTENVARIANTE)
                 {
                     planRight = mParent.GetSelected().Comparison.RightSide.Plan;
                     mOidPlanVariant = planRight.ObjectID;
@@ -553,7 +563,7 @@ namespace VCostingAnalysis
             else
             {
                 mBwaEnum = mParent.GetSelected().Comparison.LeftSide.Type;
-                if (mBwaEnum == AnalyseBwaEnum.Plan)
+                if (mBwaEnum == AnalyseBwaEnum.ANALYSEBWAENUM_PLANKOSTENVARIANTE)
                 {
                     planLeft = mParent.GetSelected().Comparison.LeftSide.Plan;
                     mOidPlanVariant = planLeft.ObjectID;

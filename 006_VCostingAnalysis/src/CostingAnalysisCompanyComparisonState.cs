@@ -19,7 +19,6 @@ namespace VCostingAnalysis
     public static string STATE_ID = "CostingAnalysisCompanyComparisonState";
 
     DataSource<CompanyShort, AnalyseFilter> mDataSource;
-    private CostingAnalysisComparisonListState mCostingAnalysisComparisonListState;
     public CostingAnalysisCompanyComparisonState(TVComparisonDetailPanel aFrame, CostingAnalysisController aController,
                                           DataSource<CompanyShort, AnalyseFilter> aDataSource)
       : base(aFrame,aController,aDataSource)

@@ -35,6 +35,16 @@ namespace VCostingAnalysis
 
         private DataSource<AnalyseFilter, CostingAnalysisPeriodData> mDataSource;
 
+
+        public CostingAnalysisCompanyDetailState(TVCostingAnalysisUniversalDetailFrame frame, CostingAnalysisController controller, DataSource<AnalyseFilter, CostingAnalysisPeriodData> dataSource)
+            : base(controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mDataSource = dataSource;
+            mGrid = frame.Grid;
+        }
+
         /// <summary>
         /// Managed members are released only when disposing; the finalizer path goes straight to
         /// the base so it never touches other objects.
@@ -328,7 +338,7 @@ namespace VCostingAnalysis
                     this.mBwaEnum = this.mDataSource.GetSelected().Period.Type;
                     // A plan variant ID is sent only for plan analyses; every other type sends an
                     // empty string.
-                    if (this.mBwaEnum == AnalyseBwaEnum.BWA_PLAN)
+                    if (this.mBwaEnum == AnalyseBwaEnum.ANALYSEBWAENUM_PLANKOSTENVARIANTE)
                     {
                         PlanVariant plan = this.mDataSource.GetSelected().Period.Plan;
                         this.mOidPlanVariant = plan.ObjectID;

@@ -10,7 +10,7 @@ namespace VCostingAnalysis
     /// Snapshot of the comparison screen handed to the detail view; fields are filled by
     /// GetSelectedDataForDetail, and the grid position stays -1 when no cell was current.
     /// </summary>
-    public class CostingAnalysisComparisonData
+    public class CostingAnalysisComparisonData : IDisposable
     {
         public List<ComparisonAnalysis> mDataValues;
         public CompanyShort mCompany;
@@ -43,6 +43,12 @@ namespace VCostingAnalysis
 
         public CostingAnalysisComparisonData()
         {
+        }
+
+        public void Dispose()
+        {
+            mDataValues = null;
+            mComparisonAnalyses = null;
         }
     }
 }

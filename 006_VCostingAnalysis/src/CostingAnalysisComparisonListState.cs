@@ -412,7 +412,7 @@ namespace VCostingAnalysis
 
                     // For a budget side, the combined value and total columns cannot be drilled
                     // into, but the fixed and variable columns can.
-                    if (mFilter.Comparison.LeftSide.Type == AnalyseBwaEnum.BUDGET)
+                    if (mFilter.Comparison.LeftSide.Type == AnalyseBwaEnum.ANALYSEBWAENUM_BUDGET)
                     {
                         if ((this.mGrid.CurrentCell.ColumnIndex == ColumnIndex.LEFT_VALUE_C) ||
                             (this.mGrid.CurrentCell.ColumnIndex == ColumnIndex.LEFT_TOTAL_C))
@@ -422,7 +422,7 @@ namespace VCostingAnalysis
                         }
                     }
 
-                    if (mFilter.Comparison.RightSide.Type == AnalyseBwaEnum.BUDGET)
+                    if (mFilter.Comparison.RightSide.Type == AnalyseBwaEnum.ANALYSEBWAENUM_BUDGET)
                     {
                         if ((this.mGrid.CurrentCell.ColumnIndex == ColumnIndex.RIGHT_VALUE_C) ||
                             (this.mGrid.CurrentCell.ColumnIndex == ColumnIndex.RIGHT_TOTAL_C))

@@ -134,6 +134,10 @@ namespace VCostingAnalysis
 
             selectedData.mComparisonAnalyses = mCostingAnalysisComparisonListState.GetBosWithoutLoading();
             selectedData.mDataValues = mDataValues;
+            selectedData.mCompany = (object)mBo as CompanyShort;
+            selectedData.mCostCentre = (object)mBo as CostCentreBase;
+            selectedData.mCostUnit = (object)mBo as CostUnitShort;
+            selectedData.mGroup = (object)mBo as HierarchyGroup;
             if (mFrame.VCostingAnalysisComparisonListPanel1.ComparisonGrid.CurrentCell != null)
             {
                 selectedData.mGridRow = mFrame.VCostingAnalysisComparisonListPanel1.ComparisonGrid.CurrentCell.RowIndex;

@@ -20,6 +20,15 @@ namespace VCostingAnalysis
         /// mSearchState
         /// </summary>
         public CostingAnalysisSearchDetailState mSearchState;
+
+        /// <summary>
+        /// The controller types: cost centre and cost unit (Kostenträger)
+        /// </summary>
+        public static class cTypeLoad
+        {
+            public const int ctAnalyseCC = 1;
+            public const int ctAnalyseKE = 2;
+        }
 		#region Constructors
 
 		/// <summary>
@@ -243,6 +252,7 @@ namespace VCostingAnalysis
                     }
                 }                
             }
+            base.NextPage();
         }
 
         /// <summary>
@@ -259,6 +269,8 @@ namespace VCostingAnalysis
             groupCompState = null;
             groupPeriodStatePrev = null;
             groupPeriodState = null;
+            try
+            {
             // Without a current state there is nothing to navigate back from.
             if (this.mState == null)
             {
@@ -299,6 +311,12 @@ namespace VCostingAnalysis
             if (groupPeriodState != null)
             {
                 groupPeriodState.TerminateNavigation();
+            }
+            }
+            finally
+            {
+                // The hooks above only show or end the group navigation; going back happens here.
+                base.PreviousPage();
             }
         }
 

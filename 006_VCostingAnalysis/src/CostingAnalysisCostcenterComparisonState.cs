@@ -21,6 +21,9 @@ namespace VCostingAnalysis
 
         private DataSource<CostCentreBase, AnalyseFilter> mDataSource;
 
+        /// <summary>The comparison list, the one the base state works on.</summary>
+        private CostingAnalysisComparisonListState fs { get { return mCostingAnalysisComparisonListState; } set { mCostingAnalysisComparisonListState = value; } }
+
         public CostingAnalysisCostcenterComparisonState(TVComparisonDetailPanel panel, CostingAnalysisController controller, DataSource<CostCentreBase, AnalyseFilter> dataSource) : base(panel, controller, dataSource)
         {
             this.mDataSource = dataSource;

@@ -37,6 +37,16 @@ namespace VCostingAnalysis
 
         private AnalyseDetailCallback mCallback = null;
 
+
+        public CostingAnalysisCostcenterDetailState(TVCostingAnalysisUniversalDetailFrame frame, CostingAnalysisController controller, DataSource<AnalyseFilter, CostingAnalysisPeriodData> dataSource)
+            : base(controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mDataSource = dataSource;
+            mGrid = frame.Grid;
+        }
+
         /// <summary>
         /// Managed members are released only when disposing; the selected data goes before the
         /// base.
@@ -67,6 +77,68 @@ namespace VCostingAnalysis
             return result;
         }
 
+        /// <summary>
+        /// Takes the selected cell of the period analysis: the cost type row, whether it is the sum
+        /// row or a total column (then the dates may be edited), and shows its single postings.
+        /// </summary>
+        public override void Initialize()
+        {
+            CostingSetup costingSetup = new CostingSetup(CostingSetup.GetCostingSetup(this.mController.GetCurrentCompany().ObjectID, ""));
+            base.IsDateEdited = this.mFrame.EditCheckBox.Checked;
+            base.HandleNumberField = this.mFrame.VNumberFieldGesamtsumme;
+            this.mFrame.FromBoNumberField.SetInt(0);
+            this.mFrame.ToBoNumberField.SetInt(20000);
+            this.mFrame.CostunitTypeEdit.Visible = false;
+            this.mFrame.TypeLabel.Visible = false;
+            this.mFrame.SetState(this);
+            this.mSelectedData = this.mDataSource.GetSelectedData();
+            this.mFrame.Area_PlanVariant_VEdit.Text = this.mSelectedData.AreaPlanVariant;
+            if (this.mSelectedData.mCostCentre != null)
+            {
+                this.mFrame.CodeEdit.Text = this.mSelectedData.mCostCentre.Code;
+                this.mFrame.DescriptionEdit.Text = this.mSelectedData.mCostCentre.Description.GetString();
+                this.mFrame.HeadEdit.Text = this.mSelectedData.mCostCentre.Head;
+            }
+            this.mGrid.Columns[11].Visible = costingSetup.IsDirectCostingEnabled;
+            this.mGrid.Columns[12].Visible = costingSetup.IsDirectCostingEnabled;
+            int row = this.mSelectedData.mGridRow;
+            int col = this.mSelectedData.mGridCol;
+            if (row >= 0 && col > 0)
+            {
+                PeriodAnalysis periodAnalysis = this.mSelectedData.mPeriodAnalyses[row];
+                if (periodAnalysis.HasKoaGroup)
+                {
+                    this.mFrame.CostTypeCodeEdit.Text = periodAnalysis.KoaGroup.Code;
+                    this.mFrame.CostTypeDescriptionEdit.Text = periodAnalysis.KoaGroup.Description.GetString();
+                }
+                else if (periodAnalysis.Koa != null)
+                {
+                    this.mFrame.CostTypeCodeEdit.Text = periodAnalysis.Koa.CostTypeBaseShortObj.CatCode;
+                    this.mFrame.CostTypeDescriptionEdit.Text = periodAnalysis.Koa.CostTypeBaseShortObj.LocalDescription;
+                }
+                this.mSumRow = this.mSelectedData.isHierarchy ? row == 0 : row + 1 >= this.mSelectedData.mPeriodAnalyses.Count;
+                this.mSum = this.mSumRow || col > periodAnalysis.Values.Count;
+                if (col <= periodAnalysis.Values.Count)
+                {
+                    this.mSelectedData.mFromDate = (DateTime)periodAnalysis.Values[col - 1].Period.GetInterval().GetDateFrom().ToDateTime();
+                    this.mSelectedData.mToDate = (DateTime)periodAnalysis.Values[col - 1].Period.GetInterval().GetDateTo().ToDateTime();
+                }
+                this.mFrame.EditLabel.Visible = this.mSum;
+                this.mFrame.EditCheckBox.Visible = this.mSum;
+                this.mFrame.FromVDateField.Enabled = this.mSum;
+                this.mFrame.UntilVDateField2.Enabled = this.mSum;
+                if (!base.IsDateEdited)
+                {
+                    this.mFrame.FromVDateField.SetDate(this.mSelectedData.mFromDate);
+                    this.mFrame.UntilVDateField2.SetDate(this.mSelectedData.mToDate);
+                }
+            }
+            this.mFrame.VNumberFieldGesamtsumme.SetDecimal(this.mSelectedData.mAmount);
+            this.mFrame.CurrencyEdit.Text = this.mSelectedData.currencyCode;
+            base.FillHeaderAnalyseCodes();
+            this.Reload();
+            this.mController.UpdateActions();
+        }
         public override string GetId()
         {
             String result = CostingAnalysisCostcenterDetailState.STATE_ID;
@@ -202,7 +274,7 @@ namespace VCostingAnalysis
                     }
                     this.mBwaEnum = this.mDataSource.GetSelected().Period.Type;
                     // A plan variant ID is sent only for plan analyses.
-                    if (this.mBwaEnum == AnalyseBwaEnum.BWA_PLAN)
+                    if (this.mBwaEnum == AnalyseBwaEnum.ANALYSEBWAENUM_PLANKOSTENVARIANTE)
                     {
                         PlanVariant plan = this.mDataSource.GetSelected().Period.Plan;
                         this.mOidPlanVariant = plan.ObjectID;

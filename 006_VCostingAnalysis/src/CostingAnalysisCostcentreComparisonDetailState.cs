@@ -31,6 +31,16 @@ namespace VCostingAnalysis
         private AnalyseDetailCallback mCallback;
 
 
+        public CostingAnalysisCostcentreComparisonDetailState(TVCostingAnalysisUniversalDetailFrame frame, CostingAnalysisController controller, CostingAnalysisCostcenterComparisonState parent)
+            : base(controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mParent = parent;
+            mGrid = frame.Grid;
+        }
+
+
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
         {
             // Only when disposing explicitly are the owned lists and the parent detail data
@@ -502,7 +512,7 @@ namespace VCostingAnalysis
             if (!mIsLeft)
             {
                 mBwaEnum = mParent.GetSelected().Comparison.RightSide.Type;
-                if (mBwaEnum == AnalyseBwaEnum.ANALYSEBWA_PLAN)
+                if (mBwaEnum == AnalyseBwaEnum.ANALYSEBWAENUM_PLANKOSTENVARIANTE)
                 {
                     pv = mParent.GetSelected().Comparison.RightSide.Plan;
                     mOidPlanVariant = pv.ObjectID;
@@ -515,7 +525,7 @@ namespace VCostingAnalysis
             else
             {
                 mBwaEnum = mParent.GetSelected().Comparison.LeftSide.Type;
-                if (mBwaEnum == AnalyseBwaEnum.ANALYSEBWA_PLAN)
+                if (mBwaEnum == AnalyseBwaEnum.ANALYSEBWAENUM_PLANKOSTENVARIANTE)
                 {
                     spSideDef = mParent.GetSelected().Comparison.LeftSide.Plan;
                     mOidPlanVariant = spSideDef.ObjectID;

@@ -69,6 +69,17 @@ namespace VCostingAnalysis {
         /// Filtereinstellung
         /// </summary>
         readonly AnalyseFilter mFilter;
+
+
+        public CostingAnalysisCostunitComparisonDetailState(TVCostingAnalysisUniversalDetailFrame frame, CostingAnalysisController controller, CostingAnalysisCostunitComparisonState parent)
+            : base(controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mParent = parent;
+            mGrid = frame.Grid;
+            mKtrTypList = new CostingStringLists.KtrTypStringList();
+        }
 #endregion member variables
 
 #region Destructor
@@ -628,7 +639,7 @@ namespace VCostingAnalysis {
             // variant id is only set for a plan side and is empty otherwise.
             if (!mIsLeft) {
                 this.mBwaEnum = this.mParent.GetSelected().Comparison.RightSide.Type;
-                if (mBwaEnum == AnalyseBwaEnum.ABE_PLAN) {
+                if (mBwaEnum == AnalyseBwaEnum.ANALYSEBWAENUM_PLANKOSTENVARIANTE) {
                     planvar1 = mParent.GetSelected().Comparison.RightSide.Plan;
                     this.mOidPlanVariant = (string)planvar1.ObjectID;
                 }
@@ -638,7 +649,7 @@ namespace VCostingAnalysis {
             }
             else {
                 this.mBwaEnum = mParent.GetSelected().Comparison.LeftSide.Type;
-                if (mBwaEnum == AnalyseBwaEnum.ABE_PLAN) {
+                if (mBwaEnum == AnalyseBwaEnum.ANALYSEBWAENUM_PLANKOSTENVARIANTE) {
                     planvar = mParent.GetSelected().Comparison.LeftSide.Plan;
                     this.mOidPlanVariant = (string)planvar.ObjectID;
                 }

@@ -22,7 +22,6 @@ namespace VCostingAnalysis
         public static string STATE_ID="CostingAnalysisCostunitComparisonState";
         private VarCom10.DataSource<BasicCostingWrapper.CostUnitShort,BasicCostingWrapper.AnalyseFilter> mDataSource;
 
-        private CostingAnalysisComparisonListState mCostingAnalysisComparisonListState = null;
 
         public CostingAnalysisCostunitComparisonState(TVComparisonDetailPanel A_0, CostingAnalysisController A_1, VarCom10.DataSource<BasicCostingWrapper.CostUnitShort, BasicCostingWrapper.AnalyseFilter> A_2) : base(A_0, A_1, A_2)
         {

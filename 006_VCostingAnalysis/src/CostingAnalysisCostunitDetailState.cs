@@ -31,6 +31,17 @@ namespace VCostingAnalysis
 
 		private readonly AnalyseFilter mFilter;
 
+
+        public CostingAnalysisCostunitDetailState(TVCostingAnalysisUniversalDetailFrame frame, CostingAnalysisController controller, DataSource<AnalyseFilter, CostingAnalysisPeriodData> dataSource)
+            : base(controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mDataSource = dataSource;
+            mGrid = frame.Grid;
+            mKtrTypList = new CostingStringLists.KtrTypStringList();
+        }
+
 		private new void Dispose()
 		{
 			if (mSelectedData is IDisposable)
@@ -364,7 +375,7 @@ namespace VCostingAnalysis
 			else
 			{
 				#region First page
-				KoreAnalysisDetail oDetail = null;
+				AnalyseDetailCallback oDetail = null;
 
 				int col, row;
 				row = mSelectedData.mGridRow;

@@ -33,6 +33,16 @@ namespace VCostingAnalysis
 		private CostingAnalysisController mController;
 		private AnalyseFilter mFilter;
 
+
+		public CostingAnalysisGroupComparisonDetailState(TVCostingAnalysisUniversalDetailFrame frame, CostingAnalysisController controller, CostingAnalysisGroupComparisonState parent)
+		    : base(controller)
+		{
+		    mFrame = frame;
+		    mController = controller;
+		    mParent = parent;
+		    mGrid = frame.Grid;
+		}
+
 		/// <summary>
 		/// Disposal of the members is wrapped in try/finally so that the base class is disposed
 		/// even if a member throws.
@@ -285,7 +295,7 @@ namespace VCostingAnalysis
 			// The new instance is replaced at once by the parent's group; only the parent's group
 			// is used.
 			hierarchyGroup = mParentData.mGroup;
-			if (hierarchyGroup.Type == HierarchyTypeEnum.Costcentre)
+			if (hierarchyGroup.Type == HierarchyTypeEnum.CostCenter)
 			{
 				mFrame.HeadEdit.Text = hierarchyGroup.Head;
 			}
@@ -367,7 +377,7 @@ namespace VCostingAnalysis
 					fromDate = (DateTime)mFrame.FromVDateField.GetDate();
 					toDate = (DateTime)mFrame.UntilVDateField2.GetDate();
 				}
-				if (hierarchyGroup.Type == HierarchyTypeEnum.Costcentre)
+				if (hierarchyGroup.Type == HierarchyTypeEnum.CostCenter)
 				{
 					try
 					{
@@ -393,7 +403,7 @@ namespace VCostingAnalysis
 					}
 				}
 			}
-			else if (hierarchyGroup.Type == HierarchyTypeEnum.Costcentre)
+			else if (hierarchyGroup.Type == HierarchyTypeEnum.CostCenter)
 			{
 				try
 				{
@@ -579,7 +589,7 @@ namespace VCostingAnalysis
 			if (!mIsLeft)
 			{
 				mBwaEnum = mParent.GetSelected().Comparison.RightSide.Type;
-				if (mBwaEnum == AnalyseBwaEnum.Plan)
+				if (mBwaEnum == AnalyseBwaEnum.ANALYSEBWAENUM_PLANKOSTENVARIANTE)
 				{
 					planVariant2 = mParent.GetSelected().Comparison.RightSide.Plan;
 					mOidPlanVariant = planVariant2.ObjectID;
@@ -592,7 +602,7 @@ namespace VCostingAnalysis
 			else
 			{
 				mBwaEnum = mParent.GetSelected().Comparison.LeftSide.Type;
-				if (mBwaEnum == AnalyseBwaEnum.Plan)
+				if (mBwaEnum == AnalyseBwaEnum.ANALYSEBWAENUM_PLANKOSTENVARIANTE)
 				{
 					planVariant = mParent.GetSelected().Comparison.LeftSide.Plan;
 					mOidPlanVariant = planVariant.ObjectID;

@@ -15,6 +15,9 @@ namespace VCostingAnalysis
     /// <summary> The identifier of this state. </summary>
     public static String STATE_ID = "CostingAnalysisGroupComparisonState";
 
+    /// <summary>The comparison list, the one the base state works on.</summary>
+    private CostingAnalysisComparisonListState fs { get { return mCostingAnalysisComparisonListState; } set { mCostingAnalysisComparisonListState = value; } }
+
     /// <summary> The value, used if the cost unit group comparison is selected. </summary>
     protected short mKOSTENTRAEGERGRUPPE = 3;
     /// <summary> The value, used if the cost unit hierarchy comparison is selected. </summary>
@@ -141,7 +144,7 @@ namespace VCostingAnalysis
 
         // The head field is written only for cost type groups; for other types it keeps its
         // previous text.
-        if (mBo.Type == HierarchyTypeEnum.COSTTYPE)
+        if (mBo.Type == HierarchyTypeEnum.CostCenter)
           mFrame.HeadEdit.Text = mBo.Head;
 
         // The hierarchy fields are always cleared, so nothing from an earlier group remains.
@@ -329,7 +332,7 @@ namespace VCostingAnalysis
 
       try
       {
-        if (mBo.Type == HierarchyTypeEnum.COSTTYPE)
+        if (mBo.Type == HierarchyTypeEnum.CostCenter)
         {
           // Without a cost type hierarchy in the filter, the group itself is analysed; with one,
           // the top level of the group is analysed.
@@ -338,7 +341,7 @@ namespace VCostingAnalysis
           else
             mDataValues = ComparisonAnalysis.GetTopLevelComparisonAnalysisCCGroup(mBo.ObjectID, mFilter);
         }
-        else if (mBo.Type == HierarchyTypeEnum.COSTUNITTYPE)
+        else if (mBo.Type == HierarchyTypeEnum.CostUnit)
         {
           if (!mFilter.HasKoaHierarchie)
             mDataValues = BasicCostingWrapper.ComparisonAnalysis.GetComparisonAnalyseForCUGroup(mBo.ObjectID, mFilter);

@@ -33,6 +33,16 @@ namespace VCostingAnalysis
     // for executing actions
     private CostingAnalysisController mController;
 
+
+        public CostingAnalysisGroupDetailState(TVCostingAnalysisUniversalDetailFrame frame, CostingAnalysisController controller, DataSource<AnalyseFilter, CostingAnalysisPeriodData> dataSource)
+            : base(controller)
+        {
+            mFrame = frame;
+            mController = controller;
+            mDataSource = dataSource;
+            mGrid = frame.Grid;
+        }
+
     private void ReleaseResources()
     {
       // mActCostingTypes and mAllocationList are released here together with mSelectedData when it
@@ -389,7 +399,7 @@ namespace VCostingAnalysis
     
       mBwaEnum = mDataSource.GetSelected().Period.Type;
       // Only plan/actual analyses carry a plan variant; every other type passes an empty id.
-      if (mBwaEnum == AnalyseBwaEnum.TvwecPlanAct)
+      if (mBwaEnum == AnalyseBwaEnum.ANALYSEBWAENUM_PLANKOSTENVARIANTE)
       {
         PlanVariant lActualVariant = mDataSource.GetSelected().Period.Plan;
         mOidPlanVariant = lActualVariant.ObjectID;
@@ -490,7 +500,7 @@ namespace VCostingAnalysis
       lGroup = null;
       lGroup = mSelectedData.mGroup;
 
-      if (lGroup.Type == HierarchyTypeEnum.TvwehtCostCentreGroup)
+      if (lGroup.Type == HierarchyTypeEnum.CostCenter)
       {
         mFrame.HeadEdit.Text = lGroup.Head;
       }
@@ -524,7 +534,7 @@ namespace VCostingAnalysis
           : lPeriodAnalysis.Koa.ObjectID;
       }
       mBwaEnum = mDataSource.GetSelected().Period.Type;
-      if (mBwaEnum == AnalyseBwaEnum.TvwecPlanAct)
+      if (mBwaEnum == AnalyseBwaEnum.ANALYSEBWAENUM_PLANKOSTENVARIANTE)
       {
         PlanVariant lActualVariant = mDataSource.GetSelected().Period.Plan;
         mOidPlanVariant = lActualVariant.ObjectID;
@@ -567,7 +577,7 @@ namespace VCostingAnalysis
           lFrom = (DateTime)mFrame.FromVDateField.GetDate ();
           lUntil = (DateTime)mFrame.UntilVDateField2.GetDate ();
         }
-        if (lGroup.Type == HierarchyTypeEnum.TvwehtCostCentreGroup)
+        if (lGroup.Type == HierarchyTypeEnum.CostCenter)
         {
           try
           {
@@ -618,7 +628,7 @@ namespace VCostingAnalysis
       {
         // A single period cell queries by its period object, not by a date range, so edited dates
         // have no effect here.
-        if (lGroup.Type == HierarchyTypeEnum.TvwehtCostCentreGroup)
+        if (lGroup.Type == HierarchyTypeEnum.CostCenter)
         {
           try
           {

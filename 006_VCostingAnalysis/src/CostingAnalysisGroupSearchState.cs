@@ -211,15 +211,15 @@ namespace VCostingAnalysis
 		{
 			if (!string.IsNullOrEmpty(mFrame.DynamicVEditPanel.Text))
 			{
-				// Controller type 1 lists cost-unit hierarchies and type 2 cost-centre
+				// Controller type 1 lists cost-centre hierarchies and type 2 cost-unit
 				// hierarchies. Any other type cancels navigation without a message.
 				if (mController.GetType() == 1)
 				{
-					mHierarchies = CostingHierarchy.GetCostingHierarchies(HierarchyTypeEnum.CostUnit, mController.GetCurrentCompany().ObjectID);
+					mHierarchies = CostingHierarchy.GetCostingHierarchies(HierarchyTypeEnum.CostCenter, mController.GetCurrentCompany().ObjectID);
 				}
 				else if (mController.GetType() == 2)
 				{
-					mHierarchies = CostingHierarchy.GetCostingHierarchies(HierarchyTypeEnum.CostCenter, mController.GetCurrentCompany().ObjectID);
+					mHierarchies = CostingHierarchy.GetCostingHierarchies(HierarchyTypeEnum.CostUnit, mController.GetCurrentCompany().ObjectID);
 				}
 				else
 				{
@@ -357,7 +357,7 @@ namespace VCostingAnalysis
 			}
 
 			// store old value and delete list
-			int hierarchieIndex = mFrame.HierarchicComboBox.SelectedIndex;
+			int hierarchieIndex = Math.Max(0, mFrame.HierarchicComboBox.SelectedIndex);
 			if (mHierarchies != null)
 			{
 				NetHelpers.delVec<CostingHierarchy>(ref mHierarchies);
@@ -366,17 +366,22 @@ namespace VCostingAnalysis
 
 			if (mController.GetType() == 1)
 			{
-				mHierarchies = CostingHierarchy.GetCostingHierarchies(HierarchyTypeEnum.CostUnit, mController.GetCurrentCompany().ObjectID);
+				mHierarchies = CostingHierarchy.GetCostingHierarchies(HierarchyTypeEnum.CostCenter, mController.GetCurrentCompany().ObjectID);
 			}
 			else if (mController.GetType() == 2)
 			{
-				mHierarchies = CostingHierarchy.GetCostingHierarchies(HierarchyTypeEnum.CostCenter, mController.GetCurrentCompany().ObjectID);
+				mHierarchies = CostingHierarchy.GetCostingHierarchies(HierarchyTypeEnum.CostUnit, mController.GetCurrentCompany().ObjectID);
 			}
 			else
 			{
 				return ;
 			}
 
+			if (mHierarchies.Count == 0)
+			{
+				mFrame.HierarchicComboBox.Items.Clear();
+				return;
+			}
 			// The previous index is reused on the new list and must still be in range. For
 			// example, index 2 needs at least three hierarchies.
 			CostingHierarchy costingHierarchy = mHierarchies[hierarchieIndex];
@@ -401,6 +406,52 @@ namespace VCostingAnalysis
 		}
 
 
+		/// <summary>
+		/// Fills the hierarchy combo box anew; setting its index inside LoadHierarchies comes back
+		/// here and is ignored.
+		/// </summary>
+		public override void HierarchicComboBoxChange()
+		{
+			if (!mIsHierarchicComboBoxChange)
+			{
+				return;
+			}
+			mIsHierarchicComboBoxChange = false;
+			try
+			{
+				LoadHierarchies();
+			}
+			finally
+			{
+				mIsHierarchicComboBoxChange = true;
+			}
+		}
+
+		/// <summary>
+		/// Picks the group of the chosen hierarchy whose code was typed (or any, when forced) and
+		/// shows it.
+		/// </summary>
+		private void SelectGroupDirect(bool showForced)
+		{
+			if (mHierarchies == null || mHierarchies.Count < 1 || mFrame.HierarchicComboBox.SelectedIndex < 0)
+			{
+				TVMessageDialog.ShowMessage(mMessages.Strings[0]);
+				return;
+			}
+			if (mSelectGroupsDlg == null)
+			{
+				mSelectGroupsDlg = new TVSelectGroupForm();
+			}
+			if (mSelectGroupsDlg.ShowForm(ActCostingHierarchy, mFrame.DynamicVEditPanel.Text, showForced) != System.Windows.Forms.DialogResult.OK)
+			{
+				TVMessageDialog.ShowMessage(mMessages.Strings[1]);
+				return;
+			}
+			mGroup = new HierarchyGroup(mSelectGroupsDlg.GetSelectedGroup());
+			ShowGroup();
+			mController.UpdateActions();
+		}
+
 		private void EnableCheckBoxAllCostCentres()
 		{
 			// check if it is allowed to set alle cost centers
@@ -408,11 +459,11 @@ namespace VCostingAnalysis
 
 			// activate checkbox
 			mFrame.CheckBoxAllCostCentres.Visible = localActivate;
-			if (localActivate == true && mController.GetType() == 2)
+			if (localActivate == true && mController.GetType() == 1)
 			{
 				mFrame.AlleKostenStellenVLabel.Visible = true;
 			}
-			if (localActivate == true && mController.GetType() == 1)
+			if (localActivate == true && mController.GetType() == 2)
 			{
 				mFrame.VLabelAlleKTR.Visible = true;
 			}

@@ -138,6 +138,11 @@ namespace VCostingAnalysis
             mAnalysisType = auswertungsTyp;
         }
 
+        public virtual AuswertungEnum GetAnalysisType()
+        {
+            return mAnalysisType;
+        }
+
         protected virtual void InitializeListState()
         {
         }

@@ -19,7 +19,7 @@ using FrameworkWrapper;
 
 namespace VCostingAnalysis
 {
-    public class CostingAnalysisPeriodListState : DBListState<PeriodAnalysis, EmptyData>
+    public partial class CostingAnalysisPeriodListState : DBListState<PeriodAnalysis, EmptyData>
     {
         public static String STATE_ID = "CostingAnalysisPeriodListState";
 
@@ -453,7 +453,7 @@ namespace VCostingAnalysis
 
                 int tmpEndCostsOffset;
                 tmpEndCostsOffset = 1;  // nur total als letzte Spalte
-                if (CostingHelper.IsDirectCostingEnabled(mController.GetCurrentCompany().ObjectID, mFilter.Period.CostingYear.ObjectID) && mFilter.IsWithFixAndVar)
+                if (VCostingHelper.CostingHelper.IsDirectCostingEnabled(mController.GetCurrentCompany().ObjectID, mFilter.Period.CostingYear.ObjectID) && mFilter.IsWithFixAndVar)
                 {
                     tmpEndCostsOffset = 3;  // variable, fixed und total
                 }

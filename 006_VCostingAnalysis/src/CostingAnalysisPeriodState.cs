@@ -213,6 +213,10 @@ namespace VCostingAnalysis
 		{
 			CostingAnalysisPeriodData result = new CostingAnalysisPeriodData();
 			result.mDataValues = mDataValues;
+			result.mCompany = (object)mBo as CompanyShort;
+			result.mCostCentre = (object)mBo as CostCentreBase;
+			result.mCostUnit = (object)mBo as CostUnitShort;
+			result.mGroup = (object)mBo as HierarchyGroup;
 			result.mPeriodAnalyses = mCostingAnalysisPeriodListState == null ? null : mCostingAnalysisPeriodListState.GetBosWithoutLoading();
 			DBGrid grid = mFrame.VCostingAnalysisPeriodListPanel1.Grid;
 			if (grid.CurrentCell != null)
@@ -461,6 +465,10 @@ namespace VCostingAnalysis
 		{
 			CostingAnalysisPeriodData result = new CostingAnalysisPeriodData();
 			result.mDataValues = mDataValues;
+			result.mCompany = (object)mBo as CompanyShort;
+			result.mCostCentre = (object)mBo as CostCentreBase;
+			result.mCostUnit = (object)mBo as CostUnitShort;
+			result.mGroup = (object)mBo as HierarchyGroup;
 			result.mPeriodAnalyses = mCostingAnalysisPeriodListState == null ? null : mCostingAnalysisPeriodListState.GetBosWithoutLoading();
 			DBGrid grid = mFrame.VCostingAnalysisPeriodListPanel1.Grid;
 			if (grid.CurrentCell != null)

@@ -1099,7 +1099,7 @@ namespace VCostingAnalysis
 		{
 			// Outside basic costing, carry-forward options are not offered. The comparison
 			// checkboxes are cleared and the optional carry-over stays hidden.
-			bool isForBasiscosting = this.mController.GetType() == AuswertungEnum.AUSWERTUNGENUM_GRUNDKALKULATION;
+			bool isForBasiscosting = this.GetAnalysisType() == AuswertungEnum.AUSWERTUNGENUM_GRUNDKALKULATION;
 			if (!isForBasiscosting)
 			{
 				this.mFrame.CarriedForwardRightCheckBox.Checked = false;
@@ -1129,7 +1129,7 @@ namespace VCostingAnalysis
 		*/
 		public void CarriedForwardLeftRightCheckBox_Click()
 		{
-			bool isForBasiscosting = this.mController.GetType() == AuswertungEnum.AUSWERTUNGENUM_GRUNDKALKULATION;
+			bool isForBasiscosting = this.GetAnalysisType() == AuswertungEnum.AUSWERTUNGENUM_GRUNDKALKULATION;
 			if (!isForBasiscosting)
 			{
 				this.mFrame.CarriedForwardRightCheckBox.Checked = false;

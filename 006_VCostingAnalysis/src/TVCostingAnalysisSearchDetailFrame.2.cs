@@ -314,7 +314,7 @@ namespace VCostingAnalysis
 			{
 				try
 				{
-					ReleaseResources();
+					ReleaseComponents();
 				}
 				finally
 				{

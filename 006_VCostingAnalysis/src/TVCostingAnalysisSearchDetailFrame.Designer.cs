@@ -1,3 +1,4 @@
+using VarCom10;
 namespace VCostingAnalysis
 {
     partial class TVCostingAnalysisSearchDetailFrame

@@ -1,9 +1,5 @@
-// Stand-in for the host's costing business layer (BasicCostingWrapper): AnalyseColumnEnum.
-using System;
-using System.Collections.Generic;
-using BaseWrapper;
-
+// Stand-in for the host's costing business layer (BasicCostingWrapper): AnalyseColumnEnum, what a value column of an analysis holds.
 namespace BasicCostingWrapper
 {
-    public enum AnalyseColumnEnum { }
+    public enum AnalyseColumnEnum { AMOUNT, QUANTITY }
 }

@@ -1,9 +1,17 @@
-// Stand-in for the host's costing business layer (BasicCostingWrapper): AnalysePeriodValue.
+// Stand-in for the host's costing business layer (BasicCostingWrapper): AnalysePeriodValue, the value
+// of one column of an analysis (an amount or a quantity for a period).
 using System;
-using System.Collections.Generic;
 using BaseWrapper;
+using FrameworkWrapper;
 
 namespace BasicCostingWrapper
 {
-    public partial class AnalysePeriodValue { }
+    public partial class AnalysePeriodValue
+    {
+        public decimal Amount;
+        public Period Period;
+        public AnalyseColumnEnum ColumnType = AnalyseColumnEnum.AMOUNT;
+        public AnalysePeriodValue() { }
+        public AnalysePeriodValue(AnalysePeriodValue other) { StubCopy006.Fields(this, other); }
+    }
 }

@@ -1,9 +1,5 @@
-// Stand-in for the host's costing business layer (BasicCostingWrapper): AuswertungEnum.
-using System;
-using System.Collections.Generic;
-using BaseWrapper;
-
+// Stand-in for the host's costing business layer (BasicCostingWrapper): AuswertungEnum, the analysis program a document runs.
 namespace BasicCostingWrapper
 {
-    public enum AuswertungEnum { }
+    public enum AuswertungEnum { AUSWERTUNGENUM_GRUNDKALKULATION, AUSWERTUNGENUM_MEHRPERIODENKALKULATION, AUSWERTUNGENUM_INTERNERZINSFUSSKALKULATION, ABC_Kostenstellengruppen, ABC_Kostentraegergruppen }
 }

@@ -1,9 +1,5 @@
-// Stand-in for the host's costing business layer (BasicCostingWrapper): HierarchyTypeEnum.
-using System;
-using System.Collections.Generic;
-using BaseWrapper;
-
+// Stand-in for the host's costing business layer (BasicCostingWrapper): HierarchyTypeEnum, what a costing hierarchy groups.
 namespace BasicCostingWrapper
 {
-    public enum HierarchyTypeEnum { }
+    public enum HierarchyTypeEnum { CostCenter, CostUnit, CostType }
 }

@@ -1,9 +1,15 @@
-// Stand-in for the host's costing business layer (BasicCostingWrapper): PlanVariant.
+// Stand-in for the host's costing business layer (BasicCostingWrapper): PlanVariant, a plan of costs for a business year.
 using System;
-using System.Collections.Generic;
 using BaseWrapper;
 
 namespace BasicCostingWrapper
 {
-    public partial class PlanVariant : BoBase { }
+    public partial class PlanVariant : BoBase
+    {
+        public string OidCostingYear;
+        public string Code;
+        public string Name;
+        public PlanVariant() { }
+        public PlanVariant(PlanVariant other) { StubCopy006.Fields(this, other); }
+    }
 }

@@ -1,7 +1,5 @@
-// Stand-in for the host's costing dialogs (CostingEditDialogs): TVSelectCostCentreBaseForm.
+// Stand-in for the host's costing dialogs (CostingEditDialogs): TVSelectCostCentreBaseForm, the cost centre search form.
 using System;
-using System.Collections.Generic;
-using BaseWrapper;
 using VarCom10;
 
 namespace CostingEditDialogs

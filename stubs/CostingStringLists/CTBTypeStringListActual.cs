@@ -1,10 +1,9 @@
-// Stand-in for the host's costing string lists (CostingStringLists): CTBTypeStringListActual.
+// Stand-in for the host's costing string lists (CostingStringLists): CTBTypeStringListActual, the names of the kinds of cost types of actual costing.
 using System;
-using System.Collections.Generic;
-using BaseWrapper;
+using BasicCostingWrapper;
 using VarCom10;
 
 namespace CostingStringLists
 {
-    public partial class CTBTypeStringListActual : TTntStringList { }
+    public partial class CTBTypeStringListActual : CTBTypeStringList { }
 }

@@ -1,7 +1,5 @@
-// Stand-in for the host's costing string lists (CostingStringLists): PlanVariantStringList.
+// Stand-in for the host's costing string lists (CostingStringLists): PlanVariantStringList, the codes of plan variants.
 using System;
-using System.Collections.Generic;
-using BaseWrapper;
 using VarCom10;
 
 namespace CostingStringLists

@@ -1,9 +1,5 @@
-// Stand-in for the host's framework business layer (FrameworkWrapper): PeriodTypeEnum.
-using System;
-using System.Collections.Generic;
-using BaseWrapper;
-
+// Stand-in for the host's framework business layer (FrameworkWrapper): PeriodTypeEnum, the length of the periods of a distribution.
 namespace FrameworkWrapper
 {
-    public enum PeriodTypeEnum { }
+    public enum PeriodTypeEnum { TAG, WOCHE, MONAT, QUARTAL, HALBJAHR, JAHR }
 }

@@ -323,7 +323,7 @@ namespace VarCom10
         public VNewDetailState(VDocumentController controller, DataSource<BoT, DataT> dataSource) : base(controller, dataSource) { }
     }
 
-    public enum VFormatType { ftNone, ftString, ftInt, ftFixed, ftDate, ftBool, ftCurrency, ftPercent }
+    public enum VFormatType { ftNone, ftString, ftInt, ftFixed, ftDate, ftBool, ftCurrency, ftPercent, VGfString, VGfNumeric, VGfDecimal, VGfBool }
 
     /// <summary>Formats a cell's value for display.</summary>
     public partial class VCellFormatter

@@ -13,6 +13,9 @@ namespace VarCom10
         /// <summary>Shows an error that happened while loading.</summary>
         public virtual void LoadExceptionHandler(VException e) { ShowError(e); }
         public virtual void GeneralExceptionHandler(VException e) { ShowError(e); }
+        /// <summary>True while the host writes the translation texts of a form (never in the stand-in).</summary>
+        public bool IsWritingTranslation() { return false; }
+        public VDocumentController GetController() { return mDocumentController; }
         private void ShowError(Exception e)
         {
             if (mDocumentController != null) mDocumentController.ShowException(e); else TVMessageDialog.ShowError(e.Message);

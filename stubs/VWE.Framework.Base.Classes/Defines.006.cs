@@ -1,0 +1,11 @@
+// Stand-in for the host's framework base classes (VWE.Framework.Base.Classes): Defines members the costing analysis calls.
+using System;
+
+namespace VWE.Framework.Base.Classes
+{
+    public partial class Defines
+    {
+        /// <summary>The smallest date the framework stores.</summary>
+        public static readonly DateTime MINDATE = new DateTime(1900, 1, 1);
+    }
+}
