@@ -1,15 +1,18 @@
-// Stand-in for the host's business graphics control (VBusinessGraphics): a chart on the list screens,
-// drawn by the framework's chart control.
+// Stand-in for the host's business graphics control (VBusinessGraphics): a chart on the list
+// screens, drawing column series itself (the framework's chart control is missing under Mono).
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 
 namespace VBusinessGraphics
 {
     public partial class ChartControl : UserControl
     {
-        public readonly Chart Chart = new Chart();
+        private static readonly Color[] sColors = { Color.SteelBlue, Color.IndianRed, Color.SeaGreen, Color.Goldenrod };
+        public IList<string> Labels { get; private set; } = new List<string>();
+        public IDictionary<string, IList<decimal>> Series { get; private set; } = new Dictionary<string, IList<decimal>>();
         public bool ChartDisplayNavigationButtons { get; set; }
         public int ChartLegendColumns { get; set; }
         public int ChartMaxVisibleSeriesValues { get; set; }
@@ -18,29 +21,46 @@ namespace VBusinessGraphics
         public string ChartXLabel { get; set; }
         public string ChartYLabel { get; set; }
 
-        public ChartControl()
-        {
-            Chart.Dock = DockStyle.Fill;
-            Chart.ChartAreas.Add(new ChartArea("Main"));
-            Chart.Legends.Add(new Legend("Legend"));
-            Controls.Add(Chart);
-        }
+        public ChartControl() { DoubleBuffered = true; BackColor = Color.White; }
 
         /// <summary>Shows one column series per name, the values over the labels.</summary>
         public void ShowSeries(string title, IList<string> labels, IDictionary<string, IList<decimal>> series)
         {
             ChartTitleText = title;
-            Chart.Titles.Clear();
-            Chart.Titles.Add(title ?? "");
-            Chart.Series.Clear();
-            foreach (KeyValuePair<string, IList<decimal>> s in series)
+            Labels = labels;
+            Series = series;
+            Invalidate();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Graphics g = e.Graphics;
+            g.DrawString(ChartTitleText ?? "", Font, Brushes.Black, 4, 4);
+            if (Labels.Count == 0 || Series.Count == 0) return;
+            decimal max = Math.Max(1, Series.Values.SelectMany(v => v).Select(Math.Abs).DefaultIfEmpty(1).Max());
+            Rectangle area = new Rectangle(40, 24, Math.Max(10, Width - 60), Math.Max(10, Height - 70));
+            g.DrawLine(Pens.Black, area.Left, area.Bottom, area.Right, area.Bottom);
+            float slot = (float)area.Width / Labels.Count;
+            float bar = slot * 0.8f / Series.Count;
+            int s = 0;
+            foreach (KeyValuePair<string, IList<decimal>> pair in Series)
             {
-                Series cs = new Series(s.Key) { ChartType = SeriesChartType.Column, IsValueShownAsLabel = ChartValueLabelsVisible };
-                for (int i = 0; i < labels.Count && i < s.Value.Count; i++) cs.Points.AddXY(labels[i], (double)s.Value[i]);
-                Chart.Series.Add(cs);
+                using (Brush b = new SolidBrush(sColors[s % sColors.Length]))
+                {
+                    for (int i = 0; i < Labels.Count && i < pair.Value.Count; i++)
+                    {
+                        float h = (float)(Math.Abs(pair.Value[i]) / max) * area.Height;
+                        float x = area.Left + i * slot + slot * 0.1f + s * bar;
+                        g.FillRectangle(b, x, area.Bottom - h, Math.Max(1, bar - 1), h);
+                        if (ChartValueLabelsVisible) g.DrawString(pair.Value[i].ToString("N0"), Font, Brushes.Black, x, area.Bottom - h - 14);
+                    }
+                    g.FillRectangle(b, area.Left + s * 120, area.Bottom + 24, 10, 10);
+                    g.DrawString(pair.Key, Font, Brushes.Black, area.Left + s * 120 + 12, area.Bottom + 22);
+                }
+                s++;
             }
-            Chart.ChartAreas[0].AxisX.Title = ChartXLabel;
-            Chart.ChartAreas[0].AxisY.Title = ChartYLabel;
+            for (int i = 0; i < Labels.Count; i++) g.DrawString(Labels[i], Font, Brushes.Black, area.Left + i * slot, area.Bottom + 4);
         }
     }
 }
