@@ -31,7 +31,11 @@ namespace VarCom10
         public bool Required { get; set; }
         public Color RequiredColor { get; set; }
         /// <summary>The selected index, as the host's combo box names it.</summary>
-        public int ItemIndex { get { return SelectedIndex; } set { SelectedIndex = value < Items.Count ? value : Items.Count - 1; } }
+        public int ItemIndex { get { return SelectedIndex; } set { SelectedIndex = value; } }
+        /// <summary>An index past the items selects nothing, as in the host's combo box (no exception).</summary>
+        public override int SelectedIndex { get { return base.SelectedIndex; } set { base.SelectedIndex = value >= Items.Count ? -1 : value; } }
+        /// <summary>Selects an item as a person does: the selection-committed handlers run.</summary>
+        public void SelectByUser(int index) { SelectedIndex = index; OnSelectionChangeCommitted(EventArgs.Empty); }
     }
 
     public partial class TVNumberField
