@@ -35,6 +35,8 @@ namespace Tests
             Posting("ct40", "cc2", "", new VDate(2026, 2, 10), 200, 0, "ACT", "R-2");
             Posting("ct45", "cc1", "", new VDate(2026, 2, 20), 800, 800, "ACT", "R-3");
             Posting("ct40", "cc2", "cu1", new VDate(2026, 1, 31), 1500, 400, "PLAN", "", "pv");
+            Hierarchy("hkoa", HierarchyTypeEnum.CostType, "KOA", new[] { "PERS", "ct40" }, new[] { "RAUM", "ct45" });
+            Hierarchy("hkst", HierarchyTypeEnum.CostCenter, "KST", new[] { "GK", "cc1" }, new[] { "PROD", "cc2" });
             mMain.Show();
         }
 
@@ -43,6 +45,19 @@ namespace Tests
         private static void Posting(string costType, string costCentre, string costUnit, VDate date, decimal amount, decimal fix, string kind, string reference, string variant = "")
         {
             Store.Add(new CostPosting { OidCompany = "1", OidCostType = costType, OidCostCentre = costCentre, OidCostUnit = costUnit, Date = date, Amount = amount, AmountFix = fix, Kind = kind, ReferenceNumber = reference, OidVariant = variant });
+        }
+
+        /// <summary>A hierarchy with one group a member list each: { group code, member ids... }.</summary>
+        private static void Hierarchy(string oid, HierarchyTypeEnum type, string code, params string[][] groups)
+        {
+            Store.Add(new CostingHierarchy { ObjectID = oid, OidCompany = "1", Code = code, Type = type });
+            foreach (string[] g in groups)
+            {
+                HierarchyGroup group = new HierarchyGroup { ObjectID = oid + g[0], OidHierarchy = oid, Code = g[0], Name = g[0] + " Name", Type = type };
+                Store.Add(group);
+                Store.Add(new HierarchyEntry { OidHierarchy = oid, Group = group });
+                foreach (string member in g.Skip(1)) Store.Add(new HierarchyEntry { OidHierarchy = oid, OidParent = group.ObjectID, OidMember = member });
+            }
         }
 
         private TVCostingAnalysisSearchDetailFrame Search { get { return mDoc.SearchFrame; } }
@@ -64,6 +79,15 @@ namespace Tests
             return Enumerable.Range(0, grid.RowCount).Select(r => Convert.ToString(grid[col, r].Value)).ToList();
         }
 
+        private static List<string> Amounts(List<string> values) { return values.Select(v => v == "" ? "" : decimal.Parse(v).ToString("0")).ToList(); }
+
+        /// <summary>Types into the search page's object field as a person does.</summary>
+        private void TypeObject(string text) { Search.DynamicVEditPanel.Controls[0].Text = text; }
+
+        private CostingAnalysisPeriodListState PeriodList { get { return (CostingAnalysisPeriodListState)mDoc.PeriodFrame.VCostingAnalysisPeriodListPanel1.GetState(); } }
+        private DBGrid ComparisonGrid { get { return mDoc.ComparisonPanel.VCostingAnalysisComparisonListPanel1.ComparisonGrid; } }
+        private DBGrid DetailGrid { get { return mDoc.DetailFrame.Grid; } }
+
         [Fact]
         public void PeriodAnalysisOfCompanyShowsOneColumnPerMonth()
         {
@@ -71,9 +95,81 @@ namespace Tests
             RunPeriod(0, 2);
             Assert.Equal(TVCostingAnalysisForm.PERIOD_PAGE, mDoc.PageControl.ActivePageIndex);
             Assert.Equal(new[] { "4000 Löhne", "4500 Miete", "Gesamtsumme" }, Column(PeriodGrid, 0));
-            Assert.Equal(new[] { "1000", "0", "1000" }, Column(PeriodGrid, 5).Select(v => decimal.Parse(v).ToString("0")));
-            Assert.Equal(new[] { "200", "800", "1000" }, Column(PeriodGrid, 6).Select(v => decimal.Parse(v).ToString("0")));
-            Assert.Equal(new[] { "1200", "800", "2000" }, Column(PeriodGrid, 8).Select(v => decimal.Parse(v).ToString("0")));
+            Assert.Equal(new[] { "1000", "0", "1000" }, Amounts(Column(PeriodGrid, 5)));
+            Assert.Equal(new[] { "200", "800", "1000" }, Amounts(Column(PeriodGrid, 6)));
+            Assert.Equal(new[] { "1200", "800", "2000" }, Amounts(Column(PeriodGrid, 8)));
+        }
+
+        [Fact]
+        public void CostCentreAnalysisTakesTheTypedCostCentreAndRefusesAnUnknownOne()
+        {
+            Open("TVCostingAnalysisCostCentreForm");
+            TypeObject("999");
+            RunPeriod(0, 1);
+            Assert.Contains("Select a cost centre first.", TVMessageDialog.Shown);
+            Assert.Equal(TVCostingAnalysisForm.SEARCH_PAGE, mDoc.PageControl.ActivePageIndex);
+            TypeObject("200");
+            Assert.True(mMain.Execute("DetailAction"));
+            Assert.Equal(TVCostingAnalysisForm.PERIOD_PAGE, mDoc.PageControl.ActivePageIndex);
+            Assert.Equal("200", mDoc.PeriodFrame.GroupCodeEdit.Text);
+            Assert.Equal(new[] { "4000 Löhne", "4500 Miete", "Gesamtsumme" }, Column(PeriodGrid, 0));
+            Assert.Equal(new[] { "1000", "0", "1000" }, Amounts(Column(PeriodGrid, 5)));
+        }
+
+        [Fact]
+        public void PeriodFromAfterUntilIsRefusedByTheAnalysis()
+        {
+            Open("TVCostingAnalysisCompanyForm");
+            RunPeriod(2, 0);
+            Assert.Contains("Keine Perioden für die Auswertung", TVMessageDialog.Shown);
+            Assert.Equal(0, PeriodGrid.RowCount);
+        }
+
+        [Fact]
+        public void HierarchyRowsExpandAndCollapse()
+        {
+            Open("TVCostingAnalysisCompanyForm");
+            Search.GroupComboBox.SelectByUser(1);
+            RunPeriod(0, 2);
+            Assert.Equal(new[] { "Gesamtsumme", "PERS PERS Name", "RAUM RAUM Name" }, Column(PeriodGrid, 0));
+            PeriodGrid.CurrentCell = PeriodGrid[0, 1];
+            PeriodList.GridClickCell(1);
+            Assert.Equal(new[] { "Gesamtsumme", "PERS PERS Name", "4000 Löhne", "RAUM RAUM Name" }, Column(PeriodGrid, 0));
+            Assert.Equal(new[] { "2000", "1200", "1200", "800" }, Amounts(Column(PeriodGrid, 8)));
+            PeriodGrid.CurrentCell = PeriodGrid[0, 1];
+            PeriodList.GridClickCell(1);
+            Assert.Equal(new[] { "Gesamtsumme", "PERS PERS Name", "RAUM RAUM Name" }, Column(PeriodGrid, 0));
+        }
+
+        [Fact]
+        public void PlanAnalysisSwitchesBetweenActualAndPlan()
+        {
+            Open("TVCostingAnalysisCostCentreForm");
+            TypeObject("200");
+            Search.ValuationComboBox.SelectByUser(Search.ValuationComboBox.Items.IndexOf("Plankostenvariante"));
+            RunPeriod(0, 1);
+            Assert.Equal("PLAN26", mDoc.PeriodFrame.BudgetOderPlanVarianteVEdit.Text);
+            Assert.Equal(new[] { "1500", "0", "1500" }, Amounts(Column(PeriodGrid, 5)));
+            mDoc.PeriodFrame.AreaTypeComboBox.SelectByUser(0);
+            Assert.Equal(new[] { "1000", "0", "1000" }, Amounts(Column(PeriodGrid, 5)));
+            mDoc.PeriodFrame.AreaTypeComboBox.SelectByUser(1);
+            Assert.Equal(new[] { "1500", "0", "1500" }, Amounts(Column(PeriodGrid, 5)));
+        }
+
+        [Fact]
+        public void PeriodCellDrillsDownToItsSinglePostings()
+        {
+            Open("TVCostingAnalysisCompanyForm");
+            RunPeriod(0, 2);
+            PeriodGrid.CurrentCell = PeriodGrid[6, 0];
+            Assert.True(mMain.Execute("DetailAction"));
+            Assert.Equal(TVCostingAnalysisForm.DETAIL_PAGE, mDoc.PageControl.ActivePageIndex);
+            Assert.Equal(1, DetailGrid.RowCount);
+            Assert.Equal("R-2", Convert.ToString(DetailGrid[13, 0].Value));
+            Assert.Equal("4000", mDoc.DetailFrame.CostTypeCodeEdit.Text);
+            Assert.True(mMain.Execute("BackAction"));
+            Assert.Equal(TVCostingAnalysisForm.PERIOD_PAGE, mDoc.PageControl.ActivePageIndex);
+            Assert.Equal(3, PeriodGrid.RowCount);
         }
     }
 }

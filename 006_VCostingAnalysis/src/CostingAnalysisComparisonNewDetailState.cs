@@ -119,6 +119,41 @@ namespace VCostingAnalysis
             return mFrame.VTranslator1;
         }
 
+        /// <summary>
+        /// Writes the comparison's settings into the header: valuation, business year start, periods
+        /// and budget or plan variant of each side, cost type hierarchy and currency.
+        /// </summary>
+        public override void FillData()
+        {
+            if (mFilter == null)
+            {
+                return;
+            }
+            AnalyseFilterPeriod left = mFilter.Comparison.LeftSide;
+            AnalyseFilterPeriod right = mFilter.Comparison.RightSide;
+            mCostingAreaLeftText = mBwaStrings.GetString(left.Type);
+            mCostingAreaRightText = mBwaStrings.GetString(right.Type);
+            mFrame.AuswertungsartLinksVEdit.Text = mCostingAreaLeftText;
+            mFrame.AuswertungsartRechtsVEdit.Text = mCostingAreaRightText;
+            FillSide(left, mFrame.GJLinksVDateField, mFrame.PeriodeLinksVonVDateField, mFrame.PeriodeLinksBisVDateField, mFrame.GjLinksVonVDateField, mFrame.FromPeriodLinksBisVDateField, mFrame.BudgetOderPlanVarianteLinksVEdit);
+            FillSide(right, mFrame.GJRechtsVDateField, mFrame.PeriodeRechtsVonVDateField, mFrame.PeriodeRechtsBisVDateField, mFrame.GjRechtsVonVDateField, mFrame.FromPeriodRechtsBisVDateField, mFrame.PlanOderBudgetVarianteRechtsVEdit);
+            mFrame.KostenHierarchieCodeVEdit.Text = mFilter.KoaHierarchie == null ? "" : mFilter.KoaHierarchie.Code;
+            mFrame.BeschreibungHierarchieVEdit.Text = mFilter.KoaHierarchie == null ? "" : mFilter.KoaHierarchie.Name;
+            mFrame.CurrencyEdit.Text = mFilter.Currency == null ? "" : mFilter.Currency.Code;
+        }
+
+        private static void FillSide(AnalyseFilterPeriod side, TVDateField year, TVDateField from, TVDateField until, TVDateField yearFrom, TVDateField yearUntil, TVEdit variant)
+        {
+            VDate yearStart = side.CostingYear.Interval == null ? new VDate() : side.CostingYear.Interval.GetDateFrom();
+            VDate last = side.UntilPeriod == null ? new VDate() : side.UntilPeriod.To;
+            year.SetVDate(yearStart);
+            from.SetVDate(side.FromPeriod == null ? new VDate() : side.FromPeriod.From);
+            until.SetVDate(last);
+            yearFrom.SetVDate(yearStart);
+            yearUntil.SetVDate(last);
+            variant.Text = side.Plan != null ? side.Plan.Code : side.BudgetTrunk != null ? side.BudgetTrunk.Code : side.Budget != null ? side.Budget.Code : "";
+        }
+
         public virtual List<ComparisonAnalysis> GetSelectedData()
         {
             return mDataValues;

@@ -112,6 +112,7 @@ namespace VCostingAnalysis
                 LoadDataValues();
             InitializeListState();
             FillData();
+            ExportAddtionalExcelInfo();
 
             // Called only after the filter, business object and lists are ready, so the actions
             // and page match the loaded state.

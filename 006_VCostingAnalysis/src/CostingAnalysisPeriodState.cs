@@ -231,6 +231,28 @@ namespace VCostingAnalysis
 			result.currencyCode = mFilter == null || mFilter.Currency == null ? "" : mFilter.Currency.Code;
 			return result;
 		}
+		/*<summary>
+		Writes the analysis' settings into the header: valuation, business year, periods,
+		budget or plan variant, cost type hierarchy and currency.
+		</summary>
+		*/
+		public override void FillData()
+		{
+			if (mFilter == null)
+			{
+				return;
+			}
+			AnalyseFilterPeriod side = mFilter.Period;
+			mCostingAreaText = mBwaStrings.GetString(side.Type);
+			mFrame.AuswertungsArtVEdit.Text = mCostingAreaText;
+			mFrame.GJVDateField.SetVDate(side.CostingYear.Interval == null ? new VDate() : side.CostingYear.Interval.GetDateFrom());
+			mFrame.PeriodeVonVDateField.SetVDate(side.FromPeriod == null ? new VDate() : side.FromPeriod.From);
+			mFrame.PeriodeBisVDateField.SetVDate(side.UntilPeriod == null ? new VDate() : side.UntilPeriod.To);
+			mFrame.BudgetOderPlanVarianteVEdit.Text = side.Plan != null ? side.Plan.Code : side.BudgetTrunk != null ? side.BudgetTrunk.Code : side.Budget != null ? side.Budget.Code : "";
+			mFrame.HierarchieCodeVEdit.Text = mFilter.KoaHierarchie == null ? "" : mFilter.KoaHierarchie.Code;
+			mFrame.HierarchieBeschreibungVEdit.Text = mFilter.KoaHierarchie == null ? "" : mFilter.KoaHierarchie.Name;
+			mFrame.CurrencyEdit.Text = mFilter.Currency == null ? "" : mFilter.Currency.Code;
+		}
 		public virtual void SetSelectedBo(AnalyseFilter value)
 		{
 		}
@@ -482,6 +504,28 @@ namespace VCostingAnalysis
 			result.isHierarchy = !string.IsNullOrEmpty(mFrame.HierarchieCodeVEdit.Text);
 			result.currencyCode = mFilter == null || mFilter.Currency == null ? "" : mFilter.Currency.Code;
 			return result;
+		}
+		/*<summary>
+		Writes the analysis' settings into the header: valuation, business year, periods,
+		budget or plan variant, cost type hierarchy and currency.
+		</summary>
+		*/
+		public override void FillData()
+		{
+			if (mFilter == null)
+			{
+				return;
+			}
+			AnalyseFilterPeriod side = mFilter.Period;
+			mCostingAreaText = mBwaStrings.GetString(side.Type);
+			mFrame.AuswertungsArtVEdit.Text = mCostingAreaText;
+			mFrame.GJVDateField.SetVDate(side.CostingYear.Interval == null ? new VDate() : side.CostingYear.Interval.GetDateFrom());
+			mFrame.PeriodeVonVDateField.SetVDate(side.FromPeriod == null ? new VDate() : side.FromPeriod.From);
+			mFrame.PeriodeBisVDateField.SetVDate(side.UntilPeriod == null ? new VDate() : side.UntilPeriod.To);
+			mFrame.BudgetOderPlanVarianteVEdit.Text = side.Plan != null ? side.Plan.Code : side.BudgetTrunk != null ? side.BudgetTrunk.Code : side.Budget != null ? side.Budget.Code : "";
+			mFrame.HierarchieCodeVEdit.Text = mFilter.KoaHierarchie == null ? "" : mFilter.KoaHierarchie.Code;
+			mFrame.HierarchieBeschreibungVEdit.Text = mFilter.KoaHierarchie == null ? "" : mFilter.KoaHierarchie.Name;
+			mFrame.CurrencyEdit.Text = mFilter.Currency == null ? "" : mFilter.Currency.Code;
 		}
 		public virtual void SetSelectedBo(AnalyseFilter value)
 		{

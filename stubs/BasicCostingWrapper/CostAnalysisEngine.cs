@@ -28,15 +28,14 @@ namespace BasicCostingWrapper
             }
         }
 
-        /// <summary>Whether a posting counts for a valuation: actual postings, or those of the plan variant or budget.</summary>
+        /// <summary>Whether a posting counts for a valuation: actual postings, or those of the plan variant or budget (the act/plan switch of a plan analysis: PLAN the actual, PLAN_OHNE_MAE the plan values).</summary>
         public static bool Counts(CostPosting p, AnalyseBwaEnum type, string oidVariant)
         {
             switch (type)
             {
                 case AnalyseBwaEnum.ANALYSEBWAENUM_PLANKOSTENVARIANTE:
-                    return p.Kind == "PLAN" && (string.IsNullOrEmpty(oidVariant) || p.OidVariant == oidVariant);
                 case AnalyseBwaEnum.PLAN_OHNE_MAE:
-                    return p.Kind == "PLAN";
+                    return p.Kind == "PLAN" && (string.IsNullOrEmpty(oidVariant) || p.OidVariant == oidVariant);
                 case AnalyseBwaEnum.ANALYSEBWAENUM_BUDGET:
                 case AnalyseBwaEnum.ANALYSEBWAENUM_OBSOLETGENEHMBUDGET:
                     return p.Kind == "BUDGET" && (string.IsNullOrEmpty(oidVariant) || p.OidVariant == oidVariant);
