@@ -37,6 +37,10 @@ namespace Tests
             Posting("ct40", "cc2", "cu1", new VDate(2026, 1, 31), 1500, 400, "PLAN", "", "pv");
             Hierarchy("hkoa", HierarchyTypeEnum.CostType, "KOA", new[] { "PERS", "ct40" }, new[] { "RAUM", "ct45" });
             Hierarchy("hkst", HierarchyTypeEnum.CostCenter, "KST", new[] { "GK", "cc1" }, new[] { "PROD", "cc2" });
+            HierarchyGroup all = new HierarchyGroup { ObjectID = "hkstALL", OidHierarchy = "hkst", Code = "ALL", Name = "Alle", Type = HierarchyTypeEnum.CostCenter };
+            Store.Add(all);
+            foreach (HierarchyEntry e in Store.Where<HierarchyEntry>(x => x.OidHierarchy == "hkst" && x.IsGroup)) e.OidParent = all.ObjectID;
+            Store.Add(new HierarchyEntry { OidHierarchy = "hkst", Group = all });
             mMain.Show();
         }
 
@@ -77,6 +81,12 @@ namespace Tests
         private List<string> Column(DBGrid grid, int col)
         {
             return Enumerable.Range(0, grid.RowCount).Select(r => Convert.ToString(grid[col, r].Value)).ToList();
+        }
+
+        /// <summary>Clicks a control as a person does (a check box changes its state first).</summary>
+        private static void Click(System.Windows.Forms.Control control)
+        {
+            typeof(System.Windows.Forms.Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
 
         private static List<string> Amounts(List<string> values) { return values.Select(v => v == "" ? "" : decimal.Parse(v).ToString("0")).ToList(); }
@@ -170,6 +180,123 @@ namespace Tests
             Assert.True(mMain.Execute("BackAction"));
             Assert.Equal(TVCostingAnalysisForm.PERIOD_PAGE, mDoc.PageControl.ActivePageIndex);
             Assert.Equal(3, PeriodGrid.RowCount);
+        }
+    
+
+        /// <summary>Left side: January; right side: February (monthly periods of 2026).</summary>
+        private void RunComparison()
+        {
+            Search.ListTypeComboBox.SelectByUser(1);
+            Search.DistributionLeftComboBox.SelectByUser(0);
+            Search.PeriodLeftFromComboBox.SelectByUser(0);
+            Search.PeriodLeftComboBox.SelectByUser(0);
+            Search.DistributionRightComboBox.SelectByUser(0);
+            Search.PeriodRightFromComboBox.SelectByUser(1);
+            Search.PeriodRightComboBox.SelectByUser(1);
+            Search.VarianceCheckBox.Checked = true;
+            Assert.True(mMain.Execute("DetailAction"));
+        }
+
+        [Fact]
+        public void ComparisonSetsLeftAgainstRightWithVariances()
+        {
+            Open("TVCostingAnalysisCompanyForm");
+            RunComparison();
+            Assert.Equal(TVCostingAnalysisForm.COMPARISON_PAGE, mDoc.PageControl.ActivePageIndex);
+            Assert.Equal(new[] { "4000 Löhne", "4500 Miete", "" }, Column(ComparisonGrid, 0));
+            Assert.Equal(new[] { "1000", "0", "1000" }, Amounts(Column(ComparisonGrid, CostingAnalysisComparisonListState.ColumnIndex.LEFT_VALUE_C)));
+            Assert.Equal(new[] { "200", "800", "1000" }, Amounts(Column(ComparisonGrid, CostingAnalysisComparisonListState.ColumnIndex.RIGHT_VALUE_C)));
+            Assert.Equal(new[] { "-800", "800", "0" }, Amounts(Column(ComparisonGrid, 15)));
+            Assert.True(ComparisonGrid.Columns[15].Visible);
+        }
+
+        [Fact]
+        public void ComparisonCellDrillsDownToItsSinglePostings()
+        {
+            Open("TVCostingAnalysisCompanyForm");
+            RunComparison();
+            ComparisonGrid.CurrentCell = ComparisonGrid[CostingAnalysisComparisonListState.ColumnIndex.RIGHT_VALUE_C, 1];
+            Assert.True(mMain.Execute("DetailAction"));
+            Assert.Equal(TVCostingAnalysisForm.DETAIL_PAGE, mDoc.PageControl.ActivePageIndex);
+            Assert.Equal(1, DetailGrid.RowCount);
+            Assert.Equal("R-3", Convert.ToString(DetailGrid[13, 0].Value));
+        }
+
+        [Fact]
+        public void GroupAnalysisWithAllCostCentresListsEachCostCentre()
+        {
+            Open("TVCostingAnalysisCCGroupForm");
+            Assert.Equal(new[] { "KST" }, Search.HierarchicComboBox.Items.Cast<string>());
+            TypeObject("ALL");
+            Click(Search.CheckBoxAllCostCentres);
+            Assert.True(Search.CheckBoxAllCostCentres.Checked);
+            RunPeriod(0, 2);
+            Assert.Equal("ALL", mDoc.PeriodFrame.GroupCodeEdit.Text);
+            Assert.Equal(new[] { "100 Verwaltung", "4000 Löhne", "4500 Miete", "Gesamtsumme", "200 Fertigung", "4000 Löhne", "4500 Miete", "Gesamtsumme" }, Column(PeriodGrid, 0));
+            PeriodGrid.CurrentCell = PeriodGrid[6, 2];
+            PeriodList.GridDblClickCell();
+            Assert.Equal(1, DetailGrid.RowCount);
+            Assert.Equal("R-3", Convert.ToString(DetailGrid[13, 0].Value));
+        }
+
+        [Fact]
+        public void GroupNavigatorReloadsTheChosenGroup()
+        {
+            Open("TVCostingAnalysisCCGroupForm");
+            TypeObject("ALL");
+            RunPeriod(0, 2);
+            Assert.Equal(new[] { "1200", "800", "2000" }, Amounts(Column(PeriodGrid, 8)));
+            Click(mDoc.PeriodFrame.GroupNameBtn);
+            TFormSelectGroup navigator = System.Windows.Forms.Application.OpenForms.OfType<TFormSelectGroup>().Single();
+            TreeNodeFind(navigator, "GK");
+            Assert.Equal(new[] { "0", "800", "800" }, Amounts(Column(PeriodGrid, 8)));
+        }
+
+        private static void TreeNodeFind(TFormSelectGroup navigator, string code)
+        {
+            foreach (System.Windows.Forms.TreeNode node in navigator.TntTreeView1.Nodes[0].Nodes)
+                if (node.Text.StartsWith(code)) navigator.TntTreeView1.SelectedNode = node;
+        }
+
+        [Fact]
+        public void ChartTabShowsTheSumRow()
+        {
+            Open("TVCostingAnalysisCompanyForm");
+            RunPeriod(0, 2);
+            PeriodGrid.CurrentCell = PeriodGrid[0, 2];
+            mDoc.PeriodFrame.VCostingAnalysisPeriodListPanel1.VPageControl1.SelectedIndex = 1;
+            VBusinessGraphics.ChartControl chart = mDoc.PeriodFrame.VCostingAnalysisPeriodListPanel1.chartControl;
+            Assert.Equal(3, chart.Labels.Count);
+            Assert.Equal(new decimal[] { 1000, 1000, 0 }, chart.Series["Gesamtsumme"]);
+        }
+
+        [Fact]
+        public void ExportWritesTheHeaderAndTheRows()
+        {
+            Open("TVCostingAnalysisCompanyForm");
+            RunPeriod(0, 2);
+            DBGridDefaultMenuStrip.ExportFolder = System.IO.Path.GetTempPath();
+            ((DBGridDefaultMenuStrip)PeriodGrid.ContextMenuStrip).Export(PeriodGrid);
+            string text = System.IO.File.ReadAllText(System.IO.Path.Combine(DBGridDefaultMenuStrip.ExportFolder, PeriodGrid.Name + ".csv"));
+            Assert.Contains("Istkostenrechnung", text);
+            Assert.Contains("\"4500 Miete\"", text);
+        }
+
+        [Fact]
+        public void JumpToTheBookingJournalOnlyWhereTheApplicationAllowsIt()
+        {
+            Open("TVCostingAnalysisCCGroupForm");
+            TypeObject("ALL");
+            RunPeriod(0, 2);
+            PeriodGrid.CurrentCell = PeriodGrid[5, 0];
+            Assert.True(mMain.Execute("DetailAction"));
+            DetailGrid.CurrentCell = DetailGrid[0, 0];
+            mDoc.UpdateVActions();
+            Assert.False(mDoc.JumpAction.Enabled);
+            Store.Add(new ConfigEntry { Application = "Dorveren" });
+            mDoc.UpdateVActions();
+            Assert.True(mDoc.JumpAction.DoExecute());
+            Assert.Contains("jump booking journal R-1", Store.Requests);
         }
     }
 }

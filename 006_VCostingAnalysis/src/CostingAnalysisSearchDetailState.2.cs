@@ -46,7 +46,6 @@ namespace VCostingAnalysis
 			{
 				// A kept filter: the year combos are filled and set to its years.
 				this.UpdateCostingYears();
-				this.ChangeOfYearComboBoxes();
 			}
 			int folderIndex = this.mFilter.KoaHierarchie == null ? 0 : this.mKoaFolderStringList.IndexOf(this.mFilter.KoaHierarchie.Code);
 			this.mFrame.GroupComboBox.SelectedIndex = Math.Max(0, folderIndex);
@@ -54,8 +53,8 @@ namespace VCostingAnalysis
 		}
 
 		/** 
-		* Füllt die Geschäftsjahre der Firma in die Jahres-Comboboxen und wählt das Jahr des Filters,
-		* sonst das aktuelle Geschäftsjahr.
+		* Füllt die Geschäftsjahre der Firma in die Jahres-Comboboxen, wählt das Jahr des Filters,
+		* sonst das aktuelle Geschäftsjahr, und lädt die davon abhängigen Felder.
 		*/
 		protected void UpdateCostingYears()
 		{
@@ -72,6 +71,7 @@ namespace VCostingAnalysis
 			this.FillYearComboBox(this.mFrame.YearComboBox, this.mFilter.Period.CostingYear, currentIndex);
 			this.FillYearComboBox(this.mFrame.YearLeftComboBox, this.mFilter.Comparison.LeftSide.CostingYear, currentIndex);
 			this.FillYearComboBox(this.mFrame.YearRightComboBox, this.mFilter.Comparison.RightSide.CostingYear, currentIndex);
+			this.ChangeOfYearComboBoxes();
 		}
 
 		private void FillYearComboBox(TVComboBox yearComboBox, CostingYear selected, int defaultIndex)
