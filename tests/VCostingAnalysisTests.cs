@@ -37,6 +37,7 @@ namespace Tests
             Posting("ct40", "cc2", "cu1", new VDate(2026, 1, 31), 1500, 400, "PLAN", "", "pv");
             Hierarchy("hkoa", HierarchyTypeEnum.CostType, "KOA", new[] { "PERS", "ct40" }, new[] { "RAUM", "ct45" });
             Hierarchy("hkst", HierarchyTypeEnum.CostCenter, "KST", new[] { "GK", "cc1" }, new[] { "PROD", "cc2" });
+            Hierarchy("hktr", HierarchyTypeEnum.CostUnit, "KTR", new[] { "PRODUKTE", "cu1" });
             HierarchyGroup all = new HierarchyGroup { ObjectID = "hkstALL", OidHierarchy = "hkst", Code = "ALL", Name = "Alle", Type = HierarchyTypeEnum.CostCenter };
             Store.Add(all);
             foreach (HierarchyEntry e in Store.Where<HierarchyEntry>(x => x.OidHierarchy == "hkst" && x.IsGroup)) e.OidParent = all.ObjectID;
@@ -297,6 +298,33 @@ namespace Tests
             mDoc.UpdateVActions();
             Assert.True(mDoc.JumpAction.DoExecute());
             Assert.Contains("jump booking journal R-1", Store.Requests);
+        }
+    
+
+        [Fact]
+        public void CostUnitComparisonDrillsDownToItsSinglePostings()
+        {
+            Open("TVCostingAnalysisCostUnitForm");
+            TypeObject("PA");
+            RunComparison();
+            Assert.Equal(new[] { "1000", "0", "1000" }, Amounts(Column(ComparisonGrid, CostingAnalysisComparisonListState.ColumnIndex.LEFT_VALUE_C)));
+            ComparisonGrid.CurrentCell = ComparisonGrid[CostingAnalysisComparisonListState.ColumnIndex.LEFT_VALUE_C, 0];
+            Assert.True(mMain.Execute("DetailAction"));
+            Assert.Equal("PA", mDoc.DetailFrame.CodeEdit.Text);
+            Assert.Equal("R-1", Convert.ToString(DetailGrid[13, 0].Value));
+        }
+
+        [Fact]
+        public void CostUnitGroupPeriodAnalysis()
+        {
+            Open("TVCostingAnalysisCUGroupForm");
+            Assert.Equal(new[] { "KTR" }, Search.HierarchicComboBox.Items.Cast<string>());
+            TypeObject("PRODUKTE");
+            RunPeriod(0, 2);
+            Assert.Equal(new[] { "1000", "0", "1000" }, Amounts(Column(PeriodGrid, 5)));
+            PeriodGrid.CurrentCell = PeriodGrid[5, 0];
+            PeriodList.GridDblClickCell();
+            Assert.Equal("R-1", Convert.ToString(DetailGrid[13, 0].Value));
         }
     }
 }
