@@ -93,7 +93,7 @@ namespace Tests
         private static List<string> Amounts(List<string> values) { return values.Select(v => v == "" ? "" : decimal.Parse(v).ToString("0")).ToList(); }
 
         /// <summary>Types into the search page's object field as a person does.</summary>
-        private void TypeObject(string text) { Search.DynamicVEditPanel.Controls[0].Text = text; }
+        private void TypeObject(string text) { Search.DynamicVEditPanel.TypeText(text); }
 
         private CostingAnalysisPeriodListState PeriodList { get { return (CostingAnalysisPeriodListState)mDoc.PeriodFrame.VCostingAnalysisPeriodListPanel1.GetState(); } }
         private DBGrid ComparisonGrid { get { return mDoc.ComparisonPanel.VCostingAnalysisComparisonListPanel1.ComparisonGrid; } }

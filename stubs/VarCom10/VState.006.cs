@@ -6,16 +6,12 @@ namespace VarCom10
 {
     public partial class VState
     {
-        /// <summary>Enables or disables the state's view.</summary>
-        public virtual void EnableView(bool enable) { }
         /// <summary>Asked before the company changes; false keeps the current one.</summary>
         public virtual bool CanCompanySelectionChange(int index) { return CheckChanged(); }
         /// <summary>Shows an error that happened while loading.</summary>
         public virtual void LoadExceptionHandler(VException e) { ShowError(e); }
-        public virtual void GeneralExceptionHandler(VException e) { ShowError(e); }
         /// <summary>True while the host writes the translation texts of a form (never in the stand-in).</summary>
         public bool IsWritingTranslation() { return false; }
-        public VDocumentController GetController() { return mDocumentController; }
         private void ShowError(Exception e)
         {
             if (mDocumentController != null) mDocumentController.ShowException(e); else TVMessageDialog.ShowError(e.Message);
