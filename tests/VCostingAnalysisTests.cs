@@ -251,6 +251,8 @@ namespace Tests
             TFormSelectGroup navigator = System.Windows.Forms.Application.OpenForms.OfType<TFormSelectGroup>().Single();
             TreeNodeFind(navigator, "GK");
             Assert.Equal(new[] { "0", "800", "800" }, Amounts(Column(PeriodGrid, 8)));
+            Click(mDoc.PeriodFrame.GroupNameBtn);
+            Assert.True(navigator.IsDisposed);
         }
 
         private static void TreeNodeFind(TFormSelectGroup navigator, string code)
