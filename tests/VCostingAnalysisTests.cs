@@ -24,7 +24,7 @@ namespace Tests
             Store.Add(new CompanyShort { ObjectID = "1", Name = "Muster GmbH" });
             Interval year = new Interval { ObjectID = "iv26", From = new VDate(2026, 1, 1), To = new VDate(2026, 12, 31) };
             Store.Add(year);
-            Store.Add(new CostingYear { ObjectID = "cy26", OidCompany = "1", Code = "2026", Interval = year, DirectCosting = true });
+            Store.Add(new CostingYear { ObjectID = "cy26", OidCompany = "1", Code = "2026", Interval = year, DirectCosting = true, SecondaryCurrencies = "USD" });
             Store.Add(new PlanVariant { ObjectID = "pv", OidCostingYear = "cy26", Code = "PLAN26" });
             Store.Add(new CostTypeBase { ObjectID = "ct40", OidCompany = "1", CatCode = "4000", Name = "Löhne" });
             Store.Add(new CostTypeBase { ObjectID = "ct45", OidCompany = "1", CatCode = "4500", Name = "Miete" });
@@ -125,6 +125,20 @@ namespace Tests
             Assert.Equal("200", mDoc.PeriodFrame.GroupCodeEdit.Text);
             Assert.Equal(new[] { "4000 Löhne", "4500 Miete", "Gesamtsumme" }, Column(PeriodGrid, 0));
             Assert.Equal(new[] { "1000", "0", "1000" }, Amounts(Column(PeriodGrid, 5)));
+        }
+
+        [Fact]
+        public void SearchTakesTheCostTypeAndTheCurrency()
+        {
+            Open("TVCostingAnalysisCompanyForm");
+            Search.CostTypeBaseEditPanel.TypeText("4500");
+            Search.CostTypeBaseEditPanel.PerformExit();
+            Assert.Equal(new[] { "EUR", "USD" }, Search.CurrencyComboBox.Items.Cast<string>());
+            Search.CurrencyComboBox.SelectedIndex = 1;
+            RunPeriod(0, 2);
+            Assert.Equal(new[] { "4500 Miete", "Gesamtsumme" }, Column(PeriodGrid, 0));
+            Assert.Equal(new[] { "01/2026", "02/2026", "03/2026" }, new[] { 5, 6, 7 }.Select(c => PeriodGrid.Columns[c].HeaderText));
+            Assert.Equal("USD", mDoc.PeriodFrame.CurrencyEdit.Text);
         }
 
         [Fact]

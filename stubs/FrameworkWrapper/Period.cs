@@ -15,7 +15,19 @@ namespace FrameworkWrapper
         public Period() { }
         public Period(Period other) { StubCopy006.Fields(this, other); }
         public Interval GetInterval() { return new Interval { From = From, To = To }; }
-        public string GetLocalDescription() { return Number + " (" + From + " - " + To + ")"; }
+        /// <summary>The period's name: the month (01/2026), quarter (Q1/2026), half year (H1/2026) or year.</summary>
+        public string GetLocalDescription()
+        {
+            int year = From == null ? 0 : From.GetYear();
+            switch (Type)
+            {
+                case PeriodTypeEnum.MONAT: return From.GetMonth().ToString("00") + "/" + year;
+                case PeriodTypeEnum.QUARTAL: return "Q" + Number + "/" + year;
+                case PeriodTypeEnum.HALBJAHR: return "H" + Number + "/" + year;
+                case PeriodTypeEnum.JAHR: return year.ToString();
+                default: return From + " - " + To;
+            }
+        }
         public bool Contains(DateTime date) { return date >= From.GetDate() && date <= To.GetDate(); }
     }
 
