@@ -1,6 +1,5 @@
 // Stand-in: namespaces that the costing analysis (part 006) imports and takes nothing from; one marker type each, so that the imports resolve.
 namespace ActionImageList { public static class NamespaceMarker006 { } }
-namespace ActionListProvider { public static class NamespaceMarker006 { } }
 namespace BaseStringLists { public static class NamespaceMarker006 { } }
 namespace BasicBRBW { public static class NamespaceMarker006 { } }
 namespace BasicCostingDialogStates { public static class NamespaceMarker006 { } }
@@ -11,14 +10,12 @@ namespace CostingBaseDialogs { public static class NamespaceMarker006 { } }
 namespace CostingBasicWindows { public static class NamespaceMarker006 { } }
 namespace CostingEditBaseDialogs { public static class NamespaceMarker006 { } }
 namespace CostingHelper { public static class NamespaceMarker006 { } }
-namespace ForwardSoftware.Windows.Forms { public static class NamespaceMarker006 { } }
 namespace ProjectAnalyseWrapper { public static class NamespaceMarker006 { } }
 namespace VBudgetTrunk { public static class NamespaceMarker006 { } }
 namespace VCostingBaseDialogs { public static class NamespaceMarker006 { } }
 namespace VCostingEditBaseDialogs { public static class NamespaceMarker006 { } }
 namespace VFrameworkComponents { public static class NamespaceMarker006 { } }
 namespace VFrameworkDialogs { public static class NamespaceMarker006 { } }
-namespace VFrameworkStringLists { public static class NamespaceMarker006 { } }
 namespace VWE.Framework.Base { public static class NamespaceMarker006 { } }
 namespace VWE.Framework.Base.Exception { public static class NamespaceMarker006 { } }
 namespace VWE.Framework.Base.Wrapper { public static class NamespaceMarker006 { } }
