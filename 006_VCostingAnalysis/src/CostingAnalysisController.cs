@@ -282,7 +282,7 @@ namespace VCostingAnalysis
             if (previousState != null)
             {
                 // If the state being returned to is a group state, its navigation is shown again,
-                // and the current state is left as it is.
+                // and the current state's own navigation is left as it is.
                 groupCompStatePrev = (previousState as CostingAnalysisGroupComparisonState);
                 if (groupCompStatePrev != null)
                 {
