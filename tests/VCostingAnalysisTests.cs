@@ -195,6 +195,11 @@ namespace Tests
             Assert.True(mMain.Execute("BackAction"));
             Assert.Equal(TVCostingAnalysisForm.PERIOD_PAGE, mDoc.PageControl.ActivePageIndex);
             Assert.Equal(3, PeriodGrid.RowCount);
+            Assert.True(mMain.Execute("BackAction"));
+            Assert.Equal(TVCostingAnalysisForm.SEARCH_PAGE, mDoc.PageControl.ActivePageIndex);
+            RunPeriod(1, 1);
+            Assert.Equal(new[] { "02/2026" }, new[] { PeriodGrid.Columns[5].HeaderText });
+            Assert.Equal(new[] { "200", "800", "1000" }, Amounts(Column(PeriodGrid, 5)));
         }
     
 
