@@ -36,5 +36,12 @@ namespace VarCom10
 
         public virtual BoT GetSelected() { int row = CurrentRow(); return IsValid(row) ? mBos[row] : default(BoT); }
         public virtual DataT GetSelectedData() { return default(DataT); }
+
+        /// <summary>Selects the row of the object in the grid.</summary>
+        public virtual void SetSelectedBo(BoT bo)
+        {
+            int row = mBos == null ? -1 : mBos.IndexOf(bo);
+            if (mGrid != null && row >= 0 && row < mGrid.RowCount && mGrid.ColumnCount > 0) mGrid.CurrentCell = mGrid[0, row];
+        }
     }
 }
