@@ -167,6 +167,19 @@ namespace Tests
         }
 
         [Fact]
+        public void OptionsOpenAllGroupsAndLeaveOutCostTypesWithoutPostings()
+        {
+            Store.Add(new CostTypeBase { ObjectID = "ct49", OidCompany = "1", CatCode = "4900", Name = "Sonstige" });
+            Store.Add(new HierarchyEntry { OidHierarchy = "hkoa", OidParent = "hkoaRAUM", OidMember = "ct49" });
+            Open("TVCostingAnalysisCompanyForm");
+            Search.GroupComboBox.SelectByUser(1);
+            Search.IsDirectlyAllOpenVCheckBox.Checked = true;
+            Search.IsOnlyCostTypesWithTransactionVCheckBox.Checked = true;
+            RunPeriod(0, 2);
+            Assert.Equal(new[] { "Gesamtsumme", "PERS PERS Name", "4000 Löhne", "RAUM RAUM Name", "4500 Miete" }, Column(PeriodGrid, 0));
+        }
+
+        [Fact]
         public void PlanAnalysisSwitchesBetweenActualAndPlan()
         {
             Open("TVCostingAnalysisCostCentreForm");
@@ -228,6 +241,11 @@ namespace Tests
             Assert.Equal(new[] { "200", "800", "1000" }, Amounts(Column(ComparisonGrid, CostingAnalysisComparisonListState.ColumnIndex.RIGHT_VALUE_C)));
             Assert.Equal(new[] { "-800", "800", "0" }, Amounts(Column(ComparisonGrid, 15)));
             Assert.True(ComparisonGrid.Columns[15].Visible);
+            ComparisonGrid.CurrentCell = ComparisonGrid[0, 2];
+            mDoc.ComparisonPanel.VCostingAnalysisComparisonListPanel1.VPageControl1.SelectedIndex = 1;
+            VBusinessGraphics.ChartControl chart = mDoc.ComparisonPanel.VCostingAnalysisComparisonListPanel1.chartControl;
+            Assert.Equal(new decimal[] { 1000, 0 }, chart.Series["Links"]);
+            Assert.Equal(new decimal[] { 200, 800 }, chart.Series["Rechts"]);
         }
 
         [Fact]

@@ -53,6 +53,23 @@ namespace VCostingAnalysis
             {
                 Load();
                 SetIsLoaded(true);
+                if (mFilter.IsDirectlyAllOpen)
+                {
+                    // Every group is opened at once, from the last one up, as the comparison list does.
+                    mIsFillGrid = true;
+                    for (int i = mBos.Count - 1; i > 0; i--)
+                    {
+                        PeriodAnalysis bo = mBos[i];
+                        if (bo.HasKoaGroup && bo.Depth >= 1)
+                        {
+                            bo.IsFolderAndOpen = true;
+                            mPos = i;
+                            string oid = bo.KoaGroup.ObjectID;
+                            mController.ToggleRow(ref oid, true);
+                        }
+                    }
+                    mIsFillGrid = false;
+                }
             }
             mController.UpdateActions();
         }
