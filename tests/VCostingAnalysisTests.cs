@@ -142,6 +142,26 @@ namespace Tests
         }
 
         [Fact]
+        public void NextAnalysisStartsFromTheLastOnesSettings()
+        {
+            foreach (string document in new[] { "TVCostingAnalysisCompanyForm", "TVCostingAnalysisCostCentreForm" })
+            {
+                Open(document);
+                TypeObject("200");
+                RunPeriod(1, 2);
+                mDoc.Close();
+                Open(document);
+                Assert.Equal("MONAT", Search.DistributionComboBox.Text);
+                Assert.Equal("02/2026", Search.PeriodFromComboBox.Text);
+                Assert.Equal("03/2026", Search.PeriodComboBox.Text);
+                TypeObject("200");
+                Assert.True(mMain.Execute("DetailAction"));
+                Assert.Equal(new[] { "02/2026", "03/2026" }, new[] { 5, 6 }.Select(c => PeriodGrid.Columns[c].HeaderText));
+                mDoc.Close();
+            }
+        }
+
+        [Fact]
         public void PeriodFromAfterUntilIsRefusedByTheAnalysis()
         {
             Open("TVCostingAnalysisCompanyForm");

@@ -275,9 +275,8 @@ namespace VCostingAnalysis
         [return: MarshalAs(UnmanagedType.U1)]
         protected override bool GetAnalyseFilter()
         {
-            // This reads the filter for the cost-centre comparison program type, not the period
-            // type set in RetrieveData.
-            bool result=mFilter.GetAnalyseFilter(mController.GetCurrentCompany().ObjectID,BasicCostingWrapper.AnalyseProgramTypeEnum.ANALYSE_PROGRAM_COSTCENTERCOMPARISON);
+            // This reads the filter under the program type that RetrieveData sets.
+            bool result=mFilter.GetAnalyseFilter(mController.GetCurrentCompany().ObjectID,BasicCostingWrapper.AnalyseProgramTypeEnum.ANALYSE_PROGRAM_COSTCENTERPERIOD);
             return result;
         }
 

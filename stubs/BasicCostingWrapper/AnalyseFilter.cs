@@ -1,7 +1,7 @@
 // Stand-in for the host's costing business layer (BasicCostingWrapper): AnalyseFilter, what a costing
 // analysis is asked for: the object, the periods (one range, or a left and a right side to compare),
 // the valuation, the cost types and the options. A filter kept in the store for a company and an
-// analysis program is offered again the next time.
+// analysis program (the last one an analysis ran with) is offered again the next time.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -49,14 +49,35 @@ namespace BasicCostingWrapper
         public List<PeriodAnalysis> GetAllPeriodAnalyses() { return mAllPeriodAnalyses; }
         public List<ComparisonAnalysis> GetAllComparisonAnalyses() { return mAllComparisonAnalyses; }
 
+        /// <summary>A filter taken over from the store is no new one.</summary>
+        public override bool IsNew() { return ObjectID == null; }
+
         /// <summary>Takes over the filter kept for the company and analysis program; false when there is none.</summary>
         public bool GetAnalyseFilter(string oidCompany, AnalyseProgramTypeEnum type)
         {
             AnalyseFilter kept = Store.All<AnalyseFilter>().LastOrDefault(f => f.OidCompany == oidCompany && f.AnalyseProgramType == type);
             if (kept == null || kept == this) return false;
-            StubCopy006.Fields(this, kept);
-            ObjectID = null;
+            CopyFrom(kept);
             return true;
+        }
+
+        /// <summary>The analysis keeps the filter it ran with, one for each company and analysis program.</summary>
+        internal void Keep()
+        {
+            foreach (AnalyseFilter old in Store.Where<AnalyseFilter>(f => f.OidCompany == OidCompany && f.AnalyseProgramType == AnalyseProgramType)) old.Delete();
+            AnalyseFilter kept = new AnalyseFilter();
+            kept.CopyFrom(this);
+            kept.ObjectID = null;
+            kept.Commit();
+        }
+
+        private void CopyFrom(AnalyseFilter other)
+        {
+            StubCopy006.Fields(this, other);
+            Period = new AnalyseFilterPeriod(other.Period);
+            Comparison = new AnalyseFilterComparison(other.Comparison);
+            mAllPeriodAnalyses = new List<PeriodAnalysis>();
+            mAllComparisonAnalyses = new List<ComparisonAnalysis>();
         }
     }
 

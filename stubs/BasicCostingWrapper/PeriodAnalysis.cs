@@ -59,6 +59,7 @@ namespace BasicCostingWrapper
         private static List<PeriodAnalysis> Get(CostAnalysisEngine.Target target, string oid, AnalyseFilter filter, bool topLevel)
         {
             string oidCompany = target == CostAnalysisEngine.Target.Company ? oid : filter.OidCompany;
+            filter.Keep();
             return CostAnalysisEngine.Rows(filter, oidCompany, CostAnalysisEngine.PostingsOf(target, oid), Maker(filter), topLevel, filter.mAllPeriodAnalyses);
         }
 
