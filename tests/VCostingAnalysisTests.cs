@@ -171,6 +171,20 @@ namespace Tests
         }
 
         [Fact]
+        public void CompanyWithoutBusinessYearsGivesNoAnalysis()
+        {
+            Store.Add(new CompanyShort { ObjectID = "2", Name = "Beispiel AG" });
+            Open("TVCostingAnalysisCCGroupForm");
+            mDoc.FirmaComboBox.SelectedIndex = 1;
+            Assert.Equal(0, Search.YearComboBox.Items.Count);
+            Assert.Equal(0, Search.HierarchicComboBox.Items.Count);
+            TypeObject("GK");
+            Assert.True(mMain.Execute("DetailAction"));
+            Assert.Contains("The selected company does not have any hierarchies.", TVMessageDialog.Shown);
+            Assert.Equal(TVCostingAnalysisForm.SEARCH_PAGE, mDoc.PageControl.ActivePageIndex);
+        }
+
+        [Fact]
         public void HierarchyRowsExpandAndCollapse()
         {
             Open("TVCostingAnalysisCompanyForm");
