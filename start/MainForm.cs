@@ -15,7 +15,12 @@ namespace Start
     public class MainForm : Form
     {
         /// <summary>The document a part's name opens where the part has several.</summary>
-        private static readonly Dictionary<string, string> sPartDefaults = new Dictionary<string, string>();
+        private static readonly Dictionary<string, string> sPartDefaults = new Dictionary<string, string>
+        {
+            { "VCostingAnalysis", "TVCostingAnalysisCompanyForm" },
+            { "Nomledger", "TVNominalLedgerForm" },
+            { "VAccountStatements", "TVCustomerAccountStatementsForm" },
+        };
 
         private readonly TTntActionList mActionList = new TTntActionList();
         private readonly MenuStrip mMenu = new MenuStrip();
