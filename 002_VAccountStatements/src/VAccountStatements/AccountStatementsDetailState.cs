@@ -1021,6 +1021,203 @@ namespace VAccountStatements
             base.PerformOnExit();
         }
 
+        /// <summary>
+        /// The layout for the form type is set up on the first entry; the company's lists are read
+        /// on every entry, before the selected definition is shown.
+        /// </summary>
+        public override void Initialize()
+        {
+            if (!this.mInitializedOnce)
+            {
+                this.InitializeOnce();
+                this.TranslationStarted();
+            }
+            this.CheckCompany();
+            base.Initialize();
+        }
+
+        /// <summary>
+        /// Shows the definition. mFilter is a working copy of its filter: the lookups write into it,
+        /// RetrieveData hands it back.
+        /// </summary>
+        public override void FillData()
+        {
+            if (this.mBo == null)
+                return;
+            if (this.mFilter != null)
+                this.mFilter.Dispose();
+            this.mFilter = new InformationWrapper.AccountStatementsFilter(this.mBo.GetFilter());
+            AccountStatementsFilter f = this.mFilter;
+            this.mFrame.NameVEdit.Text = this.mBo.Name;
+            this.mFrame.NoteVEdit.Text = this.mBo.Note;
+            this.mFrame.TypeComboBox.SelectedIndex = this.mAccountStatementsReportTypeStringList.GetIndex(f.ReportType);
+            this.TypeComboBoxChange();
+            int year = 0;
+            for (int i = 1; i < this.mFinancialYearStringList.Count; ++i)
+            {
+                if (this.mFinancialYearStringList.GetObject(ref i).ObjectID == f.FinancialYearID)
+                    year = i;
+            }
+            this.mFrame.FinancialYearComboBox.SelectedIndex = year;
+            this.FinancialYearChanged();
+            this.mFrame.PeriodComboBox.SelectedIndex = f.Period < this.mFrame.PeriodComboBox.Items.Count ? f.Period : 0;
+            this.PeriodChanged();
+            if (this.mFrame.PeriodComboBox.SelectedIndex == 0)
+            {
+                this.mFrame.FromDateDateField.SetDate(f.DateFrom);
+                this.mFrame.ToDateDateField.SetDate(f.DateTo);
+            }
+            CompanyShort company = this.mStateHelper.GetCompanyShort();
+            if (this.IsNomLedger() || this.IsCashbook())
+            {
+                this.mFrame.FromNLAccountVEditPanel.Text = f.AccountFrom;
+                this.mFrame.ToNLAccountVEditPanel.Text = f.AccountTo;
+                Ledger ledger = this.mStateHelper.GetFinanceSetup().GetLedger();
+                this.mNomLedgerAccountsListState.SetNominalLedgerItemShorts(BaseWrapper.Store.Where<NominalLedgerItemShort>(a => a.Ledger != null && a.Ledger.ObjectID == ledger.ObjectID && f.Accounts.Contains(a.GetCode())).ConvertAll(a => new NominalLedgerItemShort(a)));
+                this.mNomLedgerAccountsListState.SetIsEditable(f.AccountFrom.Length == 0 && f.AccountTo.Length == 0);
+            }
+            else
+            {
+                this.mFrame.FromAccountVEditPanel.Text = f.AccountFrom;
+                this.mFrame.ToAccountVEditPanel.Text = f.AccountTo;
+                this.mPersonalAccountsListState.SetCodes(f.Accounts);
+                this.mPersonalAccountsListState.SetIsEditable(f.AccountFrom.Length == 0 && f.AccountTo.Length == 0);
+            }
+            this.mFrame.FromControlAccountVEditPanel.Text = f.HasNominalAccountFrom() ? f.GetNominalAccountFrom().GetCode() : "";
+            this.mFrame.ToControlAccountVEditPanel.Text = f.HasNominalAccountTo() ? f.GetNominalAccountTo().GetCode() : "";
+            this.mFrame.FromDunningGroupVEditPanel.Text = f.HasDunningGroupFrom() ? f.GetDunningGroupFrom().GetCode() : "";
+            this.mFrame.ToDunningGroupVEditPanel.Text = f.HasDunningGroupTo() ? f.GetDunningGroupTo().GetCode() : "";
+            this.mFrame.FromPayTermField.SetCompany(company);
+            this.mFrame.ToPayTermField.SetCompany(company);
+            this.mFrame.FromPayTermField.SetTermOfPayment(BaseWrapper.Store.Where<TermOfPayment>(t => t.Company != null && t.Company.ObjectID == company.ObjectID && t.Code == f.PayTermFrom).Find(t => true));
+            this.mFrame.ToPayTermField.SetTermOfPayment(BaseWrapper.Store.Where<TermOfPayment>(t => t.Company != null && t.Company.ObjectID == company.ObjectID && t.Code == f.PayTermTo).Find(t => true));
+            this.mFrame.FromPostcodeVEdit.Text = f.PostcodeFrom;
+            this.mFrame.ToPostcodeVEdit.Text = f.PostcodeTo;
+            this.mFrame.FromRegionVEdit.Text = f.RegionFrom;
+            this.mFrame.ToRegionVEdit.Text = f.RegionTo;
+            ((DataGridViewComboBoxColumn)this.mFrame.TaxCodeGrid.Columns[0]).Items.Clear();
+            ((DataGridViewComboBoxColumn)this.mFrame.TaxCodeGrid.Columns[0]).Items.AddRange(this.mTaxCodeStringList.Strings.ToArray());
+            this.mFrame.TaxCodeGrid.RowsCount = 0;
+            foreach (string code in f.TaxCodes)
+                this.mFrame.TaxCodeGrid.SetCellValue(0, this.mFrame.TaxCodeGrid.AppendRow(), code);
+            ((DataGridViewComboBoxColumn)this.mFrame.CategoryGrid.Columns[0]).Items.Clear();
+            ((DataGridViewComboBoxColumn)this.mFrame.CategoryGrid.Columns[0]).Items.AddRange(this.mAccountTypeStringList.Strings.ToArray());
+            this.mFrame.CategoryGrid.RowsCount = 0;
+            foreach (string category in f.Categories)
+            {
+                string[] parts = category.Split(new[] { ':' }, 2);
+                int row = this.mFrame.CategoryGrid.AppendRow();
+                this.mFrame.CategoryGrid.SetCellValue(0, row, this.mAccountTypeStringList.GetString(this.mAccountTypeStringList.GetIndex((AccountTypeEnum)int.Parse(parts[0]))));
+                this.mFrame.CategoryGrid.SetCellValue(1, row, parts[1]);
+                this.mFrame.CategoryGrid.SetCellValue(2, row, int.Parse(parts[0]));
+            }
+            this.mFrame.CompressPostingsComboBox.SelectedIndex = this.mCompressPostingsStringList.GetIndex(f.CompressPostings);
+            this.CompressPostingsComboBoxChange();
+            this.mFrame.TransactionSortComboBox.SelectedIndex = Math.Max(0, this.mTransactionSortStringList.GetIndex(f.TransactionSort));
+            this.mFrame.ReadingLineComboBox.SelectedIndex = this.mReadingLineStringList.GetIndex(f.ReadingLine);
+            this.mFrame.CessionTextComboBox.SelectedIndex = this.mCessionNotesStringList.GetIndex(f.CessionNote);
+            this.mFrame.CurrencyComboBox.SelectedIndex = Math.Max(0, this.mBaseCurrencyStringList.GetIndex(f.Currency));
+            this.mFrame.ReportLanguageComboBox.SelectedIndex = Math.Max(0, this.mLanguageStringList.GetIndex((object)f.Language));
+            ComboBox nameMode = this.IsNomLedger() || this.IsCashbook() ? (ComboBox)this.mFrame.NLNameModeComboBox : this.mFrame.PANameModeComboBox;
+            nameMode.SelectedIndex = f.NameMode < nameMode.Items.Count ? f.NameMode : 0;
+            foreach (TVCheckBox box in this.mFrame.OptionCheckBoxes)
+            {
+                bool on;
+                box.Checked = f.Options.TryGetValue(box.Name, out on) && on;
+            }
+            this.ReversePostingsInDetailCheckBoxClick();
+            this.WithCurrencyCheckBoxClick();
+            this.SetNLMinimumNumberOfPostings();
+            this.SetPAMinimumNumberOfPostings();
+            TVNumberField minimum = this.IsNomLedger() || this.IsCashbook() ? this.mFrame.NLMinimumNoOfPostingsNumberField : this.mFrame.PAMinimumNoOfPostingsNumberField;
+            if (minimum.Enabled)
+                minimum.Text = f.MinimumPostings > 0 ? f.MinimumPostings.ToString() : "";
+            this.mSelectedTransactTypes = new List<TransactionTypeEnum>(f.TransactionTypes);
+            this.FillTransactionTypeGrid();
+            this.mFrame.VExtendedAnalysisCodeSelectionPanel_1.SetAnalysisCodes(f.AnalysisCodes1);
+            this.mFrame.VExtendedAnalysisCodeSelectionPanel_2.SetAnalysisCodes(f.AnalysisCodes2);
+            this.mFrame.VExtendedAnalysisCodeSelectionPanel_3.SetAnalysisCodes(f.AnalysisCodes3);
+            this.mFrame.VReportSortListPanel_1.SetSortAttributes(f.Sort1);
+            this.mFrame.VReportSortListPanel_2.SetSortAttributes(f.Sort2);
+        }
+
+        /// <summary>
+        /// Takes the screen into the definition: it belongs to the company and ledger of the
+        /// document, and its filter becomes a copy of mFilter.
+        /// </summary>
+        public override void RetrieveData()
+        {
+            if (this.mBo == null || this.mFilter == null)
+                return;
+            this.PerformOnExit();
+            AccountStatementsFilter f = this.mFilter;
+            this.mBo.Company = this.mStateHelper.GetCompanyShort();
+            this.mBo.FormType = this.mType;
+            this.mBo.Name = this.mFrame.NameVEdit.Text.Trim();
+            this.mBo.Note = this.mFrame.NoteVEdit.Text.Trim();
+            f.ReportType = this.mAccountStatementsReportTypeStringList.GetEnum(this.mFrame.TypeComboBox.SelectedIndex);
+            int year = this.mFrame.FinancialYearComboBox.SelectedIndex;
+            f.FinancialYearID = year > 0 ? this.mFinancialYearStringList.GetObject(ref year).ObjectID : null;
+            f.Period = Math.Max(0, this.mFrame.PeriodComboBox.SelectedIndex);
+            f.DateFrom = this.mFrame.FromDateDateField.GetVDate();
+            f.DateTo = this.mFrame.ToDateDateField.GetVDate();
+            if (this.IsNomLedger() || this.IsCashbook())
+            {
+                f.AccountFrom = this.mFrame.FromNLAccountVEditPanel.Text.Trim();
+                f.AccountTo = this.mFrame.ToNLAccountVEditPanel.Text.Trim();
+                f.Accounts = this.mNomLedgerAccountsListState.GetNominalLedgerAccounts().ConvertAll(a => a.GetCode());
+            }
+            else
+            {
+                f.AccountFrom = this.mFrame.FromAccountVEditPanel.Text.Trim();
+                f.AccountTo = this.mFrame.ToAccountVEditPanel.Text.Trim();
+                f.Accounts = this.mPersonalAccountsListState.GetCodes();
+            }
+            TermOfPayment payTerm = this.mFrame.FromPayTermField.GetTermOfPayment();
+            f.PayTermFrom = payTerm == null ? "" : payTerm.GetCode();
+            payTerm = this.mFrame.ToPayTermField.GetTermOfPayment();
+            f.PayTermTo = payTerm == null ? "" : payTerm.GetCode();
+            f.PostcodeFrom = this.mFrame.FromPostcodeVEdit.Text.Trim();
+            f.PostcodeTo = this.mFrame.ToPostcodeVEdit.Text.Trim();
+            f.RegionFrom = this.mFrame.FromRegionVEdit.Text.Trim();
+            f.RegionTo = this.mFrame.ToRegionVEdit.Text.Trim();
+            f.TaxCodes = new List<string>();
+            for (int row = 0; row < this.mFrame.TaxCodeGrid.GetRowCount(); ++row)
+            {
+                string code = this.mFrame.TaxCodeGrid.GetCellValueAsString(0, row).Trim();
+                if (code.Length > 0)
+                    f.TaxCodes.Add(code);
+            }
+            f.Categories = new List<string>();
+            for (int row = 0; row < this.mFrame.CategoryGrid.GetRowCount(); ++row)
+            {
+                if (this.mFrame.CategoryGrid.GetCellValueAsString(0, row).Trim().Length > 0)
+                    f.Categories.Add(this.mFrame.CategoryGrid.GetCellValueAsInt(2, row) + ":" + this.mFrame.CategoryGrid.GetCellValueAsString(1, row).Trim());
+            }
+            f.CompressPostings = this.mCompressPostingsStringList.GetEnum(this.mFrame.CompressPostingsComboBox.SelectedIndex);
+            f.TransactionSort = this.mTransactionSortStringList.GetEnum(this.mFrame.TransactionSortComboBox.SelectedIndex);
+            f.ReadingLine = this.mReadingLineStringList.GetEnum(this.mFrame.ReadingLineComboBox.SelectedIndex);
+            f.CessionNote = this.mCessionNotesStringList.GetEnum(this.mFrame.CessionTextComboBox.SelectedIndex);
+            f.Currency = this.mFrame.CurrencyComboBox.Text;
+            f.Language = this.mLanguageStringList.GetObject(this.mFrame.ReportLanguageComboBox.SelectedIndex) as string;
+            f.NameMode = Math.Max(0, (this.IsNomLedger() || this.IsCashbook() ? (ComboBox)this.mFrame.NLNameModeComboBox : this.mFrame.PANameModeComboBox).SelectedIndex);
+            f.MinimumPostings = (this.IsNomLedger() || this.IsCashbook() ? this.mFrame.NLMinimumNoOfPostingsNumberField : this.mFrame.PAMinimumNoOfPostingsNumberField).GetInt();
+            f.Options.Clear();
+            foreach (TVCheckBox box in this.mFrame.OptionCheckBoxes)
+            {
+                if (box.Checked)
+                    f.Options[box.Name] = true;
+            }
+            this.FillSelectedTransactionTypes();
+            f.TransactionTypes = new List<TransactionTypeEnum>(this.mSelectedTransactTypes);
+            f.AnalysisCodes1 = this.mFrame.VExtendedAnalysisCodeSelectionPanel_1.GetAnalysisCodes();
+            f.AnalysisCodes2 = this.mFrame.VExtendedAnalysisCodeSelectionPanel_2.GetAnalysisCodes();
+            f.AnalysisCodes3 = this.mFrame.VExtendedAnalysisCodeSelectionPanel_3.GetAnalysisCodes();
+            f.Sort1 = this.mFrame.VReportSortListPanel_1.GetSortAttributes();
+            f.Sort2 = this.mFrame.VReportSortListPanel_2.GetSortAttributes();
+            this.mBo.Filter = new InformationWrapper.AccountStatementsFilter(f);
+        }
+
         public virtual void CheckCompany()
         {
             BaseWrapper.CompanyShort companyShort1 = this.mDocumentController.GetCurrentCompany();
@@ -1260,22 +1457,22 @@ namespace VAccountStatements
 
         private bool IsNomLedger()
         {
-            return this.mType == InformationWrapper.AccountStatementsFormTypeEnum.ENUM_NOMLEDGER;
+            return this.mType == InformationWrapper.AccountStatementsFormTypeEnum.TYPE_NOMLEDGER;
         }
 
         private bool IsCashbook()
         {
-            return this.mType == InformationWrapper.AccountStatementsFormTypeEnum.ENUM_CASHBOOK;
+            return this.mType == InformationWrapper.AccountStatementsFormTypeEnum.TYPE_CASHBOOK;
         }
 
         private bool IsCustomer()
         {
-            return this.mType == InformationWrapper.AccountStatementsFormTypeEnum.ENUM_CUSTOMER;
+            return this.mType == InformationWrapper.AccountStatementsFormTypeEnum.TYPE_SALESLEDGER;
         }
 
         private bool IsSupplier()
         {
-            return this.mType == InformationWrapper.AccountStatementsFormTypeEnum.ENUM_SUPPLIER;
+            return this.mType == InformationWrapper.AccountStatementsFormTypeEnum.TYPE_PURCHASELEDGER;
         }
 
         private void FillTransactionTypeGrid()

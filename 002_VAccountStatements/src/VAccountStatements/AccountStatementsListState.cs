@@ -22,6 +22,18 @@ namespace VAccountStatements
 		private A::AccountStatementsFormTypeEnum mType;
 		private NomledgerHelpers.VAccountingStateHelper mStateHelper = null;
 		
+		public AccountStatementsListState(TVAccountStatementsListFrame frame, AccountStatementsController controller) : base(controller)
+		{
+			mFrame = frame;
+			mController = controller;
+			mGrid = frame.Grid;
+			mStateHelper = new NomledgerHelpers.VAccountingStateHelper();
+		}
+		
+		public AccountStatementsController GetController()
+		{
+			return mController;
+		}
 		
 		private void ReleaseResources()
 		{

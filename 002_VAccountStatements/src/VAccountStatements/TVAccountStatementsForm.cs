@@ -250,7 +250,7 @@ namespace VAccountStatements
 				tActionList.SetAction(this.ReloadToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "ReloadAction"));
 				// Runs only at run time, after the detail frame is sited, so the page control's
 				// starting state is recorded before any user edits.
-				this.mAccountStatementsDetailState.mFrame.PageControl.InitializeOriginalState();
+				this.VAccountStatementsDetailFrame1.PageControl.InitializeOriginalState();
 			}
 		}
 

@@ -1,0 +1,9 @@
+// Stand-in for the host's value lists (FrameworkStringLists): the name modes of accounts.
+using FrameworkWrapper;
+namespace FrameworkStringLists
+{
+    public partial class NominalAccountNameModeEnumStringList : VarCom10.VEnumStringList<NominalAccountNameModeEnum>
+    {
+        public NominalAccountNameModeEnumStringList() { AddEnum("Short name", NominalAccountNameModeEnum.ENUM_SHORTNAME); AddEnum("Description", NominalAccountNameModeEnum.ENUM_DESCRIPTION); }
+    }
+}

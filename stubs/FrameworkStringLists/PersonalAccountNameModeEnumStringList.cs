@@ -1,0 +1,9 @@
+// Stand-in for the host's value lists (FrameworkStringLists): the name modes of accounts.
+using FrameworkWrapper;
+namespace FrameworkStringLists
+{
+    public partial class PersonalAccountNameModeEnumStringList : VarCom10.VEnumStringList<PersonalAccountNameModeEnum>
+    {
+        public PersonalAccountNameModeEnumStringList() { AddEnum("Name", PersonalAccountNameModeEnum.ENUM_NAME); AddEnum("Short name", PersonalAccountNameModeEnum.ENUM_SHORTNAME); AddEnum("Name and address", PersonalAccountNameModeEnum.ENUM_NAME_AND_ADDRESS); }
+    }
+}

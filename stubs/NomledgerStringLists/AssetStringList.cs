@@ -1,0 +1,10 @@
+// Stand-in for the host's value lists (NomledgerStringLists): account types and their categories,
+// and the transaction types of the journal.
+using NomledgerWrapper;
+namespace NomledgerStringLists
+{
+    public partial class AssetStringList : VarCom10.VEnumStringList<AssetEnum>
+    {
+        public AssetStringList() { AddEnum("Fixed assets", AssetEnum.ENUM_FIXED_ASSETS); AddEnum("Current assets", AssetEnum.ENUM_CURRENT_ASSETS); AddEnum("Liquid assets", AssetEnum.ENUM_LIQUID_ASSETS); }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the host's value lists (NomledgerStringLists): account types and their categories,
+// and the transaction types of the journal.
+using NomledgerWrapper;
+namespace NomledgerStringLists
+{
+    public partial class LiabilityStringList : VarCom10.VEnumStringList<LiabilityEnum>
+    {
+        public LiabilityStringList() { AddEnum("Equity", LiabilityEnum.ENUM_EQUITY); AddEnum("Current liabilities", LiabilityEnum.ENUM_CURRENT_LIABILITY); AddEnum("Long-term liabilities", LiabilityEnum.ENUM_LONG_TERM_LIABILITY); }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the host's personal accounts (PersonalAccWrapper): customers and suppliers, records in the store.
+using System.Collections.Generic;
+using System.Linq;
+using BaseWrapper;
+namespace PersonalAccWrapper
+{
+    public enum PersonalAccountTypeEnum { ENUM_CUSTOMER = 1, ENUM_SUPPLIER }
+}
