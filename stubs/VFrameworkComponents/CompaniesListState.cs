@@ -10,7 +10,8 @@ namespace VFrameworkComponents
         private readonly TVCompaniesListPanel mPanel;
         private CompanyShort mCompany;
 
-        public CompaniesListState(TVCompaniesListPanel panel, VDocumentController controller) : base(controller)
+        /// <summary>The list only shows the selection: it does not drive the document's actions.</summary>
+        public CompaniesListState(TVCompaniesListPanel panel, VDocumentController controller)
         {
             mPanel = panel;
             mGrid = panel.Grid;

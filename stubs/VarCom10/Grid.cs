@@ -125,7 +125,8 @@ namespace VarCom10
         public void RemoveRow(int row) { if (IsRowIndexValid(row)) { mFilling = true; Rows.RemoveAt(row); mFilling = false; } }
         public int AppendRow() { mFilling = true; int r = Rows.Add(); mFilling = false; return r; }
         public void InsertRow(int row) { mFilling = true; Rows.Insert(row, 1); mFilling = false; }
-        public void Empty() { RowsCount = 0; }
+        /// <summary>Clears the grid down to one empty row (the grid always shows one).</summary>
+        public void Empty() { RowsCount = 0; RowsCount = 1; }
         public void HideColumn(int col) { if (col >= 0 && col < ColumnCount) Columns[col].Visible = false; }
         public void UnHideColumn(int col) { if (col >= 0 && col < ColumnCount) Columns[col].Visible = true; }
         public void SetHeaderText(int col, string text) { if (col >= 0 && col < ColumnCount) Columns[col].HeaderText = text; }

@@ -1,5 +1,6 @@
 // Stand-in for the host's state framework (VarCom10): members the account statements part calls.
 using System;
+using System.Linq;
 using BaseWrapper;
 
 namespace VarCom10
@@ -12,8 +13,10 @@ namespace VarCom10
         /// <summary>Commits pending edits of the focused control before the state acts on them.</summary>
         public virtual void PerformOnExit()
         {
-            System.Windows.Forms.Form form = mDocumentController == null ? null : mDocumentController.GetDocument();
-            if (form != null) form.Validate();
+            TVDocument doc = mDocumentController == null ? null : mDocumentController.GetDocument();
+            if (doc == null) return;
+            foreach (System.Windows.Forms.DataGridView grid in NetHelpers.AllControls(doc).OfType<System.Windows.Forms.DataGridView>())
+                if (grid.IsCurrentCellInEditMode) grid.EndEdit();
         }
 
         /// <summary>An error while loading or looking something up: shown to the user.</summary>

@@ -1027,12 +1027,15 @@ namespace VAccountStatements
         /// </summary>
         public override void Initialize()
         {
-            if (!this.mInitializedOnce)
+            using (new VarCom10.Guard(this.mDocumentController))
             {
-                this.InitializeOnce();
-                this.TranslationStarted();
+                if (!this.mInitializedOnce)
+                {
+                    this.InitializeOnce();
+                    this.TranslationStarted();
+                }
+                this.CheckCompany();
             }
-            this.CheckCompany();
             base.Initialize();
         }
 

@@ -91,6 +91,7 @@ namespace VAccountStatements
 			FinancialYearComboBox = new TVFinancialYearComboBox { Name = "FinancialYearComboBox" };
 			PeriodComboBox = Combo("PeriodComboBox");
 			PeriodComboBox.Width = 220;
+			PeriodComboBox.Items.Add(" ");
 			FromDateDateField = new TVDateField { Name = "FromDateDateField", Width = 90 };
 			ToDateDateField = new TVDateField { Name = "ToDateDateField", Width = 90 };
 			CurrencyComboBox = Combo("CurrencyComboBox");

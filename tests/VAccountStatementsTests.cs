@@ -1,0 +1,258 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BaseWrapper;
+using InformationWrapper;
+using NomledgerWrapper;
+using PersonalAccWrapper;
+using VAccountStatements;
+using VarCom10;
+using Xunit;
+
+namespace Tests
+{
+    public class VAccountStatementsTests : IDisposable
+    {
+        private readonly Start.MainForm mMain = new Start.MainForm();
+        private readonly CompanyShort mCompany = new CompanyShort { ObjectID = "1", Code = "100", Name = "Muster GmbH" };
+
+        public VAccountStatementsTests()
+        {
+            Store.Clear();
+            TVMessageDialog.Answers.Clear();
+            TVMessageDialog.Shown.Clear();
+            Store.Add(mCompany);
+            Store.Add(new CompanyShort { ObjectID = "2", Code = "200", Name = "Beispiel AG" });
+            Ledger ledger = new Ledger { ObjectID = "L1" };
+            Store.Add(ledger);
+            Store.Add(new FinanceSetup { ObjectID = "FS1", Company = mCompany, Ledger = ledger, BaseCurrency = "EUR", SecondaryCurrencies = "USD" });
+            Store.Add(new FinancialYear { ObjectID = "FY2025", Company = mCompany, StartDate = new VDate(2025, 1, 1), EndDate = new VDate(2025, 12, 31), Closed = true });
+            Store.Add(new FinancialYear { ObjectID = "FY2026", Company = mCompany, StartDate = new VDate(2026, 1, 1), EndDate = new VDate(2026, 12, 31) });
+            Account("A1000", "1000", AccountTypeEnum.ENUM_ASSET, AssetEnum.ENUM_LIQUID_ASSETS, 0);
+            Account("A1200", "1200", AccountTypeEnum.ENUM_ASSET, AssetEnum.ENUM_LIQUID_ASSETS, 0);
+            Account("A1400", "1400", AccountTypeEnum.ENUM_ASSET, AssetEnum.ENUM_CURRENT_ASSETS, 0);
+            Account("A1600", "1600", AccountTypeEnum.ENUM_LIABILITY, 0, LiabilityEnum.ENUM_CURRENT_LIABILITY);
+            Account("A4000", "4000", AccountTypeEnum.ENUM_PROFIT, 0, 0);
+            Store.Add(new TaxCode { ObjectID = "U19", Company = mCompany, Code = "U19" });
+            Store.Add(new TaxCode { ObjectID = "U7", Company = mCompany, Code = "U7" });
+            Store.Add(new PersonalAccountShort { ObjectID = "P10001", Company = mCompany, Type = PersonalAccountTypeEnum.ENUM_CUSTOMER, Code = "10001", Name = "Alpha" });
+            Store.Add(new PersonalAccountShort { ObjectID = "P10002", Company = mCompany, Type = PersonalAccountTypeEnum.ENUM_CUSTOMER, Code = "10002", Name = "Beta" });
+            Store.Add(new PersonalAccountShort { ObjectID = "P70001", Company = mCompany, Type = PersonalAccountTypeEnum.ENUM_SUPPLIER, Code = "70001", Name = "Gamma" });
+            Store.Add(new DunningGroup { ObjectID = "M1", Company = mCompany, Code = "M1" });
+            Store.Add(new DunningGroup { ObjectID = "M2", Company = mCompany, Code = "M2" });
+            Store.Add(new TermOfPayment { ObjectID = "Z14", Company = mCompany, Code = "14" });
+            Store.Add(new TermOfPayment { ObjectID = "Z30", Company = mCompany, Code = "30" });
+            foreach (AccountStatementsFormTypeEnum type in Enum.GetValues(typeof(AccountStatementsFormTypeEnum)))
+            {
+                Definition(type + "-B", mCompany, type, "B " + type);
+                Definition(type + "-A", mCompany, type, "A " + type);
+            }
+            Definition("OTHER", new CompanyShort { ObjectID = "2" }, AccountStatementsFormTypeEnum.TYPE_SALESLEDGER, "Other company");
+            mMain.Show();
+        }
+
+        public void Dispose() { mMain.Dispose(); }
+
+        private void Account(string oid, string code, AccountTypeEnum type, AssetEnum asset, LiabilityEnum liability)
+        {
+            Store.Add(new NominalLedgerItemShort { ObjectID = oid, Ledger = Store.Find<Ledger>("L1"), Code = code, Shortname = "Account " + code, AccountType = type, Asset = asset, Liability = liability });
+        }
+
+        private static void Definition(string oid, CompanyShort company, AccountStatementsFormTypeEnum type, string name)
+        {
+            Store.Add(new AccountStatements { ObjectID = oid, Company = company, FormType = type, Name = name, Note = "note " + name, CreatedBy = "admin" });
+        }
+
+        public static IEnumerable<object[]> Documents()
+        {
+            yield return new object[] { "TVCustomerAccountStatementsForm", AccountStatementsFormTypeEnum.TYPE_SALESLEDGER };
+            yield return new object[] { "TVSupplierAccountStatementsForm", AccountStatementsFormTypeEnum.TYPE_PURCHASELEDGER };
+            yield return new object[] { "TVNLAccountStatementsForm", AccountStatementsFormTypeEnum.TYPE_NOMLEDGER };
+            yield return new object[] { "TVCashbookStatementsForm", AccountStatementsFormTypeEnum.TYPE_CASHBOOK };
+        }
+
+        private TVAccountStatementsForm Open(string name) { return (TVAccountStatementsForm)mMain.OpenDocument(name); }
+
+        private static List<string> Names(TVAccountStatementsForm doc)
+        {
+            VStateGrid grid = doc.VAccountStatementsListFrame1.Grid;
+            return Enumerable.Range(0, grid.GetRowCount()).Select(r => grid.GetCellValueAsString(0, r)).ToList();
+        }
+
+        private static void Type(TVEditPanel panel, string text)
+        {
+            panel.Edit.Text = text;
+            panel.Edit.Modified = true;
+            panel.PerformPanelExit();
+        }
+
+        [Theory]
+        [MemberData(nameof(Documents))]
+        public void ListsTheDefinitionsOfTheCompanyAndLedger(string document, AccountStatementsFormTypeEnum type)
+        {
+            TVAccountStatementsForm doc = Open(document);
+            Assert.Equal(new[] { "A " + type, "B " + type }, Names(doc));
+            Assert.Equal("note A " + type, doc.VAccountStatementsListFrame1.Grid.GetCellValueAsString(2, 0));
+
+            // The other company has no finance setup: it is refused and the list stays.
+            doc.FirmaComboBox.SelectedIndex = 1;
+            Assert.Contains(TVMessageDialog.Shown, m => m.Contains("no finance setup"));
+            Assert.Equal(new[] { "A " + type, "B " + type }, Names(doc));
+        }
+
+        [Theory]
+        [MemberData(nameof(Documents))]
+        public void CreatesOpensAndDeletesADefinition(string document, AccountStatementsFormTypeEnum type)
+        {
+            TVAccountStatementsForm doc = Open(document);
+            Assert.True(mMain.Execute("NewAction"));
+            Assert.True(doc.mAccountStatementsDetailState.IsCurrentState());
+            doc.VAccountStatementsDetailFrame1.NameVEdit.Text = "C new";
+            Assert.True(mMain.Execute("SaveAction"));
+            AccountStatements saved = Store.All<AccountStatements>().Single(a => a.Name == "C new");
+            Assert.Equal(type, saved.FormType);
+            Assert.Equal("1", saved.Company.ObjectID);
+
+            Assert.True(mMain.Execute("BackAction"));
+            Assert.True(mMain.Execute("ReloadAction"));
+            Assert.Equal(new[] { "A " + type, "B " + type, "C new" }, Names(doc));
+            doc.VAccountStatementsListFrame1.Grid.SelectRow(2);
+            Assert.True(mMain.Execute("DetailAction"));
+            Assert.Equal("C new", doc.VAccountStatementsDetailFrame1.NameVEdit.Text);
+            Assert.True(mMain.Execute("DeleteAction"));
+            Assert.True(doc.mAccountStatementsListState.IsCurrentState());
+            Assert.Equal(new[] { "A " + type, "B " + type }, Names(doc));
+            Assert.DoesNotContain(Store.All<AccountStatements>(), a => a.Name == "C new");
+        }
+
+        [Fact]
+        public void EditsTheNominalLedgerSettingsAndShowsThemAgain()
+        {
+            TVAccountStatementsForm doc = Open("TVNLAccountStatementsForm");
+            mMain.Execute("DetailAction");
+            TVAccountStatementsDetailFrame f = doc.VAccountStatementsDetailFrame1;
+            f.TypeComboBox.SelectedIndex = 1; // day book
+            f.FinancialYearComboBox.SelectedIndex = 2; // 2026
+            f.PeriodComboBox.SelectedIndex = 3; // March
+            Assert.Equal("01.03.2026", f.FromDateDateField.Text);
+            Assert.Equal("31.03.2026", f.ToDateDateField.Text);
+            Type(f.FromNLAccountVEditPanel, "1200");
+            Type(f.ToNLAccountVEditPanel, "4000");
+            f.TaxCodeGrid.SetCellValue(0, f.TaxCodeGrid.AppendRow(), "U7");
+            f.TransactionTypeGrid.SetCellValue(1, 2, true);
+            f.VExtendedAnalysisCodeSelectionPanel_2.SetAnalysisCodes(new List<string> { "KST1" });
+            f.VReportSortListPanel_1.SetSortAttributes(new List<string> { "NAME", "CODE" });
+            f.WithCurrencyCheckBox.Checked = true;
+            Assert.True(mMain.Execute("SaveAction"));
+            doc.Close();
+
+            doc = Open("TVNLAccountStatementsForm");
+            doc.VAccountStatementsListFrame1.Grid.SelectRow(0);
+            mMain.Execute("DetailAction");
+            f = doc.VAccountStatementsDetailFrame1;
+            Assert.Equal("Day book", f.TypeComboBox.Text);
+            Assert.Equal("2026", f.FinancialYearComboBox.Text);
+            Assert.Equal(3, f.PeriodComboBox.SelectedIndex);
+            Assert.Equal("31.03.2026", f.ToDateDateField.Text);
+            Assert.Equal("1200", f.FromNLAccountVEditPanel.Text);
+            Assert.Equal("4000", f.ToNLAccountVEditPanel.Text);
+            Assert.Equal("U7", f.TaxCodeGrid.GetCellValueAsString(0, 0));
+            Assert.True(f.TransactionTypeGrid.GetCellValueAsBool(1, 2));
+            Assert.False(f.TransactionTypeGrid.GetCellValueAsBool(1, 1));
+            Assert.Equal(new[] { "KST1" }, f.VExtendedAnalysisCodeSelectionPanel_2.GetAnalysisCodes());
+            Assert.Equal(new[] { "NAME", "CODE" }, f.VReportSortListPanel_1.GetSortAttributes());
+            Assert.True(f.WithCurrencyCheckBox.Checked);
+        }
+
+        [Fact]
+        public void EditsTheCustomerSelectionAndShowsItAgain()
+        {
+            TVAccountStatementsForm doc = Open("TVCustomerAccountStatementsForm");
+            mMain.Execute("DetailAction");
+            TVAccountStatementsDetailFrame f = doc.VAccountStatementsDetailFrame1;
+            Assert.DoesNotContain(f.NLAccountSelectionTabSheet, f.PageControl.TabPages.Cast<TabPage>());
+            Assert.Equal("Customers", f.PersonalAccountTabSheet.Text);
+            Type(f.FromAccountVEditPanel, "10001");
+            Type(f.ToAccountVEditPanel, "10002");
+            Type(f.FromControlAccountVEditPanel, "1400");
+            Type(f.FromDunningGroupVEditPanel, "M1");
+            Type(f.ToDunningGroupVEditPanel, "M2");
+            f.FromPayTermField.SelectedIndex = 1;
+            f.FromPostcodeVEdit.Text = "10000";
+            f.ToPostcodeVEdit.Text = "19999";
+            f.FromRegionVEdit.Text = "BE";
+            Assert.True(mMain.Execute("SaveAction"));
+
+            mMain.Execute("BackAction");
+            mMain.Execute("DetailAction");
+            Assert.Equal("10001", f.FromAccountVEditPanel.Text);
+            Assert.Equal("10002", f.ToAccountVEditPanel.Text);
+            Assert.Equal("1400", f.FromControlAccountVEditPanel.Text);
+            Assert.Equal("M1", f.FromDunningGroupVEditPanel.Text);
+            Assert.Equal("M2", f.ToDunningGroupVEditPanel.Text);
+            Assert.Equal("14", f.FromPayTermField.GetTermOfPayment().Code);
+            Assert.Equal("19999", f.ToPostcodeVEdit.Text);
+            Assert.Equal("BE", f.FromRegionVEdit.Text);
+            AccountStatementsFilter filter = Store.Find<AccountStatements>("TYPE_SALESLEDGER-A").GetFilter();
+            Assert.Equal("1400", filter.GetNominalAccountFrom().Code);
+            Assert.Equal("M2", filter.GetDunningGroupTo().Code);
+        }
+
+        [Theory]
+        [MemberData(nameof(Documents))]
+        public void PrintsTheSelectedDefinitionThroughTheScheduler(string document, AccountStatementsFormTypeEnum type)
+        {
+            TVAccountStatementsForm doc = Open(document);
+            doc.VAccountStatementsListFrame1.Grid.SelectRow(1);
+            Assert.True(mMain.Execute("PrintAction"));
+            string request = Store.Requests.Single(r => r.StartsWith("print"));
+            Assert.Contains("\"B " + type + "\" " + type, request);
+            Assert.Contains("program=" + doc.ID, request);
+            Assert.DoesNotContain("archive", request);
+        }
+
+        [Fact]
+        public void PrintsTheSettingsOnScreen()
+        {
+            TVAccountStatementsForm doc = Open("TVSupplierAccountStatementsForm");
+            mMain.Execute("DetailAction");
+            Type(doc.VAccountStatementsDetailFrame1.FromAccountVEditPanel, "70001");
+            mMain.Execute("PrintAction");
+            Assert.Contains("accounts=70001..", Store.Requests.Single(r => r.StartsWith("print")));
+            Assert.Equal("", Store.Find<AccountStatements>("TYPE_PURCHASELEDGER-A").GetFilter().AccountFrom);
+        }
+
+        [Fact]
+        public void ResetsADateOutsideTheFinancialYear()
+        {
+            TVAccountStatementsForm doc = Open("TVCashbookStatementsForm");
+            mMain.Execute("DetailAction");
+            TVAccountStatementsDetailFrame f = doc.VAccountStatementsDetailFrame1;
+            f.FinancialYearComboBox.SelectedIndex = 2;
+            Assert.True(f.FromDateDateField.Enabled);
+            f.FromDateDateField.Text = "15.06.2025";
+            doc.mAccountStatementsDetailState.FromDateDateFieldChange();
+            Assert.Contains(TVMessageDialog.Shown, m => m.StartsWith("Date must not be less"));
+            Assert.Equal("01.01.2026", f.FromDateDateField.Text);
+            f.ToDateDateField.Text = "31.01.2026";
+            f.FromDateDateField.Text = "01.02.2026";
+            doc.mAccountStatementsDetailState.FromDateDateFieldChange();
+            Assert.Contains(TVMessageDialog.Shown, m => m.Contains("must not be greater than"));
+            Assert.Equal("01.01.2026", f.FromDateDateField.Text);
+        }
+
+        [Fact]
+        public void ClearsAnAccountRangeThatEndsBeforeItStarts()
+        {
+            TVAccountStatementsForm doc = Open("TVNLAccountStatementsForm");
+            mMain.Execute("DetailAction");
+            TVAccountStatementsDetailFrame f = doc.VAccountStatementsDetailFrame1;
+            Type(f.FromNLAccountVEditPanel, "4000");
+            Type(f.ToNLAccountVEditPanel, "1200");
+            Assert.Contains(TVMessageDialog.Shown, m => m.Contains("must be greater/equal"));
+            Assert.Equal("", f.ToNLAccountVEditPanel.Text);
+            Assert.False(doc.mAccountStatementsDetailState.mFrame.SelectNominalLedgerAccountsListPanel_1.AddAccountsAction.Enabled);
+        }
+    }
+}
