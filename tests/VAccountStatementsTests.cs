@@ -27,8 +27,11 @@ namespace Tests
             Ledger ledger = new Ledger { ObjectID = "L1" };
             Store.Add(ledger);
             Store.Add(new FinanceSetup { ObjectID = "FS1", Company = mCompany, Ledger = ledger, BaseCurrency = "EUR", SecondaryCurrencies = "USD" });
-            Store.Add(new FinancialYear { ObjectID = "FY2025", Company = mCompany, StartDate = new VDate(2025, 1, 1), EndDate = new VDate(2025, 12, 31), Closed = true });
-            Store.Add(new FinancialYear { ObjectID = "FY2026", Company = mCompany, StartDate = new VDate(2026, 1, 1), EndDate = new VDate(2026, 12, 31) });
+            Store.Add(new FinancialYear { ObjectID = "FY2025", Company = mCompany, Name = "2025", From = new VDate(2025, 1, 1), Until = new VDate(2025, 12, 31), Closed = true });
+            FinancialYear year = new FinancialYear { ObjectID = "FY2026", Company = mCompany, Name = "2026", From = new VDate(2026, 1, 1), Until = new VDate(2026, 12, 31) };
+            Store.Add(year);
+            for (int m = 1; m <= 12; m++)
+                Store.Add(new FinancialPeriod { ObjectID = "P" + m, Year = year, Number = m, StartDate = new VDate(2026, m, 1), EndDate = new VDate(2026, m, DateTime.DaysInMonth(2026, m)) });
             Account("A1000", "1000", AccountTypeEnum.ENUM_ASSET, AssetEnum.ENUM_LIQUID_ASSETS, 0);
             Account("A1200", "1200", AccountTypeEnum.ENUM_ASSET, AssetEnum.ENUM_LIQUID_ASSETS, 0);
             Account("A1400", "1400", AccountTypeEnum.ENUM_ASSET, AssetEnum.ENUM_CURRENT_ASSETS, 0);
@@ -95,10 +98,8 @@ namespace Tests
             Assert.Equal(new[] { "A " + type, "B " + type }, Names(doc));
             Assert.Equal("note A " + type, doc.VAccountStatementsListFrame1.Grid.GetCellValueAsString(2, 0));
 
-            // The other company has no finance setup: it is refused and the list stays.
             doc.FirmaComboBox.SelectedIndex = 1;
-            Assert.Contains(TVMessageDialog.Shown, m => m.Contains("no finance setup"));
-            Assert.Equal(new[] { "A " + type, "B " + type }, Names(doc));
+            Assert.Equal(type == AccountStatementsFormTypeEnum.TYPE_SALESLEDGER ? new[] { "Other company" } : new string[0], Names(doc));
         }
 
         [Theory]

@@ -4,6 +4,6 @@ namespace FrameworkStringLists
 {
     public partial class NominalAccountNameModeEnumStringList : VarCom10.VEnumStringList<NominalAccountNameModeEnum>
     {
-        public NominalAccountNameModeEnumStringList() { AddEnum("Short name", NominalAccountNameModeEnum.ENUM_SHORTNAME); AddEnum("Description", NominalAccountNameModeEnum.ENUM_DESCRIPTION); }
+        public NominalAccountNameModeEnumStringList() { Add("Short name", NominalAccountNameModeEnum.ENUM_SHORTNAME); Add("Description", NominalAccountNameModeEnum.ENUM_DESCRIPTION); }
     }
 }

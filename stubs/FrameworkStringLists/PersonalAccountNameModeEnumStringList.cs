@@ -4,6 +4,6 @@ namespace FrameworkStringLists
 {
     public partial class PersonalAccountNameModeEnumStringList : VarCom10.VEnumStringList<PersonalAccountNameModeEnum>
     {
-        public PersonalAccountNameModeEnumStringList() { AddEnum("Name", PersonalAccountNameModeEnum.ENUM_NAME); AddEnum("Short name", PersonalAccountNameModeEnum.ENUM_SHORTNAME); AddEnum("Name and address", PersonalAccountNameModeEnum.ENUM_NAME_AND_ADDRESS); }
+        public PersonalAccountNameModeEnumStringList() { Add("Name", PersonalAccountNameModeEnum.ENUM_NAME); Add("Short name", PersonalAccountNameModeEnum.ENUM_SHORTNAME); Add("Name and address", PersonalAccountNameModeEnum.ENUM_NAME_AND_ADDRESS); }
     }
 }

@@ -5,6 +5,6 @@ namespace NomledgerStringLists
 {
     public partial class AccountTypeStringList : VarCom10.VEnumStringList<AccountTypeEnum>
     {
-        public AccountTypeStringList() { AddEnum("Asset", AccountTypeEnum.ENUM_ASSET); AddEnum("Liability", AccountTypeEnum.ENUM_LIABILITY); AddEnum("Profit", AccountTypeEnum.ENUM_PROFIT); AddEnum("Loss", AccountTypeEnum.ENUM_LOSS); }
+        public AccountTypeStringList() { Add("Asset", AccountTypeEnum.ENUM_ASSET); Add("Liability", AccountTypeEnum.ENUM_LIABILITY); Add("Profit", AccountTypeEnum.ENUM_PROFIT); Add("Loss", AccountTypeEnum.ENUM_LOSS); }
     }
 }

@@ -5,6 +5,6 @@ namespace NomledgerStringLists
 {
     public partial class AssetStringList : VarCom10.VEnumStringList<AssetEnum>
     {
-        public AssetStringList() { AddEnum("Fixed assets", AssetEnum.ENUM_FIXED_ASSETS); AddEnum("Current assets", AssetEnum.ENUM_CURRENT_ASSETS); AddEnum("Liquid assets", AssetEnum.ENUM_LIQUID_ASSETS); }
+        public AssetStringList() { Add("Fixed assets", AssetEnum.ENUM_FIXED_ASSETS); Add("Current assets", AssetEnum.ENUM_CURRENT_ASSETS); Add("Liquid assets", AssetEnum.ENUM_LIQUID_ASSETS); }
     }
 }

@@ -1,4 +1,5 @@
-// Stand-in for the host's value lists (NomledgerStringLists): the periods (calendar months) of a financial year.
+// Stand-in for the host's value lists (NomledgerStringLists): the stored periods of a financial year.
+using System.Linq;
 using BaseWrapper;
 using NomledgerWrapper;
 
@@ -6,19 +7,13 @@ namespace NomledgerStringLists
 {
     public partial class FinancialYearPeriodStringList : VarCom10.VStringList
     {
-        /// <summary>One period per month from the year's start to its end; withEmpty puts a blank entry (no period) at index 0.</summary>
+        /// <summary>The year's periods by number; withEmpty puts a blank entry (no period) at index 0.</summary>
         public FinancialYearPeriodStringList(FinancialYear year, bool withEmpty)
         {
             if (withEmpty) Add(" ", null);
-            if (year == null || year.StartDate.IsEmpty() || year.EndDate.IsEmpty()) return;
-            System.DateTime start = year.StartDate.GetDate();
-            for (int n = 1; start <= year.EndDate.GetDate(); n++, start = start.AddMonths(1))
-            {
-                System.DateTime end = start.AddMonths(1).AddDays(-1);
-                if (end > year.EndDate.GetDate()) end = year.EndDate.GetDate();
-                FinancialPeriod p = new FinancialPeriod { Number = n, StartDate = new VDate(start), EndDate = new VDate(end) };
+            if (year == null) return;
+            foreach (FinancialPeriod p in Store.Where<FinancialPeriod>(p => p.Year != null && p.Year.ObjectID == year.ObjectID).OrderBy(p => p.Number))
                 Add(p.ToString(), p);
-            }
         }
 
         public FinancialPeriod GetObject(ref int index) { return GetObject(index) as FinancialPeriod; }

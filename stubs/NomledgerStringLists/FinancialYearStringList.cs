@@ -1,5 +1,4 @@
 // Stand-in for the host's value lists (NomledgerStringLists): a company's financial years.
-using System.Linq;
 using BaseWrapper;
 using NomledgerWrapper;
 
@@ -11,8 +10,7 @@ namespace NomledgerStringLists
         public FinancialYearStringList(CompanyShort company, bool withEmpty)
         {
             if (withEmpty) Add(" ", null);
-            foreach (FinancialYear y in Store.Where<FinancialYear>(y => y.Company != null && company != null && y.Company.ObjectID == company.ObjectID).OrderBy(y => y.StartDate))
-                Add(y.ToString(), y);
+            foreach (FinancialYear y in FinancialYear.GetFinancialYears(company)) Add(y.ToString(), y);
         }
 
         public FinancialYear GetObject(ref int index) { return GetObject(index) as FinancialYear; }

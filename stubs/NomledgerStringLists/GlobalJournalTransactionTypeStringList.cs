@@ -1,15 +1,19 @@
-// Stand-in for the host's value lists (NomledgerStringLists): account types and their categories,
-// and the transaction types of the journal.
+// Stand-in for the host's nominal ledger string lists (NomledgerStringLists): the transaction
+// types a global journal can be limited to.
 using NomledgerWrapper;
+using VarCom10;
+
 namespace NomledgerStringLists
 {
-    public partial class GlobalJournalTransactionTypeStringList : VarCom10.VEnumStringList<TransactionTypeEnum>
+    public partial class GlobalJournalTransactionTypeStringList : VEnumStringList<TransactionTypeEnum>
     {
         public GlobalJournalTransactionTypeStringList()
         {
-            AddEnum("General", TransactionTypeEnum.ENUM_GENERAL); AddEnum("Sales invoice", TransactionTypeEnum.ENUM_SALES_INVOICE);
-            AddEnum("Purchase invoice", TransactionTypeEnum.ENUM_PURCHASE_INVOICE); AddEnum("Payment", TransactionTypeEnum.ENUM_PAYMENT);
-            AddEnum("Cash", TransactionTypeEnum.ENUM_CASH); AddEnum("Opening balance", TransactionTypeEnum.ENUM_OPENING_BALANCE);
+            Add("Normal", TransactionTypeEnum.ttNormal);
+            Add("Opening", TransactionTypeEnum.ttOpening);
+            Add("Closing", TransactionTypeEnum.ttClosing);
+            Add("Carry forward", TransactionTypeEnum.ttCarryForward);
+            Add("Correction", TransactionTypeEnum.ttCorrection);
         }
     }
 }

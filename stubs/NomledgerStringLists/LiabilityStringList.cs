@@ -5,6 +5,6 @@ namespace NomledgerStringLists
 {
     public partial class LiabilityStringList : VarCom10.VEnumStringList<LiabilityEnum>
     {
-        public LiabilityStringList() { AddEnum("Equity", LiabilityEnum.ENUM_EQUITY); AddEnum("Current liabilities", LiabilityEnum.ENUM_CURRENT_LIABILITY); AddEnum("Long-term liabilities", LiabilityEnum.ENUM_LONG_TERM_LIABILITY); }
+        public LiabilityStringList() { Add("Equity", LiabilityEnum.ENUM_EQUITY); Add("Current liabilities", LiabilityEnum.ENUM_CURRENT_LIABILITY); Add("Long-term liabilities", LiabilityEnum.ENUM_LONG_TERM_LIABILITY); }
     }
 }

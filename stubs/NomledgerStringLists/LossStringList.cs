@@ -5,6 +5,6 @@ namespace NomledgerStringLists
 {
     public partial class LossStringList : VarCom10.VEnumStringList<LossEnum>
     {
-        public LossStringList() { AddEnum("Material", LossEnum.ENUM_MATERIAL); AddEnum("Personnel", LossEnum.ENUM_PERSONNEL); AddEnum("Other expenses", LossEnum.ENUM_OTHER_EXPENSES); }
+        public LossStringList() { Add("Material", LossEnum.ENUM_MATERIAL); Add("Personnel", LossEnum.ENUM_PERSONNEL); Add("Other expenses", LossEnum.ENUM_OTHER_EXPENSES); }
     }
 }

@@ -5,6 +5,6 @@ namespace NomledgerStringLists
 {
     public partial class ProfitStringList : VarCom10.VEnumStringList<ProfitEnum>
     {
-        public ProfitStringList() { AddEnum("Revenue", ProfitEnum.ENUM_REVENUE); AddEnum("Other income", ProfitEnum.ENUM_OTHER_INCOME); }
+        public ProfitStringList() { Add("Revenue", ProfitEnum.ENUM_REVENUE); Add("Other income", ProfitEnum.ENUM_OTHER_INCOME); }
     }
 }

@@ -1,4 +1,7 @@
-// Stand-in for the host's financial year (NomledgerWrapper): records in the store.
+// Stand-in for the host's nominal ledger business layer (NomledgerWrapper): a company's financial
+// year and its periods, kept in the in-memory store.
+using System.Collections.Generic;
+using System.Linq;
 using BaseWrapper;
 
 namespace NomledgerWrapper
@@ -6,19 +9,19 @@ namespace NomledgerWrapper
     public partial class FinancialYear : BoBase
     {
         public CompanyShort Company;
-        public VDate StartDate = new VDate();
-        public VDate EndDate = new VDate();
-        public bool Closed;
+        public string Name;
+        public VDate From = new VDate(), Until = new VDate();
 
-        public FinancialYear() { }
-        public FinancialYear(FinancialYear other)
+        public override string ToString() { return Name; }
+
+        public static List<FinancialYear> GetFinancialYears(CompanyShort company)
         {
-            if (other == null) return;
-            ObjectID = other.ObjectID; Company = other.Company; StartDate = new VDate(other.StartDate); EndDate = new VDate(other.EndDate); Closed = other.Closed;
+            return Store.Where<FinancialYear>(y => company != null && y.Company != null && y.Company.ObjectID == company.ObjectID).OrderBy(y => y.From.GetDate()).ToList();
         }
 
-        public VDate GetStartDate() { return new VDate(StartDate); }
-        public VDate GetYearEndDate() { return new VDate(EndDate); }
-        public override string ToString() { return StartDate.GetYear() == EndDate.GetYear() ? StartDate.GetYear().ToString() : StartDate.GetYear() + "/" + EndDate.GetYear(); }
+        public List<FinancialPeriod> GetPeriods()
+        {
+            return Store.Where<FinancialPeriod>(p => p.Year == this).OrderBy(p => p.Number).ToList();
+        }
     }
 }

@@ -7,8 +7,8 @@ namespace VInformationStringLists
     {
         public AccountStatementsReportTypeEnumStringList()
         {
-            AddEnum("Account statements", AccountStatementsReportTypeEnum.ENUM_TYPE_ACCOUNT_STATEMENTS); AddEnum("Day book", AccountStatementsReportTypeEnum.ENUM_TYPE_DAYBOOK);
-            AddEnum("List of all postings", AccountStatementsReportTypeEnum.ENUM_TYPE_LIST_OF_ALL_POSTINGS); AddEnum("Balance list", AccountStatementsReportTypeEnum.ENUM_TYPE_BALANCE_LIST);
+            Add("Account statements", AccountStatementsReportTypeEnum.ENUM_TYPE_ACCOUNT_STATEMENTS); Add("Day book", AccountStatementsReportTypeEnum.ENUM_TYPE_DAYBOOK);
+            Add("List of all postings", AccountStatementsReportTypeEnum.ENUM_TYPE_LIST_OF_ALL_POSTINGS); Add("Balance list", AccountStatementsReportTypeEnum.ENUM_TYPE_BALANCE_LIST);
         }
     }
 
@@ -16,8 +16,8 @@ namespace VInformationStringLists
     {
         public TransactionSortEnumStringList()
         {
-            AddEnum("Not applicable", TransactionSortEnum.ENUM_NOT_APPLICABLE); AddEnum("Date", TransactionSortEnum.ENUM_DATE);
-            AddEnum("Document number", TransactionSortEnum.ENUM_DOCUMENT_NUMBER); AddEnum("Day", TransactionSortEnum.ENUM_DAY);
+            Add("Not applicable", TransactionSortEnum.ENUM_NOT_APPLICABLE); Add("Date", TransactionSortEnum.ENUM_DATE);
+            Add("Document number", TransactionSortEnum.ENUM_DOCUMENT_NUMBER); Add("Day", TransactionSortEnum.ENUM_DAY);
         }
     }
 
@@ -25,18 +25,18 @@ namespace VInformationStringLists
     {
         public CompressPostingsEnumStringList()
         {
-            AddEnum("Do not compress", CompressPostingsEnum.ENUM_NOT_COMPRESS); AddEnum("Per account and rate", CompressPostingsEnum.ENUM_COMPRESS_PER_TR_AC_AND_PER_TR_RATE);
-            AddEnum("Per account, year, period and rate", CompressPostingsEnum.ENUM_COMPRESS_PER_TR_AC_AND_PER_YEAR_PER_PERIOD_PER_TR_RATE);
+            Add("Do not compress", CompressPostingsEnum.ENUM_NOT_COMPRESS); Add("Per account and rate", CompressPostingsEnum.ENUM_COMPRESS_PER_TR_AC_AND_PER_TR_RATE);
+            Add("Per account, year, period and rate", CompressPostingsEnum.ENUM_COMPRESS_PER_TR_AC_AND_PER_YEAR_PER_PERIOD_PER_TR_RATE);
         }
     }
 
     public partial class ReadingLineEnumStringList : VarCom10.VEnumStringList<ReadingLineEnum>
     {
-        public ReadingLineEnumStringList() { AddEnum("None", ReadingLineEnum.ENUM_NONE); AddEnum("Every line", ReadingLineEnum.ENUM_EVERY_LINE); AddEnum("Every second line", ReadingLineEnum.ENUM_EVERY_SECOND_LINE); }
+        public ReadingLineEnumStringList() { Add("None", ReadingLineEnum.ENUM_NONE); Add("Every line", ReadingLineEnum.ENUM_EVERY_LINE); Add("Every second line", ReadingLineEnum.ENUM_EVERY_SECOND_LINE); }
     }
 
     public partial class CessionNotesEnumStringList : VarCom10.VEnumStringList<CessionNotesEnum>
     {
-        public CessionNotesEnumStringList() { AddEnum("No cession", CessionNotesEnum.ENUM_NO_CESSION); AddEnum("Cession text 1", CessionNotesEnum.ENUM_CESSION_TEXT_1); AddEnum("Cession text 2", CessionNotesEnum.ENUM_CESSION_TEXT_2); }
+        public CessionNotesEnumStringList() { Add("No cession", CessionNotesEnum.ENUM_NO_CESSION); Add("Cession text 1", CessionNotesEnum.ENUM_CESSION_TEXT_1); Add("Cession text 2", CessionNotesEnum.ENUM_CESSION_TEXT_2); }
     }
 }

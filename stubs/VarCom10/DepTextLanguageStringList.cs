@@ -1,8 +1,14 @@
-// Stand-in for the host's value lists (VarCom10): the languages a report can be printed in.
+// Stand-in for the host's string lists (VarCom10): the languages texts can be kept in.
+using System.Linq;
+using BaseWrapper;
+
 namespace VarCom10
 {
-    public partial class DepTextLanguageStringList : VStringList
+    public partial class DepTextLanguageStringList : VObjectStringList<Language>
     {
-        public DepTextLanguageStringList() { Add("Deutsch", "de"); Add("English", "en"); Add("Français", "fr"); Add("Italiano", "it"); }
+        public DepTextLanguageStringList()
+        {
+            foreach (Language l in Store.All<Language>().OrderBy(l => l.Name)) Add(l.Name, l);
+        }
     }
 }

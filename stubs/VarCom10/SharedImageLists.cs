@@ -1,4 +1,5 @@
-// Stand-in for the host's shared image lists (VarCom10): what the documents cast the shared list component to.
+// Stand-in for the host's shared image lists (VarCom10): the interface a designer casts the
+// shared image list component to before asking it for a form's own image list.
 using System.ComponentModel;
 using System.Windows.Forms;
 

@@ -3,14 +3,7 @@ namespace VarCom10
 {
     public partial class VDocumentController
     {
-        private int mPrintJobs;
-
-        /// <summary>Whether a print job of this document is running (one at a time).</summary>
-        public bool IsAPrintJobRunning() { return mPrintJobs > 0; }
-        public void PrintJobStarted() { mPrintJobs++; }
-        public void PrintJobEnded() { if (mPrintJobs > 0) mPrintJobs--; }
-
-        /// <summary>Asked before the document closes: unsaved changes are offered for saving; false keeps it open.</summary>
-        public virtual bool OnClose() { return mState == null || mState.CheckChanged(); }
+        /// <summary>Whether a print job of this document is running (the framework's print callback).</summary>
+        public bool IsAPrintJobRunning() { return VPrintCallback.IsRunning; }
     }
 }

@@ -1120,7 +1120,12 @@ namespace VAccountStatements
             this.mFrame.ReadingLineComboBox.SelectedIndex = this.mReadingLineStringList.GetIndex(f.ReadingLine);
             this.mFrame.CessionTextComboBox.SelectedIndex = this.mCessionNotesStringList.GetIndex(f.CessionNote);
             this.mFrame.CurrencyComboBox.SelectedIndex = Math.Max(0, this.mBaseCurrencyStringList.GetIndex(f.Currency));
-            this.mFrame.ReportLanguageComboBox.SelectedIndex = Math.Max(0, this.mLanguageStringList.GetIndex((object)f.Language));
+            this.mFrame.ReportLanguageComboBox.SelectedIndex = this.mLanguageStringList.Count == 0 ? -1 : 0;
+            for (int i = 0; i < this.mLanguageStringList.Count; ++i)
+            {
+                if (this.mLanguageStringList.GetObject(ref i).Code == f.Language)
+                    this.mFrame.ReportLanguageComboBox.SelectedIndex = i;
+            }
             ComboBox nameMode = this.IsNomLedger() || this.IsCashbook() ? (ComboBox)this.mFrame.NLNameModeComboBox : this.mFrame.PANameModeComboBox;
             nameMode.SelectedIndex = f.NameMode < nameMode.Items.Count ? f.NameMode : 0;
             foreach (TVCheckBox box in this.mFrame.OptionCheckBoxes)
@@ -1202,7 +1207,8 @@ namespace VAccountStatements
             f.ReadingLine = this.mReadingLineStringList.GetEnum(this.mFrame.ReadingLineComboBox.SelectedIndex);
             f.CessionNote = this.mCessionNotesStringList.GetEnum(this.mFrame.CessionTextComboBox.SelectedIndex);
             f.Currency = this.mFrame.CurrencyComboBox.Text;
-            f.Language = this.mLanguageStringList.GetObject(this.mFrame.ReportLanguageComboBox.SelectedIndex) as string;
+            int language = this.mFrame.ReportLanguageComboBox.SelectedIndex;
+            f.Language = language < 0 ? "" : this.mLanguageStringList.GetObject(ref language).Code;
             f.NameMode = Math.Max(0, (this.IsNomLedger() || this.IsCashbook() ? (ComboBox)this.mFrame.NLNameModeComboBox : this.mFrame.PANameModeComboBox).SelectedIndex);
             f.MinimumPostings = (this.IsNomLedger() || this.IsCashbook() ? this.mFrame.NLMinimumNoOfPostingsNumberField : this.mFrame.PAMinimumNoOfPostingsNumberField).GetInt();
             f.Options.Clear();

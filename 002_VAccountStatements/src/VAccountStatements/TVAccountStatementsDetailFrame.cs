@@ -21,8 +21,7 @@ namespace VAccountStatements
 
 		public TVEdit NameVEdit, NoteVEdit;
 		public TVComboBox TypeComboBox, ReportLanguageComboBox, PeriodComboBox, CurrencyComboBox, CompressPostingsComboBox, TransactionSortComboBox;
-		public TVComboBox ReadingLineComboBox, CessionTextComboBox, NLNameModeComboBox, PANameModeComboBox;
-		public TVFinancialYearComboBox FinancialYearComboBox;
+		public TVComboBox ReadingLineComboBox, CessionTextComboBox, NLNameModeComboBox, PANameModeComboBox, FinancialYearComboBox;
 		public TVDateField FromDateDateField, ToDateDateField;
 		public TVCheckBox ReversePostingsInDetailCheckBox, ControlAccInReversePostingCheckBox, WithCostingSplitCheckBox, WithPeriodCheckBox;
 		public TVCheckBox WithCurrencyCheckBox, WithAnalysisCodesCheckBox, WithInvoiceAllocationCheckBox, WithQuantitiesCheckBox;
@@ -88,7 +87,7 @@ namespace VAccountStatements
 			NoteVEdit = new TVEdit { Name = "NoteVEdit", Width = 300 };
 			TypeComboBox = Combo("TypeComboBox");
 			ReportLanguageComboBox = Combo("ReportLanguageComboBox");
-			FinancialYearComboBox = new TVFinancialYearComboBox { Name = "FinancialYearComboBox" };
+			FinancialYearComboBox = Combo("FinancialYearComboBox");
 			PeriodComboBox = Combo("PeriodComboBox");
 			PeriodComboBox.Width = 220;
 			PeriodComboBox.Items.Add(" ");
@@ -367,29 +366,6 @@ namespace VAccountStatements
 		private static TVEditPanel EditPanel(string name)
 		{
 			return new TVEditPanel { Name = name, Width = 120 };
-		}
-	}
-
-	/// <summary>
-	/// The financial years of the company; Reload shows the list it was last given again, keeping
-	/// the chosen year.
-	/// </summary>
-	public class TVFinancialYearComboBox : TVComboBox
-	{
-		private VStringList mList;
-
-		public new VStringList VItems
-		{
-			get { return mList; }
-			set { mList = value; Reload(); }
-		}
-
-		public void Reload()
-		{
-			object selected = SelectedItem;
-			Items.Clear();
-			if (mList != null) Items.AddRange(mList.Strings.ToArray());
-			SelectedIndex = selected != null && Items.Contains(selected) ? Items.IndexOf(selected) : (Items.Count > 0 ? 0 : -1);
 		}
 	}
 }
