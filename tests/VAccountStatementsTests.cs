@@ -100,6 +100,11 @@ namespace Tests
 
             doc.FirmaComboBox.SelectedIndex = 1;
             Assert.Equal(type == AccountStatementsFormTypeEnum.TYPE_SALESLEDGER ? new[] { "Other company" } : new string[0], Names(doc));
+            // With no definition there is nothing to open; a company without accounting opens empty lists.
+            Assert.Equal(type == AccountStatementsFormTypeEnum.TYPE_SALESLEDGER, mMain.Execute("DetailAction"));
+            mMain.Execute("BackAction");
+            Assert.True(mMain.Execute("NewAction"));
+            Assert.Equal(1, doc.VAccountStatementsDetailFrame1.FinancialYearComboBox.Items.Count);
         }
 
         [Theory]

@@ -46,13 +46,8 @@ namespace NomledgerHelpers
 
         public void SetFinancialYear(FinancialYear year) { mFinancialYear = year == null ? null : new FinancialYear(year); }
 
-        /// <summary>The latest financial year that is not closed.</summary>
-        public FinancialYear GetLastOpenFinancialYear(LedgerType ledger)
-        {
-            FinancialYear year = Years().LastOrDefault(y => !y.Closed);
-            if (year == null) throw new VException("The company has no open financial year.");
-            return year;
-        }
+        /// <summary>The latest financial year that is not closed, or null.</summary>
+        public FinancialYear GetLastOpenFinancialYear(LedgerType ledger) { return Years().LastOrDefault(y => !y.Closed); }
 
         private List<FinancialYear> Years() { return FinancialYear.GetFinancialYears(Company()); }
     }

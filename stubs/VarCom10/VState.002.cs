@@ -22,6 +22,12 @@ namespace VarCom10
         public VPrintServiceHelper GetPrintServiceHelper() { return mPrintServiceHelper; }
     }
 
+    public partial class VBaseListState
+    {
+        /// <summary>The detail page opens only for a selected row.</summary>
+        public override bool IsStateEnabled(int stateId) { return base.IsStateEnabled(stateId) && (stateId != StateNavigation.NEXT_STATE || IsValid()); }
+    }
+
     public partial class VListState<BoT, DataT>
     {
         /// <summary>Whether the selected object has not been stored yet.</summary>

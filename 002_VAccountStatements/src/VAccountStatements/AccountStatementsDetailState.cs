@@ -1075,8 +1075,8 @@ namespace VAccountStatements
             {
                 this.mFrame.FromNLAccountVEditPanel.Text = f.AccountFrom;
                 this.mFrame.ToNLAccountVEditPanel.Text = f.AccountTo;
-                Ledger ledger = this.mStateHelper.GetFinanceSetup().GetLedger();
-                this.mNomLedgerAccountsListState.SetNominalLedgerItemShorts(BaseWrapper.Store.Where<NominalLedgerItemShort>(a => a.Ledger != null && a.Ledger.ObjectID == ledger.ObjectID && f.Accounts.Contains(a.GetCode())).ConvertAll(a => new NominalLedgerItemShort(a)));
+                Ledger ledger = this.mStateHelper.GetFinanceSetupShort().Ledger;
+                this.mNomLedgerAccountsListState.SetNominalLedgerItemShorts(BaseWrapper.Store.Where<NominalLedgerItemShort>(a => a.Ledger != null && ledger != null && a.Ledger.ObjectID == ledger.ObjectID && f.Accounts.Contains(a.GetCode())).ConvertAll(a => new NominalLedgerItemShort(a)));
                 this.mNomLedgerAccountsListState.SetIsEditable(f.AccountFrom.Length == 0 && f.AccountTo.Length == 0);
             }
             else
