@@ -85,9 +85,8 @@ namespace Tests
 
         private static void Type(TVEditPanel panel, string text)
         {
-            panel.Edit.Text = text;
-            panel.Edit.Modified = true;
-            panel.PerformPanelExit();
+            panel.TypeText(text);
+            panel.PerformExit();
         }
 
         [Theory]

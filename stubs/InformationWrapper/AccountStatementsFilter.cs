@@ -14,7 +14,7 @@ namespace InformationWrapper
         public AccountStatementsReportTypeEnum ReportType = AccountStatementsReportTypeEnum.ENUM_TYPE_ACCOUNT_STATEMENTS;
         public string FinancialYearID;
         public int Period;
-        public VDate DateFrom = new VDate(), DateTo = new VDate();
+        public VDate DateFrom = new VDate(VDate.EMPTYDATE), DateTo = new VDate(VDate.EMPTYDATE);
         public string AccountFrom = "", AccountTo = "";
         public List<string> Accounts = new List<string>();
         public List<string> TaxCodes = new List<string>();

@@ -1,52 +1,51 @@
-// Stand-in for the host's edit panel (VarCom10): an edit with a lookup button beside it.
+// Stand-in for the host's control library (VarCom10): an edit field with a lookup button beside it.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace VarCom10
 {
-    public delegate void PanelExitEventHandler(object Sender);
-    public delegate void ButtonClickEventHandler(object Sender);
-    public delegate void ChangeEventHandler(object Sender);
+    public delegate void ButtonClickEventHandler(object sender);
+    public delegate void PanelExitEventHandler(object sender);
+    public delegate void ChangeEventHandler(object sender);
 
+    /// <summary>An edit with a button: the button asks for a lookup, leaving a changed text reports PanelExit.</summary>
     public partial class TVEditPanel : UserControl
     {
         private readonly TextBox mEdit = new TextBox();
         private readonly Button mButton = new Button();
+        private bool mChanged;
 
-        public event PanelExitEventHandler OnPanelExit;
         public event ButtonClickEventHandler OnButtonClick;
+        public event PanelExitEventHandler OnPanelExit;
         public event ChangeEventHandler OnEditChange;
 
         public TVEditPanel()
         {
             mButton.Text = "...";
-            mButton.Width = 24;
+            mButton.Width = 22;
             mButton.Dock = DockStyle.Right;
             mEdit.Dock = DockStyle.Fill;
             Controls.Add(mEdit);
             Controls.Add(mButton);
-            Height = mEdit.PreferredHeight;
+            Height = 21;
             mButton.Click += (s, e) => PerformButtonClick();
-            mEdit.TextChanged += (s, e) => OnEditChange?.Invoke(this);
-            mEdit.Leave += (s, e) => PerformPanelExit();
+            mEdit.TextChanged += (s, e) => { mChanged = true; OnEditChange?.Invoke(this); base.OnTextChanged(e); };
+            mEdit.Leave += (s, e) => PerformExit();
         }
 
-        public override string Text { get { return mEdit.Text; } set { mEdit.Text = value ?? ""; mEdit.Modified = false; } }
+        public override string Text { get { return mEdit.Text; } set { mEdit.Text = value ?? ""; mChanged = false; } }
         public int MaxLength { get { return mEdit.MaxLength; } set { mEdit.MaxLength = value; } }
-        public Image Bitmap { get { return mButton.Image; } set { mButton.Image = value; } }
+        public Bitmap Bitmap { get; set; }
         public bool Required { get; set; }
         public Color RequiredColor { get; set; }
-        public TextBox Edit { get { return mEdit; } }
+        public string Caption { get { return Text; } set { Text = value; } }
 
-        /// <summary>Whether the user typed into the edit since the text was last set.</summary>
-        public bool IsChanged() { return mEdit.Modified; }
-
-        /// <summary>The user leaves the edit: the owner checks what was typed.</summary>
-        public void PerformPanelExit() { OnPanelExit?.Invoke(this); mEdit.Modified = false; }
-
-        /// <summary>The lookup button: the owner shows its selection.</summary>
+        /// <summary>True when the user typed since the text was last set or left.</summary>
+        public bool IsChanged() { return mChanged; }
         public void PerformButtonClick() { OnButtonClick?.Invoke(this); }
-
+        public void PerformExit() { OnPanelExit?.Invoke(this); mChanged = false; }
+        /// <summary>Types a text as a user would (the change is marked).</summary>
+        public void TypeText(string text) { mEdit.Text = text; }
     }
 }
