@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using BaseWrapper;
+using FrameworkWrapper;
 using InformationWrapper;
 using NomledgerWrapper;
 using PersonalAccWrapper;
@@ -24,21 +25,23 @@ namespace Tests
             TVMessageDialog.Shown.Clear();
             Store.Add(mCompany);
             Store.Add(new CompanyShort { ObjectID = "2", Code = "200", Name = "Beispiel AG" });
-            Ledger ledger = new Ledger { ObjectID = "L1" };
-            Store.Add(ledger);
-            Store.Add(new FinanceSetup { ObjectID = "FS1", Company = mCompany, Ledger = ledger, BaseCurrency = "EUR", SecondaryCurrencies = "USD" });
+            Currency eur = new Currency { ObjectID = "C1", Code = "EUR" };
+            Store.Add(eur);
+            Store.Add(new Currency { ObjectID = "C2", Code = "USD" });
+            Store.Add(new NominalLedger { ObjectID = "NL1" });
+            Store.Add(new FinanceSetup { ObjectID = "FS1", OidCompany = "1", Ledger = Store.Find<NominalLedger>("NL1"), BaseCurrency = eur, SecondaryCurrencies = "USD" });
             Store.Add(new FinancialYear { ObjectID = "FY2025", Company = mCompany, Name = "2025", From = new VDate(2025, 1, 1), Until = new VDate(2025, 12, 31), Closed = true });
             FinancialYear year = new FinancialYear { ObjectID = "FY2026", Company = mCompany, Name = "2026", From = new VDate(2026, 1, 1), Until = new VDate(2026, 12, 31) };
             Store.Add(year);
             for (int m = 1; m <= 12; m++)
                 Store.Add(new FinancialPeriod { ObjectID = "P" + m, Year = year, Number = m, StartDate = new VDate(2026, m, 1), EndDate = new VDate(2026, m, DateTime.DaysInMonth(2026, m)) });
-            Account("A1000", "1000", AccountTypeEnum.ENUM_ASSET, AssetEnum.ENUM_LIQUID_ASSETS, 0);
-            Account("A1200", "1200", AccountTypeEnum.ENUM_ASSET, AssetEnum.ENUM_LIQUID_ASSETS, 0);
-            Account("A1400", "1400", AccountTypeEnum.ENUM_ASSET, AssetEnum.ENUM_CURRENT_ASSETS, 0);
-            Account("A1600", "1600", AccountTypeEnum.ENUM_LIABILITY, 0, LiabilityEnum.ENUM_CURRENT_LIABILITY);
-            Account("A4000", "4000", AccountTypeEnum.ENUM_PROFIT, 0, 0);
-            Store.Add(new TaxCode { ObjectID = "U19", Company = mCompany, Code = "U19" });
-            Store.Add(new TaxCode { ObjectID = "U7", Company = mCompany, Code = "U7" });
+            Account("A1000", "1000", AccountTypeEnum.atAsset, AssetEnum.ENUM_LIQUID_ASSETS, 0);
+            Account("A1200", "1200", AccountTypeEnum.atAsset, AssetEnum.ENUM_LIQUID_ASSETS, 0);
+            Account("A1400", "1400", AccountTypeEnum.atAsset, AssetEnum.ENUM_CURRENT_ASSETS, 0);
+            Account("A1600", "1600", AccountTypeEnum.atLiability, 0, LiabilityEnum.ENUM_CURRENT_LIABILITY);
+            Account("A4000", "4000", AccountTypeEnum.atProfit, 0, 0);
+            Store.Add(new TaxCodeShort { ObjectID = "U19", OidCompany = "1", Code = new VString("U19") });
+            Store.Add(new TaxCodeShort { ObjectID = "U7", OidCompany = "1", Code = new VString("U7") });
             Store.Add(new PersonalAccountShort { ObjectID = "P10001", Company = mCompany, Type = PersonalAccountTypeEnum.ENUM_CUSTOMER, Code = "10001", Name = "Alpha" });
             Store.Add(new PersonalAccountShort { ObjectID = "P10002", Company = mCompany, Type = PersonalAccountTypeEnum.ENUM_CUSTOMER, Code = "10002", Name = "Beta" });
             Store.Add(new PersonalAccountShort { ObjectID = "P70001", Company = mCompany, Type = PersonalAccountTypeEnum.ENUM_SUPPLIER, Code = "70001", Name = "Gamma" });
@@ -59,7 +62,7 @@ namespace Tests
 
         private void Account(string oid, string code, AccountTypeEnum type, AssetEnum asset, LiabilityEnum liability)
         {
-            Store.Add(new NominalLedgerItemShort { ObjectID = oid, Ledger = Store.Find<Ledger>("L1"), Code = code, Shortname = "Account " + code, AccountType = type, Asset = asset, Liability = liability });
+            Store.Add(new NominalLedgerItem { ObjectID = oid, OidLedger = "NL1", Code = new VString(code), ShortName = new VString("Account " + code), AccountType = type, Asset = asset, Liability = liability });
         }
 
         private static void Definition(string oid, CompanyShort company, AccountStatementsFormTypeEnum type, string name)
@@ -166,7 +169,7 @@ namespace Tests
             Assert.True(f.TransactionTypeGrid.GetCellValueAsBool(1, 2));
             Assert.False(f.TransactionTypeGrid.GetCellValueAsBool(1, 1));
             Assert.Equal(new[] { "KST1" }, f.VExtendedAnalysisCodeSelectionPanel_2.GetAnalysisCodes());
-            Assert.Equal(new[] { "NAME", "CODE" }, f.VReportSortListPanel_1.GetSortAttributes());
+            Assert.Equal(new[] { "CODE", "NAME" }, f.VReportSortListPanel_1.GetSortAttributes());
             Assert.True(f.WithCurrencyCheckBox.Checked);
         }
 
@@ -200,7 +203,7 @@ namespace Tests
             Assert.Equal("19999", f.ToPostcodeVEdit.Text);
             Assert.Equal("BE", f.FromRegionVEdit.Text);
             AccountStatementsFilter filter = Store.Find<AccountStatements>("TYPE_SALESLEDGER-A").GetFilter();
-            Assert.Equal("1400", filter.GetNominalAccountFrom().Code);
+            Assert.Equal("1400", filter.GetNominalAccountFrom().GetCode().ToString());
             Assert.Equal("M2", filter.GetDunningGroupTo().Code);
         }
 

@@ -1,25 +1,37 @@
-// Stand-in for the host's jurisdiction settings (BaseWrapper): what a company's legal system uses
-// (records in data/store.txt).
+// Stand-in for the host's business layer base (BaseWrapper): Jurisdiction.
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using VarCom10;
+using NomledgerWrapper;
+using FrameworkWrapper;
+using BasicCostingWrapper;
+using NomledgerStringLists;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
+
 namespace BaseWrapper
 {
-    public partial class Jurisdiction : BoBase
+    /// <summary>The tax rules of the country a company books under.</summary>
+    public partial class Jurisdiction
     {
-        public string Code;
-        /// <summary>Customer statements carry a cession (assignment of claims) note.</summary>
-        public bool UsesCession;
-        /// <summary>The year end books closing and opening entries.</summary>
-        public bool UsesClosingAndOpeningEntries;
-
-        public Jurisdiction() { }
-        public Jurisdiction(Jurisdiction other)
+        public bool UsesRoundingInNLSplit;
+        public bool UsesActTaxation;
+        public bool UsesTransitoryTaxAccounts;
+        public bool UsesTaxCodeWithConfirmation;
+        public bool UsesUseTax;
+        public bool UsesTaxRegister;
+        public bool UsesRitenuta;
+        public bool UsesMultipleTaxCodes;
+        public bool AllowNegativePostings;
+        public static Jurisdiction For(JurisdictionEnum j)
         {
-            if (other == null) return;
-            ObjectID = other.ObjectID; Code = other.Code; UsesCession = other.UsesCession; UsesClosingAndOpeningEntries = other.UsesClosingAndOpeningEntries;
+            Jurisdiction r = new Jurisdiction();
+            if (j == JurisdictionEnum.IT) { r.UsesRitenuta = true; r.UsesTaxRegister = true; r.UsesActTaxation = true; }
+            if (j == JurisdictionEnum.CH) { r.UsesRoundingInNLSplit = true; }
+            if (j == JurisdictionEnum.AT) { r.UsesTransitoryTaxAccounts = true; }
+            return r;
         }
-    }
-
-    public partial class CompanyShort
-    {
-        public Jurisdiction Jurisdiction;
     }
 }

@@ -1,18 +1,12 @@
-// Stand-in for the host's value lists (FrameworkStringLists): a company's currencies, its base currency first.
-using System.Linq;
-using BaseWrapper;
+// Stand-in for the host's framework string lists (FrameworkStringLists): the currency list as the nominal ledger builds it.
 using FrameworkWrapper;
 
 namespace FrameworkStringLists
 {
     public partial class CurrencyStringList
     {
-        public CurrencyStringList(VCurrency baseCurrency) { AddCurrency(baseCurrency); }
-
-        public void AddCurrency(VCurrency currency)
-        {
-            if (currency == null || GetIndex(currency.Code) >= 0) return;
-            Add(currency.Code, Store.All<Currency>().FirstOrDefault(c => c.Code == currency.Code) ?? new Currency { Code = currency.Code });
-        }
+        /// <summary>The currencies by code, led by an empty entry when withEmpty.</summary>
+        public CurrencyStringList(bool withEmpty) : this() { if (withEmpty) Insert(0, ""); }
+        public new VCurrency GetObject(ref int index) { Currency c = GetObject(index) as Currency; return c == null ? null : c as VCurrency ?? new VCurrency(c); }
     }
 }

@@ -1,14 +1,22 @@
-// Stand-in for the host's framework business layer (FrameworkWrapper): an attribute a report can sort by.
+// Stand-in for the host's framework business layer (FrameworkWrapper): Attribute.
 using System;
+using System.Collections.Generic;
+using BaseWrapper;
+using System.Windows.Forms;
+using VarCom10;
+using NomledgerWrapper;
+using BasicCostingWrapper;
+using NomledgerStringLists;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
 
 namespace FrameworkWrapper
 {
-    public partial class Attribute : IDisposable
+    /// <summary>An attribute a report can sort or total by.</summary>
+    public partial class Attribute
     {
-        public readonly string Code;
-        public readonly string Name;
-        public Attribute(string code, string name) { Code = code; Name = name; }
+        public string Name;
         public override string ToString() { return Name; }
-        public void Dispose() { }
     }
 }

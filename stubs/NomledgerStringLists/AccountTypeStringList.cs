@@ -1,10 +1,20 @@
-// Stand-in for the host's value lists (NomledgerStringLists): account types and their categories,
-// and the transaction types of the journal.
+// Stand-in for the host's string lists of the nominal ledger (NomledgerStringLists): AccountTypeStringList.
+using System;
+using System.Collections.Generic;
+using VarCom10;
 using NomledgerWrapper;
+using System.Windows.Forms;
+using BaseWrapper;
+using FrameworkWrapper;
+using BasicCostingWrapper;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
+
 namespace NomledgerStringLists
 {
-    public partial class AccountTypeStringList : VarCom10.VEnumStringList<AccountTypeEnum>
+    public partial class AccountTypeStringList : EnumStringList<AccountTypeEnum>
     {
-        public AccountTypeStringList() { Add("Asset", AccountTypeEnum.ENUM_ASSET); Add("Liability", AccountTypeEnum.ENUM_LIABILITY); Add("Profit", AccountTypeEnum.ENUM_PROFIT); Add("Loss", AccountTypeEnum.ENUM_LOSS); }
+        public AccountTypeStringList() : base(AccountTypeEnum.atAsset, AccountTypeEnum.atLiability, AccountTypeEnum.atProfit, AccountTypeEnum.atLoss) { }
     }
 }

@@ -1,10 +1,20 @@
-// Stand-in for the host's value lists (NomledgerStringLists): account types and their categories,
-// and the transaction types of the journal.
+// Stand-in for the host's string lists of the nominal ledger (NomledgerStringLists): LiabilityStringList.
+using System;
+using System.Collections.Generic;
+using VarCom10;
 using NomledgerWrapper;
+using System.Windows.Forms;
+using BaseWrapper;
+using FrameworkWrapper;
+using BasicCostingWrapper;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
+
 namespace NomledgerStringLists
 {
-    public partial class LiabilityStringList : VarCom10.VEnumStringList<LiabilityEnum>
+    public partial class LiabilityStringList : EnumStringList<LiabilityEnum>
     {
-        public LiabilityStringList() { Add("Equity", LiabilityEnum.ENUM_EQUITY); Add("Current liabilities", LiabilityEnum.ENUM_CURRENT_LIABILITY); Add("Long-term liabilities", LiabilityEnum.ENUM_LONG_TERM_LIABILITY); }
+        public LiabilityStringList() : base(LiabilityEnum.liUSTVORAUSZ, LiabilityEnum.liCHANGEREQUEST, LiabilityEnum.TaxesVATForAccounting, LiabilityEnum.TaxesLocalTaxes) { }
     }
 }

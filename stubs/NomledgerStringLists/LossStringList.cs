@@ -1,10 +1,20 @@
-// Stand-in for the host's value lists (NomledgerStringLists): account types and their categories,
-// and the transaction types of the journal.
+// Stand-in for the host's string lists of the nominal ledger (NomledgerStringLists): LossStringList.
+using System;
+using System.Collections.Generic;
+using VarCom10;
 using NomledgerWrapper;
+using System.Windows.Forms;
+using BaseWrapper;
+using FrameworkWrapper;
+using BasicCostingWrapper;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
+
 namespace NomledgerStringLists
 {
-    public partial class LossStringList : VarCom10.VEnumStringList<LossEnum>
+    public partial class LossStringList : EnumStringList<LossEnum>
     {
-        public LossStringList() { Add("Material", LossEnum.ENUM_MATERIAL); Add("Personnel", LossEnum.ENUM_PERSONNEL); Add("Other expenses", LossEnum.ENUM_OTHER_EXPENSES); }
+        public LossStringList() : base((LossEnum[])Enum.GetValues(typeof(LossEnum))) { }
     }
 }

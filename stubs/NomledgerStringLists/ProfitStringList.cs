@@ -1,10 +1,20 @@
-// Stand-in for the host's value lists (NomledgerStringLists): account types and their categories,
-// and the transaction types of the journal.
+// Stand-in for the host's string lists of the nominal ledger (NomledgerStringLists): ProfitStringList.
+using System;
+using System.Collections.Generic;
+using VarCom10;
 using NomledgerWrapper;
+using System.Windows.Forms;
+using BaseWrapper;
+using FrameworkWrapper;
+using BasicCostingWrapper;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
+
 namespace NomledgerStringLists
 {
-    public partial class ProfitStringList : VarCom10.VEnumStringList<ProfitEnum>
+    public partial class ProfitStringList : EnumStringList<ProfitEnum>
     {
-        public ProfitStringList() { Add("Revenue", ProfitEnum.ENUM_REVENUE); Add("Other income", ProfitEnum.ENUM_OTHER_INCOME); }
+        public ProfitStringList() : base((ProfitEnum[])Enum.GetValues(typeof(ProfitEnum))) { }
     }
 }

@@ -1,17 +1,25 @@
-// Stand-in for the host's value lists (NomledgerStringLists): a company's valid tax codes.
-using System.Linq;
-using BaseWrapper;
+// Stand-in for the host's string lists of the nominal ledger (NomledgerStringLists): ValidTaxCodeStringList.
+using System;
+using System.Collections.Generic;
+using VarCom10;
 using NomledgerWrapper;
+using System.Windows.Forms;
+using BaseWrapper;
+using FrameworkWrapper;
+using BasicCostingWrapper;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
 
 namespace NomledgerStringLists
 {
-    public partial class ValidTaxCodeStringList : VarCom10.VStringList
+    /// <summary>The tax codes a company may use.</summary>
+    public partial class ValidTaxCodeStringList : VNewObjectStringList<TaxCodeShort>
     {
         public ValidTaxCodeStringList(string companyOid, bool withEmpty)
         {
-            if (withEmpty) Add(" ", null);
-            foreach (TaxCode t in Store.Where<TaxCode>(t => t.Valid && t.Company != null && t.Company.ObjectID == companyOid).OrderBy(t => t.Code))
-                Add(t.Code, t);
+            if (withEmpty) Add("", null);
+            foreach (TaxCodeShort t in TaxCodeShort.GetTaxCodeShorts(companyOid)) Add(t.ToString(), t);
         }
     }
 }

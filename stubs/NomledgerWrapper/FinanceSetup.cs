@@ -1,41 +1,27 @@
-// Stand-in for the host's finance setup (NomledgerWrapper): a company's ledger and currencies (records in the store).
+// Stand-in for the host's business layer for the nominal ledger (NomledgerWrapper): FinanceSetup.
+using System;
 using System.Collections.Generic;
-using System.Linq;
 using BaseWrapper;
+using System.Windows.Forms;
+using VarCom10;
 using FrameworkWrapper;
+using BasicCostingWrapper;
+using NomledgerStringLists;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
 
 namespace NomledgerWrapper
 {
-    public partial class FinanceSetupShort : BoBase
-    {
-        public CompanyShort Company;
-        public Ledger Ledger;
-        public string BaseCurrency;
-        /// <summary>Comma-separated currency codes.</summary>
-        public string SecondaryCurrencies;
-
-        public FinanceSetupShort() { }
-        public FinanceSetupShort(FinanceSetupShort other)
-        {
-            if (other == null) return;
-            ObjectID = other.ObjectID; Company = other.Company; Ledger = other.Ledger; BaseCurrency = other.BaseCurrency; SecondaryCurrencies = other.SecondaryCurrencies;
-        }
-
-        public VCurrency GetBaseCurrency() { return new VCurrency(BaseCurrency); }
-        public List<VCurrency> GetSecondaryCurrencies()
-        {
-            return (SecondaryCurrencies ?? "").Split(',').Select(c => c.Trim()).Where(c => c.Length > 0).Select(c => new VCurrency(c)).ToList();
-        }
-
-        /// <summary>The finance setup of a company, or null.</summary>
-        public static FinanceSetup Of(CompanyShort company)
-        {
-            return company == null ? null : Store.All<FinanceSetup>().FirstOrDefault(f => f.Company != null && f.Company.ObjectID == company.ObjectID);
-        }
-    }
-
     public partial class FinanceSetup : FinanceSetupShort
     {
-        public Ledger GetLedger() { return Ledger; }
+        public bool DiscountForAssetAccounting;
+        public NominalLedgerItemShort AVDiscountAccount;
+        public FinanceSetup() { }
+        public FinanceSetup(object other) : base(other) { }
+        public bool GetDiscountForAssetAccounting() { return DiscountForAssetAccounting; }
+        public NominalLedgerItemShort GetAVDiscountAccount() { return AVDiscountAccount; }
+        public bool HasAVDiscountAccount() { return AVDiscountAccount != null; }
+        public static FinanceSetup GetFinanceSetup(CompanyShort company) { return company == null ? null : Store.All<FinanceSetup>().Find(s => s.OidCompany == company.ObjectID); }
     }
 }

@@ -1,51 +1,38 @@
-// Stand-in for the host's report sort panel (VFrameworkComponents): the attributes a report is
-// sorted by, in order, each with an optional total.
+// Stand-in for the host's framework components (VFrameworkComponents): VReportSortListPanel.
+using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
+using Attribute = FrameworkWrapper.Attribute;
+using VarCom10;
+using BaseWrapper;
 using FrameworkWrapper;
+using NomledgerWrapper;
+using BasicCostingWrapper;
+using NomledgerStringLists;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
 
 namespace VFrameworkComponents
 {
+    public delegate void OnBoChangeReportSort(object Sender);
+    /// <summary>The attributes a report is sorted by (checked) and those that get totals.</summary>
     public partial class VReportSortListPanel : UserControl
     {
-        public readonly DataGridView Grid = new DataGridView { Dock = DockStyle.Fill, RowHeadersVisible = false, AllowUserToAddRows = true };
-        private readonly DataGridViewComboBoxColumn mAttribute = new DataGridViewComboBoxColumn { HeaderText = "Sort by", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill };
-        private readonly DataGridViewCheckBoxColumn mTotals = new DataGridViewCheckBoxColumn { HeaderText = "Totals", Width = 50 };
-        private List<Attribute> mAttributes = new List<Attribute>();
-        private bool mForPAReports;
-
-        public VReportSortListPanel()
+        private readonly CheckedListBox mSort = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
+        private readonly CheckedListBox mTotals = new CheckedListBox { Dock = DockStyle.Right, Width = 120, CheckOnClick = true };
+        private List<Attribute> mAll = new List<Attribute>();
+        public event OnBoChangeReportSort OnChangeReportSort;
+        public VReportSortListPanel() { Controls.Add(mSort); Controls.Add(mTotals); mSort.ItemCheck += (s, e) => BeginInvokeChange(); mTotals.ItemCheck += (s, e) => BeginInvokeChange(); }
+        private void BeginInvokeChange() { OnChangeReportSort?.Invoke(this); }
+        public int Height0 { get; set; }
+        public void SetAttributeList(List<Attribute> all) { mAll = all ?? new List<Attribute>(); mSort.Items.Clear(); mTotals.Items.Clear(); foreach (Attribute a in mAll) { mSort.Items.Add(a); mTotals.Items.Add(a); } }
+        public void SetAttributes(List<Attribute> sort, List<Attribute> totals)
         {
-            Grid.Columns.Add(mAttribute);
-            Grid.Columns.Add(mTotals);
-            Controls.Add(Grid);
-            Height = 120;
+            for (int i = 0; i < mAll.Count; i++) { mSort.SetItemChecked(i, sort != null && sort.Contains(mAll[i])); mTotals.SetItemChecked(i, totals != null && totals.Contains(mAll[i])); }
         }
-
-        public void SetIsForPAReports() { mForPAReports = true; }
         public void SetTotalsVisible(bool visible) { mTotals.Visible = visible; }
-
-        /// <summary>The attributes offered (copied: the caller frees its list).</summary>
-        public void SetAttributeList(List<Attribute> attributes)
-        {
-            mAttributes = attributes.Select(a => new Attribute(a.Code, a.Name)).ToList();
-            mAttribute.Items.Clear();
-            mAttribute.Items.AddRange(mAttributes.Select(a => (object)a.Name).ToArray());
-        }
-
-        /// <summary>The codes of the chosen attributes, in sort order.</summary>
-        public List<string> GetSortAttributes()
-        {
-            return Grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => mAttributes.FirstOrDefault(a => a.Name == (string)r.Cells[0].Value))
-                .Where(a => a != null).Select(a => a.Code).ToList();
-        }
-
-        public void SetSortAttributes(List<string> codes)
-        {
-            Grid.Rows.Clear();
-            if (codes == null) return;
-            foreach (string c in codes) { Attribute a = mAttributes.FirstOrDefault(x => x.Code == c); if (a != null) Grid.Rows.Add(a.Name, false); }
-        }
+        public List<Attribute> GetSelected() { List<Attribute> l = new List<Attribute>(); foreach (object o in mSort.CheckedItems) l.Add((Attribute)o); return l; }
+        public List<Attribute> GetTotals() { List<Attribute> l = new List<Attribute>(); foreach (object o in mTotals.CheckedItems) l.Add((Attribute)o); return l; }
     }
 }

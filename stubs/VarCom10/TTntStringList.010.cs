@@ -19,7 +19,8 @@ namespace VarCom10
     public partial class VObjectStringList<T> : VStringList
     {
         public T GetObject(ref int index) { return (T)GetObject(index); }
-        public int IndexOfObject(T bo) { return mObjects.IndexOf(bo); }
+        /// <summary>The index of the object (a copy of a business object is found by its id).</summary>
+        public int IndexOfObject(T bo) { return GetIndex((object)bo); }
     }
 
     /// <summary>A string list whose entries stand for the values of an enum.</summary>

@@ -11,6 +11,7 @@ namespace VarCom10
 
         public new DialogResult ShowDialog()
         {
+            if (DialogHandlers.Count > 0) return DialogResult = DialogHandlers.Dequeue()(this);
             if (DialogAnswers.Count > 0) { DialogResult = DialogAnswers.Dequeue(); return DialogResult; }
             return base.ShowDialog();
         }

@@ -1,23 +1,37 @@
-// Stand-in for the host's state framework (VarCom10): members the account statements part calls.
+// Stand-in for the host's GUI framework (VarCom10): state members (parts 001 and 002).
+using System;
 using System.Linq;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Drawing;
 using BaseWrapper;
+using NomledgerWrapper;
+using FrameworkWrapper;
+using BasicCostingWrapper;
+using NomledgerStringLists;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
 
 namespace VarCom10
 {
+    public partial class VState
+    {
+        public void SetNavigator(VState navigator) { mNavigator = navigator; }
+        public VState GetNavigator() { return mNavigator; }
+        private VState mNavigator;
+            /// <summary>True while the host writes the translation files; the stand-in never does.</summary>
+        public bool IsWritingTranslation() { return false; }
+        /// <summary>True when there are entries that Save would store.</summary>
+        public virtual bool ShouldSave() { return mChanged; }
+        /// <summary>Shows an error that ended an action.</summary>
+        public virtual void GeneralExceptionHandler(Exception e) { if (mDocumentController != null) mDocumentController.ShowException(e); else TVMessageDialog.ShowError(e.Message); }
+        public virtual void CreateExceptionHandler(Exception e) { GeneralExceptionHandler(e); }
+        public virtual void LoadExceptionHandler(Exception e) { GeneralExceptionHandler(e); }
+    }
+
     public partial class VState : PrintInterface
     {
-        /// <summary>Commits pending cell edits of the document's grids before the state acts on them.</summary>
-        public virtual void PerformOnExit()
-        {
-            TVDocument doc = mDocumentController == null ? null : mDocumentController.GetDocument();
-            if (doc == null) return;
-            foreach (System.Windows.Forms.DataGridView grid in NetHelpers.AllControls(doc).OfType<System.Windows.Forms.DataGridView>())
-                if (grid.IsCurrentCellInEditMode) grid.EndEdit();
-        }
-
-        /// <summary>An error while looking something up: shown to the user.</summary>
-        public virtual void LoadExceptionHandler(VException exception) { GeneralExceptionHandler(exception); }
-
         public VPrintHelper GetPrintHelper() { return mPrintHelper; }
         public VPrintServiceHelper GetPrintServiceHelper() { return mPrintServiceHelper; }
     }

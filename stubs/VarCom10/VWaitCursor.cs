@@ -1,4 +1,4 @@
-// Stand-in for the host's wait cursor (VarCom10): shows the wait cursor while the block runs.
+// Stand-in for the host's wait cursor (VarCom10.VWaitCursor): shows the wait cursor while it lives.
 using System;
 using System.Windows.Forms;
 
@@ -8,6 +8,6 @@ namespace VarCom10
     {
         private readonly Cursor mOld;
         public VWaitCursor() { mOld = Cursor.Current; Cursor.Current = Cursors.WaitCursor; }
-        public void Dispose() { Cursor.Current = mOld; }
+        public void Dispose() { Cursor.Current = mOld ?? Cursors.Default; }
     }
 }

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 using VarCom10;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 using NomledgerHelpers;
 
 using NomledgerWrapper;
@@ -1075,8 +1074,9 @@ namespace VAccountStatements
             {
                 this.mFrame.FromNLAccountVEditPanel.Text = f.AccountFrom;
                 this.mFrame.ToNLAccountVEditPanel.Text = f.AccountTo;
-                Ledger ledger = this.mStateHelper.GetFinanceSetupShort().Ledger;
-                this.mNomLedgerAccountsListState.SetNominalLedgerItemShorts(BaseWrapper.Store.Where<NominalLedgerItemShort>(a => a.Ledger != null && ledger != null && a.Ledger.ObjectID == ledger.ObjectID && f.Accounts.Contains(a.GetCode())).ConvertAll(a => new NominalLedgerItemShort(a)));
+                FinanceSetupShort setup = this.mStateHelper.GetFinanceSetupShort();
+                NominalLedger ledger = setup == null ? null : setup.GetLedger();
+                this.mNomLedgerAccountsListState.SetNominalLedgerItemShorts(BaseWrapper.Store.Where<NominalLedgerItem>(a => ledger != null && a.OidLedger == ledger.ObjectID && f.Accounts.Contains(a.GetCode().ToString())).ConvertAll(a => new NominalLedgerItemShort(a)));
                 this.mNomLedgerAccountsListState.SetIsEditable(f.AccountFrom.Length == 0 && f.AccountTo.Length == 0);
             }
             else
@@ -1119,7 +1119,8 @@ namespace VAccountStatements
             this.mFrame.TransactionSortComboBox.SelectedIndex = Math.Max(0, this.mTransactionSortStringList.GetIndex(f.TransactionSort));
             this.mFrame.ReadingLineComboBox.SelectedIndex = this.mReadingLineStringList.GetIndex(f.ReadingLine);
             this.mFrame.CessionTextComboBox.SelectedIndex = this.mCessionNotesStringList.GetIndex(f.CessionNote);
-            this.mFrame.CurrencyComboBox.SelectedIndex = Math.Max(0, this.mBaseCurrencyStringList.GetIndex(f.Currency));
+            int currency = this.mBaseCurrencyStringList.GetIndex(f.Currency);
+            this.mFrame.CurrencyComboBox.SelectedIndex = currency >= 0 ? currency : (this.mFrame.CurrencyComboBox.Items.Count > 0 ? 0 : -1);
             this.mFrame.ReportLanguageComboBox.SelectedIndex = this.mLanguageStringList.Count == 0 ? -1 : 0;
             for (int i = 0; i < this.mLanguageStringList.Count; ++i)
             {
@@ -1173,7 +1174,7 @@ namespace VAccountStatements
             {
                 f.AccountFrom = this.mFrame.FromNLAccountVEditPanel.Text.Trim();
                 f.AccountTo = this.mFrame.ToNLAccountVEditPanel.Text.Trim();
-                f.Accounts = this.mNomLedgerAccountsListState.GetNominalLedgerAccounts().ConvertAll(a => a.GetCode());
+                f.Accounts = this.mNomLedgerAccountsListState.GetNominalLedgerAccounts().ConvertAll(a => a.GetCode().ToString());
             }
             else
             {

@@ -261,10 +261,12 @@ namespace VAccountStatements
 			foreach (VGrid grid in new[] { CategoryGrid, TaxCodeGrid, TransactionTypeGrid })
 				grid.CellValueChanged += (s, e) => Changed();
 			foreach (VFrameworkComponents.TVCodeListPanel panel in new VFrameworkComponents.TVCodeListPanel[] { SelectPersonalAccountsListPanel1, VSelectAdvisorsListPanel_1,
-				VSelectRepresentativesListPanel_1, VSelectCountriesListPanel_1, VExtendedAnalysisCodeSelectionPanel_1, VExtendedAnalysisCodeSelectionPanel_2, VExtendedAnalysisCodeSelectionPanel_3 })
+				VSelectRepresentativesListPanel_1, VSelectCountriesListPanel_1 })
 				panel.Grid.CellValueChanged += (s, e) => Changed();
+			foreach (VFrameworkComponents.VExtendedAnalysisCodeSelectionPanel panel in new[] { VExtendedAnalysisCodeSelectionPanel_1, VExtendedAnalysisCodeSelectionPanel_2, VExtendedAnalysisCodeSelectionPanel_3 })
+				panel.OnChange += s => Changed();
 			foreach (VFrameworkComponents.VReportSortListPanel panel in new[] { VReportSortListPanel_1, VReportSortListPanel_2 })
-				panel.Grid.CellValueChanged += (s, e) => Changed();
+				panel.OnChangeReportSort += s => Changed();
 			SelectNominalLedgerAccountsListPanel_1.OnChange += (s, e) => Changed();
 
 			TypeComboBox.SelectedIndexChanged += (s, e) => Run(() => mState.TypeComboBoxChange());
