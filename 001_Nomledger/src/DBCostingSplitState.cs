@@ -15,7 +15,6 @@ using BasicCostingWrapper;
 using NomledgerWrapper;
 using CostingStringLists;
 using FrameworkWrapper;
-using IGF.Framework;
 using VWE.Framework.Base.Data;
 using VWE.Framework.Base.Controls;
 

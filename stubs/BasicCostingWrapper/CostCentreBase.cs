@@ -2,8 +2,23 @@
 using System;
 using System.Collections.Generic;
 using BaseWrapper;
+using System.Windows.Forms;
+using VarCom10;
+using NomledgerWrapper;
+using FrameworkWrapper;
+using NomledgerStringLists;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
 
 namespace BasicCostingWrapper
 {
-    public partial class CostCentreBase : BoBase { }
+    public partial class CostCentreBase : CopyableBoBase
+    {
+        public CostCentreBase(object other) : base(other) { }
+        public BasicCostingWrapper.CostUnitShort DefaultCostUnit;
+        public bool IsCostUnitObligatory;
+        public System.Collections.Generic.List<BasicCostingWrapper.CostTypeBaseShort> AccountingRules;
+        public object Identifier;
+    }
 }

@@ -177,7 +177,7 @@ namespace VarCom10
         }
     }
 
-    public enum EnumModuleType { List, Detail, mtPublic, mtPrivate, Default, Entry, CostingAnalysis, Framework }
+    public enum EnumModuleType { List, Detail, mtPublic, mtPrivate, Default, Entry, CostingAnalysis, Framework, _CGeneral }
 
     public delegate void MasterMessageEvent(int msg, object param);
 

@@ -16,14 +16,15 @@ namespace VarCom10
     }
 
     /// <summary>A string list whose entries stand for business objects.</summary>
-    public partial class VObjectStringList<T> : TTntStringList
+    public partial class VObjectStringList<T> : VStringList
     {
         public T GetObject(ref int index) { return (T)GetObject(index); }
-        public int IndexOfObject(T bo) { return mObjects.IndexOf(bo); }
+        /// <summary>The index of the object (a copy of a business object is found by its id).</summary>
+        public int IndexOfObject(T bo) { return GetIndex((object)bo); }
     }
 
     /// <summary>A string list whose entries stand for the values of an enum.</summary>
-    public partial class VEnumStringList<E> : TTntStringList
+    public partial class VEnumStringList<E> : VStringList
     {
         public E GetEnum(int index) { object o = GetObject(index); return o == null ? default(E) : (E)o; }
         public int GetIndex(E value) { return mObjects.IndexOf(value); }

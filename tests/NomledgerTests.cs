@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BaseWrapper;
+using Nomledger;
+using NomledgerWrapper;
+using VarCom10;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The chart of accounts (TVNominalLedgerForm) opened as Start.exe opens it, on the stand-in's starting data.</summary>
+    public class NomledgerTests : IDisposable
+    {
+        private readonly Start.MainForm mMain = new Start.MainForm();
+        private readonly TVNominalLedgerForm mDoc;
+
+        public NomledgerTests()
+        {
+            Store.Reload();
+            TVMessageDialog.Answers.Clear();
+            TVMessageDialog.Shown.Clear();
+            mMain.Show();
+            mDoc = (TVNominalLedgerForm)mMain.OpenDocument("Nomledger");
+        }
+
+        public void Dispose() { mMain.Dispose(); }
+
+        private static List<string> Column(DataGridView grid, int col)
+        {
+            return Enumerable.Range(0, grid.RowCount).Select(r => Convert.ToString(grid.Rows[r].Cells[col].Value)).ToList();
+        }
+
+        private VStateGrid LedgerGrid { get { return mDoc.VNominalLedgerListFrame1.Grid; } }
+        private TVNominalLedgerDetailFrame Detail { get { return mDoc.VNominalLedgerDetailFrame1; } }
+        private VarCom10.VState State { get { return mDoc.GetDocumentController().GetState(); } }
+
+        [Fact]
+        public void ListsTheCompanysLedgersAndFollowsTheCompany()
+        {
+            Assert.Equal(new[] { "SKR04" }, Column(LedgerGrid, 0));
+            mDoc.FirmaComboBox.SelectedIndex = 1;
+            Assert.Equal(new[] { "SKR03" }, Column(LedgerGrid, 0));
+        }
+
+        [Fact]
+        public void CreatesALedgerAndSavesItsHeader()
+        {
+            Assert.True(mMain.Execute("NewAction"));
+            Assert.Same(mDoc.mNominalLedgerDetailState, State);
+            Detail.NominalLederDetailCodeTextField.Text = "IFRS";
+            Detail.NominalLederDetailShortnameTextField.Text = "Konzern";
+            Detail.NominalLederDetailDescriptionMemo.Text = "Konzernkontenrahmen";
+            Detail.NominalLederDetailCodeLengthEdit.Text = "5";
+            Assert.True(mMain.Execute("SaveAction"));
+            NominalLedger saved = Store.All<NominalLedger>().Single(l => l.Code == "IFRS");
+            Assert.Equal("Konzern", (string)saved.ShortName);
+            Assert.Equal(5, saved.CodeLength);
+            Assert.Equal("1", saved.Company.ObjectID);
+
+            mMain.Execute("BackAction");
+            Assert.Equal(new[] { "IFRS", "SKR04" }, Column(LedgerGrid, 0).OrderBy(s => s));
+        }
+
+        [Fact]
+        public void DeletesALedgerUnlessItsAccountsHavePostings()
+        {
+            Assert.True(mMain.Execute("DeleteAction"));
+            Assert.Contains("The ledger has accounts with postings and cannot be deleted.", TVMessageDialog.Shown);
+            Assert.Equal(new[] { "SKR04" }, Column(LedgerGrid, 0));
+
+            mDoc.FirmaComboBox.SelectedIndex = 1;
+            Assert.True(mMain.Execute("DeleteAction"));
+            Assert.Empty(Store.All<NominalLedger>().Where(l => l.Code == "SKR03"));
+            Assert.Empty(Store.All<NominalLedgerItem>().Where(i => i.OidLedger == "NL2"));
+            Assert.Empty(Column(LedgerGrid, 0));
+        }
+
+        [Fact]
+        public void ReopensALedgerAndSetsItsDefaultAccountsAndCompanies()
+        {
+            Assert.True(mMain.Execute("DetailAction"));
+            Assert.Equal("SKR04", Detail.NominalLederDetailCodeTextField.Text);
+            Detail.SupplierDiscountAccountEditPanel.TypeText("5730");
+            Detail.SupplierDiscountAccountEditPanel.PerformExit();
+            Assert.Equal("Erh. Skonti", Detail.SupplierDiscountShortAccountEdit.Text);
+            // 1800 is a bank account, not a sales discount: the lookup offers nothing and the field stays unset.
+            Detail.CustomerDiscountAcountEditPanel.TypeText("1800");
+            Detail.CustomerDiscountAcountEditPanel.PerformExit();
+            Assert.Equal("", Detail.CustomerDiscountShortAccountEdit.Text);
+            Detail.NominalLederDetailMulituseCheckBox.Checked = true;
+            VFrameworkDialogs.TCompanySelectForm.Answers.Enqueue(new[] { "100", "200" });
+            mDoc.mNominalLedgerDetailState.AddCompaniesActionExecute();
+            Assert.True(mMain.Execute("SaveAction"));
+
+            NominalLedger saved = Store.Find<NominalLedger>("NL1");
+            Assert.Equal("5730", (string)saved.GetSupplierDiscountAccount().GetCode());
+            Assert.False(saved.HasCustomerDiscountAccount());
+            Assert.Equal(new[] { "1", "2" }, saved.GetCompanies().Select(c => c.ObjectID).OrderBy(o => o));
+
+            mMain.Execute("BackAction");
+            mDoc.FirmaComboBox.SelectedIndex = 1;
+            Assert.Equal(new[] { "SKR03", "SKR04" }, Column(LedgerGrid, 0).OrderBy(c => c));
+        }
+
+        [Fact]
+        public void CopiesALedgerWithItsAccounts()
+        {
+            mDoc.VNominalLedgerListFrame1.CopyAction.DoExecute();
+            Assert.Same(mDoc.mNominalLedgerDetailState, State);
+            Assert.Equal("SKR04-2", Detail.NominalLederDetailCodeTextField.Text);
+            Detail.NominalLederDetailCodeTextField.Text = "SKR04K";
+            Assert.True(mMain.Execute("SaveAction"));
+
+            NominalLedger copy = Store.All<NominalLedger>().Single(l => l.Code == "SKR04K");
+            List<NominalLedgerItem> accounts = Store.All<NominalLedgerItem>().Where(i => i.OidLedger == copy.ObjectID).ToList();
+            Assert.Equal(13, accounts.Count);
+            NominalLedgerItem group = accounts.Single(a => a.Code == "0");
+            Assert.Equal(group.ObjectID, accounts.Single(a => a.Code == "0400").ParentGroupOid);
+            mMain.Execute("BackAction");
+            Assert.Equal(new[] { "SKR04", "SKR04K" }, Column(LedgerGrid, 0).OrderBy(c => c));
+        }
+
+        [Fact]
+        public void CopiesTheSettingsIntoAllCompaniesAfterConfirmation()
+        {
+            Store.Add(new NominalLedgerTaxAccount { OidLedger = "NL1", OidCompany = "1", TaxCodeShort = Store.Find<TaxCodeShort>("T1"), InputTaxAccount = new NominalLedgerItemShort(Store.Find<NominalLedgerItem>("I5")) });
+            TVMessageDialog.Answers.Enqueue(DialogResult.Cancel);
+            mDoc.VNominalLedgerListFrame1.CopySettingsIntoAllCompaniesAction.DoExecute();
+            Assert.Empty(Store.All<NominalLedgerTaxAccount>().Where(a => a.OidCompany == "2"));
+
+            TVMessageDialog.Answers.Enqueue(DialogResult.OK);
+            mDoc.VNominalLedgerListFrame1.CopySettingsIntoAllCompaniesAction.DoExecute();
+            NominalLedgerTaxAccount copied = Store.All<NominalLedgerTaxAccount>().Single(a => a.OidCompany == "2");
+            Assert.Equal("1406", (string)copied.GetInputTaxAccount().GetCode());
+            Assert.Contains(Store.Requests, r => r.StartsWith("copy settings of ledger SKR04"));
+        }
+
+        [Fact]
+        public void SavesTheTaxAccountsPerTaxCode()
+        {
+            mMain.Execute("DetailAction");
+            VStateGrid grid = Detail.VTaxListFrame1.Grid;
+            Assert.Equal(new[] { "U19", "U7", "V19" }, Column(grid, 0));
+            VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("1406");
+            grid.InvokeDetail(4, 2);
+            // The bank account is no output tax account: the pick is refused and the field stays empty.
+            VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("1800");
+            grid.InvokeDetail(6, 0);
+            VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("3806");
+            grid.InvokeDetail(6, 1);
+            Assert.True(mMain.Execute("SaveAction"));
+
+            List<NominalLedgerTaxAccount> saved = Store.All<NominalLedgerTaxAccount>().Where(a => a.OidLedger == "NL1" && a.OidCompany == "1").ToList();
+            Assert.Equal("1406", (string)saved.Single(a => a.TaxCodeShort.ObjectID == "T1").GetInputTaxAccount().GetCode());
+            Assert.False(saved.Single(a => a.TaxCodeShort.ObjectID == "T2").HasOutputTaxAccount());
+            Assert.Equal("3806", (string)saved.Single(a => a.TaxCodeShort.ObjectID == "T3").GetOutputTaxAccount().GetCode());
+        }
+
+        [Fact]
+        public void SavesTheCurrencyAccounts()
+        {
+            mMain.Execute("DetailAction");
+            VStateGrid grid = Detail.VNLCurrencyListFrame1.Grid;
+            Assert.Equal(new[] { "CHF", "EUR", "USD" }, Column(grid, 0).OrderBy(c => c));
+            int usd = Column(grid, 0).IndexOf("USD"), chf = Column(grid, 0).IndexOf("CHF");
+            VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("6880");
+            grid.InvokeDetail(2, usd);
+            VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("1800");
+            grid.InvokeDetail(3, usd);
+            // A bank account is no profit or loss account, so it cannot be the rounding account.
+            VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("1800");
+            grid.InvokeDetail(2, chf);
+            Assert.True(mMain.Execute("SaveAction"));
+
+            NominalLedgerCurrencyAccount saved = Store.All<NominalLedgerCurrencyAccount>().Single(a => a.OidLedger == "NL1" && a.Currency.Code == "USD");
+            Assert.Equal("6880", (string)saved.GetRoundingAccount().GetCode());
+            Assert.Equal("1800", (string)saved.GetRealizedGainAccount().GetCode());
+            Assert.False(Store.All<NominalLedgerCurrencyAccount>().Single(a => a.Currency.Code == "CHF").HasRoundingAccount());
+        }
+
+        private VStateGrid AccountGrid { get { return mDoc.VNominalLedgerAccountListFrame1.Grid; } }
+
+        [Fact]
+        public void ShowsTheChartOfAccountsAsATreeAndMovesAnAccount()
+        {
+            mDoc.LedgerAction.DoExecute();
+            NominalLedgerAccountListState accounts = mDoc.mNominalLedgerAccountListState;
+            Assert.Same(accounts, State);
+            Assert.Equal(new[] { "", "0", "1406", "1800", "3806", "4", "4840", "5730", "6300", "6880" }, Column(AccountGrid, 0));
+            Assert.Equal("Standard 04", AccountGrid.GetCellValueAsString(1, 0));
+
+            accounts.CellClicked(1, 1);
+            Assert.Equal(new[] { "", "0", "0400", "0650", "1406" }, Column(AccountGrid, 0).Take(5));
+            accounts.CellClicked(1, 1);
+            Assert.Equal(10, AccountGrid.RowCount);
+            mDoc.VNominalLedgerAccountListFrame1.ExpandAllAction.DoExecute();
+            Assert.Equal(14, AccountGrid.RowCount);
+            mDoc.VNominalLedgerAccountListFrame1.CollapseAllAction.DoExecute();
+            Assert.Equal(10, AccountGrid.RowCount);
+
+            // Dropping the bank account on another account (no group) moves nothing.
+            accounts.GridSetSelected(3);
+            System.Drawing.Rectangle onAccount = AccountGrid.GetCellDisplayRectangle(0, 2, false);
+            int x = onAccount.X + 2, y = onAccount.Y + 2;
+            accounts.Drop(ref x, ref y);
+            Assert.Null(Store.Find<NominalLedgerItem>("I4").ParentGroupOid);
+
+            accounts.GridSetSelected(3);
+            System.Drawing.Rectangle onGroup = AccountGrid.GetCellDisplayRectangle(0, 1, false);
+            x = onGroup.X + 2; y = onGroup.Y + 2;
+            TVMessageDialog.Answers.Enqueue(DialogResult.OK);
+            accounts.Drop(ref x, ref y);
+            Assert.Equal("I1", Store.Find<NominalLedgerItem>("I4").ParentGroupOid);
+            Assert.DoesNotContain("1800", Column(AccountGrid, 0));
+        }
+    }
+}
