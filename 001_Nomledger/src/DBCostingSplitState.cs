@@ -8,6 +8,7 @@ using System.Runtime.ExceptionServices;
 using System.Text;
 using System.Windows.Forms;
 using CostingDialogs;
+using CostingEditDialogs;
 using VarCom10;
 using BaseWrapper;
 using BasicCostingWrapper;

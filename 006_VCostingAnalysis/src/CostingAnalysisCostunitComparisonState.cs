@@ -22,7 +22,6 @@ namespace VCostingAnalysis
         public static string STATE_ID="CostingAnalysisCostunitComparisonState";
         private VarCom10.DataSource<BasicCostingWrapper.CostUnitShort,BasicCostingWrapper.AnalyseFilter> mDataSource;
 
-        private CostingAnalysisComparisonListState mCostingAnalysisComparisonListState = null;
 
         public CostingAnalysisCostunitComparisonState(TVComparisonDetailPanel A_0, CostingAnalysisController A_1, VarCom10.DataSource<BasicCostingWrapper.CostUnitShort, BasicCostingWrapper.AnalyseFilter> A_2) : base(A_0, A_1, A_2)
         {
@@ -89,7 +88,7 @@ namespace VCostingAnalysis
         /// Unlike the cost-centre period state, this load runs whether or not a controller
         /// parameter is pending. A VException is shown and leaves mDataValues null.
         /// </summary>
-        public override void LoadDataValues()
+        protected override void LoadDataValues()
         {
             VException ve=null;
             try
@@ -111,7 +110,7 @@ namespace VCostingAnalysis
             }
         }
 
-        public override void ExportAddtionalExcelInfo()
+        protected override void ExportAddtionalExcelInfo()
         {
             base.ExportAddtionalExcelInfo();
         }

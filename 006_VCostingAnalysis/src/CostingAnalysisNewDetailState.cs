@@ -112,6 +112,7 @@ namespace VCostingAnalysis
                 LoadDataValues();
             InitializeListState();
             FillData();
+            ExportAddtionalExcelInfo();
 
             // Called only after the filter, business object and lists are ready, so the actions
             // and page match the loaded state.
@@ -136,6 +137,11 @@ namespace VCostingAnalysis
         public virtual void SetAnalysisType(AuswertungEnum auswertungsTyp)
         {
             mAnalysisType = auswertungsTyp;
+        }
+
+        public virtual AuswertungEnum GetAnalysisType()
+        {
+            return mAnalysisType;
         }
 
         protected virtual void InitializeListState()

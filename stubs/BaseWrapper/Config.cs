@@ -18,7 +18,6 @@ namespace BaseWrapper
     {
         private static readonly Config sConfig = new Config();
         public readonly Dictionary<string, string> Settings = new Dictionary<string, string>();
-        public static Config GetConfig() { return sConfig; }
         /// <summary>The address book proposal for customers and suppliers of a company ("" when none is set).</summary>
         public string GetCustSuppAddressBpl(string companyCode)
         {

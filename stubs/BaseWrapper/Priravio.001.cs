@@ -16,6 +16,5 @@ namespace BaseWrapper
 {
     public partial class Priravio
     {
-        public string GetUser() { return GetUserID(); }
     }
 }

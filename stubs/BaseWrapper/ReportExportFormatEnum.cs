@@ -13,5 +13,5 @@ using NomledgerHelpers;
 
 namespace BaseWrapper
 {
-    public enum ReportExportFormatEnum { CRPT_EF_PDF }
+    public enum ReportExportFormatEnum { CRPT_EF_PDF, FORMAT_COMMITTED, FORMAT_TEXT, FORMAT_ARCHIVE }
 }

@@ -17,9 +17,7 @@ namespace BasicCostingWrapper
     public partial class CostingSetup : CopyableBoBase
     {
         public string OidCompany;
-        public CostingSetup() { }
         public CostingSetup(object other) : base(other) { }
-        public static CostingSetup GetCostingSetup(string companyOid, string module) { return Store.All<CostingSetup>().Find(c => c.OidCompany == companyOid); }
         public bool CostCentreRules;
     }
 }

@@ -12,6 +12,4 @@ namespace BasicCostingWrapper
     public enum CCBTypeEnum { All, Depriciation }
     /// <summary>Criteria of the cost centre selection dialog.</summary>
     public partial class CostCentreBaseFilter { public string OidCompany; public string FromCode; public CCBTypeEnum CCBType; }
-    /// <summary>Criteria of the cost type selection dialog.</summary>
-    public partial class CostTypeBaseFilter { public string OidCompany; public string FromCode; }
 }

@@ -24,7 +24,7 @@ namespace MAStates
 
         public virtual SortableBindingList<BoT> GetBos() { return mBos ?? new SortableBindingList<BoT>(); }
         public bool HasBos() { return mBos != null && mBos.Count > 0; }
-        protected SortableBindingList<BoT> SetmBos() { mBos = new SortableBindingList<BoT>(DataFromServer ?? new List<BoT>()); return mBos; }
+        protected SortableBindingList<BoT> SetmBos() { mBos = SortableBindingList<BoT>.Over(DataFromServer ?? new List<BoT>()); return mBos; }
 
         /// <summary>Reads the rows and shows them.</summary>
         public virtual void Load() { mBos = GetBos(); mNew = false; mChanged = false; FillData(); }

@@ -15,8 +15,8 @@ namespace NomledgerWrapper
 {
     public enum PostDescriptionAreaEnum { MASTER, AccountingPlace }
     public enum AccountTypeEnum { atAsset = 0, atLiability = 1, atProfit = 2, atLoss = 3, CONTROL_ACCOUNT = 4, ASSET = atAsset, AT_ASSET = atAsset, ATE_Asset = atAsset, AT_LIABILITY = atLiability, ATE_Liability = atLiability, AT_PROFIT = atProfit, ATE_Profit = atProfit, AT_LOSS = atLoss, ATE_Loss = atLoss }
-    public enum AssetEnum { atANLAGE, atANLAGENMET2, atERROR, ASE_BANK, ASE_CASH, ASE_BANKCC, ASE_BANKDB, ASE_CASHCC, ASE_CASHDB, ASE_POST, ASE_KK, BALANCESHEET, TaxesVATOnCreditBalanceTaxes }
-    public enum LiabilityEnum { liUSTVORAUSZ, liCHANGEREQUEST, LE_VATIN, LE_VATINENEM, LE_VATINEU, LE_VATOUT, LE_VATOUTENEM, LE_VATRULES, TaxesVATForAccounting, TaxesLocalTaxes }
+    public enum AssetEnum { atANLAGE, atANLAGENMET2, atERROR, ASE_BANK, ASE_CASH, ASE_BANKCC, ASE_BANKDB, ASE_CASHCC, ASE_CASHDB, ASE_POST, ASE_KK, BALANCESHEET, TaxesVATOnCreditBalanceTaxes, ENUM_CURRENT_ASSETS, ENUM_LIQUID_ASSETS }
+    public enum LiabilityEnum { liUSTVORAUSZ, liCHANGEREQUEST, LE_VATIN, LE_VATINENEM, LE_VATINEU, LE_VATOUT, LE_VATOUTENEM, LE_VATRULES, TaxesVATForAccounting, TaxesLocalTaxes, ENUM_CURRENT_LIABILITY, ENUM_LONG_TERM_LIABILITY }
     public enum LossEnum { lsFREMDEORHNEVORAUSZ, SalesTurnover }
     public enum ProfitEnum { prFREMDEROHNEVORAUSZ, SalesDiscountTaken, DiscountsTaken, Revenue }
     public enum NominalLedgerItemTypeEnum { nlNORMAL, nlSAMMLUNG, NLIT_TREE = nlSAMMLUNG }

@@ -18,27 +18,19 @@ namespace VWE.Framework.Base.Controls
         private IList mList;
         private string[] mNames = new string[0];
 
-        public DBGrid() { AllowUserToAddRows = false; RowHeadersVisible = false; VirtualMode = true; }
-
-        public object AdditionalExcelInfo { get; set; }
-        public bool CanSaveSettings { get; set; }
-        public bool DetailHandled { get; set; }
-        public bool EnterPressed { get; set; }
-        public bool IsUsedByMA { get; set; }
 
         /// <summary>Asks the owner whether a cell may be edited (Cancel = read-only).</summary>
         public event DataGridViewCellCancelEventHandler CellIsEditable;
         /// <summary>The cell's detail (F4) was asked for.</summary>
         public event CellDetailsEventHandler CellDetails;
         public event CellInputRequiredHandler CellInputRequired;
-        public event DBGridSaveSettingsHandler NeedSettingsInfo;
-        public new event CellValueNeededEventHandler CellValueNeeded;
 
         public void SetDataSource<T>(ref List<T> list, string[] names) { Bind(list ?? (list = new List<T>()), names); }
         public void SetDataSource<T>(ref SortableBindingList<T> list, string[] names) { Bind(list ?? (list = new SortableBindingList<T>()), names); }
 
         private void Bind(IList list, string[] names)
         {
+            VirtualMode = true;
             mList = list;
             mNames = names ?? new string[0];
             RowCount = 0;
@@ -69,7 +61,6 @@ namespace VWE.Framework.Base.Controls
             object v = GetBoundValue(e.ColumnIndex, e.RowIndex);
             if (v != null) e.Value = v;
             base.OnCellValueNeeded(e);
-            CellValueNeeded?.Invoke(this, e);
         }
 
         /// <summary>An edited cell writes its value back into the member of the row's object.</summary>

@@ -11,9 +11,5 @@ namespace VWE.Framework.Base.Controls
 {
     public partial class DBGridDefaultMenuStrip : ContextMenuStrip
     {
-        public DBGridDefaultMenuStrip() { }
-        public DBGridDefaultMenuStrip(IContainer container) : base(container) { }
-        public bool EnableShowHideColumns { get; set; }
-        public bool EnableSaveSettings { get; set; }
     }
 }

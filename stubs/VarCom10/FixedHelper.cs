@@ -5,7 +5,6 @@ namespace VarCom10
 {
     public static partial class FixedHelper
     {
-        public static string GetViewFixed(decimal value) { return GetViewFixed(value, false); }
         /// <summary>Two decimal places at least; with thousands: grouped digits.</summary>
         public static string GetViewFixed(decimal value, bool thousands) { return value.ToString(thousands ? "#,##0.00##" : "0.00##", CultureInfo.CurrentCulture); }
     }

@@ -328,7 +328,7 @@ namespace VarCom10
         public VNewDetailState(VDocumentController controller, DataSource<BoT, DataT> dataSource) : base(controller, dataSource) { }
     }
 
-    public enum VFormatType { ftNone, ftString, ftInt, ftFixed, ftDate, ftBool, ftCurrency, ftPercent, FORMAT_BOOL, FORMAT_INT, None, Number, VAL_DATE_1, VAL_NUMBER, VAL_STRING_0, VAL_STRING_2, fString, vfAscii, vfBoolean, vfctStringUpperCase }
+    public enum VFormatType { ftNone, ftString, ftInt, ftFixed, ftDate, ftBool, ftCurrency, ftPercent, VGfString, VGfNumeric, VGfDecimal, VGfBool, FORMAT_BOOL, FORMAT_INT, None, Number, VAL_DATE_1, VAL_NUMBER, VAL_STRING_0, VAL_STRING_2, fString, vfAscii, vfBoolean, vfctStringUpperCase }
 
     /// <summary>Formats a cell's value for display.</summary>
     public partial class VCellFormatter

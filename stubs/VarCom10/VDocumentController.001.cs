@@ -16,13 +16,10 @@ namespace VarCom10
 {
     public partial class VDocumentController
     {
-        private readonly Dictionary<string, string> mParameters = new Dictionary<string, string>();
         public bool EnterLikeTab;
         public bool GetEnterLikeTab() { return EnterLikeTab; }
         /// <summary>Parameters the opener hands to the document (e.g. CODE, DETAIL); null when not given.</summary>
-        public void SetParameter(string key, string value) { mParameters[key] = value; }
-        public string GetParameterValue(ref string key) { string v; return mParameters.TryGetValue(key, out v) ? v : null; }
-        public void ClearParameter() { mParameters.Clear(); }
+        public void SetParameter(string key, string value) { SetParameterValue(key, value); }
         /// <summary>Shows the change log of the current object.</summary>
         public void Protocol() { if (mState != null) mState.NextState(StateNavigation.PROTOCOL_STATE); }
     }

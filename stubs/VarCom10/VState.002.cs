@@ -1,5 +1,6 @@
-// Stand-in for the host's GUI framework (VarCom10): VState.002.
+// Stand-in for the host's GUI framework (VarCom10): state members (parts 001 and 002).
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
@@ -27,5 +28,23 @@ namespace VarCom10
         public virtual void GeneralExceptionHandler(Exception e) { if (mDocumentController != null) mDocumentController.ShowException(e); else TVMessageDialog.ShowError(e.Message); }
         public virtual void CreateExceptionHandler(Exception e) { GeneralExceptionHandler(e); }
         public virtual void LoadExceptionHandler(Exception e) { GeneralExceptionHandler(e); }
+    }
+
+    public partial class VState : PrintInterface
+    {
+        public VPrintHelper GetPrintHelper() { return mPrintHelper; }
+        public VPrintServiceHelper GetPrintServiceHelper() { return mPrintServiceHelper; }
+    }
+
+    public partial class VBaseListState
+    {
+        /// <summary>The detail page opens only for a selected row.</summary>
+        public override bool IsStateEnabled(int stateId) { return base.IsStateEnabled(stateId) && (stateId != StateNavigation.NEXT_STATE || IsValid()); }
+    }
+
+    public partial class VListState<BoT, DataT>
+    {
+        /// <summary>Whether the selected object has not been stored yet.</summary>
+        public bool IsNew() { BWBoInterface bo = GetSelected() as BWBoInterface; return bo != null && bo.IsNew(); }
     }
 }
