@@ -105,10 +105,13 @@ namespace Tests
             Type(Split.NLGrid, s.TAXCODE_COL, 1, "U19");
             Type(Split.TaxGrid, s.CREDIT_COL, 0, "18");
             Assert.Equal("Out of balance: 1.00", mDoc.BalanceLabel.Text);
-            Split.RecalculateTaxEntriesAction.DoExecute();
-            Application.DoEvents();
+            // The panel's action is kept disabled by the state; the calling document recalculates.
+            Assert.False(Split.RecalculateTaxEntriesAction.Enabled);
+            s.RecalculateTaxEntries();
             Assert.Equal(19m, s.GetTaxEntries().Single().GetCredit().ToDecimal());
-            Assert.Equal("Out of balance: 0.00", mDoc.BalanceLabel.Text);
+            VFixed balance = null;
+            s.GetOutOfBalance(ref balance);
+            Assert.Equal(0m, balance.ToDecimal());
         }
     }
 }
