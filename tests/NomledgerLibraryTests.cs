@@ -113,5 +113,66 @@ namespace Tests
             s.GetOutOfBalance(ref balance);
             Assert.Equal(0m, balance.ToDecimal());
         }
+
+        [Fact]
+        public void PicksAPostingDescriptionIntoTheLine()
+        {
+            OpenSplit();
+            NominalLedgerSplitState s = mDoc.SplitState;
+            Type(Split.NLGrid, s.NOMINALACCOUNT_COL, 0, "1800");
+            // Cancelled: the line keeps its text.
+            TVForm.DialogAnswers.Enqueue(DialogResult.Cancel);
+            Split.NLGrid.InvokeDetail(s.DESCRIPTION_COL, 0);
+            Assert.Equal("", Cell(Split.NLGrid, s.DESCRIPTION_COL, 0));
+            // Confirmed: the first text of the posting area (the accounting texts, not the master data's).
+            Split.NLGrid.InvokeDetail(s.DESCRIPTION_COL, 0);
+            Application.DoEvents();
+            Assert.Equal("Büromaterial", Cell(Split.NLGrid, s.DESCRIPTION_COL, 0));
+            s.RetrieveData();
+            Assert.Equal("Büromaterial", s.GetEntries()[0].GetDescription().ToString());
+        }
+
+        private List<string> BatchNumbers()
+        {
+            return Enumerable.Range(0, mDoc.BatchListPanel.Grid.RowCount).Select(r => ((Batch)mDoc.BatchListPanel.Grid.GetDataSource()[r]).BatchNo.ToString()).ToList();
+        }
+
+        private void SelectBatch(string no)
+        {
+            mDoc.BatchListPanel.Grid.CurrentCell = mDoc.BatchListPanel.Grid[1, BatchNumbers().IndexOf(no)];
+        }
+
+        [Fact]
+        public void SearchesCreatesJournalizesClosesDeletesAndPrintsBatches()
+        {
+            TVBatchListPanel panel = mDoc.BatchListPanel;
+            Assert.Equal(new[] { "1", "3" }, BatchNumbers());
+            // Search: the closed batches.
+            panel.StateComboBox.SelectedIndex = (int)BatchStateEnum.Closed;
+            Assert.True(mMain.Execute("ReloadAction"));
+            Assert.Equal(new[] { "2" }, BatchNumbers());
+
+            // Journalize the closed batch; an open one cannot be journalized.
+            SelectBatch("2");
+            Assert.True(panel.JournalizeAction.DoExecute());
+            Assert.Equal(BatchStateEnum.Journalized, Store.Find<Batch>("B2").State);
+            panel.StateComboBox.SelectedIndex = (int)BatchStateEnum.Open;
+            mMain.Execute("ReloadAction");
+            SelectBatch("3");
+            Assert.False(panel.JournalizeAction.Enabled);
+
+            // Close batch 3, create a batch, print, delete batch 1 (its postings are cancelled on a date).
+            Assert.True(panel.CloseAction.DoExecute());
+            Assert.Equal(BatchStateEnum.Closed, Store.Find<Batch>("B3").State);
+            Assert.True(mMain.Execute("NewAction"));
+            Assert.Equal(3, BatchNumbers().Count);
+            SelectBatch("1");
+            Assert.True(mMain.Execute("PrintAction"));
+            Assert.Contains(Store.Requests, r => r.Contains("print Journal of batch B1"));
+            VNomledgerDialogs.TVSelectCancelDate.Answers.Enqueue(new VDate(2026, 2, 1));
+            Assert.True(mMain.Execute("DeleteAction"));
+            Assert.Null(Store.Find<Batch>("B1"));
+            Assert.Contains(Store.Requests, r => r.StartsWith("delete batch B1") && r.Contains("cancelled on"));
+        }
     }
 }

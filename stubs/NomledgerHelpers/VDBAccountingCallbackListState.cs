@@ -36,6 +36,8 @@ namespace NomledgerHelpers
         }
         public VDBAccountingCallbackListState() { }
         public VDBAccountingCallbackListState(VDocumentController controller) : base(controller) { }
+        /// <summary>The callback delivered: the data-bound grid shows the objects.</summary>
+        public override void Finished() { if (mGrid != null) FillData(); }
         /// <summary>Takes the document's current company when it changed.</summary>
         public virtual void CheckCompany()
         {
