@@ -174,5 +174,40 @@ namespace Tests
             Assert.Null(Store.Find<Batch>("B1"));
             Assert.Contains(Store.Requests, r => r.StartsWith("delete batch B1") && r.Contains("cancelled on"));
         }
+
+        [Fact]
+        public void SplitsALinesAmountOverCostCentresAndUnits()
+        {
+            OpenSplit();
+            NominalLedgerSplitState s = mDoc.SplitState;
+            Type(Split.NLGrid, s.NOMINALACCOUNT_COL, 0, "6460");
+            Type(Split.NLGrid, s.DEBIT_COL, 0, "1000");
+            Split.NewAction.DoExecute();
+            Type(Split.NLGrid, s.NOMINALACCOUNT_COL, 1, "1800");
+            Split.NLGrid.CurrentCell = Split.NLGrid[s.DEBIT_COL, 0];
+            Split.PageControl1.SelectedTab = Split.CostingTabSheet;
+            Application.DoEvents();
+
+            VWE.Framework.Base.Controls.DBGrid costing = Split.VCostingSplitFrame1.Grid;
+            Type(costing, 1, 0, "4200");
+            Type(costing, 2, 0, "100");
+            Type(costing, 6, 0, "60");
+            Assert.Equal(600m, ((CostingSplit)costing.GetDataSource()[0]).Amount);
+            Split.VCostingSplitFrame1.NewAction.DoExecute();
+            Application.DoEvents();
+            Type(costing, 1, 1, "4210");
+            // A cost centre the company does not have is not taken (the choice finds none).
+            Type(costing, 2, 1, "999");
+            Assert.Equal("", ((CostingSplit)costing.GetDataSource()[1]).DBCostCentreCode);
+            Type(costing, 2, 1, "300");
+            Type(costing, 3, 1, "PA");
+            Type(costing, 7, 1, "400");
+
+            Split.PageControl1.SelectedTab = Split.NLTabSheet;
+            Application.DoEvents();
+            List<CostingSplit> splits = s.GetEntries()[0].GetCostingSplit().GetCostingSplits();
+            Assert.Equal(new[] { "100/600", "300/PA/400" }, splits.Select(c => c.DBCostCentreCode + (c.HasCostunit ? "/" + c.DBCostUnitCode : "") + "/" + c.Amount.ToString("0")));
+            Assert.Equal(40m, splits[1].Percent);
+        }
     }
 }

@@ -287,10 +287,12 @@ namespace Nomledger
             return false;
         }
 
-        /// <summary>The analysis-code cells, which no member of the row is bound to.</summary>
+        /// <summary>The cells no member of the row is bound to: the cost type chosen from the account's list, the analysis codes.</summary>
         public void Grid_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
-            if (IsAcCol(e.ColumnIndex) && IsValid(e.RowIndex))
+            if (e.ColumnIndex == 0 && IsValid(e.RowIndex))
+                e.Value = mBos[e.RowIndex].DBCostTypeCode;
+            else if (IsAcCol(e.ColumnIndex) && IsValid(e.RowIndex))
             {
                 List<string> codes = mBos[e.RowIndex].CostingSplitBase.AnalyseCodes;
                 e.Value = e.ColumnIndex - 8 < codes.Count ? codes[e.ColumnIndex - 8] : "";

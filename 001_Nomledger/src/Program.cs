@@ -315,7 +315,7 @@ namespace Nomledger {
           grid.SetCellValue(BASEAMOUNT_COL, row, entry.GetBaseAmount());
         } else {
           // Any grid other than the entry grid is treated as the costing grid. Its amount comes
-          // from GetCostingAmount and is also passed to the costing split.
+          // from GetCostingAmount; the costing split, which holds the current line's split, takes it for that line.
           BaseWrapper.VFixed costingAmount = null;
           GetCostingAmount(ref costingAmount, row);
           decimal amount;
@@ -329,7 +329,9 @@ namespace Nomledger {
             grid.SetCellValue(2, row, amount);
             grid.SetCellValue(1, row, "");
           }
-          mCostingSplitState.SetAmount(amount);
+          if (row == mPos) {
+            mCostingSplitState.SetAmount(amount);
+          }
         }
       }
     }

@@ -86,7 +86,8 @@ namespace Nomledger
 			mInDataChanged = true;
 			try
 			{
-				if (kind == NominalLedgerSplitState.UPDATE_ALL || kind == NominalLedgerSplitState.UPDATE_SAVE)
+				// Changes of the costing split (its own tab) leave the lines and their tax as they are.
+				if (!SplitState.IsCostingRegister && (kind == NominalLedgerSplitState.UPDATE_ALL || kind == NominalLedgerSplitState.UPDATE_SAVE))
 				{
 					SplitState.RetrieveData();
 					SplitState.UpdateGrids();

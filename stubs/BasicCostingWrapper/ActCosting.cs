@@ -12,8 +12,8 @@ namespace BasicCostingWrapper
         public int GetNumberOfCostingSplits() { return CostingSplits.Count; }
         public List<CostingSplit> GetCostingSplits() { return CostingSplits; }
         public void SetCostingSplits(List<CostingSplit> value) { CostingSplits = value ?? new List<CostingSplit>(); }
-        /// <summary>Takes a copy of the other's splits.</summary>
-        public void op_Assign(ActCosting other) { CostingSplits = other == null ? new List<CostingSplit>() : other.CostingSplits.ConvertAll(s => new CostingSplit(s)); }
+        /// <summary>Takes a copy of the other's splits (into its own list, which a grid may be bound to).</summary>
+        public void op_Assign(ActCosting other) { List<CostingSplit> copies = other == null ? new List<CostingSplit>() : other.CostingSplits.ConvertAll(s => new CostingSplit(s)); CostingSplits.Clear(); CostingSplits.AddRange(copies); }
         public void AddCostingSplit(CostingSplit split) { CostingSplits.Add(split); }
         public void RemoveCostingSplit(int index) { CostingSplits.RemoveAt(index); }
         /// <summary>Drops the splits that name neither cost centre nor cost unit and carry no amount.</summary>

@@ -17,6 +17,6 @@ namespace BasicCostingWrapper
     {
         public CostTypeBase() { }
         public CostTypeBase(object other) : base(other) { }
-        public System.Collections.Generic.List<FrameworkWrapper.AnalysisCodePreset> AnalysisCodePresets;
+        public System.Collections.Generic.List<FrameworkWrapper.AnalysisCodePreset> AnalysisCodePresets = new System.Collections.Generic.List<FrameworkWrapper.AnalysisCodePreset>();
     }
 }

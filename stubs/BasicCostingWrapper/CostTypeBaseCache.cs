@@ -6,7 +6,7 @@ using FrameworkWrapper;
 
 namespace BasicCostingWrapper
 {
-    /// <summary>Reads CostTypeBase by id, each once.</summary>
+    /// <summary>Reads CostTypeBase by id, each once (a cost type kept only in its short form gives one without presets).</summary>
     public partial class CostTypeBaseCache
     {
         private readonly Dictionary<string, CostTypeBase> mBos = new Dictionary<string, CostTypeBase>();
@@ -14,7 +14,7 @@ namespace BasicCostingWrapper
         {
             CostTypeBase bo;
             if (oid == null) return null;
-            if (!mBos.TryGetValue(oid, out bo)) mBos[oid] = bo = Store.Find<CostTypeBase>(oid);
+            if (!mBos.TryGetValue(oid, out bo)) mBos[oid] = bo = Store.Find<CostTypeBase>(oid) ?? new CostTypeBase { ObjectID = oid };
             return bo;
         }
     }

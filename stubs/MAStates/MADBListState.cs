@@ -29,7 +29,8 @@ namespace MAStates
         /// <summary>Reads the rows and shows them.</summary>
         public virtual void Load() { mBos = GetBos(); mNew = false; mChanged = false; FillData(); }
         public virtual void FillFields() { }
-        public override void Create() { mNew = true; }
+        /// <summary>A new row is about to be added to the rows as read: the grid's list is bound to them again.</summary>
+        public override void Create() { mNew = true; mBos = GetBos(); }
         public bool IsNew() { return mNew; }
         public bool IsChanged() { return mChanged; }
         public override int GetCount() { return mBos == null ? 0 : mBos.Count; }
@@ -45,7 +46,7 @@ namespace MAStates
         public void SelectCellAt(int col, int row) { if (mGrid != null && row >= 0 && row < mGrid.RowCount && mGrid.Columns[col].Visible) mGrid.CurrentCell = mGrid[col, row]; }
         public void SetFocus() { if (mGrid != null && mGrid.CanFocus) mGrid.Focus(); }
         /// <summary>Puts the cursor on the first cell of the row (the cost type code).</summary>
-        public void SetStartPos(int row) { SelectCellAt(1, row); }
+        public void SetStartPos(int row) { if (mGrid != null && mBos != null && mGrid.RowCount != mBos.Count) FillData(); SelectCellAt(1, row); }
         /// <summary>The text box of the cell being edited (null when no text cell is in edit).</summary>
         public TextBox GetPtrColumnTextBox() { return mGrid == null ? null : mGrid.EditingControl as TextBox; }
     }

@@ -18,6 +18,16 @@ namespace VWE.Framework.Base.Controls
         private IList mList;
         private string[] mNames = new string[0];
 
+        /// <summary>
+        /// Editing starts with the first key (or F2), not as soon as a cell is entered: under Mono a grid that is
+        /// editing a combo cell cannot change that column's choices.
+        /// </summary>
+        public new DataGridViewEditMode EditMode
+        {
+            get { return base.EditMode; }
+            set { base.EditMode = value == DataGridViewEditMode.EditOnEnter ? DataGridViewEditMode.EditOnKeystrokeOrF2 : value; }
+        }
+
 
         /// <summary>Asks the owner whether a cell may be edited (Cancel = read-only).</summary>
         public event DataGridViewCellCancelEventHandler CellIsEditable;
@@ -80,6 +90,9 @@ namespace VWE.Framework.Base.Controls
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
             CellIsEditable?.Invoke(this, e);
+            // A choice with nothing to choose from is not edited.
+            DataGridViewComboBoxColumn combo = Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
+            if (combo != null && combo.Items.Count == 0) e.Cancel = true;
             base.OnCellBeginEdit(e);
         }
 

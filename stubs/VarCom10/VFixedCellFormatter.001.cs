@@ -26,7 +26,8 @@ namespace VarCom10
             if (value is BaseWrapper.VFixed) d = ((BaseWrapper.VFixed)value).Value;
             else if (value == null || !decimal.TryParse(value.ToString().Replace(',', '.'), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out d)) return base.Format(value);
             if (d == 0 && !mShowZero) return "";
-            return d.ToString("N" + mDecimalPlaces, System.Globalization.CultureInfo.InvariantCulture);
+            // Without digit grouping: an edited cell takes the shown text back as its value.
+            return d.ToString("F" + mDecimalPlaces, System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }
