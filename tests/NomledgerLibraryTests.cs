@@ -29,6 +29,9 @@ namespace Tests
             Store.Add(manual);
             Store.Add(new TaxRate { ObjectID = "R4", OidTaxCode = "T4", Rate = 19, ValidFrom = new VDate(2007, 1, 1) });
             Store.Add(new NominalLedgerTaxAccount { OidLedger = "NL1", OidCompany = "1", TaxCodeShort = manual, OutputTaxAccount = new NominalLedgerItemShort(Store.Find<NominalLedgerItem>("I6")) });
+            // An account with a costing split over two cost types.
+            Store.Add(new NominalLedgerItem { ObjectID = "I31", OidLedger = "NL1", Code = new VString("6460"), ShortName = new VString("Reparaturen"), AccountType = AccountTypeEnum.atLoss, Costing = true,
+                NLItemCompanySetting = new NLItemCompanySetting { SpecificItemSetting = new SpecificNLAccountCompanySetting { CostTypeCodes = "4200;4210" } } });
             // Rounding in the split is a Swiss rule.
             Store.Find<CompanyShort>("1").Jurisdiction = JurisdictionEnum.CH;
             TVMessageDialog.Answers.Clear();
