@@ -15,13 +15,10 @@ namespace BaseWrapper
 {
     public partial class ObjectID : IDisposable
     {
-        public string Value;
-        public ObjectID() { }
-        public ObjectID(string value) { Value = value; }
-        public ObjectID(ObjectID other) { Value = other == null ? null : other.Value; }
+        public ObjectID() : this((string)null) { }
+        public ObjectID(ObjectID other) : this(other == null ? null : other.Value) { }
         public bool IsEmpty() { return string.IsNullOrEmpty(Value); }
         public static implicit operator string(ObjectID o) { return o == null ? null : o.Value; }
-        public override string ToString() { return Value; }
         public void Dispose() {}
     }
 }

@@ -15,12 +15,10 @@ namespace BasicCostingWrapper
 {
     public partial class CostCentreBase : CopyableBoBase
     {
-        public CostCentreBase() { }
         public CostCentreBase(object other) : base(other) { }
-        public BasicCostingWrapper.CostUnitShort DefaultCostUnit;
+        public CostUnitShort DefaultCostUnit;
         public bool IsCostUnitObligatory;
-        public System.Collections.Generic.List<BasicCostingWrapper.CostTypeBaseShort> AccountingRules;
+        public List<CostTypeBaseShort> AccountingRules;
         public object Identifier;
-        public static void GetCostCentreBaseByCode(string a0, string a1) {}
     }
 }

@@ -15,7 +15,6 @@ namespace BasicCostingWrapper
 {
     public partial class CostUnitShort : CopyableBoBase
     {
-        public CostUnitShort() { }
         public CostUnitShort(object other) : base(other) { }
     }
 }

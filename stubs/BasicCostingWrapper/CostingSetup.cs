@@ -13,13 +13,8 @@ using NomledgerHelpers;
 
 namespace BasicCostingWrapper
 {
-    /// <summary>A company's cost accounting setup.</summary>
-    public partial class CostingSetup : CopyableBoBase
+    public partial class CostingSetup
     {
-        public string OidCompany;
-        public CostingSetup() { }
-        public CostingSetup(object other) : base(other) { }
-        public static CostingSetup GetCostingSetup(string companyOid, string module) { return Store.All<CostingSetup>().Find(c => c.OidCompany == companyOid); }
         public bool CostCentreRules;
     }
 }

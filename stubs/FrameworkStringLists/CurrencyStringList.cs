@@ -7,6 +7,5 @@ namespace FrameworkStringLists
     {
         /// <summary>The currencies by code, led by an empty entry when withEmpty.</summary>
         public CurrencyStringList(bool withEmpty) : this() { if (withEmpty) Insert(0, ""); }
-        public new VCurrency GetObject(ref int index) { Currency c = GetObject(index) as Currency; return c == null ? null : c as VCurrency ?? new VCurrency(c); }
     }
 }

@@ -16,15 +16,13 @@ namespace FrameworkWrapper
     /// <summary>A currency with its decimal places (the stored currencies of the application).</summary>
     public partial class VCurrency : Currency
     {
-        public VCurrency() { }
         public VCurrency(object other) { if (other != null) foreach (var f in GetType().GetFields()) { var o = other.GetType().GetField(f.Name); if (o != null && f.FieldType.IsAssignableFrom(o.FieldType)) f.SetValue(this, o.GetValue(other)); } }
-        public int DecimalPlaces = 2;
-        /// <summary>Rounds an amount to the currency's decimal places.</summary>
-        public decimal RoundAmount(decimal amount) { return Math.Round(amount, DecimalPlaces, MidpointRounding.AwayFromZero); }
+        /// <summary>Rounds an amount to the currency's decimal places (DecimalPlaces -2 keeps 2).</summary>
+        public decimal RoundAmount(decimal amount) { return Math.Round(amount, Math.Abs((int)DecimalPlaces), MidpointRounding.AwayFromZero); }
         public bool IsEqual(VCurrency other) { return other != null && other.Code == Code; }
         public decimal RoundAmountClient(decimal amount) { return RoundAmount(amount); }
         /// <summary>The application's currencies.</summary>
-        public static List<VCurrency> GetCurrencies() { return Store.All<Currency>().ConvertAll(c => c as VCurrency ?? new VCurrency(c)); }
+        public static List<VCurrency> GetCurrencies() { return Store.All<Currency>().ConvertAll(c => c as VCurrency ?? new VCurrency((object)c)); }
         public string Description;
     }
 }

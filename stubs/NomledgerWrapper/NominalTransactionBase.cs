@@ -20,10 +20,10 @@ namespace NomledgerWrapper
         {
             return new VPrintCallback("print " + type + " of batch " + string.Join(",", batches.ConvertAll(b => b.ObjectID).ToArray()) + " as " + format);
         }
-        /// <summary>Refuses cost accounting to a company that has no cost accounting (no costing setup).</summary>
+        /// <summary>Refuses cost accounting to a company that has no costing year (no cost accounting).</summary>
         public static void CheckCostAccountingRights(string companyOid)
         {
-            if (!Store.All<BasicCostingWrapper.CostingSetup>().Exists(s => s.OidCompany == companyOid)) throw new VException("NominalTransactionBase", "The company has no cost accounting.", 10002, false);
+            if (BasicCostingWrapper.CostingYear.GetCurrentCostingYear(companyOid) == null) throw new VException("NominalTransactionBase", "The company has no cost accounting.", 10002, false);
         }
     }
 }

@@ -18,21 +18,12 @@ namespace VWE.Framework.Base.Controls
         private IList mList;
         private string[] mNames = new string[0];
 
-        public DBGrid() { AllowUserToAddRows = false; RowHeadersVisible = false; VirtualMode = true; }
-
-        public object AdditionalExcelInfo { get; set; }
-        public bool CanSaveSettings { get; set; }
-        public bool DetailHandled { get; set; }
-        public bool EnterPressed { get; set; }
-        public bool IsUsedByMA { get; set; }
 
         /// <summary>Asks the owner whether a cell may be edited (Cancel = read-only).</summary>
         public event DataGridViewCellCancelEventHandler CellIsEditable;
         /// <summary>The cell's detail (F4) was asked for.</summary>
         public event CellDetailsEventHandler CellDetails;
         public event CellInputRequiredHandler CellInputRequired;
-        public event DBGridSaveSettingsHandler NeedSettingsInfo;
-        public new event CellValueNeededEventHandler CellValueNeeded;
 
         public void SetDataSource<T>(ref List<T> list, string[] names) { Bind(list ?? (list = new List<T>()), names); }
         public void SetDataSource<T>(ref SortableBindingList<T> list, string[] names) { Bind(list ?? (list = new SortableBindingList<T>()), names); }
@@ -41,6 +32,7 @@ namespace VWE.Framework.Base.Controls
         {
             mList = list;
             mNames = names ?? new string[0];
+            VirtualMode = true;
             RowCount = 0;
             RowCount = list.Count;
             Invalidate();
@@ -69,7 +61,6 @@ namespace VWE.Framework.Base.Controls
             object v = GetBoundValue(e.ColumnIndex, e.RowIndex);
             if (v != null) e.Value = v;
             base.OnCellValueNeeded(e);
-            CellValueNeeded?.Invoke(this, e);
         }
 
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)

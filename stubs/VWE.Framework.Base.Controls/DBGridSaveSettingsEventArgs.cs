@@ -11,6 +11,5 @@ namespace VWE.Framework.Base.Controls
 {
     public partial class DBGridSaveSettingsEventArgs : EventArgs
     {
-        public string SettingID;
     }
 }

@@ -5,11 +5,5 @@ namespace VarCom10
     {
         public void Clear() { Items.Clear(); }
 
-        /// <summary>As the host's combo: an index past the items selects nothing instead of failing.</summary>
-        public new int SelectedIndex
-        {
-            get { return base.SelectedIndex; }
-            set { base.SelectedIndex = value >= 0 && value < Items.Count ? value : -1; }
-        }
     }
 }

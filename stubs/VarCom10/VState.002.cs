@@ -19,9 +19,7 @@ namespace VarCom10
         public void SetNavigator(VState navigator) { mNavigator = navigator; }
         public VState GetNavigator() { return mNavigator; }
         private VState mNavigator;
-            /// <summary>True while the host writes the translation files; the stand-in never does.</summary>
-        public bool IsWritingTranslation() { return false; }
-        /// <summary>True when there are entries that Save would store.</summary>
+            /// <summary>True when there are entries that Save would store.</summary>
         public virtual bool ShouldSave() { return mChanged; }
         /// <summary>Shows an error that ended an action.</summary>
         public virtual void GeneralExceptionHandler(Exception e) { if (mDocumentController != null) mDocumentController.ShowException(e); else TVMessageDialog.ShowError(e.Message); }
