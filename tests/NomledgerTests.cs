@@ -110,6 +110,11 @@ namespace Tests
             mDoc.VNominalLedgerListFrame1.CopyAction.DoExecute();
             Assert.Same(mDoc.mNominalLedgerDetailState, State);
             Assert.Equal("SKR04-2", Detail.NominalLederDetailCodeTextField.Text);
+            // The copy may not keep the code of its source.
+            Detail.NominalLederDetailCodeTextField.Text = "SKR04";
+            Assert.True(mMain.Execute("SaveAction"));
+            Assert.Contains("A ledger with the code SKR04 exists already.", TVMessageDialog.Shown);
+            Assert.Single(Store.All<NominalLedger>().Where(l => l.Code == "SKR04"));
             Detail.NominalLederDetailCodeTextField.Text = "SKR04K";
             Assert.True(mMain.Execute("SaveAction"));
 
