@@ -15,6 +15,6 @@ namespace NomledgerStringLists
 {
     public partial class AccountTypeStringList : EnumStringList<AccountTypeEnum>
     {
-        public AccountTypeStringList() : base(AccountTypeEnum.atAsset, AccountTypeEnum.atLiability, AccountTypeEnum.atProfit, AccountTypeEnum.atLoss) { }
+        public AccountTypeStringList() : base(new[] { AccountTypeEnum.atAsset, AccountTypeEnum.atLiability, AccountTypeEnum.atProfit, AccountTypeEnum.atLoss }, new[] { "Asset", "Liability", "Profit", "Loss" }) { }
     }
 }

@@ -15,6 +15,6 @@ namespace NomledgerStringLists
 {
     public partial class NominalLedgerItemTypeStringList : EnumStringList<NominalLedgerItemTypeEnum>
     {
-        public NominalLedgerItemTypeStringList() : base(NominalLedgerItemTypeEnum.nlNORMAL, NominalLedgerItemTypeEnum.nlSAMMLUNG) { }
+        public NominalLedgerItemTypeStringList() : base(new[] { NominalLedgerItemTypeEnum.nlNORMAL, NominalLedgerItemTypeEnum.nlSAMMLUNG }, new[] { "Account", "Group" }) { }
     }
 }

@@ -54,6 +54,8 @@ namespace VarCom10
     {
         public EnumStringList() { }
         public EnumStringList(params T[] values) { foreach (T v in values) Add(Enum.GetName(typeof(T), v), v); }
+        /// <summary>The values with the texts shown for them.</summary>
+        public EnumStringList(T[] values, string[] texts) { for (int i = 0; i < values.Length; i++) Add(texts[i], values[i]); }
         public T GetEnum(int index) { object o = GetObject(index); return o is T ? (T)o : default(T); }
         public T GetEnum(string s) { return GetEnum(mStrings.IndexOf(s)); }
     }
