@@ -168,21 +168,21 @@ namespace Tests
         {
             mMain.Execute("DetailAction");
             VStateGrid grid = Detail.VNLCurrencyListFrame1.Grid;
-            Assert.Equal(new[] { "EUR", "USD" }, Column(grid, 0).OrderBy(c => c));
-            int usd = Column(grid, 0).IndexOf("USD"), eur = Column(grid, 0).IndexOf("EUR");
+            Assert.Equal(new[] { "CHF", "EUR", "USD" }, Column(grid, 0).OrderBy(c => c));
+            int usd = Column(grid, 0).IndexOf("USD"), chf = Column(grid, 0).IndexOf("CHF");
             VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("6880");
             grid.InvokeDetail(2, usd);
             VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("1800");
             grid.InvokeDetail(3, usd);
             // A bank account is no profit or loss account, so it cannot be the rounding account.
             VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("1800");
-            grid.InvokeDetail(2, eur);
+            grid.InvokeDetail(2, chf);
             Assert.True(mMain.Execute("SaveAction"));
 
             NominalLedgerCurrencyAccount saved = Store.All<NominalLedgerCurrencyAccount>().Single(a => a.OidLedger == "NL1" && a.Currency.Code == "USD");
             Assert.Equal("6880", (string)saved.GetRoundingAccount().GetCode());
             Assert.Equal("1800", (string)saved.GetRealizedGainAccount().GetCode());
-            Assert.False(Store.All<NominalLedgerCurrencyAccount>().Single(a => a.Currency.Code == "EUR").HasRoundingAccount());
+            Assert.False(Store.All<NominalLedgerCurrencyAccount>().Single(a => a.Currency.Code == "CHF").HasRoundingAccount());
         }
 
         private VStateGrid AccountGrid { get { return mDoc.VNominalLedgerAccountListFrame1.Grid; } }

@@ -13,10 +13,11 @@ using NomledgerHelpers;
 
 namespace BaseWrapper
 {
+    /// <summary>The installation's settings; settings per company are kept under "key:companyCode".</summary>
     public partial class Config
     {
-        /// <summary>Settings per company, kept under "key:companyCode" (none unless a caller sets them).</summary>
-        public static readonly Dictionary<string, string> Settings = new Dictionary<string, string>();
+        private static readonly Config sConfig = new Config();
+        public readonly Dictionary<string, string> Settings = new Dictionary<string, string>();
         /// <summary>The address book proposal for customers and suppliers of a company ("" when none is set).</summary>
         public string GetCustSuppAddressBpl(string companyCode)
         {

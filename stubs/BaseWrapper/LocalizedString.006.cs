@@ -3,10 +3,6 @@ namespace BaseWrapper
 {
     public partial class LocalizedString
     {
-        private readonly string mText;
-        public LocalizedString() { mText = ""; }
-        public LocalizedString(string text) { mText = text ?? ""; }
-        public string GetString() { return mText; }
-        public override string ToString() { return mText; }
+        public string GetString() { return ToString(); }
     }
 }

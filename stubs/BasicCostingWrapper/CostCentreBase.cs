@@ -16,9 +16,9 @@ namespace BasicCostingWrapper
     public partial class CostCentreBase : CopyableBoBase
     {
         public CostCentreBase(object other) : base(other) { }
-        public CostUnitShort DefaultCostUnit;
+        public BasicCostingWrapper.CostUnitShort DefaultCostUnit;
         public bool IsCostUnitObligatory;
-        public List<CostTypeBaseShort> AccountingRules;
+        public System.Collections.Generic.List<BasicCostingWrapper.CostTypeBaseShort> AccountingRules;
         public object Identifier;
     }
 }

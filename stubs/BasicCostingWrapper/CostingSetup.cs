@@ -13,8 +13,11 @@ using NomledgerHelpers;
 
 namespace BasicCostingWrapper
 {
-    public partial class CostingSetup
+    /// <summary>A company's cost accounting setup.</summary>
+    public partial class CostingSetup : CopyableBoBase
     {
+        public string OidCompany;
+        public CostingSetup(object other) : base(other) { }
         public bool CostCentreRules;
     }
 }

@@ -7,7 +7,7 @@ using VFrameworkStringLists;
 
 namespace CostingAnalyseStringLists
 {
-    public partial class BwaTypStringList : VStringList
+    public partial class BwaTypStringList : VarCom10.VStringList
     {
         public BwaTypStringList()
         {

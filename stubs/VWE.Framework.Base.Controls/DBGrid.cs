@@ -30,9 +30,9 @@ namespace VWE.Framework.Base.Controls
 
         private void Bind(IList list, string[] names)
         {
+            VirtualMode = true;
             mList = list;
             mNames = names ?? new string[0];
-            VirtualMode = true;
             RowCount = 0;
             RowCount = list.Count;
             Invalidate();

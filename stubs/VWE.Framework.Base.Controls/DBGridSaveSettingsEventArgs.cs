@@ -11,5 +11,6 @@ namespace VWE.Framework.Base.Controls
 {
     public partial class DBGridSaveSettingsEventArgs : EventArgs
     {
+        public string SettingID;
     }
 }

@@ -12,5 +12,4 @@ namespace VWE.Framework.Base.Controls
     public delegate void DBGridSaveSettingsHandler(object sender, DBGridSaveSettingsEventArgs e);
     public delegate void CellDetailsEventHandler(object sender, CellDetailsEventArgs e);
     public delegate bool CellInputRequiredHandler(object sender, DataGridViewCellEventArgs e);
-    public delegate void CellValueNeededEventHandler(object sender, DataGridViewCellValueEventArgs e);
 }

@@ -15,6 +15,5 @@ namespace VarCom10
 {
     public static partial class FixedHelper
     {
-        public static string GetViewFixed(decimal value, bool thousandSeparator) { return value.ToString(thousandSeparator ? "N2" : "F2", System.Globalization.CultureInfo.InvariantCulture); }
     }
 }

@@ -43,14 +43,14 @@ namespace VarCom10
     }
 
     /// <summary>A string list whose objects are of one type.</summary>
-    public partial class VNewObjectStringList<T> : TTntStringList
+    public partial class VNewObjectStringList<T> : VStringList
     {
         public new T GetObject(ref int index) { return (T)GetObject(index); }
         public new T GetObject(string s) { return (T)base.GetObject(s); }
     }
 
     /// <summary>A string list of enum values, one display string each.</summary>
-    public partial class EnumStringList<T> : TTntStringList where T : struct
+    public partial class EnumStringList<T> : VStringList where T : struct
     {
         public EnumStringList() { }
         public EnumStringList(params T[] values) { foreach (T v in values) Add(Enum.GetName(typeof(T), v), v); }

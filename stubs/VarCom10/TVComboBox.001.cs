@@ -4,6 +4,5 @@ namespace VarCom10
     public partial class TVComboBox
     {
         public void Clear() { Items.Clear(); }
-
     }
 }

@@ -18,6 +18,8 @@ namespace VarCom10
     {
         public bool EnterLikeTab;
         public bool GetEnterLikeTab() { return EnterLikeTab; }
+        /// <summary>Parameters the opener hands to the document (e.g. CODE, DETAIL); null when not given.</summary>
+        public void SetParameter(string key, string value) { SetParameterValue(key, value); }
         /// <summary>Shows the change log of the current object.</summary>
         public void Protocol() { if (mState != null) mState.NextState(StateNavigation.PROTOCOL_STATE); }
     }
