@@ -24,6 +24,25 @@ namespace VAllocationOfVehicle {
 
         //----------------------------------------------------------------------------------
 
+        public AllocationOfVehicleListState(TVAllocationOfVehicleListFrame frame, AllocationOfVehicleController controller)
+            : base(controller) {
+
+            mFrame = frame;
+            mController = controller;
+            mGrid = frame.Grid;
+            mFilter = new AllocationOfVehicleSessionQuery();
+            mUserStringList = new UserStringList(true);
+            mFrame.UserComboBox.VItems = mUserStringList.GetStrings();
+            mFrame.UserComboBox.SelectedIndex = 0;
+            mStatusStrings = new VarCom10.TTntStringList();
+            mStatusStrings.Add("Open");
+            mStatusStrings.Add("Free for posting");
+            mStatusStrings.Add("Posted");
+            mStatusStrings.Add("Done");
+        }
+
+        //----------------------------------------------------------------------------------
+
         private void DoDispose() {
 
             // The frame's link to this state is removed before the owned lists are disposed.

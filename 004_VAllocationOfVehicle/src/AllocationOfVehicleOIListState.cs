@@ -28,6 +28,20 @@ namespace VAllocationOfVehicle
 		private TTntStringList mCodeTablesStringList;
 		// Remember changed BOs
 		private List<PersonalAccWrapper.AllocationOfVehicle> mChangedBos;
+
+		public AllocationOfVehicleOIListState(TVAllocationOfVehicleOIListFrame frame, AllocationOfVehicleController controller, AllocationOfVehicleDetailState parent)
+			: base(controller)
+		{
+			mFrame = frame;
+			mController = controller;
+			mParent = parent;
+			mGrid = frame.Grid;
+			mAccountingStateHelper = new NomledgerHelpers.VAccountingStateHelper();
+			mChangedBos = new List<PersonalAccWrapper.AllocationOfVehicle>();
+			mRowName = new TTntStringList();
+			mRowName.Add("Total");
+			mSelectedOIRow = -1;
+		}
 		
 		// Destructor  
 		private void eh()

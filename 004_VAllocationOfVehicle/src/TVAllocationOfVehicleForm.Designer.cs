@@ -10,7 +10,6 @@ namespace VAllocationOfVehicle
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
     using Burkovsky.Controls;
-    using ForwardSoftware.Windows.Forms.SharedImageLists;
     using PersonalAccWrapper;
     using VarCom10;
 

@@ -250,9 +250,9 @@ namespace VAllocationOfVehicle
 		{
 			mController = controller;
 			VExtendedAnalysisCodeSelectionPanel1.InitCodeTables(mController.GetCurrentCompany(),
-				AnalysisCodeCategoryEnum.OPEN_ITEM,
+				AnalysisCodeCategoryEnum.PersAccountOpenItem,
 				"AC");
-			mAnalysisCodeTables = AnalysisCodeCategory.GetAnalysisCodeCategory(mController.GetCurrentCompany(), AnalysisCodeCategoryEnum.OPEN_ITEM).
+			mAnalysisCodeTables = AnalysisCodeCategory.GetAnalysisCodeCategory(mController.GetCurrentCompany(), AnalysisCodeCategoryEnum.PersAccountOpenItem).
 				GetAnalysisCodeTables();
 
 			// Grid columns 9 to 18 hold the analysis codes. Columns past the company's table count

@@ -25,7 +25,13 @@ namespace VarCom10
         public object AdditionalExcelInfo { get; set; }
         public bool AdvanceOnEnter { get; set; }
         public StringCollection ColumnHidden { get; set; }
-        public StringCollection ColumnHide { get; set; }
+        private StringCollection mColumnHide;
+        /// <summary>One "true"/"false" entry per column, as the host's grid keeps it.</summary>
+        public StringCollection ColumnHide
+        {
+            get { if (mColumnHide == null) mColumnHide = new StringCollection(); while (mColumnHide.Count < ColumnCount) mColumnHide.Add("true"); return mColumnHide; }
+            set { mColumnHide = value; }
+        }
         public bool EditorMode { get; set; }
         public int FixedCols { get; set; }
         public ImageList GridImages { get; set; }
@@ -125,7 +131,8 @@ namespace VarCom10
         public void RemoveRow(int row) { if (IsRowIndexValid(row)) { mFilling = true; Rows.RemoveAt(row); mFilling = false; } }
         public int AppendRow() { mFilling = true; int r = Rows.Add(); mFilling = false; return r; }
         public void InsertRow(int row) { mFilling = true; Rows.Insert(row, 1); mFilling = false; }
-        public void Empty() { RowsCount = 0; }
+        /// <summary>Clears the grid: like the host's, an empty grid keeps one (blank) data row, and its fixed rows.</summary>
+        public void Empty() { RowsCount = 1 + FixedRows; }
         public void HideColumn(int col) { if (col >= 0 && col < ColumnCount) Columns[col].Visible = false; }
         public void UnHideColumn(int col) { if (col >= 0 && col < ColumnCount) Columns[col].Visible = true; }
         public void SetHeaderText(int col, string text) { if (col >= 0 && col < ColumnCount) Columns[col].HeaderText = text; }

@@ -337,6 +337,7 @@ namespace VarCom10
         {
             VDate d = value as VDate;
             if (d != null) return d.ToString();
+            if (value is DateTime) return new VDate((DateTime)value).ToString();
             return base.Format(value);
         }
     }

@@ -1,0 +1,85 @@
+// Stand-in for the host's grid (VarCom10): the grid events and members that 004 calls.
+using System.Windows.Forms;
+
+namespace VarCom10
+{
+    public delegate void OnCheckBoxClickEvent(object sender, int col, int row, bool state);
+    public delegate void OnCanEditCellEvent(object sender, int col, int row, ref bool canEdit);
+    public delegate void OnFormatCellEvent(int col, int row, ref VCellFormatter formatter);
+    public delegate void OnGetFormatTypeEvent(int col, int row, ref VFormatType format, ref int decimalPlaces);
+
+    public partial class VGrid
+    {
+        /// <summary>Rows kept below the data (a totals line); an empty grid holds one data row and these.</summary>
+        public int FixedRows { get; set; }
+
+        public event OnCheckBoxClickEvent OnCheckBoxClick;
+        public event OnCanEditCellEvent OnCanEditCell;
+        public event OnFormatCellEvent VOnFormatCell;
+        public event OnGetFormatTypeEvent OnGetFormatType;
+
+        public int AppendRow(bool last) { return AppendRow(); }
+        public void SetCellValue(int col, int row, object value, bool hint) { SetCellValue(col, row, value); }
+        public bool IsSelected(int col, int row) { return IsRowIndexValid(row) && (Rows[row].Selected || (col >= 0 && col < ColumnCount && Rows[row].Cells[col].Selected)); }
+
+        /// <summary>May the user change the cell? Asks OnCanEditCell; a read-only grid says no by default.</summary>
+        protected virtual bool CanEditCell(int col, int row)
+        {
+            bool can = !ReadOnly;
+            if (OnCanEditCell != null) OnCanEditCell(this, col, row, ref can);
+            return can;
+        }
+
+        /// <summary>A click on a cell holding a tick flips it: through OnCheckBoxClick, or directly.</summary>
+        protected override void OnCellClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellClick(e);
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(Rows[e.RowIndex].Cells[e.ColumnIndex].Value is bool)) return;
+            if (!CanEditCell(e.ColumnIndex, e.RowIndex)) return;
+            bool state = !GetCellValueAsBool(e.ColumnIndex, e.RowIndex);
+            if (OnCheckBoxClick != null) OnCheckBoxClick(this, e.ColumnIndex, e.RowIndex, state);
+            else Rows[e.RowIndex].Cells[e.ColumnIndex].Value = state;
+        }
+
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            if (OnCanEditCell != null && !CanEditCell(e.ColumnIndex, e.RowIndex)) e.Cancel = true;
+            base.OnCellBeginEdit(e);
+        }
+
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            if (VOnFormatCell != null && e.RowIndex >= 0 && e.Value != null)
+            {
+                VCellFormatter f = null;
+                VOnFormatCell(e.ColumnIndex, e.RowIndex, ref f);
+                if (f != null) { e.Value = f.Format(e.Value); e.FormattingApplied = true; return; }
+            }
+            base.OnCellFormatting(e);
+            if (!(this is VStateGrid) && !e.FormattingApplied && e.RowIndex >= 0 && (e.Value is BaseWrapper.VDate || e.Value is BaseWrapper.VFixed || e.Value is bool))
+            {
+                e.Value = e.Value is bool ? ((bool)e.Value ? "✓" : "") : e.Value.ToString();
+                e.FormattingApplied = true;
+            }
+        }
+    }
+
+    public partial class VStateGrid
+    {
+        protected override bool CanEditCell(int col, int row) { return mState != null && mState.GridIsCellEditable(col, row); }
+
+        /// <summary>
+        /// Writes a cell; outside a state's fill (a Guard), a changed value is reported to the state
+        /// as an edit, as the host's grid does.
+        /// </summary>
+        public new void SetCellValue(int col, int row, object value)
+        {
+            object old = GetCellValue(col, row);
+            base.SetCellValue(col, row, value);
+            if (mState == null || !IsRowIndexValid(row) || Equals(old, value)) return;
+            VDocumentController c = mState.GetDocumentController();
+            if (c != null && c.IsInUpdate()) return;
+            mState.GridDataChanged(col, row);
+        }
+    }
+}

@@ -1,0 +1,69 @@
+// Stand-in for the host's state framework (VarCom10): members of the states that 004 calls.
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using BaseWrapper;
+
+namespace VarCom10
+{
+    public partial class VState
+    {
+        /// <summary>The state that saves for this one (a detail's list).</summary>
+        protected object mNavigator;
+
+        public VDocumentController GetController() { return mDocumentController; }
+        public void SetNavigator(object navigator) { mNavigator = navigator; }
+
+        /// <summary>May the state be left (or the document closed)? Unsaved changes are offered for saving.</summary>
+        public virtual bool OnClose() { return CheckChanged(); }
+
+        public virtual void GeneralExceptionHandler(VException exception)
+        {
+            if (mDocumentController != null) mDocumentController.ShowException(exception); else TVMessageDialog.ShowError(exception.Message);
+        }
+
+        public virtual void LoadExceptionHandler(VException exception) { GeneralExceptionHandler(exception); }
+        public virtual bool CheckCompany() { return CheckChanged(); }
+        public virtual bool ShouldSetBoInterface() { return false; }
+        public virtual void PerformOnExit() { }
+        /// <summary>Is the translation editor recording texts? (never in the stand-in)</summary>
+        public bool IsWritingTranslation() { return false; }
+    }
+
+    public partial class VNewDetailState<BoT, DataT>
+    {
+        /// <summary>A detail with a navigator (its list) is saved by the navigator, whose row then shows the saved object.</summary>
+        public override void SaveImpl()
+        {
+            VBaseListState list = mNavigator as VBaseListState;
+            if (list == null) { base.SaveImpl(); return; }
+            list.SaveImpl();
+            using (new Guard(mDocumentController)) list.FillData();
+        }
+    }
+
+    public partial class VListState<BoT, DataT>
+    {
+        /// <summary>Replaces the selected object (a detail hands back what it edited).</summary>
+        public virtual void SetSelectedBo(BoT bo) { if (IsValid()) mBos[mPos] = bo; }
+    }
+
+    public static partial class DataSourceExtensions
+    {
+        /// <summary>Hands an edited object back to the data source, where it is a list.</summary>
+        public static void SetSelectedBo<BoT, DataT>(this DataSource<BoT, DataT> source, BoT bo)
+        {
+            VListState<BoT, DataT> list = source as VListState<BoT, DataT>;
+            if (list != null) list.SetSelectedBo(bo);
+        }
+    }
+
+    public partial class VDocumentController
+    {
+        public VState GetCurrentState() { return mState; }
+        /// <summary>Ends editing in the active control so its value is taken.</summary>
+        public void ExitEditor() { if (mDocument != null) mDocument.Validate(); }
+        /// <summary>May the document close? The current state may keep it open for unsaved changes.</summary>
+        public virtual bool OnClose() { return mState == null || mState.OnClose(); }
+    }
+}
