@@ -28,6 +28,21 @@ namespace VAllocationOfVehicle
 			return mErrorMessageStringList;
 		}
 
+		/// <summary>
+		/// Multi level save: a list state that has saved its rows is reloaded, so that it shows them as
+		/// stored (its Reload merges what the save gave back).
+		/// </summary>
+		public override void Save()
+		{
+			VState state = GetCurrentState();
+			base.Save();
+			if (state is VBaseListState && state == GetCurrentState() && !state.IsChanged())
+			{
+				state.Reload();
+				UpdateActions();
+			}
+		}
+
 		public override bool IsCompanySelectionEnabled()
 		{
 			return CompanyShort.GetCompanies().Count > 1;

@@ -289,6 +289,7 @@ namespace PersonalAccWrapper
             if (other.mOpenItems != null) mOpenItems = other.mOpenItems.Select(i => new AllocationOfVehicleOpenItem(i)).ToList();
         }
 
+        public override bool IsNew() { return ObjectID == null || Store.Find<AllocationOfVehicle>(ObjectID) == null; }
         public NominalLedgerItemShort NominalAccount { get { return new NominalLedgerItemShort(NLAccountCode, NLAccountShortName); } }
         public VCurrency Currency { get { return VCurrency.GetCurrencyByCode(CurrencyCode); } set { CurrencyCode = value == null ? "" : value.Code; } }
         public bool HasError { get { return ErrorMessages.Count > 0; } }
@@ -362,6 +363,7 @@ namespace PersonalAccWrapper
             BaseSettlementAmount = BaseOpenAmount; ProcessID = item.ProcessID; FinancialYearCode = item.FinancialYearCode; AnalysisCodes = item.AnalysisCodes;
         }
 
+        public override bool IsNew() { return ObjectID == null || Store.Find<AllocationOfVehicleOpenItem>(ObjectID) == null; }
         public VCurrency OriginalCurrency { get { return VCurrency.GetCurrencyByCode(CurrencyCode); } }
         public ExchangeRate Rate { get { return new ExchangeRate(RateValue); } }
         public bool HasBaseConversionAmount { get { return BaseConversionAmount.HasValue; } }

@@ -76,10 +76,16 @@ namespace VarCom10
         {
             object old = GetCellValue(col, row);
             base.SetCellValue(col, row, value);
-            if (mState == null || !IsRowIndexValid(row) || Equals(old, value)) return;
+            if (mState == null || !IsRowIndexValid(row) || Text(old) == Text(value)) return;
             VDocumentController c = mState.GetDocumentController();
             if (c != null && c.IsInUpdate()) return;
+            if (row != mState.GetPosition()) ChangedRows.Add(row);
             mState.GridDataChanged(col, row);
         }
+
+        /// <summary>Rows other than the current one whose cells were changed since the last save.</summary>
+        public readonly System.Collections.Generic.HashSet<int> ChangedRows = new System.Collections.Generic.HashSet<int>();
+
+        private static string Text(object value) { return System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture); }
     }
 }

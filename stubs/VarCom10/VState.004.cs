@@ -38,6 +38,7 @@ namespace VarCom10
             VBaseListState list = mNavigator as VBaseListState;
             if (list == null) { base.SaveImpl(); return; }
             list.SaveImpl();
+            list.SetChanged(false);
             using (new Guard(mDocumentController)) list.FillData();
         }
     }
@@ -46,6 +47,27 @@ namespace VarCom10
     {
         /// <summary>Replaces the selected object (a detail hands back what it edited).</summary>
         public virtual void SetSelectedBo(BoT bo) { if (IsValid()) mBos[mPos] = bo; }
+
+        /// <summary>
+        /// Rows changed while another row was current (a "select all") are taken first, by visiting
+        /// them as the user would; then the current row is saved as usual.
+        /// </summary>
+        public override void Save()
+        {
+            if (mChanged && mGrid != null && mGrid.ChangedRows.Count > 0)
+            {
+                int keep = mPos;
+                List<int> rows = new List<int>(mGrid.ChangedRows);
+                mGrid.ChangedRows.Clear();
+                try
+                {
+                    foreach (int row in rows) if (row != keep && IsValid(row)) SetSelected(row);
+                    if (mPos != keep) SetSelected(keep);
+                }
+                catch (VException e) { SaveExceptionHandler(e); return; }
+            }
+            base.Save();
+        }
     }
 
     public static partial class DataSourceExtensions
