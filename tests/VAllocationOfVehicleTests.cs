@@ -25,12 +25,13 @@ namespace Tests
             TVMessageDialog.Answers.Clear();
             TVMessageDialog.Shown.Clear();
             VCallback.PortionSize = 25;
-            Store.Add(new CompanyShort { ObjectID = "1", Name = "Muster GmbH" });
+            CompanyShort muster = new CompanyShort { ObjectID = "1", Name = "Muster GmbH" };
+            Store.Add(muster);
             Store.Add(new CompanyShort { ObjectID = "2", Name = "Beispiel AG" });
             Store.Add(new VCurrency { Code = "EUR", Base = true });
-            Store.Add(new User { UserID = "anna", Name = "Anna Meier" });
-            Store.Add(new User { UserID = "bernd", Name = "Bernd Schulz" });
-            Store.Add(new FinancialYear { ObjectID = "FY26", CompanyOID = "1", Code = "2026", StartDate = new VDate(2026, 1, 1), EndDate = new VDate(2026, 12, 31) });
+            Store.Add(new User { ObjectID = "anna", Name = "Anna Meier" });
+            Store.Add(new User { ObjectID = "bernd", Name = "Bernd Schulz" });
+            Store.Add(new FinancialYear { ObjectID = "FY26", Company = muster, Name = "2026", From = new VDate(2026, 1, 1), Until = new VDate(2026, 12, 31) });
             Store.Add(new SequenceNumberForAccountCleanup { CompanyOID = "1", Code = "AV1", Name = "Vehicle costs" });
             Store.Add(new AnalysisCodeTable { CompanyOID = "1", Category = AnalysisCodeCategoryEnum.PersAccountOpenItem, ShortName = "Vehicle" });
             OpenItem("R-1001", 250m, "ZH-101");
@@ -109,7 +110,7 @@ namespace Tests
             Assert.Equal(new[] { "Fleet September", "Fleet October", "Fleet November" }, Column(ListFrame.Grid, 0));
             Assert.Equal("Done", ListFrame.Grid.GetCellValueAsString(3, 0));
 
-            ListFrame.UserComboBox.SelectedIndex = 2;
+            ListFrame.UserComboBox.SelectedIndex = 1;
             ListFrame.NameEdit.Text = "";
             mMain.Execute("ReloadAction");
             WaitLoaded();

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using BaseWrapper;
 using ForwardSoftware.Windows.Forms;
 using FrameworkStringLists;
+using FrameworkWrapper;
 using NomledgerHelpers;
 using NomledgerStringLists;
 using PersonalAccWrapper;
@@ -33,7 +34,6 @@ namespace VAllocationOfVehicle {
             mFilter = new AllocationOfVehicleSessionQuery();
             mUserStringList = new UserStringList(true);
             mFrame.UserComboBox.VItems = mUserStringList.GetStrings();
-            mFrame.UserComboBox.SelectedIndex = 0;
             mStatusStrings = new VarCom10.TTntStringList();
             mStatusStrings.Add("Open");
             mStatusStrings.Add("Free for posting");

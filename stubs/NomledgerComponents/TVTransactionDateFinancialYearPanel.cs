@@ -33,11 +33,10 @@ namespace NomledgerComponents
         /// <summary>Offers the company's financial years.</summary>
         public void SetCompanyShort(CompanyShort company)
         {
-            string oid = company == null ? null : company.ObjectID;
-            mYears = Store.Where<FinancialYear>(y => y.CompanyOID == oid).OrderBy(y => y.StartDate).ToList();
+            mYears = FinancialYear.GetFinancialYears(company);
             mFilling = true;
             YearComboBox.Items.Clear();
-            foreach (FinancialYear y in mYears) YearComboBox.Items.Add(y.Code);
+            foreach (FinancialYear y in mYears) YearComboBox.Items.Add(y.Name);
             mFilling = false;
         }
 
@@ -47,7 +46,7 @@ namespace NomledgerComponents
         public void SetFinancialYear(FinancialYear year)
         {
             int i = year == null ? -1 : mYears.FindIndex(y => y.ObjectID == year.ObjectID);
-            if (year != null && i < 0) throw new InternalException("Unknown financial year " + year.Code);
+            if (year != null && i < 0) throw new InternalException("Unknown financial year " + year.Name);
             mFilling = true; YearComboBox.SelectedIndex = i; mFilling = false;
         }
 
@@ -56,7 +55,7 @@ namespace NomledgerComponents
         {
             int i = YearComboBox.SelectedIndex;
             if (i < 0 || i >= mYears.Count) throw new VException("No financial year for the transaction date");
-            if (!mYears[i].Contains(GetDate())) throw new VException("The transaction date lies outside financial year " + mYears[i].Code);
+            if (!mYears[i].Contains(GetDate())) throw new VException("The transaction date lies outside financial year " + mYears[i].Name);
             year = new FinancialYear(mYears[i]);
         }
 

@@ -4,40 +4,12 @@ using System.Windows.Forms;
 
 namespace VarCom10
 {
-    public partial class TVComboBox
-    {
-        public bool Required { get; set; }
-        public Color RequiredColor { get; set; }
-        public Color AdditionalColor { get; set; }
-        public string LicenseCode { get; set; }
-        public int DropDownColumns { get; set; }
-        public char Delimiter { get; set; }
-        public int ItemIndex { get { return SelectedIndex; } set { if (value < Items.Count) SelectedIndex = value; } }
-    }
-
     public partial class TVPanel
     {
         public bool ShowBorderFrame { get { return BorderStyle != BorderStyle.None; } set { BorderStyle = value ? BorderStyle.FixedSingle : BorderStyle.None; } }
     }
 
-    public partial class TVCheckBox
-    {
-        public Control VLabel { get; set; }
-    }
 
-    public partial class TVMemo
-    {
-        public bool Required { get; set; }
-        public Color RequiredColor { get; set; }
-        public int MaxLines { get; set; }
-    }
-
-
-    public static partial class NetHelpers
-    {
-        /// <summary>Is the form being edited in a designer?</summary>
-        public static bool Designing() { return System.ComponentModel.LicenseManager.UsageMode == System.ComponentModel.LicenseUsageMode.Designtime; }
-    }
 }
 
 namespace NomledgerComponents

@@ -131,8 +131,8 @@ namespace VarCom10
         public void RemoveRow(int row) { if (IsRowIndexValid(row)) { mFilling = true; Rows.RemoveAt(row); mFilling = false; } }
         public int AppendRow() { mFilling = true; int r = Rows.Add(); mFilling = false; return r; }
         public void InsertRow(int row) { mFilling = true; Rows.Insert(row, 1); mFilling = false; }
-        /// <summary>Clears the grid: like the host's, an empty grid keeps one (blank) data row, and its fixed rows.</summary>
-        public void Empty() { RowsCount = 1 + FixedRows; }
+        /// <summary>Clears the grid down to one empty row, which the callers fill first, and its fixed rows (a totals line).</summary>
+        public void Empty() { RowsCount = 0; RowsCount = 1 + FixedRows; }
         public void HideColumn(int col) { if (col >= 0 && col < ColumnCount) Columns[col].Visible = false; }
         public void UnHideColumn(int col) { if (col >= 0 && col < ColumnCount) Columns[col].Visible = true; }
         public void SetHeaderText(int col, string text) { if (col >= 0 && col < ColumnCount) Columns[col].HeaderText = text; }

@@ -3,9 +3,6 @@ using System.Windows.Forms;
 
 namespace VarCom10
 {
-    public delegate void OnCheckBoxClickEvent(object sender, int col, int row, bool state);
-    public delegate void OnCanEditCellEvent(object sender, int col, int row, ref bool canEdit);
-    public delegate void OnFormatCellEvent(int col, int row, ref VCellFormatter formatter);
     public delegate void OnGetFormatTypeEvent(int col, int row, ref VFormatType format, ref int decimalPlaces);
 
     public partial class VGrid
@@ -13,12 +10,9 @@ namespace VarCom10
         /// <summary>Rows kept below the data (a totals line); an empty grid holds one data row and these.</summary>
         public int FixedRows { get; set; }
 
-        public event OnCheckBoxClickEvent OnCheckBoxClick;
-        public event OnCanEditCellEvent OnCanEditCell;
-        public event OnFormatCellEvent VOnFormatCell;
+        /// <summary>Asks the frame how a cell's value is shown (the stand-in's cells show their values as they are).</summary>
         public event OnGetFormatTypeEvent OnGetFormatType;
 
-        public int AppendRow(bool last) { return AppendRow(); }
         public void SetCellValue(int col, int row, object value, bool hint) { SetCellValue(col, row, value); }
         public bool IsSelected(int col, int row) { return IsRowIndexValid(row) && (Rows[row].Selected || (col >= 0 && col < ColumnCount && Rows[row].Cells[col].Selected)); }
 
@@ -39,28 +33,6 @@ namespace VarCom10
             bool state = !GetCellValueAsBool(e.ColumnIndex, e.RowIndex);
             if (OnCheckBoxClick != null) OnCheckBoxClick(this, e.ColumnIndex, e.RowIndex, state);
             else Rows[e.RowIndex].Cells[e.ColumnIndex].Value = state;
-        }
-
-        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
-        {
-            if (OnCanEditCell != null && !CanEditCell(e.ColumnIndex, e.RowIndex)) e.Cancel = true;
-            base.OnCellBeginEdit(e);
-        }
-
-        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
-        {
-            if (VOnFormatCell != null && e.RowIndex >= 0 && e.Value != null)
-            {
-                VCellFormatter f = null;
-                VOnFormatCell(e.ColumnIndex, e.RowIndex, ref f);
-                if (f != null) { e.Value = f.Format(e.Value); e.FormattingApplied = true; return; }
-            }
-            base.OnCellFormatting(e);
-            if (!(this is VStateGrid) && !e.FormattingApplied && e.RowIndex >= 0 && (e.Value is BaseWrapper.VDate || e.Value is BaseWrapper.VFixed || e.Value is bool))
-            {
-                e.Value = e.Value is bool ? ((bool)e.Value ? "✓" : "") : e.Value.ToString();
-                e.FormattingApplied = true;
-            }
         }
     }
 

@@ -4,12 +4,12 @@ namespace VarCom10
 {
     public partial class VNewObjectStringList<T> : TTntStringList
     {
-        /// <summary>The key of the entry at index; an index outside the list is set to -1 and gives "".</summary>
+        /// <summary>The key (object id) of the entry at index; an index outside the list is set to -1 and gives "".</summary>
         public string GetString(ref int index)
         {
             if (index < 0 || index >= Count) { index = -1; return ""; }
-            object o = GetObject(index);
-            return o == null ? "" : o.ToString();
+            BaseWrapper.BoBase bo = GetObject(index) as BaseWrapper.BoBase;
+            return bo == null || bo.ObjectID == null ? "" : bo.ObjectID;
         }
     }
 }

@@ -8,16 +8,11 @@ namespace VarCom10
 {
     public partial class VState
     {
-        /// <summary>The state that saves for this one (a detail's list).</summary>
-        protected object mNavigator;
-
-        public VDocumentController GetController() { return mDocumentController; }
-        public void SetNavigator(object navigator) { mNavigator = navigator; }
-
         /// <summary>May the state be left (or the document closed)? Unsaved changes are offered for saving.</summary>
         public virtual bool OnClose() { return CheckChanged(); }
 
-        public virtual void GeneralExceptionHandler(VException exception)
+        /// <summary>A fault of the program's own state (an InternalException) is shown like a business error.</summary>
+        public virtual void GeneralExceptionHandler(Exception exception)
         {
             if (mDocumentController != null) mDocumentController.ShowException(exception); else TVMessageDialog.ShowError(exception.Message);
         }
@@ -30,12 +25,18 @@ namespace VarCom10
         public bool IsWritingTranslation() { return false; }
     }
 
+    public partial class VDetailState<BoT, DataT>
+    {
+        /// <summary>The list this detail navigates through (SetNavigator).</summary>
+        protected VBaseListState GetNavigator() { return mNavigator; }
+    }
+
     public partial class VNewDetailState<BoT, DataT>
     {
         /// <summary>A detail with a navigator (its list) is saved by the navigator, whose row then shows the saved object.</summary>
         public override void SaveImpl()
         {
-            VBaseListState list = mNavigator as VBaseListState;
+            VBaseListState list = GetNavigator();
             if (list == null) { base.SaveImpl(); return; }
             list.SaveImpl();
             list.SetChanged(false);
@@ -85,7 +86,5 @@ namespace VarCom10
         public VState GetCurrentState() { return mState; }
         /// <summary>Ends editing in the active control so its value is taken.</summary>
         public void ExitEditor() { if (mDocument != null) mDocument.Validate(); }
-        /// <summary>May the document close? The current state may keep it open for unsaved changes.</summary>
-        public virtual bool OnClose() { return mState == null || mState.OnClose(); }
     }
 }
