@@ -14,6 +14,8 @@ namespace NomledgerComponents
     {
         public readonly TVDateField DateField = new TVDateField();
         public readonly TVComboBox YearComboBox = new TVComboBox();
+        public readonly TVLabel DateLabel = new TVLabel { Text = "Transaction date", Width = 120, TextAlign = System.Drawing.ContentAlignment.TopRight };
+        public readonly TVLabel YearLabel = new TVLabel { Text = "Financial year", Width = 120, TextAlign = System.Drawing.ContentAlignment.TopRight };
         private List<FinancialYear> mYears = new List<FinancialYear>();
         private bool mFilling;
 
@@ -22,10 +24,8 @@ namespace NomledgerComponents
 
         public TVTransactionDateFinancialYearPanel()
         {
-            DateField.Dock = DockStyle.Left; DateField.Width = 90;
-            YearComboBox.Dock = DockStyle.Fill;
-            Controls.Add(YearComboBox); Controls.Add(DateField);
-            Height = 21;
+            Controls.Add(DateLabel); Controls.Add(DateField); Controls.Add(YearLabel); Controls.Add(YearComboBox);
+            Left0 = 124; Left1 = 400; Width0 = Width1 = 145; Height = 23;
             DateField.TextChanged += (s, e) => { if (mFilling) return; SelectYearOfDate(); OnDateChange?.Invoke(this, EventArgs.Empty); };
             YearComboBox.SelectedIndexChanged += (s, e) => { if (!mFilling) OnYearChange?.Invoke(this, EventArgs.Empty); };
         }

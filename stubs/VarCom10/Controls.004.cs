@@ -7,22 +7,29 @@ namespace VarCom10
     public partial class TVPanel
     {
         public bool ShowBorderFrame { get { return BorderStyle != BorderStyle.None; } set { BorderStyle = value ? BorderStyle.FixedSingle : BorderStyle.None; } }
+
+        /// <summary>Like the host's panel, it shows its caption.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (!string.IsNullOrEmpty(Text)) TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+        }
+
+        protected override void OnTextChanged(System.EventArgs e) { base.OnTextChanged(e); Invalidate(); }
     }
-
-
 }
 
 namespace NomledgerComponents
 {
     public partial class TVTransactionDateFinancialYearPanel
     {
-        /// <summary>Designer positions of the panel's two parts (date, year).</summary>
-        public int Left0 { get; set; }
-        public int Left1 { get; set; }
-        public int Top0 { get; set; }
-        public int Top1 { get; set; }
-        public int Width0 { get; set; }
-        public int Width1 { get; set; }
+        /// <summary>Designer positions of the panel's two editors (date, year); each has its caption to its left.</summary>
+        public int Left0 { get { return DateField.Left; } set { DateField.Left = value; DateLabel.Left = value - DateLabel.Width - 4; } }
+        public int Left1 { get { return YearComboBox.Left; } set { YearComboBox.Left = value; YearLabel.Left = value - YearLabel.Width - 4; } }
+        public int Top0 { get { return DateField.Top; } set { DateField.Top = value; DateLabel.Top = value + 3; } }
+        public int Top1 { get { return YearComboBox.Top; } set { YearComboBox.Top = value; YearLabel.Top = value + 3; } }
+        public int Width0 { get { return DateField.Width; } set { DateField.Width = value; } }
+        public int Width1 { get { return YearComboBox.Width; } set { YearComboBox.Width = value; } }
     }
 }
 
