@@ -60,7 +60,7 @@ namespace Tests
 
         private static void Session(string oid, string company, string name, string creator, int day, bool free, bool posted, bool done)
         {
-            Store.Add(new AllocationOfVehicleSession { ObjectID = oid, CompanyOID = company, Name = name, Creator = creator, CreationDate = new VDate(2026, 12, day), FinancialYearOID = "FY26", FreeForPostingOK = free, PostedOK = posted, IsDoneOK = done });
+            Store.Add(new AllocationOfVehicleSession { ObjectID = oid, CompanyOID = company, Name = name, Creator = creator, CreationDate = new VDate(2026, 12, day), FinancialYearOID = "FY26", TransactionDate = new DateTime(2026, 12, 1), FreeForPostingOK = free, PostedOK = posted, IsDoneOK = done });
         }
 
         private static void Account(string oid, string session, string code, string name, string reference, decimal amount)
