@@ -223,22 +223,17 @@ namespace Tests
             mMain.Execute("DetailAction");
             mMain.Execute("DetailAction");
             List<string> found = null;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            TVForm.DialogHandlers.Enqueue(f =>
             {
-                TVSelectAllocationOfVehicleOpenItemForm form = Application.OpenForms.OfType<TVSelectAllocationOfVehicleOpenItemForm>().FirstOrDefault();
-                if (form == null || !form.Visible) return;
-                timer.Stop();
+                TVSelectAllocationOfVehicleOpenItemForm form = (TVSelectAllocationOfVehicleOpenItemForm)f;
+                Assert.NotEqual(IntPtr.Zero, form.Handle);
                 form.ReferenceNumberFromVEdit.Text = "R-1002";
-                form.StartButton.PerformClick();
-                found = Column(form.OpenItemGrid, 2, form.OpenItemGrid.GetRowCount());
-                form.OpenItemGrid.SelectRow(0);
+                Click(form.StartButton);
+                found = Column(form.OpenItemGrid, 2);
                 form.OpenItemGrid.Rows[0].Selected = true;
-                form.OkButton.PerformClick();
-            };
-            timer.Start();
+                return DialogResult.OK;
+            });
             Assert.True(OIFrame.AddOpenItemsAction.DoExecute());
-            timer.Dispose();
 
             Assert.Equal(new[] { "R-1003", "R-1004" }, found);
             Assert.True(mMain.Execute("SaveAction"));

@@ -6,8 +6,6 @@ namespace VarCom10
 {
     public partial class TVPanel
     {
-        public bool ShowBorderFrame { get { return BorderStyle != BorderStyle.None; } set { BorderStyle = value ? BorderStyle.FixedSingle : BorderStyle.None; } }
-
         /// <summary>Like the host's panel, it shows its caption.</summary>
         protected override void OnPaint(PaintEventArgs e)
         {

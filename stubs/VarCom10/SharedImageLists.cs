@@ -1,6 +1,5 @@
-// Stand-in for the host's shared image lists (ForwardSoftware.Windows.Forms.SharedImageLists): the
-// interface a designer casts the shared image list component (VarCom10.SharedImageList1) to before
-// asking it for a form's own image list.
+// Stand-in for the host's shared image lists (ForwardSoftware.Windows.Forms): the interface a designer casts the
+// shared image list component to before asking it for a form's own image list.
 using System.ComponentModel;
 using System.Windows.Forms;
 

@@ -3,7 +3,6 @@ namespace VarCom10
 {
     public partial class TVNumberField
     {
-        public decimal GetDecimal() { return GetFixed().Value; }
         public void SetFixed(decimal value) { SetFixed(new BaseWrapper.VFixed(value)); }
     }
 }

@@ -46,9 +46,6 @@ namespace VarCom10
 
     public partial class VListState<BoT, DataT>
     {
-        /// <summary>Replaces the selected object (a detail hands back what it edited).</summary>
-        public virtual void SetSelectedBo(BoT bo) { if (IsValid()) mBos[mPos] = bo; }
-
         /// <summary>
         /// Rows changed while another row was current (a "select all") are taken first, by visiting
         /// them as the user would; then the current row is saved as usual.
@@ -68,16 +65,6 @@ namespace VarCom10
                 catch (VException e) { SaveExceptionHandler(e); return; }
             }
             base.Save();
-        }
-    }
-
-    public static partial class DataSourceExtensions
-    {
-        /// <summary>Hands an edited object back to the data source, where it is a list.</summary>
-        public static void SetSelectedBo<BoT, DataT>(this DataSource<BoT, DataT> source, BoT bo)
-        {
-            VListState<BoT, DataT> list = source as VListState<BoT, DataT>;
-            if (list != null) list.SetSelectedBo(bo);
         }
     }
 

@@ -1,4 +1,4 @@
-// Stand-in for the host's GUI framework (VarCom10): VWaitCursor shows the wait cursor while it lives.
+// Stand-in for the host's wait cursor (VarCom10.VWaitCursor): shows the wait cursor while it lives.
 using System;
 using System.Windows.Forms;
 
