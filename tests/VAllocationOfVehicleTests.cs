@@ -24,7 +24,7 @@ namespace Tests
             Store.Clear();
             TVMessageDialog.Answers.Clear();
             TVMessageDialog.Shown.Clear();
-            VCallback.PortionSize = 25;
+            PortionCallback.PortionSize = 25;
             CompanyShort muster = new CompanyShort { ObjectID = "1", Name = "Muster GmbH" };
             Store.Add(muster);
             Store.Add(new CompanyShort { ObjectID = "2", Name = "Beispiel AG" });

@@ -1,5 +1,5 @@
 // Stand-in for the host's accounting helpers (NomledgerHelpers): a list state of a company's objects
-// that a query delivers in portions (a VCallback); the load can be stopped.
+// that a query delivers in portions (a PortionCallback); the load can be stopped.
 using System;
 using System.Collections.Generic;
 using BaseWrapper;
@@ -7,7 +7,7 @@ using VarCom10;
 
 namespace NomledgerHelpers
 {
-    public partial class VNewAccountingCallbackListState<BoT, CallbackT, DataT> : VNewListState<BoT, DataT> where CallbackT : VCallback
+    public partial class VNewAccountingCallbackListState<BoT, CallbackT, DataT> : VNewListState<BoT, DataT> where CallbackT : PortionCallback
     {
         protected VAccountingStateHelper mAccountingStateHelper = new VAccountingStateHelper();
         private CallbackT mCallback;

@@ -48,7 +48,7 @@ namespace PersonalAccWrapper
         public void Dispose() { }
     }
 
-    public partial class AllocationOfVehicleSessionShortCallback : VCallback
+    public partial class AllocationOfVehicleSessionShortCallback : PortionCallback
     {
         public AllocationOfVehicleSessionShortCallback(IEnumerable<AllocationOfVehicleSession> sessions) : base(sessions) { }
     }
@@ -400,7 +400,7 @@ namespace PersonalAccWrapper
         public decimal GetRate() { return mRate; }
     }
 
-    public partial class AllocationOfVehicleOpenItemCallback : VCallback
+    public partial class AllocationOfVehicleOpenItemCallback : PortionCallback
     {
         public AllocationOfVehicleOpenItemCallback(IEnumerable<AllocationOfVehicleOpenItem> items) : base(items) { }
     }

@@ -9,7 +9,7 @@ namespace BaseWrapper
     public delegate void PutDataHandler(int count);
     public delegate void FinishHandler(int totalcount);
 
-    public partial class VCallback : IDisposable
+    public partial class PortionCallback : IDisposable
     {
         /// <summary>Results handed out per portion.</summary>
         public static int PortionSize = 25;
@@ -22,8 +22,8 @@ namespace BaseWrapper
         public event PutDataHandler EventPutData;
         public event FinishHandler EventFinish;
 
-        public VCallback() { }
-        public VCallback(System.Collections.IEnumerable results) { SetResults(results); }
+        public PortionCallback() { }
+        public PortionCallback(System.Collections.IEnumerable results) { SetResults(results); }
 
         protected void SetResults(System.Collections.IEnumerable results)
         {
