@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
@@ -204,6 +204,54 @@ namespace VCostingAnalysis
 			}
 
 			mFilter.Period.Type = saveBwaType;
+		}
+		/*<summary>
+		The values of the analysis with the grid position and the header's period, for the single postings.
+		</summary>
+		*/
+		public new virtual CostingAnalysisPeriodData GetSelectedData()
+		{
+			CostingAnalysisPeriodData result = new CostingAnalysisPeriodData();
+			result.mDataValues = mDataValues;
+			result.mCompany = (object)mBo as CompanyShort;
+			result.mCostCentre = (object)mBo as CostCentreBase;
+			result.mCostUnit = (object)mBo as CostUnitShort;
+			result.mGroup = (object)mBo as HierarchyGroup;
+			result.mPeriodAnalyses = mCostingAnalysisPeriodListState == null ? null : mCostingAnalysisPeriodListState.GetBosWithoutLoading();
+			DBGrid grid = mFrame.VCostingAnalysisPeriodListPanel1.Grid;
+			if (grid.CurrentCell != null)
+			{
+				result.mGridRow = grid.CurrentCell.RowIndex;
+				result.mGridCol = grid.CurrentCell.ColumnIndex - 4;
+			}
+			if (!mFrame.PeriodeVonVDateField.IsEmpty()) result.mFromDate = (DateTime)mFrame.PeriodeVonVDateField.GetDate();
+			if (!mFrame.PeriodeBisVDateField.IsEmpty()) result.mToDate = (DateTime)mFrame.PeriodeBisVDateField.GetDate();
+			result.AreaPlanVariant = mCostingAreaText + ": " + mFrame.BudgetOderPlanVarianteVEdit.Text;
+			result.isHierarchy = !string.IsNullOrEmpty(mFrame.HierarchieCodeVEdit.Text);
+			result.currencyCode = mFilter == null || mFilter.Currency == null ? "" : mFilter.Currency.Code;
+			return result;
+		}
+		/*<summary>
+		Writes the analysis' settings into the header: valuation, business year, periods,
+		budget or plan variant, cost type hierarchy and currency.
+		</summary>
+		*/
+		public override void FillData()
+		{
+			if (mFilter == null)
+			{
+				return;
+			}
+			AnalyseFilterPeriod side = mFilter.Period;
+			mCostingAreaText = mBwaStrings.GetString(side.Type);
+			mFrame.AuswertungsArtVEdit.Text = mCostingAreaText;
+			mFrame.GJVDateField.SetVDate(side.CostingYear.Interval == null ? new VDate() : side.CostingYear.Interval.GetDateFrom());
+			mFrame.PeriodeVonVDateField.SetVDate(side.FromPeriod == null ? new VDate() : side.FromPeriod.From);
+			mFrame.PeriodeBisVDateField.SetVDate(side.UntilPeriod == null ? new VDate() : side.UntilPeriod.To);
+			mFrame.BudgetOderPlanVarianteVEdit.Text = side.Plan != null ? side.Plan.Code : side.BudgetTrunk != null ? side.BudgetTrunk.Code : side.Budget != null ? side.Budget.Code : "";
+			mFrame.HierarchieCodeVEdit.Text = mFilter.KoaHierarchie == null ? "" : mFilter.KoaHierarchie.Code;
+			mFrame.HierarchieBeschreibungVEdit.Text = mFilter.KoaHierarchie == null ? "" : mFilter.KoaHierarchie.Name;
+			mFrame.CurrencyEdit.Text = mFilter.Currency == null ? "" : mFilter.Currency.Code;
 		}
 		public virtual void SetSelectedBo(AnalyseFilter value)
 		{
@@ -430,6 +478,54 @@ namespace VCostingAnalysis
 			}
 
 			mFilter.Period.Type = saveBwaType;
+		}
+		/*<summary>
+		The values of the analysis with the grid position and the header's period, for the single postings.
+		</summary>
+		*/
+		public new virtual CostingAnalysisPeriodData GetSelectedData()
+		{
+			CostingAnalysisPeriodData result = new CostingAnalysisPeriodData();
+			result.mDataValues = mDataValues;
+			result.mCompany = (object)mBo as CompanyShort;
+			result.mCostCentre = (object)mBo as CostCentreBase;
+			result.mCostUnit = (object)mBo as CostUnitShort;
+			result.mGroup = (object)mBo as HierarchyGroup;
+			result.mPeriodAnalyses = mCostingAnalysisPeriodListState == null ? null : mCostingAnalysisPeriodListState.GetBosWithoutLoading();
+			DBGrid grid = mFrame.VCostingAnalysisPeriodListPanel1.Grid;
+			if (grid.CurrentCell != null)
+			{
+				result.mGridRow = grid.CurrentCell.RowIndex;
+				result.mGridCol = grid.CurrentCell.ColumnIndex - 4;
+			}
+			if (!mFrame.PeriodeVonVDateField.IsEmpty()) result.mFromDate = (DateTime)mFrame.PeriodeVonVDateField.GetDate();
+			if (!mFrame.PeriodeBisVDateField.IsEmpty()) result.mToDate = (DateTime)mFrame.PeriodeBisVDateField.GetDate();
+			result.AreaPlanVariant = mCostingAreaText + ": " + mFrame.BudgetOderPlanVarianteVEdit.Text;
+			result.isHierarchy = !string.IsNullOrEmpty(mFrame.HierarchieCodeVEdit.Text);
+			result.currencyCode = mFilter == null || mFilter.Currency == null ? "" : mFilter.Currency.Code;
+			return result;
+		}
+		/*<summary>
+		Writes the analysis' settings into the header: valuation, business year, periods,
+		budget or plan variant, cost type hierarchy and currency.
+		</summary>
+		*/
+		public override void FillData()
+		{
+			if (mFilter == null)
+			{
+				return;
+			}
+			AnalyseFilterPeriod side = mFilter.Period;
+			mCostingAreaText = mBwaStrings.GetString(side.Type);
+			mFrame.AuswertungsArtVEdit.Text = mCostingAreaText;
+			mFrame.GJVDateField.SetVDate(side.CostingYear.Interval == null ? new VDate() : side.CostingYear.Interval.GetDateFrom());
+			mFrame.PeriodeVonVDateField.SetVDate(side.FromPeriod == null ? new VDate() : side.FromPeriod.From);
+			mFrame.PeriodeBisVDateField.SetVDate(side.UntilPeriod == null ? new VDate() : side.UntilPeriod.To);
+			mFrame.BudgetOderPlanVarianteVEdit.Text = side.Plan != null ? side.Plan.Code : side.BudgetTrunk != null ? side.BudgetTrunk.Code : side.Budget != null ? side.Budget.Code : "";
+			mFrame.HierarchieCodeVEdit.Text = mFilter.KoaHierarchie == null ? "" : mFilter.KoaHierarchie.Code;
+			mFrame.HierarchieBeschreibungVEdit.Text = mFilter.KoaHierarchie == null ? "" : mFilter.KoaHierarchie.Name;
+			mFrame.CurrencyEdit.Text = mFilter.Currency == null ? "" : mFilter.Currency.Code;
 		}
 		public virtual void SetSelectedBo(AnalyseFilter value)
 		{

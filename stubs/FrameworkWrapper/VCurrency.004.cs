@@ -7,14 +7,8 @@ namespace FrameworkWrapper
 {
     public partial class VCurrency : BoBase
     {
-        public string Code = "";
-        /// <summary>Decimal places, negated as the host keeps them (-2: two places).</summary>
-        public int DecimalPlaces = -2;
         /// <summary>The companies' base currency.</summary>
         public bool Base;
-
-        public VCurrency() { }
-        public VCurrency(VCurrency other) { if (other != null) { ObjectID = other.ObjectID; Code = other.Code; DecimalPlaces = other.DecimalPlaces; Base = other.Base; } }
 
         /// <summary>The stored currency with this code (an unknown code gives a currency of that code with two places).</summary>
         public static VCurrency GetCurrencyByCode(string code)

@@ -1,5 +1,6 @@
-// Stand-in for the host's framework string lists (VFrameworkStringLists): a plain list of display texts.
+// Stand-in for the host's framework string lists (VFrameworkStringLists): the parts import the namespace
+// and take nothing from it (their VStringList is VarCom10.VStringList); this marker lets the imports resolve.
 namespace VFrameworkStringLists
 {
-    public partial class VStringList : VarCom10.TTntStringList { }
+    internal static class NamespaceMarker { }
 }

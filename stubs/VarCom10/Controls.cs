@@ -177,7 +177,7 @@ namespace VarCom10
         }
     }
 
-    public enum EnumModuleType { List, Detail, mtPublic, mtPrivate, Default, Entry, Nomledger }
+    public enum EnumModuleType { List, Detail, mtPublic, mtPrivate, Default, Entry, CostingAnalysis, Framework, Nomledger }
 
     public delegate void MasterMessageEvent(int msg, object param);
 

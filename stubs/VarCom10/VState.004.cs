@@ -17,12 +17,9 @@ namespace VarCom10
             if (mDocumentController != null) mDocumentController.ShowException(exception); else TVMessageDialog.ShowError(exception.Message);
         }
 
-        public virtual void LoadExceptionHandler(VException exception) { GeneralExceptionHandler(exception); }
         public virtual bool CheckCompany() { return CheckChanged(); }
         public virtual bool ShouldSetBoInterface() { return false; }
         public virtual void PerformOnExit() { }
-        /// <summary>Is the translation editor recording texts? (never in the stand-in)</summary>
-        public bool IsWritingTranslation() { return false; }
     }
 
     public partial class VDetailState<BoT, DataT>

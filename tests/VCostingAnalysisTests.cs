@@ -1,0 +1,403 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BaseWrapper;
+using BasicCostingWrapper;
+using FrameworkWrapper;
+using VarCom10;
+using VCostingAnalysis;
+using VWE.Framework.Base.Controls;
+using Xunit;
+
+namespace Tests
+{
+    public class VCostingAnalysisTests : IDisposable
+    {
+        private readonly Start.MainForm mMain = new Start.MainForm();
+        private TVCostingAnalysisForm mDoc;
+
+        public VCostingAnalysisTests()
+        {
+            Store.Clear();
+            TVMessageDialog.Answers.Clear();
+            TVMessageDialog.Shown.Clear();
+            Store.Add(new CompanyShort { ObjectID = "1", Name = "Muster GmbH" });
+            Interval year = new Interval { ObjectID = "iv26", From = new VDate(2026, 1, 1), To = new VDate(2026, 12, 31) };
+            Store.Add(year);
+            Store.Add(new CostingYear { ObjectID = "cy26", OidCompany = "1", Code = "2026", Interval = year, DirectCosting = true, SecondaryCurrencies = "USD" });
+            Store.Add(new PlanVariant { ObjectID = "pv", OidCostingYear = "cy26", Code = "PLAN26" });
+            Store.Add(new CostTypeBase { ObjectID = "ct40", OidCompany = "1", CatCode = "4000", Name = "Löhne" });
+            Store.Add(new CostTypeBase { ObjectID = "ct45", OidCompany = "1", CatCode = "4500", Name = "Miete" });
+            Store.Add(new CostCentreBase { ObjectID = "cc1", OidCompany = "1", Code = "100", Name = "Verwaltung" });
+            Store.Add(new CostCentreBase { ObjectID = "cc2", OidCompany = "1", Code = "200", Name = "Fertigung" });
+            Store.Add(new CostUnitShort { ObjectID = "cu1", OidCompany = "1", Code = "PA", Name = "Produkt A" });
+            Posting("ct40", "cc2", "cu1", new VDate(2026, 1, 10), 1000, 400, "ACT", "R-1");
+            Posting("ct40", "cc2", "", new VDate(2026, 2, 10), 200, 0, "ACT", "R-2");
+            Posting("ct45", "cc1", "", new VDate(2026, 2, 20), 800, 800, "ACT", "R-3");
+            Posting("ct40", "cc2", "cu1", new VDate(2026, 1, 31), 1500, 400, "PLAN", "", "pv");
+            Hierarchy("hkoa", HierarchyTypeEnum.CostType, "KOA", new[] { "PERS", "ct40" }, new[] { "RAUM", "ct45" });
+            Hierarchy("hkst", HierarchyTypeEnum.CostCenter, "KST", new[] { "GK", "cc1" }, new[] { "PROD", "cc2" });
+            Hierarchy("hktr", HierarchyTypeEnum.CostUnit, "KTR", new[] { "PRODUKTE", "cu1" });
+            HierarchyGroup all = new HierarchyGroup { ObjectID = "hkstALL", OidHierarchy = "hkst", Code = "ALL", Name = "Alle", Type = HierarchyTypeEnum.CostCenter };
+            Store.Add(all);
+            foreach (HierarchyEntry e in Store.Where<HierarchyEntry>(x => x.OidHierarchy == "hkst" && x.IsGroup)) e.OidParent = all.ObjectID;
+            Store.Add(new HierarchyEntry { OidHierarchy = "hkst", Group = all });
+            mMain.Show();
+        }
+
+        public void Dispose() { mMain.Dispose(); }
+
+        private static void Posting(string costType, string costCentre, string costUnit, VDate date, decimal amount, decimal fix, string kind, string reference, string variant = "")
+        {
+            Store.Add(new CostPosting { OidCompany = "1", OidCostType = costType, OidCostCentre = costCentre, OidCostUnit = costUnit, Date = date, Amount = amount, AmountFix = fix, Kind = kind, ReferenceNumber = reference, OidVariant = variant });
+        }
+
+        /// <summary>A hierarchy with one group a member list each: { group code, member ids... }.</summary>
+        private static void Hierarchy(string oid, HierarchyTypeEnum type, string code, params string[][] groups)
+        {
+            Store.Add(new CostingHierarchy { ObjectID = oid, OidCompany = "1", Code = code, Type = type });
+            foreach (string[] g in groups)
+            {
+                HierarchyGroup group = new HierarchyGroup { ObjectID = oid + g[0], OidHierarchy = oid, Code = g[0], Name = g[0] + " Name", Type = type };
+                Store.Add(group);
+                Store.Add(new HierarchyEntry { OidHierarchy = oid, Group = group });
+                foreach (string member in g.Skip(1)) Store.Add(new HierarchyEntry { OidHierarchy = oid, OidParent = group.ObjectID, OidMember = member });
+            }
+        }
+
+        private TVCostingAnalysisSearchDetailFrame Search { get { return mDoc.SearchFrame; } }
+        private DBGrid PeriodGrid { get { return mDoc.PeriodFrame.VCostingAnalysisPeriodListPanel1.Grid; } }
+
+        private void Open(string name) { mDoc = (TVCostingAnalysisForm)mMain.OpenDocument(name); }
+
+        /// <summary>Monthly periods from .. until (indexes of the months), then on to the analysis.</summary>
+        private void RunPeriod(int from, int until)
+        {
+            Search.DistributionComboBox.SelectByUser(0);
+            Search.PeriodFromComboBox.SelectByUser(from);
+            Search.PeriodComboBox.SelectByUser(until);
+            Assert.True(mMain.Execute("DetailAction"));
+        }
+
+        private List<string> Column(DBGrid grid, int col)
+        {
+            return Enumerable.Range(0, grid.RowCount).Select(r => Convert.ToString(grid[col, r].Value)).ToList();
+        }
+
+        /// <summary>Clicks a control as a person does (a check box changes its state first).</summary>
+        private static void Click(System.Windows.Forms.Control control)
+        {
+            typeof(System.Windows.Forms.Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        private static List<string> Amounts(List<string> values) { return values.Select(v => v == "" ? "" : decimal.Parse(v).ToString("0")).ToList(); }
+
+        /// <summary>Types into the search page's object field as a person does.</summary>
+        private void TypeObject(string text) { Search.DynamicVEditPanel.TypeText(text); }
+
+        private CostingAnalysisPeriodListState PeriodList { get { return (CostingAnalysisPeriodListState)mDoc.PeriodFrame.VCostingAnalysisPeriodListPanel1.GetState(); } }
+        private DBGrid ComparisonGrid { get { return mDoc.ComparisonPanel.VCostingAnalysisComparisonListPanel1.ComparisonGrid; } }
+        private DBGrid DetailGrid { get { return mDoc.DetailFrame.Grid; } }
+
+        [Fact]
+        public void PeriodAnalysisOfCompanyShowsOneColumnPerMonth()
+        {
+            Open("TVCostingAnalysisCompanyForm");
+            RunPeriod(0, 2);
+            Assert.Equal(TVCostingAnalysisForm.PERIOD_PAGE, mDoc.PageControl.ActivePageIndex);
+            Assert.Equal(new[] { "4000 Löhne", "4500 Miete", "Gesamtsumme" }, Column(PeriodGrid, 0));
+            Assert.Equal(new[] { "1000", "0", "1000" }, Amounts(Column(PeriodGrid, 5)));
+            Assert.Equal(new[] { "200", "800", "1000" }, Amounts(Column(PeriodGrid, 6)));
+            Assert.Equal(new[] { "1200", "800", "2000" }, Amounts(Column(PeriodGrid, 8)));
+        }
+
+        [Fact]
+        public void CostCentreAnalysisTakesTheTypedCostCentreAndRefusesAnUnknownOne()
+        {
+            Open("TVCostingAnalysisCostCentreForm");
+            TypeObject("999");
+            RunPeriod(0, 1);
+            Assert.Contains("Select a cost centre first.", TVMessageDialog.Shown);
+            Assert.Equal(TVCostingAnalysisForm.SEARCH_PAGE, mDoc.PageControl.ActivePageIndex);
+            TypeObject("200");
+            Assert.True(mMain.Execute("DetailAction"));
+            Assert.Equal(TVCostingAnalysisForm.PERIOD_PAGE, mDoc.PageControl.ActivePageIndex);
+            Assert.Equal("200", mDoc.PeriodFrame.GroupCodeEdit.Text);
+            Assert.Equal(new[] { "4000 Löhne", "4500 Miete", "Gesamtsumme" }, Column(PeriodGrid, 0));
+            Assert.Equal(new[] { "1000", "0", "1000" }, Amounts(Column(PeriodGrid, 5)));
+        }
+
+        [Fact]
+        public void SearchTakesTheCostTypeAndTheCurrency()
+        {
+            Open("TVCostingAnalysisCompanyForm");
+            Search.CostTypeBaseEditPanel.TypeText("4500");
+            Search.CostTypeBaseEditPanel.PerformExit();
+            Assert.Equal(new[] { "EUR", "USD" }, Search.CurrencyComboBox.Items.Cast<string>());
+            Search.CurrencyComboBox.SelectedIndex = 1;
+            RunPeriod(0, 2);
+            Assert.Equal(new[] { "4500 Miete", "Gesamtsumme" }, Column(PeriodGrid, 0));
+            Assert.Equal(new[] { "01/2026", "02/2026", "03/2026" }, new[] { 5, 6, 7 }.Select(c => PeriodGrid.Columns[c].HeaderText));
+            Assert.Equal("USD", mDoc.PeriodFrame.CurrencyEdit.Text);
+        }
+
+        [Fact]
+        public void NextAnalysisStartsFromTheLastOnesSettings()
+        {
+            foreach (string document in new[] { "TVCostingAnalysisCompanyForm", "TVCostingAnalysisCostCentreForm" })
+            {
+                Open(document);
+                TypeObject("200");
+                RunPeriod(1, 2);
+                mDoc.Close();
+                Open(document);
+                Assert.Equal("MONAT", Search.DistributionComboBox.Text);
+                Assert.Equal("02/2026", Search.PeriodFromComboBox.Text);
+                Assert.Equal("03/2026", Search.PeriodComboBox.Text);
+                TypeObject("200");
+                Assert.True(mMain.Execute("DetailAction"));
+                Assert.Equal(new[] { "02/2026", "03/2026" }, new[] { 5, 6 }.Select(c => PeriodGrid.Columns[c].HeaderText));
+                mDoc.Close();
+            }
+        }
+
+        [Fact]
+        public void PeriodFromAfterUntilIsRefusedByTheAnalysis()
+        {
+            Open("TVCostingAnalysisCompanyForm");
+            RunPeriod(2, 0);
+            Assert.Contains("Keine Perioden für die Auswertung", TVMessageDialog.Shown);
+            Assert.Equal(0, PeriodGrid.RowCount);
+        }
+
+        [Fact]
+        public void CompanyWithoutBusinessYearsGivesNoAnalysis()
+        {
+            Store.Add(new CompanyShort { ObjectID = "2", Name = "Beispiel AG" });
+            Open("TVCostingAnalysisCCGroupForm");
+            mDoc.FirmaComboBox.SelectedIndex = 1;
+            Assert.Equal(0, Search.YearComboBox.Items.Count);
+            Assert.Equal(0, Search.HierarchicComboBox.Items.Count);
+            TypeObject("GK");
+            Assert.True(mMain.Execute("DetailAction"));
+            Assert.Contains("The selected company does not have any hierarchies.", TVMessageDialog.Shown);
+            Assert.Equal(TVCostingAnalysisForm.SEARCH_PAGE, mDoc.PageControl.ActivePageIndex);
+        }
+
+        [Fact]
+        public void HierarchyRowsExpandAndCollapse()
+        {
+            Open("TVCostingAnalysisCompanyForm");
+            Search.GroupComboBox.SelectByUser(1);
+            RunPeriod(0, 2);
+            Assert.Equal(new[] { "Gesamtsumme", "PERS PERS Name", "RAUM RAUM Name" }, Column(PeriodGrid, 0));
+            PeriodGrid.CurrentCell = PeriodGrid[0, 1];
+            PeriodList.GridClickCell(1);
+            Assert.Equal(new[] { "Gesamtsumme", "PERS PERS Name", "4000 Löhne", "RAUM RAUM Name" }, Column(PeriodGrid, 0));
+            Assert.Equal(new[] { "2000", "1200", "1200", "800" }, Amounts(Column(PeriodGrid, 8)));
+            PeriodGrid.CurrentCell = PeriodGrid[0, 1];
+            PeriodList.GridClickCell(1);
+            Assert.Equal(new[] { "Gesamtsumme", "PERS PERS Name", "RAUM RAUM Name" }, Column(PeriodGrid, 0));
+        }
+
+        [Fact]
+        public void OptionsOpenAllGroupsAndLeaveOutCostTypesWithoutPostings()
+        {
+            Store.Add(new CostTypeBase { ObjectID = "ct49", OidCompany = "1", CatCode = "4900", Name = "Sonstige" });
+            Store.Add(new HierarchyEntry { OidHierarchy = "hkoa", OidParent = "hkoaRAUM", OidMember = "ct49" });
+            Open("TVCostingAnalysisCompanyForm");
+            Search.GroupComboBox.SelectByUser(1);
+            Search.IsDirectlyAllOpenVCheckBox.Checked = true;
+            Search.IsOnlyCostTypesWithTransactionVCheckBox.Checked = true;
+            RunPeriod(0, 2);
+            Assert.Equal(new[] { "Gesamtsumme", "PERS PERS Name", "4000 Löhne", "RAUM RAUM Name", "4500 Miete" }, Column(PeriodGrid, 0));
+        }
+
+        [Fact]
+        public void PlanAnalysisSwitchesBetweenActualAndPlan()
+        {
+            Open("TVCostingAnalysisCostCentreForm");
+            TypeObject("200");
+            Search.ValuationComboBox.SelectByUser(Search.ValuationComboBox.Items.IndexOf("Plankostenvariante"));
+            RunPeriod(0, 1);
+            Assert.Equal("PLAN26", mDoc.PeriodFrame.BudgetOderPlanVarianteVEdit.Text);
+            Assert.Equal(new[] { "1500", "0", "1500" }, Amounts(Column(PeriodGrid, 5)));
+            mDoc.PeriodFrame.AreaTypeComboBox.SelectByUser(0);
+            Assert.Equal(new[] { "1000", "0", "1000" }, Amounts(Column(PeriodGrid, 5)));
+            mDoc.PeriodFrame.AreaTypeComboBox.SelectByUser(1);
+            Assert.Equal(new[] { "1500", "0", "1500" }, Amounts(Column(PeriodGrid, 5)));
+        }
+
+        [Fact]
+        public void PeriodCellDrillsDownToItsSinglePostings()
+        {
+            Open("TVCostingAnalysisCompanyForm");
+            RunPeriod(0, 2);
+            PeriodGrid.CurrentCell = PeriodGrid[6, 0];
+            Assert.True(mMain.Execute("DetailAction"));
+            Assert.Equal(TVCostingAnalysisForm.DETAIL_PAGE, mDoc.PageControl.ActivePageIndex);
+            Assert.Equal(1, DetailGrid.RowCount);
+            Assert.Equal("R-2", Convert.ToString(DetailGrid[13, 0].Value));
+            Assert.Equal("4000", mDoc.DetailFrame.CostTypeCodeEdit.Text);
+            Assert.True(mMain.Execute("BackAction"));
+            Assert.Equal(TVCostingAnalysisForm.PERIOD_PAGE, mDoc.PageControl.ActivePageIndex);
+            Assert.Equal(3, PeriodGrid.RowCount);
+            Assert.True(mMain.Execute("BackAction"));
+            Assert.Equal(TVCostingAnalysisForm.SEARCH_PAGE, mDoc.PageControl.ActivePageIndex);
+            RunPeriod(1, 1);
+            Assert.Equal(new[] { "02/2026" }, new[] { PeriodGrid.Columns[5].HeaderText });
+            Assert.Equal(new[] { "200", "800", "1000" }, Amounts(Column(PeriodGrid, 5)));
+        }
+    
+
+        /// <summary>Left side: January; right side: February (monthly periods of 2026).</summary>
+        private void RunComparison()
+        {
+            Search.ListTypeComboBox.SelectByUser(1);
+            Search.DistributionLeftComboBox.SelectByUser(0);
+            Search.PeriodLeftFromComboBox.SelectByUser(0);
+            Search.PeriodLeftComboBox.SelectByUser(0);
+            Search.DistributionRightComboBox.SelectByUser(0);
+            Search.PeriodRightFromComboBox.SelectByUser(1);
+            Search.PeriodRightComboBox.SelectByUser(1);
+            Search.VarianceCheckBox.Checked = true;
+            Assert.True(mMain.Execute("DetailAction"));
+        }
+
+        [Fact]
+        public void ComparisonSetsLeftAgainstRightWithVariances()
+        {
+            Open("TVCostingAnalysisCompanyForm");
+            RunComparison();
+            Assert.Equal(TVCostingAnalysisForm.COMPARISON_PAGE, mDoc.PageControl.ActivePageIndex);
+            Assert.Equal(new[] { "4000 Löhne", "4500 Miete", "" }, Column(ComparisonGrid, 0));
+            Assert.Equal(new[] { "1000", "0", "1000" }, Amounts(Column(ComparisonGrid, CostingAnalysisComparisonListState.ColumnIndex.LEFT_VALUE_C)));
+            Assert.Equal(new[] { "200", "800", "1000" }, Amounts(Column(ComparisonGrid, CostingAnalysisComparisonListState.ColumnIndex.RIGHT_VALUE_C)));
+            Assert.Equal(new[] { "-800", "800", "0" }, Amounts(Column(ComparisonGrid, 15)));
+            Assert.True(ComparisonGrid.Columns[15].Visible);
+            ComparisonGrid.CurrentCell = ComparisonGrid[0, 2];
+            mDoc.ComparisonPanel.VCostingAnalysisComparisonListPanel1.VPageControl1.SelectedIndex = 1;
+            VBusinessGraphics.ChartControl chart = mDoc.ComparisonPanel.VCostingAnalysisComparisonListPanel1.chartControl;
+            Assert.Equal(new decimal[] { 1000, 0 }, chart.Series["Links"]);
+            Assert.Equal(new decimal[] { 200, 800 }, chart.Series["Rechts"]);
+        }
+
+        [Fact]
+        public void ComparisonCellDrillsDownToItsSinglePostings()
+        {
+            Open("TVCostingAnalysisCompanyForm");
+            RunComparison();
+            ComparisonGrid.CurrentCell = ComparisonGrid[CostingAnalysisComparisonListState.ColumnIndex.RIGHT_VALUE_C, 1];
+            Assert.True(mMain.Execute("DetailAction"));
+            Assert.Equal(TVCostingAnalysisForm.DETAIL_PAGE, mDoc.PageControl.ActivePageIndex);
+            Assert.Equal(1, DetailGrid.RowCount);
+            Assert.Equal("R-3", Convert.ToString(DetailGrid[13, 0].Value));
+        }
+
+        [Fact]
+        public void GroupAnalysisWithAllCostCentresListsEachCostCentre()
+        {
+            Open("TVCostingAnalysisCCGroupForm");
+            Assert.Equal(new[] { "KST" }, Search.HierarchicComboBox.Items.Cast<string>());
+            TypeObject("ALL");
+            Click(Search.CheckBoxAllCostCentres);
+            Assert.True(Search.CheckBoxAllCostCentres.Checked);
+            RunPeriod(0, 2);
+            Assert.Equal("ALL", mDoc.PeriodFrame.GroupCodeEdit.Text);
+            Assert.Equal(new[] { "100 Verwaltung", "4000 Löhne", "4500 Miete", "Gesamtsumme", "200 Fertigung", "4000 Löhne", "4500 Miete", "Gesamtsumme" }, Column(PeriodGrid, 0));
+            PeriodGrid.CurrentCell = PeriodGrid[6, 2];
+            PeriodList.GridDblClickCell();
+            Assert.Equal(1, DetailGrid.RowCount);
+            Assert.Equal("R-3", Convert.ToString(DetailGrid[13, 0].Value));
+        }
+
+        [Fact]
+        public void GroupNavigatorReloadsTheChosenGroup()
+        {
+            Open("TVCostingAnalysisCCGroupForm");
+            TypeObject("ALL");
+            RunPeriod(0, 2);
+            Assert.Equal(new[] { "1200", "800", "2000" }, Amounts(Column(PeriodGrid, 8)));
+            Click(mDoc.PeriodFrame.GroupNameBtn);
+            TFormSelectGroup navigator = System.Windows.Forms.Application.OpenForms.OfType<TFormSelectGroup>().Single();
+            TreeNodeFind(navigator, "GK");
+            Assert.Equal(new[] { "0", "800", "800" }, Amounts(Column(PeriodGrid, 8)));
+            Click(mDoc.PeriodFrame.GroupNameBtn);
+            Assert.True(navigator.IsDisposed);
+        }
+
+        private static void TreeNodeFind(TFormSelectGroup navigator, string code)
+        {
+            foreach (System.Windows.Forms.TreeNode node in navigator.TntTreeView1.Nodes[0].Nodes)
+                if (node.Text.StartsWith(code)) navigator.TntTreeView1.SelectedNode = node;
+        }
+
+        [Fact]
+        public void ChartTabShowsTheSumRow()
+        {
+            Open("TVCostingAnalysisCompanyForm");
+            RunPeriod(0, 2);
+            PeriodGrid.CurrentCell = PeriodGrid[0, 2];
+            mDoc.PeriodFrame.VCostingAnalysisPeriodListPanel1.VPageControl1.SelectedIndex = 1;
+            VBusinessGraphics.ChartControl chart = mDoc.PeriodFrame.VCostingAnalysisPeriodListPanel1.chartControl;
+            Assert.Equal(3, chart.Labels.Count);
+            Assert.Equal(new decimal[] { 1000, 1000, 0 }, chart.Series["Gesamtsumme"]);
+        }
+
+        [Fact]
+        public void ExportWritesTheHeaderAndTheRows()
+        {
+            Open("TVCostingAnalysisCompanyForm");
+            RunPeriod(0, 2);
+            DBGridDefaultMenuStrip.ExportFolder = System.IO.Path.GetTempPath();
+            ((DBGridDefaultMenuStrip)PeriodGrid.ContextMenuStrip).Export(PeriodGrid);
+            string text = System.IO.File.ReadAllText(System.IO.Path.Combine(DBGridDefaultMenuStrip.ExportFolder, PeriodGrid.Name + ".csv"));
+            Assert.Contains("Istkostenrechnung", text);
+            Assert.Contains("\"4500 Miete\"", text);
+        }
+
+        [Fact]
+        public void JumpToTheBookingJournalOnlyWhereTheApplicationAllowsIt()
+        {
+            Open("TVCostingAnalysisCCGroupForm");
+            TypeObject("ALL");
+            RunPeriod(0, 2);
+            PeriodGrid.CurrentCell = PeriodGrid[5, 0];
+            Assert.True(mMain.Execute("DetailAction"));
+            DetailGrid.CurrentCell = DetailGrid[0, 0];
+            mDoc.UpdateVActions();
+            Assert.False(mDoc.JumpAction.Enabled);
+            Store.Add(new ConfigEntry { Application = "Dorveren" });
+            mDoc.UpdateVActions();
+            Assert.True(mDoc.JumpAction.DoExecute());
+            Assert.Contains("jump booking journal R-1", Store.Requests);
+        }
+    
+
+        [Fact]
+        public void CostUnitComparisonDrillsDownToItsSinglePostings()
+        {
+            Open("TVCostingAnalysisCostUnitForm");
+            TypeObject("PA");
+            RunComparison();
+            Assert.Equal(new[] { "1000", "0", "1000" }, Amounts(Column(ComparisonGrid, CostingAnalysisComparisonListState.ColumnIndex.LEFT_VALUE_C)));
+            ComparisonGrid.CurrentCell = ComparisonGrid[CostingAnalysisComparisonListState.ColumnIndex.LEFT_VALUE_C, 0];
+            Assert.True(mMain.Execute("DetailAction"));
+            Assert.Equal("PA", mDoc.DetailFrame.CodeEdit.Text);
+            Assert.Equal("R-1", Convert.ToString(DetailGrid[13, 0].Value));
+        }
+
+        [Fact]
+        public void CostUnitGroupPeriodAnalysis()
+        {
+            Open("TVCostingAnalysisCUGroupForm");
+            Assert.Equal(new[] { "KTR" }, Search.HierarchicComboBox.Items.Cast<string>());
+            TypeObject("PRODUKTE");
+            RunPeriod(0, 2);
+            Assert.Equal(new[] { "1000", "0", "1000" }, Amounts(Column(PeriodGrid, 5)));
+            PeriodGrid.CurrentCell = PeriodGrid[5, 0];
+            PeriodList.GridDblClickCell();
+            Assert.Equal("R-1", Convert.ToString(DetailGrid[13, 0].Value));
+        }
+    }
+}
