@@ -28,12 +28,14 @@ namespace Tests
             CompanyShort muster = new CompanyShort { ObjectID = "1", Name = "Muster GmbH" };
             Store.Add(muster);
             Store.Add(new CompanyShort { ObjectID = "2", Name = "Beispiel AG" });
-            Store.Add(new VCurrency { Code = "EUR", Base = true });
+            VCurrency eur = new VCurrency("EUR");
+            Store.Add(eur);
+            Store.Add(new FinanceSetup { OidCompany = "1", BaseCurrency = eur });
             Store.Add(new User { ObjectID = "anna", Name = "Anna Meier" });
             Store.Add(new User { ObjectID = "bernd", Name = "Bernd Schulz" });
             Store.Add(new FinancialYear { ObjectID = "FY26", Company = muster, Name = "2026", From = new VDate(2026, 1, 1), Until = new VDate(2026, 12, 31) });
             Store.Add(new SequenceNumberForAccountCleanup { CompanyOID = "1", Code = "AV1", Name = "Vehicle costs" });
-            Store.Add(new AnalysisCodeTable { CompanyOID = "1", Category = AnalysisCodeCategoryEnum.PersAccountOpenItem, ShortName = "Vehicle" });
+            Store.Add(new AnalysisCodeTable { Company = muster, Category = AnalysisCodeCategoryEnum.PersAccountOpenItem, Code = "Vehicle" });
             OpenItem("R-1001", 250m, "ZH-101");
             OpenItem("R-1002", 480m, "ZH-102");
             OpenItem("R-1003", 300m, "ZH-101");
@@ -131,6 +133,8 @@ namespace Tests
             DetailFrame.AllocationMethodComboBox.SelectedIndex = 1;
             DetailFrame.AllocationNumberComboBox.SelectedIndex = 0;
             DetailFrame.VTransactionDateFinancialYearPanel_1.DateField.Text = "15.12.2026";
+            DetailFrame.VNominalLedgerSelectionPanel1.FromNominalAccountVEditPanel.Text = "6500";
+            DetailFrame.VNominalLedgerSelectionPanel1.ToNominalAccountVEditPanel.Text = "6599";
             Assert.True(mMain.Execute("SaveAction"));
 
             AllocationOfVehicleSession saved = Store.All<AllocationOfVehicleSession>().Single(s => s.Name == "Fleet December");
@@ -140,6 +144,8 @@ namespace Tests
             Assert.Equal("AV1", saved.SequenceNumber);
             Assert.Equal("FY26", saved.FinancialYearOID);
             Assert.Equal(new DateTime(2026, 12, 15), saved.TransactionDate);
+            Assert.Equal("6500", saved.FromAccount);
+            Assert.Equal("6599", saved.ToAccount);
 
             Assert.True(mMain.Execute("BackAction"));
             mMain.Execute("ReloadAction");
@@ -149,6 +155,7 @@ namespace Tests
             Assert.Equal("Fleet December", DetailFrame.NameEdit.Text);
             Assert.Equal("15.12.2026", DetailFrame.VTransactionDateFinancialYearPanel_1.DateField.Text);
             Assert.Equal(1, DetailFrame.AllocationMethodComboBox.SelectedIndex);
+            Assert.Equal("6500", DetailFrame.VNominalLedgerSelectionPanel1.FromNominalAccountVEditPanel.Text);
             Assert.False(DetailFrame.AllocationMethodComboBox.Enabled);
         }
 

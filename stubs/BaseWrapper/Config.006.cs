@@ -10,7 +10,8 @@ namespace BaseWrapper
         public static Config GetConfig()
         {
             ConfigEntry entry = Store.All<ConfigEntry>().FirstOrDefault();
-            return new Config { mApplication = entry == null ? "" : entry.Application ?? "" };
+            sConfig.mApplication = entry == null ? "" : entry.Application ?? "";
+            return sConfig;
         }
         public bool IsDorverenApplication() { return mApplication == "Dorveren"; }
         public bool IsInforApplication() { return mApplication == "Infor"; }

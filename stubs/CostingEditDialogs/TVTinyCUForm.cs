@@ -12,6 +12,15 @@ namespace CostingEditDialogs
     {
         private string mText, mOidCompany;
         private CostUnitShort mSelected;
+        public string HierarchyOid;
+        public string CodeFrom;
+        public string CodeTo;
+        public string CompanyOid;
+        public bool WithDebitor;
+        public bool WithValid;
+        public bool WithValues;
+        public DateTime ValidFrom;
+        public DateTime ValidTo;
         /// <summary>Whether the person asked for the hierarchy search instead (not offered by the stand-in).</summary>
         public bool IsCallHierarchyDialog { get; set; }
 
@@ -20,7 +29,8 @@ namespace CostingEditDialogs
         public DialogResult ShowForm(bool forced)
         {
             DialogResult r;
-            CostUnitShort cu = PickDialog.Pick("Kostenträger", Store.Where<CostUnitShort>(c => c.OidCompany == mOidCompany).OrderBy(c => c.Code).ToList(), c => c.Code, c => c.Name, mText, forced, out r);
+            string company = mOidCompany ?? CompanyOid;
+            CostUnitShort cu = PickDialog.Pick("Kostenträger", Store.Where<CostUnitShort>(c => c.OidCompany == company).OrderBy(c => c.Code).ToList(), c => c.Code, c => c.Name, mText ?? CodeFrom, forced, out r);
             if (r == DialogResult.OK) mSelected = cu;
             return r;
         }

@@ -5,7 +5,7 @@ using BaseWrapper;
 
 namespace FrameworkWrapper
 {
-    public partial class AnalysisCodeCategory : BoBase
+    public partial class AnalysisCodeCategory
     {
         private CompanyShort mCompany;
         private AnalysisCodeCategoryEnum mCategory;
@@ -18,17 +18,14 @@ namespace FrameworkWrapper
         /// <summary>The company's tables of this category, in their order.</summary>
         public List<AnalysisCodeTable> GetAnalysisCodeTables()
         {
-            string oid = mCompany == null ? null : mCompany.ObjectID;
-            return Store.Where<AnalysisCodeTable>(t => t.CompanyOID == oid && t.Category == mCategory).OrderBy(t => t.Position).ToList();
+            return AnalysisCodeTable.GetAnalysisCodeTables(mCompany).Where(t => t.Category == mCategory).OrderBy(t => t.Position).ToList();
         }
     }
 
-    public partial class AnalysisCodeTable : BoBase
+    public partial class AnalysisCodeTable
     {
-        public string CompanyOID;
+        /// <summary>The category the table is kept for, and its place there.</summary>
         public AnalysisCodeCategoryEnum Category;
         public int Position;
-        public string ShortName = "";
-        public VString GetLocalizedShortName() { return new VString(ShortName); }
     }
 }

@@ -5,8 +5,7 @@ namespace FrameworkWrapper
 {
     public partial class VCurrency
     {
-        public string ObjectID;
-        public string Code = "";
+
         /// <summary>Negative: that many decimal places (-2 gives 2), as the host keeps it.</summary>
         public short DecimalPlaces = -2;
         public VCurrency() { }

@@ -5,13 +5,6 @@ namespace NomledgerWrapper
 {
     public partial class FinancialYear
     {
-        public FinancialYear() { }
-        public FinancialYear(FinancialYear other)
-        {
-            if (other == null) return;
-            ObjectID = other.ObjectID; Company = other.Company; Name = other.Name; From = new VDate(other.From); Until = new VDate(other.Until);
-        }
-
         /// <summary>Does the year hold the date?</summary>
         public bool Contains(VDate date) { return date != null && !date.IsEmpty() && date >= From && date <= Until; }
     }

@@ -80,7 +80,7 @@ namespace PersonalAccWrapper
         private AllocationOfVehicleSession Copy()
         {
             AllocationOfVehicleSession c = (AllocationOfVehicleSession)MemberwiseClone();
-            c.mSelection = null; c.mSelection = new NominalAccountSelection(); c.mSelection.Assign(NominalAccountSelectionProp);
+            c.mSelection = NominalAccountSelectionProp;
             return c;
         }
 
@@ -148,19 +148,20 @@ namespace PersonalAccWrapper
 
         public bool HasSequenceNumber { get { return !string.IsNullOrEmpty(SequenceNumber); } }
 
-        public bool HasNominalAccountSelection { get { return FromAccount.Length > 0 || ToAccount.Length > 0 || (mSelection != null && mSelection.Accounts.Count > 0); } }
+        public bool HasNominalAccountSelection { get { return FromAccount.Length > 0 || ToAccount.Length > 0 || (mSelection != null && mSelection.NLAccounts.Count > 0); } }
+        /// <summary>The accounts the session takes (a copy); its code range is kept in FromAccount/ToAccount.</summary>
         public NominalAccountSelection NominalAccountSelectionProp
         {
             get
             {
-                NominalAccountSelection s = new NominalAccountSelection { FromAccount = FromAccount, ToAccount = ToAccount };
-                if (mSelection != null) s.Accounts = new List<string>(mSelection.Accounts);
+                NominalAccountSelection s = new NominalAccountSelection(mSelection);
+                s.NominalAccountFrom = new VString(FromAccount); s.NominalAccountTo = new VString(ToAccount);
                 return s;
             }
             set
             {
-                mSelection = new NominalAccountSelection(); mSelection.Assign(value);
-                FromAccount = mSelection.FromAccount ?? ""; ToAccount = mSelection.ToAccount ?? "";
+                mSelection = new NominalAccountSelection(value);
+                FromAccount = mSelection.NominalAccountFrom.ToString(); ToAccount = mSelection.NominalAccountTo.ToString();
             }
         }
 
@@ -290,7 +291,7 @@ namespace PersonalAccWrapper
         }
 
         public override bool IsNew() { return ObjectID == null || Store.Find<AllocationOfVehicle>(ObjectID) == null; }
-        public NominalLedgerItemShort NominalAccount { get { return new NominalLedgerItemShort(NLAccountCode, NLAccountShortName); } }
+        public NominalLedgerItemShort NominalAccount { get { return new NominalLedgerItemShort { Code = new VString(NLAccountCode), ShortName = new VString(NLAccountShortName) }; } }
         public VCurrency Currency { get { return VCurrency.GetCurrencyByCode(CurrencyCode); } set { CurrencyCode = value == null ? "" : value.Code; } }
         public bool HasError { get { return ErrorMessages.Count > 0; } }
 

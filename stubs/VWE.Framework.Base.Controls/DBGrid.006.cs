@@ -74,11 +74,6 @@ namespace VWE.Framework.Base.Controls
         public int DrawOffset;
     }
 
-    public partial class DBGridSaveSettingsEventArgs
-    {
-        public string SettingID;
-    }
-
     public partial class DBGridViewTextBoxColumn
     {
         public bool ColumnHideable { get; set; }

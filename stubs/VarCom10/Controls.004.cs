@@ -30,24 +30,3 @@ namespace NomledgerComponents
         public int Width1 { get { return YearComboBox.Width; } set { YearComboBox.Width = value; } }
     }
 }
-
-namespace VFrameworkComponents
-{
-    public partial class VExtendedAnalysisCodeSelectionPanel
-    {
-        /// <summary>Designer positions of the panel's grid.</summary>
-        public int Height0 { get; set; }
-        public int Left0 { get; set; }
-        public int Top0 { get; set; }
-        public int Width0 { get; set; }
-    }
-}
-
-namespace BaseWrapper
-{
-    public partial class VFixed
-    {
-        public void op_Assign(VFixed other) { Value = other == null ? 0 : other.Value; }
-        public decimal ToDecimal() { return Value; }
-    }
-}

@@ -147,7 +147,13 @@ namespace VarCom10
         public void EndUpdate() { if (mUpdateCount > 0) mUpdateCount--; }
         public void ResetUpdate() { mUpdateCount = 0; }
 
-        public TVTranslator GetTranslator() { return mState == null ? null : mState.GetTranslator(); }
+        /// <summary>The current state's translator; without one (e.g. while the states are built), the document's own.</summary>
+        public TVTranslator GetTranslator()
+        {
+            TVTranslator t = mState == null ? null : mState.GetTranslator();
+            if (t == null && mDocument != null) t = NetHelpers.AllControls(mDocument).OfType<TVTranslator>().FirstOrDefault();
+            return t ?? new TVTranslator();
+        }
     }
 
     /// <summary>Marks the controller as updating while the block runs, so change events are ignored.</summary>

@@ -3,18 +3,12 @@ using System.Windows.Forms;
 
 namespace VarCom10
 {
-    public delegate void OnGetFormatTypeEvent(int col, int row, ref VFormatType format, ref int decimalPlaces);
-
     public partial class VGrid
     {
         /// <summary>Rows kept below the data (a totals line); an empty grid holds one data row and these.</summary>
         public int FixedRows { get; set; }
 
-        /// <summary>Asks the frame how a cell's value is shown (the stand-in's cells show their values as they are).</summary>
-        public event OnGetFormatTypeEvent OnGetFormatType;
-
         public void SetCellValue(int col, int row, object value, bool hint) { SetCellValue(col, row, value); }
-        public bool IsSelected(int col, int row) { return IsRowIndexValid(row) && (Rows[row].Selected || (col >= 0 && col < ColumnCount && Rows[row].Cells[col].Selected)); }
 
         /// <summary>May the user change the cell? Asks OnCanEditCell; a read-only grid says no by default.</summary>
         protected virtual bool CanEditCell(int col, int row)

@@ -2,7 +2,7 @@
 // each with the key the queries take.
 namespace VarCom10
 {
-    public partial class VNewObjectStringList<T> : TTntStringList
+    public partial class VNewObjectStringList<T>
     {
         /// <summary>The key (object id) of the entry at index; an index outside the list is set to -1 and gives "".</summary>
         public string GetString(ref int index)

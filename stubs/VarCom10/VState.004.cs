@@ -8,18 +8,8 @@ namespace VarCom10
 {
     public partial class VState
     {
-        /// <summary>May the state be left (or the document closed)? Unsaved changes are offered for saving.</summary>
-        public virtual bool OnClose() { return CheckChanged(); }
-
-        /// <summary>A fault of the program's own state (an InternalException) is shown like a business error.</summary>
-        public virtual void GeneralExceptionHandler(Exception exception)
-        {
-            if (mDocumentController != null) mDocumentController.ShowException(exception); else TVMessageDialog.ShowError(exception.Message);
-        }
-
         public virtual bool CheckCompany() { return CheckChanged(); }
         public virtual bool ShouldSetBoInterface() { return false; }
-        public virtual void PerformOnExit() { }
     }
 
     public partial class VDetailState<BoT, DataT>
