@@ -12,6 +12,38 @@ namespace VarCom10
     public partial class TVForm : Form
     {
         public string ID { get; set; }
+
+        private bool mCloseConfirmed, mResultSetByCode;
+
+        /// <summary>
+        /// The dialog's result. A button's click handler may take the button's result back
+        /// (DialogResult.None) to keep the dialog open; Mono closes a modal dialog as soon as
+        /// the button sets its result, so the close waits until the handler has run.
+        /// </summary>
+        public new DialogResult DialogResult
+        {
+            get { return base.DialogResult; }
+            set { mResultSetByCode = true; base.DialogResult = value; }
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            DialogResult wanted = base.DialogResult;
+            if (Modal && !mCloseConfirmed && wanted != DialogResult.None && wanted != DialogResult.Cancel)
+            {
+                e.Cancel = true;
+                mResultSetByCode = false;
+                BeginInvoke((Action)(() =>
+                {
+                    if (IsDisposed || !Visible || (mResultSetByCode && base.DialogResult == DialogResult.None)) return;
+                    mCloseConfirmed = true;
+                    base.DialogResult = mResultSetByCode ? base.DialogResult : wanted;
+                    mCloseConfirmed = false;
+                }));
+                return;
+            }
+            base.OnFormClosing(e);
+        }
     }
 
     /// <summary>A document window inside the main window.</summary>
