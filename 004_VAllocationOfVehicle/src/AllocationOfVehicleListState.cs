@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using BaseWrapper;
 using ForwardSoftware.Windows.Forms;
 using FrameworkStringLists;
+using FrameworkWrapper;
 using NomledgerHelpers;
 using NomledgerStringLists;
 using PersonalAccWrapper;
@@ -21,6 +22,24 @@ namespace VAllocationOfVehicle {
         private UserStringList mUserStringList = null;
         private VarCom10.TTntStringList mStatusStrings;
         private AllocationOfVehicleTypeEnum mType;
+
+        //----------------------------------------------------------------------------------
+
+        public AllocationOfVehicleListState(TVAllocationOfVehicleListFrame frame, AllocationOfVehicleController controller)
+            : base(controller) {
+
+            mFrame = frame;
+            mController = controller;
+            mGrid = frame.Grid;
+            mFilter = new AllocationOfVehicleSessionQuery();
+            mUserStringList = new UserStringList(true);
+            mFrame.UserComboBox.VItems = mUserStringList.GetStrings();
+            mStatusStrings = new VarCom10.TTntStringList();
+            mStatusStrings.Add("Open");
+            mStatusStrings.Add("Free for posting");
+            mStatusStrings.Add("Posted");
+            mStatusStrings.Add("Done");
+        }
 
         //----------------------------------------------------------------------------------
 

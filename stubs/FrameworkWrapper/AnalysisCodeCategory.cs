@@ -17,8 +17,6 @@ namespace FrameworkWrapper
     {
         public AnalysisCodeCategory() { }
         public AnalysisCodeCategory(object other) : base(other) { }
-        /// <summary>The company's analysis-code category for a use; the stand-in keeps no categories, so it has no tables.</summary>
-        public static AnalysisCodeCategory GetAnalysisCodeCategory(BaseWrapper.CompanyShort company, FrameworkWrapper.AnalysisCodeCategoryEnum use) { return new AnalysisCodeCategory { CodeCategoryRelations = new System.Collections.Generic.List<FrameworkWrapper.CodeCategoryRelation>() }; }
-        public System.Collections.Generic.List<FrameworkWrapper.CodeCategoryRelation> CodeCategoryRelations;
+        public System.Collections.Generic.List<FrameworkWrapper.CodeCategoryRelation> CodeCategoryRelations = new System.Collections.Generic.List<FrameworkWrapper.CodeCategoryRelation>();
     }
 }

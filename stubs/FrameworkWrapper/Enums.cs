@@ -13,6 +13,6 @@ using NomledgerHelpers;
 
 namespace FrameworkWrapper
 {
-    public enum AnalysisCodeCategoryEnum { ForAccounting, acCATEGORY0, ACC_COST_CENTRE }
+    public enum AnalysisCodeCategoryEnum { ForAccounting, acCATEGORY0, ACC_COST_CENTRE, NominalLedgerIndex, PersAccountOpenItem }
     public enum QuantityTypeEnum { qtRechenformel, qtFix }
 }

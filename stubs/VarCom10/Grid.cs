@@ -25,7 +25,13 @@ namespace VarCom10
         public object AdditionalExcelInfo { get; set; }
         public bool AdvanceOnEnter { get; set; }
         public StringCollection ColumnHidden { get; set; }
-        public StringCollection ColumnHide { get; set; }
+        private StringCollection mColumnHide;
+        /// <summary>One "true"/"false" entry per column, as the host's grid keeps it.</summary>
+        public StringCollection ColumnHide
+        {
+            get { if (mColumnHide == null) mColumnHide = new StringCollection(); while (mColumnHide.Count < ColumnCount) mColumnHide.Add("true"); return mColumnHide; }
+            set { mColumnHide = value; }
+        }
         public bool EditorMode { get; set; }
         public int FixedCols { get; set; }
         public ImageList GridImages { get; set; }
@@ -125,8 +131,8 @@ namespace VarCom10
         public void RemoveRow(int row) { if (IsRowIndexValid(row)) { mFilling = true; Rows.RemoveAt(row); mFilling = false; } }
         public int AppendRow() { mFilling = true; int r = Rows.Add(); mFilling = false; return r; }
         public void InsertRow(int row) { mFilling = true; Rows.Insert(row, 1); mFilling = false; }
-        /// <summary>Clears the grid down to one empty row, which the callers fill first.</summary>
-        public void Empty() { RowsCount = 0; RowsCount = 1; }
+        /// <summary>Clears the grid down to one empty row, which the callers fill first, and its fixed rows (a totals line).</summary>
+        public void Empty() { RowsCount = 0; RowsCount = 1 + FixedRows; }
         public void HideColumn(int col) { if (col >= 0 && col < ColumnCount) Columns[col].Visible = false; }
         public void UnHideColumn(int col) { if (col >= 0 && col < ColumnCount) Columns[col].Visible = true; }
         public void SetHeaderText(int col, string text) { if (col >= 0 && col < ColumnCount) Columns[col].HeaderText = text; }

@@ -16,7 +16,7 @@ namespace VarCom10
     }
 
     /// <summary>A string list whose entries stand for business objects.</summary>
-    public partial class VObjectStringList<T> : VStringList
+    public partial class VObjectStringList<T> : VNewObjectStringList<T>
     {
         public T GetObject(ref int index) { return (T)GetObject(index); }
         /// <summary>The index of the object (a copy of a business object is found by its id).</summary>

@@ -1,0 +1,57 @@
+// Stand-in for the host's grid (VarCom10): the grid events and members that 004 calls.
+using System.Windows.Forms;
+
+namespace VarCom10
+{
+    public partial class VGrid
+    {
+        /// <summary>Rows kept below the data (a totals line); an empty grid holds one data row and these.</summary>
+        public int FixedRows { get; set; }
+
+        public void SetCellValue(int col, int row, object value, bool hint) { SetCellValue(col, row, value); }
+
+        /// <summary>May the user change the cell? Asks OnCanEditCell; a read-only grid says no by default.</summary>
+        protected virtual bool CanEditCell(int col, int row)
+        {
+            bool can = !ReadOnly;
+            if (OnCanEditCell != null) OnCanEditCell(this, col, row, ref can);
+            return can;
+        }
+
+        /// <summary>A click on a cell holding a tick flips it: through OnCheckBoxClick, or directly.</summary>
+        protected override void OnCellClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellClick(e);
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(Rows[e.RowIndex].Cells[e.ColumnIndex].Value is bool)) return;
+            if (!CanEditCell(e.ColumnIndex, e.RowIndex)) return;
+            bool state = !GetCellValueAsBool(e.ColumnIndex, e.RowIndex);
+            if (OnCheckBoxClick != null) OnCheckBoxClick(this, e.ColumnIndex, e.RowIndex, state);
+            else Rows[e.RowIndex].Cells[e.ColumnIndex].Value = state;
+        }
+    }
+
+    public partial class VStateGrid
+    {
+        protected override bool CanEditCell(int col, int row) { return mState != null && mState.GridIsCellEditable(col, row); }
+
+        /// <summary>
+        /// Writes a cell; outside a state's fill (a Guard), a changed value is reported to the state
+        /// as an edit, as the host's grid does.
+        /// </summary>
+        public new void SetCellValue(int col, int row, object value)
+        {
+            object old = GetCellValue(col, row);
+            base.SetCellValue(col, row, value);
+            if (mState == null || !IsRowIndexValid(row) || Text(old) == Text(value)) return;
+            VDocumentController c = mState.GetDocumentController();
+            if (c != null && c.IsInUpdate()) return;
+            if (row != mState.GetPosition()) ChangedRows.Add(row);
+            mState.GridDataChanged(col, row);
+        }
+
+        /// <summary>Rows other than the current one whose cells were changed since the last save.</summary>
+        public readonly System.Collections.Generic.HashSet<int> ChangedRows = new System.Collections.Generic.HashSet<int>();
+
+        private static string Text(object value) { return System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture); }
+    }
+}
