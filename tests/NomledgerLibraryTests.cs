@@ -37,6 +37,7 @@ namespace Tests
             TVMessageDialog.Answers.Clear();
             TVMessageDialog.Shown.Clear();
             TVForm.DialogAnswers.Clear();
+            TVForm.DialogHandlers.Clear();
             mMain.Show();
             mDoc = (TVNominalLedgerSplitExampleForm)mMain.OpenDocument("TVNominalLedgerSplitExampleForm");
         }
@@ -127,12 +128,20 @@ namespace Tests
             TVForm.DialogAnswers.Enqueue(DialogResult.Cancel);
             Split.NLGrid.InvokeDetail(s.DESCRIPTION_COL, 0);
             Assert.Equal("", Cell(Split.NLGrid, s.DESCRIPTION_COL, 0));
-            // Confirmed: the first text of the posting area (the accounting texts, not the master data's).
+            // Chosen: in the accounting area the dialog offers all the company's texts.
+            int offered = 0;
+            TVForm.DialogHandlers.Enqueue(form =>
+            {
+                TVPostDescriptionForm dialog = (TVPostDescriptionForm)form;
+                offered = dialog.ItemsGrid.RowCount;
+                dialog.ItemsGrid.CurrentCell = dialog.ItemsGrid[0, 1];
+                return DialogResult.OK;
+            });
             Split.NLGrid.InvokeDetail(s.DESCRIPTION_COL, 0);
-            Application.DoEvents();
-            Assert.Equal("Büromaterial", Cell(Split.NLGrid, s.DESCRIPTION_COL, 0));
+            Assert.Equal(3, offered);
+            Assert.Equal("Reparatur Drucker", Cell(Split.NLGrid, s.DESCRIPTION_COL, 0));
             s.RetrieveData();
-            Assert.Equal("Büromaterial", s.GetEntries()[0].GetDescription().ToString());
+            Assert.Equal("Reparatur Drucker", s.GetEntries()[0].GetDescription().ToString());
         }
 
         private List<string> BatchNumbers()

@@ -678,12 +678,12 @@ namespace Nomledger
 			this.CountNumberField.SetInt(this.mBos.Count);
 		}
 
-		/// <summary>The chosen text: the selected row, or the only row found.</summary>
+		/// <summary>The chosen text: the current row (the first while none was chosen); "" when none was found.</summary>
 		public string GetSelected()
 		{
 			if (this.ItemsGrid.CurrentRow != null && this.ItemsGrid.CurrentRow.Index < this.mBos.Count)
 				return this.mBos[this.ItemsGrid.CurrentRow.Index].Description;
-			return this.mBos.Count == 1 ? this.mBos[0].Description : "";
+			return this.mBos.Count > 0 ? this.mBos[0].Description : "";
 		}
 
 		public DialogResult ShowForm(bool mustShow)
