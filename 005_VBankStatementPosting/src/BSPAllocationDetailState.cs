@@ -118,7 +118,7 @@ namespace VBankStatementPosting
                 {
 					// The frame is detached from this state before any of the objects it may show
 					// are disposed.
-					mFrame.SetState ( (IBWInterface)null );
+					mFrame.SetState ( null );
 
 					if ( mBankStatementAllocationTypeStringList != null )
 						mBankStatementAllocationTypeStringList.Dispose();

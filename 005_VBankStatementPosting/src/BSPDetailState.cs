@@ -82,7 +82,7 @@ public class BSPDetailState : VarCom10.VDetailState<BankStatementPostingSession,
     {
       // Detach the frame from this state first, so the frame no longer reaches into states
       // disposed below.
-      this.mFrame.SetState((VarCom10.IDetailState)null);
+      this.mFrame.SetState(null);
       NetHelpers.delVec<CashbookWrapper.BankStatementEntry>(ref this.mBankStatementEntries);
       // Each child is checked for null because a failed constructor may have left later ones
       // unset.

@@ -160,8 +160,8 @@ namespace VBankStatementPosting {
       return mIsDuplicate;
     }
 
-    public void SetIsDuplicate ( bool isDuplicate ) {
-      mIsDuplicate = isDuplicate;
+    public void SetIsDuplicate ( bool value ) {
+      mIsDuplicate = value;
     }
 
 

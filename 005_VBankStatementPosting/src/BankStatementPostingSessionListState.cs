@@ -40,6 +40,24 @@ namespace VBankStatementPosting
     BankStatementPostingController mController;
     FinancialYear mFinancialYear;
 
+    public BankStatementPostingSessionListState(TVBankStatementPostingSessionListFrame frame, BankStatementPostingController controller)
+      : base(controller)
+    {
+      mFrame = frame;
+      mController = controller;
+      mAccountingStateHelper = controller.GetStateHelper();
+      mGrid = frame.Grid;
+      mGrid.SetState(this);
+      mWorkflowStrings = new TTntStringList();
+      mWorkflowStrings.Add("Neu");
+      mWorkflowStrings.Add("Übertragen");
+      mWorkflowStrings.Add("Zur Buchung freigegeben");
+      mWorkflowStrings.Add("Gebucht");
+      mWorkflowStrings.Add("Erledigt");
+      GetTranslator().Register(mWorkflowStrings, "WorkflowStrings");
+      mFrame.VBankAccountBalancePanel.SetState(this);
+    }
+
     [HandleProcessCorruptedStateExceptions]
     protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
@@ -339,8 +357,8 @@ namespace VBankStatementPosting
       {
         mFinancialYear = mController.GetStateHelper().GetLastFinancialYear();
       }
-      FinancialYear mFinancialYear = this.mFinancialYear;
-      return mFinancialYear;
+      FinancialYear financialYear = this.mFinancialYear;
+      return financialYear;
     }
 
     public void LoadExceptionHandler(VException e)

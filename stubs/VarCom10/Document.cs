@@ -147,7 +147,8 @@ namespace VarCom10
         public void EndUpdate() { if (mUpdateCount > 0) mUpdateCount--; }
         public void ResetUpdate() { mUpdateCount = 0; }
 
-        public TVTranslator GetTranslator() { return mState == null ? null : mState.GetTranslator(); }
+        /// <summary>The current state's translator; before any state, the document's own.</summary>
+        public TVTranslator GetTranslator() { return mState != null ? mState.GetTranslator() : mDocument == null ? null : NetHelpers.AllControls(mDocument).OfType<TVTranslator>().FirstOrDefault(); }
     }
 
     /// <summary>Marks the controller as updating while the block runs, so change events are ignored.</summary>

@@ -131,7 +131,7 @@ namespace VarCom10
         public virtual void Reload() { ReloadImpl(); }
         public virtual void ReloadImpl() { mChanged = false; Initialize(); }
         public virtual void Print() { DoPrint(); }
-        public virtual void DoPrint() { }
+        public virtual void DoPrint() { if (GetPrintHelper() != null) GetPrintHelper().Print(); }
         public virtual void FirstItem() { }
         public virtual void PreviousItem() { }
         public virtual void NextItem() { }
@@ -241,7 +241,7 @@ namespace VarCom10
             if (mDocumentController != null) mDocumentController.UpdateActions();
         }
 
-        public void ClearBos() { mBos = null; mPos = -1; if (mGrid != null) mGrid.RowsCount = 0; }
+        public virtual void ClearBos() { mBos = null; mPos = -1; if (mGrid != null) mGrid.RowsCount = 0; }
 
         public virtual BoT GetSelected() { return IsValid() ? mBos[mPos] : default(BoT); }
         public virtual DataT GetSelectedData() { return default(DataT); }
@@ -323,7 +323,7 @@ namespace VarCom10
         public VNewDetailState(VDocumentController controller, DataSource<BoT, DataT> dataSource) : base(controller, dataSource) { }
     }
 
-    public enum VFormatType { ftNone, ftString, ftInt, ftFixed, ftDate, ftBool, ftCurrency, ftPercent }
+    public enum VFormatType { ftNone, ftString, ftInt, ftFixed, ftDate, ftBool, ftCurrency, ftPercent, _String = ftString, _Date = ftDate, _Int = ftInt, _Fixed = ftFixed, _Bool = ftBool, VFORMAT_ENUM_UNKNOWN = ftNone }
 
     /// <summary>Formats a cell's value for display.</summary>
     public partial class VCellFormatter
