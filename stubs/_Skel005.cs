@@ -21,7 +21,7 @@ namespace PersonalAccWrapper {
   public enum BankStatementEntryStateEnum { X }
   public enum PersonalAccountTypeEnum { X }
 }
-namespace FrameworkWrapper { public partial class VCurrency : BoBase {} public partial class ConversionRate : BoBase {} public partial class AnalysisCodeCategory {} public enum AnalysisCodeCategoryEnum {X} public partial class FinanceSetup : BoBase { public string OIDCompany; public VCurrency GetBaseCurrency(){return null;} } }
+namespace FrameworkWrapper { public partial class VCurrency : BoBase {} public partial class ConversionRate : BoBase {} public partial class AnalysisCodeCategory {} public enum AnalysisCodeCategoryEnum {X} }
 namespace NomledgerWrapper {  public partial class NominalLedgerItemShort : BoBase {} public partial class NominalLedgerItemMedium : BoBase {} public partial class SpecificNLAccountCompanySetting : BoBase {} public enum OpenItemTypeEnum {X} }
 namespace VPersonalAccountDialogs { public partial class TVSelectPersonalAccountForm : Form {} public partial class TVSelectInvoiceAllocationOpenItemForm : Form {} public partial class TSelectAssociationDialog : Form {} }
 namespace VPersonalAccComponents {  }

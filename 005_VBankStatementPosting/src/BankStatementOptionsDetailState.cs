@@ -158,6 +158,12 @@ namespace VBankStatementPosting
 			return STATE_ID;
 		}
 
+		/// <summary>The options are stored for the company they were read for, not the selected session.</summary>
+		public override void SaveImpl()
+		{
+			mOptionsBo.Commit(mStateHelper.GetCompanyShort());
+		}
+
 		public override void TranslationStarted()
 		{
 			// Refilling the items drops the selection, so the index is saved first and put back

@@ -56,6 +56,7 @@ namespace VBankStatementPosting
       mWorkflowStrings.Add("Erledigt");
       GetTranslator().Register(mWorkflowStrings, "WorkflowStrings");
       mFrame.VBankAccountBalancePanel.SetState(this);
+      SetPrintHelper(new VPrintHelper(this, mDocumentController));
     }
 
     [HandleProcessCorruptedStateExceptions]

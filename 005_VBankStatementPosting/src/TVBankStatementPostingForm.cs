@@ -148,9 +148,9 @@ namespace VBankStatementPosting
             return mController.GetState() == mDetailState;
         }
 
-        public void Allocate() { if (ToDetail()) mDetailState.AllocateBankStatements(); }
-        public void Post() { if (ToDetail()) mDetailState.PostSession(); }
-        public void Done() { if (ToDetail()) mDetailState.DoneSession(); }
+        public void Allocate() { if (ToDetail()) mDetailState.AllocateBankStatements(); UpdateVActions(); }
+        public void Post() { if (ToDetail()) mDetailState.PostSession(); UpdateVActions(); }
+        public void Done() { if (ToDetail()) mDetailState.DoneSession(); UpdateVActions(); }
 
         public void PrintBankStatements()
         {

@@ -1,0 +1,177 @@
+using System;
+using System.IO;
+using System.Linq;
+using BaseWrapper;
+using CashbookWrapper;
+using NomledgerWrapper;
+using PersonalAccWrapper;
+using VarCom10;
+using VBankStatementPosting;
+using Xunit;
+
+namespace Tests
+{
+    public class VBankStatementPostingTests : IDisposable
+    {
+        private readonly Start.MainForm mMain = new Start.MainForm();
+        private readonly TVBankStatementPostingForm mDoc;
+        private readonly BankAccount mAccount;
+        private readonly string mDir = Path.Combine(Path.GetTempPath(), "bsp-" + Guid.NewGuid().ToString("N"));
+
+        public VBankStatementPostingTests()
+        {
+            Store.Clear();
+            TVMessageDialog.Answers.Clear();
+            TVMessageDialog.Shown.Clear();
+            Directory.CreateDirectory(mDir);
+            Store.Add(new CompanyShort { ObjectID = "1", Code = "100", Name = "Muster GmbH" });
+            Store.Add(new CompanyShort { ObjectID = "2", Code = "200", Name = "Beispiel AG" });
+            Store.Add(new FinanceSetup { OIDCompany = "1" });
+            Store.Add(new FinancialYear { OIDCompany = "1", From = new VDate(2026, 1, 1), Until = new VDate(2026, 12, 31) });
+            mAccount = new BankAccount { OIDCompany = "1", Code = "1200", Name = "Hausbank" };
+            Store.Add(mAccount);
+            Session("KA-11", "1", null);
+            Session("KA-12", "1", s => s.Transferred = new WorkflowStep(true));
+            Session("KB-01", "1", s => s.IsDone = new WorkflowStep(true));
+            Session("X-200", "2", null);
+            mMain.Show();
+            mDoc = (TVBankStatementPostingForm)mMain.OpenDocument("VBankStatementPosting");
+        }
+
+        public void Dispose() { mMain.Dispose(); try { Directory.Delete(mDir, true); } catch (IOException) { } }
+
+        private BankStatementPostingSession Session(string code, string company, Action<BankStatementPostingSession> set)
+        {
+            BankStatementPostingSession s = new BankStatementPostingSession { Code = code, OIDCompany = company, BankAccount = mAccount, CreationDate = new VDate(2026, 12, 1) };
+            if (set != null) set(s);
+            Store.Add(s);
+            return s;
+        }
+
+        /// <summary>What a person's click or choice raises on the control.</summary>
+        private static void Raise(System.Windows.Forms.Control c, string method)
+        {
+            c.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(EventArgs) }, null).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        private static void UserClick(System.Windows.Forms.Control c) { Raise(c, "OnClick"); }
+
+        private VStateGrid Grid { get { return mDoc.ListFrame.Grid; } }
+        private string[] Codes() { return Enumerable.Range(0, Grid.GetRowCount()).Select(r => Grid.GetCellValueAsString(0, r)).ToArray(); }
+        private void Select(string code) { Grid.SelectRow(Array.IndexOf(Codes(), code)); }
+
+        [Fact]
+        public void ListShowsTheCompanysOpenSessionsAndFilters()
+        {
+            Assert.Equal(new[] { "KA-11", "KA-12" }, Codes());
+            Assert.Equal("Übertragen", Grid.GetCellValueAsString(3, 1));
+            mDoc.ListFrame.ShowAllSessionsCheckBox.Checked = true;
+            mDoc.ListFrame.CodeEdit.Text = "KB";
+            mMain.Execute("ReloadAction");
+            Assert.Equal(new[] { "KB-01" }, Codes());
+        }
+
+        [Fact]
+        public void NewSessionIsSavedAndItsFileMovesToTheBackupFolder()
+        {
+            string file = Path.Combine(mDir, "auszug.txt");
+            File.WriteAllText(file, "1200;01.12.2026;100.00;Rechnung 4711");
+            string backup = Path.Combine(mDir, "backup");
+            Directory.CreateDirectory(backup);
+            mMain.Execute("NewAction");
+            Assert.Same(mDoc.mDetailState, mDoc.GetDocumentController().GetState());
+            TVBankStatementPostingSessionDetailFrame f = mDoc.DetailFrame;
+            f.VBankAccountBalancePanel.AccountEditPanel.Text = "1200";
+            f.VBankAccountBalancePanel.Lookup(false);
+            mDoc.mDetailState.LoadDataFile(file);
+            f.BackupDirEditPanel.Text = backup;
+            f.NoteMemo.Text = "Dezember";
+            mMain.Execute("SaveAction");
+            Assert.Contains(TVMessageDialog.Shown, m => m.Contains("Bezeichnung"));
+            Assert.DoesNotContain(Store.All<BankStatementPostingSession>(), s => s.Note == "Dezember");
+
+            f.NameEdit.Text = "KA-13";
+            mMain.Execute("SaveAction");
+            BankStatementPostingSession saved = Store.All<BankStatementPostingSession>().Single(s => s.Code == "KA-13");
+            Assert.Equal("1", saved.OIDCompany);
+            Assert.Same(mAccount.ObjectID, saved.BankAccount.ObjectID);
+            Assert.Equal("Dezember", saved.Note);
+            Assert.False(File.Exists(file));
+            Assert.Single(Directory.GetFiles(backup, "auszug_*.txt"));
+        }
+
+        [Fact]
+        public void NewFromPresetCopiesTheSelectedSessionAsANewOne()
+        {
+            Select("KA-12");
+            mDoc.ListFrame.NewUsingPresetAction.DoExecute();
+            BankStatementPostingSession copy = mDoc.mDetailState.GetSelected();
+            Assert.True(copy.IsNew());
+            Assert.Equal("", copy.Code);
+            Assert.False(copy.HasTransferred());
+            Assert.Equal("1200", mDoc.DetailFrame.VBankAccountBalancePanel.AccountEditPanel.Text);
+        }
+
+        [Fact]
+        public void NewFromPresetNeedsTheCompanysFinanceSetup()
+        {
+            Store.Remove(Store.All<FinanceSetup>().Single());
+            Select("KA-12");
+            mDoc.ListFrame.NewUsingPresetAction.DoExecute();
+            Assert.Same(mDoc.mListState, mDoc.GetDocumentController().GetState());
+            Assert.Contains(TVMessageDialog.Shown, m => m.Contains("Finanzbuchhaltung"));
+        }
+
+        [Fact]
+        public void PostThenDoneFollowTheWorkflow()
+        {
+            BankStatementPostingSession s = Session("KA-20", "1", x => { x.Transferred = new WorkflowStep(true); x.FreeForPosting = new WorkflowStep(true); });
+            mMain.Execute("ReloadAction");
+            Select("KA-20");
+            Assert.True(mDoc.PostAction.Enabled);
+            Assert.False(mDoc.DoneAction.Enabled);
+            mDoc.PostAction.DoExecute();
+            Assert.Contains("post bank statements of session KA-20", Store.Requests);
+            Assert.True(s.Posted.OK);
+            Assert.True(mDoc.DoneAction.Enabled);
+            mDoc.DoneAction.DoExecute();
+            Assert.True(s.IsDone.OK);
+            Assert.Contains("set bank statement posting session KA-20 to done", Store.Requests);
+        }
+
+        [Fact]
+        public void PostingASessionNotFreeForPostingIsRefused()
+        {
+            Select("KA-12");
+            mDoc.Post();
+            Assert.Contains(TVMessageDialog.Shown, m => m.Contains("nicht zur Buchung freigegeben"));
+            Assert.DoesNotContain(Store.Requests, r => r.StartsWith("post"));
+        }
+
+        [Fact]
+        public void PrintAndKeyAnalysisAreHandedToThePrintService()
+        {
+            Select("KA-11");
+            mDoc.KeyAnalysisAction.DoExecute();
+            Assert.Contains("print key analysis BANK_STATEMENT_POSTING_COUNTRY of company 100", Store.Requests);
+            mDoc.PrintBankStatementsAction.DoExecute();
+            Assert.Contains(Store.Requests, r => r.StartsWith("print bank statements of session KA-11"));
+        }
+
+        [Fact]
+        public void CompanyOptionsAreSaved()
+        {
+            mDoc.OptionsAction.DoExecute();
+            Assert.Same(mDoc.mOptionsState, mDoc.GetDocumentController().GetState());
+            UserClick(mDoc.OptionsFrame.ExecuteKeyAnalysisAutomaticallyVCheckBox);
+            mDoc.OptionsFrame.ReturnDebitNoteFeesComboBox.SelectedIndex = 1;
+            Raise(mDoc.OptionsFrame.ReturnDebitNoteFeesComboBox, "OnSelectionChangeCommitted");
+            Assert.True(mDoc.OptionsFrame.ReturnDebitNoteFeesTransactionPresetComboBox.Enabled);
+            mMain.Execute("SaveAction");
+            BankStatementOptions o = Store.All<BankStatementOptions>().Single();
+            Assert.Equal("1", o.OIDCompany);
+            Assert.True(o.ExecuteKeyAnalysisAutomatically);
+            Assert.Equal(ReturnPaymentFeesEnum.CreateEntry, o.ReturnDebitNoteFees);
+        }
+    }
+}
