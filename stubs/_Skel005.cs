@@ -37,7 +37,7 @@ namespace VFrameworkStringLists { class _X {} }
 namespace VCostingBaseDialogs { class _X {} }
 namespace VCashbookDialogs { public partial class TVSelectAllocatedPaymentForm : Form {} }
 namespace NomledgerStringLists { public partial class CashTransactionTaxCodeWithAccountStringList : TTntStringList {} }
-namespace FrameworkStringLists { public partial class CurrencyStringList : TTntStringList {} public partial class AnalysisCodeCategoryHelper {} }
+namespace FrameworkStringLists { public partial class AnalysisCodeCategoryHelper {} }
 namespace CostingStringLists { public partial class KostenartShortStringList : TTntStringList {} }
 namespace CostingMasters { class _X {} }
 namespace ActionListProvider { class _X {} }

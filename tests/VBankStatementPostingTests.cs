@@ -27,7 +27,7 @@ namespace Tests
             Store.Add(new CompanyShort { ObjectID = "1", Code = "100", Name = "Muster GmbH" });
             Store.Add(new CompanyShort { ObjectID = "2", Code = "200", Name = "Beispiel AG" });
             Store.Add(new FinanceSetup { OIDCompany = "1" });
-            Store.Add(new FinancialYear { OIDCompany = "1", From = new VDate(2026, 1, 1), Until = new VDate(2026, 12, 31) });
+            Store.Add(new FinancialYear { Company = Store.Find<CompanyShort>("1"), From = new VDate(2026, 1, 1), Until = new VDate(2026, 12, 31) });
             mAccount = new BankAccount { OIDCompany = "1", Code = "1200", Name = "Hausbank" };
             Store.Add(mAccount);
             Session("KA-11", "1", null);

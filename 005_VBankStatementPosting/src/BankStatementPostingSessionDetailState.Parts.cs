@@ -78,7 +78,7 @@ namespace VBankStatementPosting
         }
 
         /// <summary>A posted or done session is read only; one free for posting keeps its settings.</summary>
-        public void EnableView(bool enable)
+        public override void EnableView(bool enable)
         {
             bool open = enable && !mFrame.PostedOKCheckBox.Checked && !mFrame.IsDoneOKCheckBox.Checked;
             mFrame.GeneralTabSheet.Enabled = open;

@@ -1,4 +1,4 @@
-// Stand-in for the host's business layer (BaseWrapper): the user's language.
+// Stand-in for the host's locale manager (BaseWrapper): the user's language, from the current UI culture.
 using System.Globalization;
 
 namespace BaseWrapper
@@ -7,11 +7,14 @@ namespace BaseWrapper
     {
         private static readonly LocaleManager sInstance = new LocaleManager();
         public static LocaleManager Instance() { return sInstance; }
-        public Locale GetLocale() { return new Locale(); }
+        public Locale GetLocale() { return new Locale(CultureInfo.CurrentUICulture); }
     }
 
     public partial class Locale
     {
-        public string GetLanguage() { return CultureInfo.CurrentUICulture.TwoLetterISOLanguageName; }
+        private readonly CultureInfo mCulture;
+        public Locale(CultureInfo culture) { mCulture = culture; }
+        /// <summary>The two-letter language code, e.g. "de".</summary>
+        public string GetLanguage() { return mCulture.TwoLetterISOLanguageName; }
     }
 }

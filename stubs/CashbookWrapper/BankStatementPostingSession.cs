@@ -192,7 +192,7 @@ namespace CashbookWrapper
 
         public static VPrintCallback PrintBankStatements(BankStatementPostingSession s, string language, string time)
         {
-            return new VPrintCallback("bank statements of session " + s.Code + " (" + language + ", " + time + ")");
+            return new VPrintCallback("print bank statements of session " + s.Code + " (" + language + ", " + time + ")");
         }
 
         public static VPrintCallback AllocateBankStatementsViaCallback(BankStatementPostingSession s)
@@ -227,7 +227,7 @@ namespace CashbookWrapper
     {
         public static VPrintCallback ExecuteKeyAnalysis(CompanyShort company, KeyTypeEnum type)
         {
-            return new VPrintCallback("key analysis " + type + " of company " + (company == null ? "" : company.GetCode()));
+            return new VPrintCallback("print key analysis " + type + " of company " + (company == null ? "" : company.GetCode()));
         }
     }
 

@@ -10,7 +10,6 @@ namespace NomledgerHelpers
     public partial class VAccountingCallbackListState<BoT, CallbackT, DataT> : VListState<BoT, DataT> where CallbackT : BWCallback<BoT>
     {
         protected VAccountingStateHelper mAccountingStateHelper = new VAccountingStateHelper();
-        protected bool mPreconditionsFailed;
         private bool mLoaded;
 
         public VAccountingCallbackListState() { }
@@ -41,6 +40,9 @@ namespace NomledgerHelpers
             catch (VException e)
             {
                 LoadExceptionHandler(e);
+            }
+            catch (InternalException)
+            {
             }
             mLoaded = true;
             FillGrid();

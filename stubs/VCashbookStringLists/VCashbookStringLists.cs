@@ -9,7 +9,7 @@ using VarCom10;
 
 namespace VCashbookStringLists
 {
-    public partial class TransactionDateTypeStringList : TEnumStringList<TransactionDateTypeEnum>
+    public partial class TransactionDateTypeStringList : VEnumStringList<TransactionDateTypeEnum>
     {
         public TransactionDateTypeStringList()
         {
@@ -19,7 +19,7 @@ namespace VCashbookStringLists
         }
     }
 
-    public partial class BankStatementTransferFormatTypeStringList : TEnumStringList<BankStatementTransferFormatTypeEnum>
+    public partial class BankStatementTransferFormatTypeStringList : VEnumStringList<BankStatementTransferFormatTypeEnum>
     {
         public BankStatementTransferFormatTypeStringList()
         {
@@ -28,7 +28,7 @@ namespace VCashbookStringLists
         }
     }
 
-    public partial class SpecialRecognitionFunctionTypeStringList : TEnumStringList<SpecialRecognitionFunctionTypeEnum>
+    public partial class SpecialRecognitionFunctionTypeStringList : VEnumStringList<SpecialRecognitionFunctionTypeEnum>
     {
         public SpecialRecognitionFunctionTypeStringList()
         {
@@ -39,7 +39,7 @@ namespace VCashbookStringLists
         }
     }
 
-    public partial class SpecialRecognitionActionTypeStringList : TEnumStringList<SpecialRecognitionActionTypeEnum>
+    public partial class SpecialRecognitionActionTypeStringList : VEnumStringList<SpecialRecognitionActionTypeEnum>
     {
         public SpecialRecognitionActionTypeStringList()
         {
@@ -49,7 +49,7 @@ namespace VCashbookStringLists
         }
     }
 
-    public partial class ReturnPaymentFeesStringList : TEnumStringList<ReturnPaymentFeesEnum>
+    public partial class ReturnPaymentFeesStringList : VEnumStringList<ReturnPaymentFeesEnum>
     {
         public ReturnPaymentFeesStringList()
         {

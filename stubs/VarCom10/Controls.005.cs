@@ -4,18 +4,6 @@ using System.Windows.Forms;
 
 namespace VarCom10
 {
-    public partial class TVComboBox
-    {
-        public bool Required { get; set; }
-        public Color RequiredColor { get; set; }
-        public Color AdditionalColor { get; set; }
-        public string LicenseCode { get; set; }
-        public int DropDownColumns { get; set; }
-        public char Delimiter { get; set; }
-        public int OldIndex { get; set; }
-        public int ItemIndex { get { return SelectedIndex; } set { if (value < Items.Count) SelectedIndex = value; } }
-    }
-
     public partial class TVPanel
     {
         public bool ShowBorderFrame { get { return BorderStyle != BorderStyle.None; } set { BorderStyle = value ? BorderStyle.FixedSingle : BorderStyle.None; } }
@@ -33,10 +21,4 @@ namespace VarCom10
         public void SetCellValue(int col, int row, object value, bool multiLine) { SetCellValue(col, row, value); }
     }
 
-    public partial class SharedImageList1 : ForwardSoftware.Windows.Forms.SharedImageLists { }
-
-    public partial class TVCheckBox
-    {
-        public Control VLabel { get; set; }
-    }
 }

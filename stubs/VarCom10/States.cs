@@ -131,7 +131,7 @@ namespace VarCom10
         public virtual void Reload() { ReloadImpl(); }
         public virtual void ReloadImpl() { mChanged = false; Initialize(); }
         public virtual void Print() { DoPrint(); }
-        public virtual void DoPrint() { if (GetPrintHelper() != null) GetPrintHelper().Print(); }
+        public virtual void DoPrint() { VPrintCallback callback = GetPrintCallback(); if (callback != null) callback.Run(); }
         public virtual void FirstItem() { }
         public virtual void PreviousItem() { }
         public virtual void NextItem() { }
@@ -241,7 +241,7 @@ namespace VarCom10
             if (mDocumentController != null) mDocumentController.UpdateActions();
         }
 
-        public virtual void ClearBos() { mBos = null; mPos = -1; if (mGrid != null) mGrid.RowsCount = 0; }
+        public void ClearBos() { mBos = null; mPos = -1; if (mGrid != null) mGrid.RowsCount = 0; }
 
         public virtual BoT GetSelected() { return IsValid() ? mBos[mPos] : default(BoT); }
         public virtual DataT GetSelectedData() { return default(DataT); }
