@@ -75,7 +75,7 @@ namespace Tests
         public void NewSessionIsSavedAndItsFileMovesToTheBackupFolder()
         {
             string file = Path.Combine(mDir, "auszug.txt");
-            File.WriteAllText(file, "1200;01.12.2026;100.00;Rechnung 4711");
+            File.WriteAllText(file, "01.12.2026;100.00;Rechnung 4711;Kunde A;DE001\n02.12.2026;-20.50;Gebühren;Hausbank;\n");
             string backup = Path.Combine(mDir, "backup");
             Directory.CreateDirectory(backup);
             mMain.Execute("NewAction");
@@ -98,6 +98,8 @@ namespace Tests
             Assert.Equal("Dezember", saved.Note);
             Assert.False(File.Exists(file));
             Assert.Single(Directory.GetFiles(backup, "auszug_*.txt"));
+            Assert.Equal(2, BankStatementEntry.GetBankStatementEntries(saved).Count);
+            Assert.True(saved.HasTransferred());
         }
 
         [Fact]

@@ -312,6 +312,18 @@ public class BSPDetailState : VarCom10.VDetailState<BankStatementPostingSession,
     this.mBankStatementEntryUnclearedOpenItemsListState.UpdateActions();
     this.mBankStatementEntryAllocatedOpenItemsListState.UpdateActions();
   }
+  /// <summary>
+  /// Stores the edited entries of both lists; the return after the save only updates the changed
+  /// flags (mCalledFromSave).
+  /// </summary>
+  public override void SaveImpl()
+  {
+    foreach (CashbookWrapper.BankStatementEntry entry in this.mBankStatementEntryUnclearedListState.GetBankStatementEntries())
+      entry.Commit();
+    foreach (CashbookWrapper.BankStatementEntry entry in this.mBankStatementEntryAllocatedListState.GetBankStatementEntries())
+      entry.Commit();
+    this.mCalledFromSave = true;
+  }
   public BankAccount GetBankAccount()
   {
     BankAccount result = mBo.GetBankAccount();
@@ -495,6 +507,13 @@ public class BSPDetailState : VarCom10.VDetailState<BankStatementPostingSession,
       result = false;
     }
     return result;
+  }
+  /// <summary>
+  /// Whether the shown session is released for posting; its entries are then no longer edited.
+  /// </summary>
+  public bool IsFreeForPosting()
+  {
+    return mBo != null && mBo.HasFreeForPosting() && mBo.GetFreeForPosting().GetOK();
   }
   public BankStatementPostingSession GetSession()
   {

@@ -25,6 +25,15 @@ namespace VBankStatementPosting
     BankStatementPostingController mController;
     DataSource<CashbookWrapper.BankStatementEntry, VarCom10.EmptyData> mDataSource;
 
+    public BSPTransferFieldDataListState(TVBSPTransferFieldDataListFrame frame, BankStatementPostingController controller, DataSource<CashbookWrapper.BankStatementEntry, VarCom10.EmptyData> dataSource)
+      : base(controller)
+    {
+      mFrame = frame;
+      mController = controller;
+      mDataSource = dataSource;
+      mGrid = frame.Grid;
+    }
+
     [HandleProcessCorruptedStateExceptions]
     protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {

@@ -46,6 +46,23 @@ namespace VBankStatementPosting
 		OpenItemFieldStringList mOpenItemFieldStringList = null;
 		OpenItemFieldBesrStringList mOpenItemFieldBesrStringList = null;
 		ConcatenateReasonsOfPaymentStringList mConcatenateReasonsOfPaymentStringList = null;
+
+		public BankStatementOIIdentifikationListState(TVBankStatementOIIdentifikationListFrame frame, BankStatementPostingController controller, BSPAllocationDetailState parent, DataSource<BankStatementEntry, BankStatementIdentification> dataSource)
+			: base(controller)
+		{
+			mFrame = frame;
+			mController = controller;
+			mParent = parent;
+			mDataSource = dataSource;
+			mGrid = frame.Grid;
+			mSearchOperationTypeStringList = new SearchOperationTypeStringList();
+			mSearchJoinTypeStringList = new SearchJoinTypeStringList();
+			mBankStatementTransferFieldTypeStringList = new BankStatementTransferFieldTypeStringList();
+			mReadUntilCharacterTypeStringList = new ReadUntilCharacterTypeStringList();
+			mOpenItemFieldStringList = new OpenItemFieldStringList();
+			mOpenItemFieldBesrStringList = new OpenItemFieldBesrStringList();
+			mConcatenateReasonsOfPaymentStringList = new ConcatenateReasonsOfPaymentStringList();
+		}
 		
 		/// <summary>
 		/// Detaches the frame from this state before the string lists are freed.

@@ -583,7 +583,7 @@ namespace VBankStatementPosting
     }
 
     public bool IsFreeForPosting() {
-      return mFrame.PostedOKCheckBox.Checked;
+      return mFrame.FreeForPostingOKCheckBox.Checked;
     }
     /// <summary>
     /// Returns null when there is no business object or when neither flag is set.

@@ -4,7 +4,8 @@ using System.Collections.Generic;
 
 namespace BaseWrapper
 {
-    public delegate void CallbackEventHandler();
+    /// <summary>Raised with the number of objects delivered (PutData) or in all (Finish).</summary>
+    public delegate void CallbackEventHandler(int count);
 
     /// <summary>A query's objects, taken from the front; EventPutData says more arrived, EventFinish that the query ended.</summary>
     public partial class BWCallback<T> : System.IDisposable
@@ -27,8 +28,9 @@ namespace BaseWrapper
         /// <summary>Tells the listeners what is there: the objects, then the end of the query.</summary>
         public void Deliver()
         {
-            if (mObjects.Count > 0) EventPutData?.Invoke();
-            EventFinish?.Invoke();
+            int count = mObjects.Count;
+            if (count > 0) EventPutData?.Invoke(count);
+            EventFinish?.Invoke(count);
         }
 
         /// <summary>Every object still waiting, in order.</summary>

@@ -9,6 +9,7 @@ namespace BaseWrapper
         public VString(VString other) : this(other == null ? "" : other.ToString()) { }
         public static implicit operator string(VString s) { return s == null ? null : s.mValue; }
         public string op_Implicit() { return mValue; }
+        public void op_Assign(VString other) { mValue = other == null ? "" : other.mValue; }
         public bool IsEmpty() { return mValue.Length == 0; }
         public int CompareTo(VString other) { return string.CompareOrdinal(mValue, other == null ? "" : other.mValue); }
         public override bool Equals(object obj) { return obj != null && mValue == obj.ToString(); }

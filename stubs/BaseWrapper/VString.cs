@@ -5,7 +5,7 @@ namespace BaseWrapper
 {
     public partial class VString : IDisposable
     {
-        private readonly string mValue;
+        private string mValue;
         public VString(string value) { mValue = value ?? ""; }
         public override string ToString() { return mValue; }
         public void Dispose() { }

@@ -27,7 +27,7 @@ namespace CashbookWrapper
     public enum SpecialRecognitionFunctionTypeEnum { ACCOUNT, REFERENCE, VOUCHERROW, DESCRIPTION }
     public enum SpecialRecognitionActionTypeEnum { AUTOBOOK, SUGGEST, NONE }
     public enum TransactionDateTypeEnum { BANKSTATEMENT, VALUEDATE, BANKSTATEMENTPOSTINGSESSION }
-    public enum BankStatementTransferFormatTypeEnum { ASCII, BANKSTATEMENT }
+    public enum BankStatementTransferFormatTypeEnum { ASCII, BANKSTATEMENT, btftvCAMT052_V2 }
 
     /// <summary>What recognition does first, second, ...: a function and the action on a hit.</summary>
     public partial class RecognitionPriority : IDisposable
@@ -139,7 +139,16 @@ namespace CashbookWrapper
             if (company != null) OIDCompany = company.ObjectID;
             if (IsNew()) { Creator = Priravio.Instance().GetUserID(); CreationDate = VDate.Today(); }
             if (string.IsNullOrEmpty(Code)) throw new VException("BankStatementPosting", "Bitte eine Bezeichnung eingeben.", 10001, false);
-            Commit();
+            // The server takes over the statement file of a session that has no entries yet.
+            List<BankStatementEntry> imported = null;
+            if (!string.IsNullOrEmpty(FileName) && System.IO.File.Exists(FileName) && (IsNew() || BankStatementEntry.GetBankStatementEntries(this).Count == 0))
+                imported = BankStatementEntry.Import(this, FileName);
+            BankStatementPostingSession stored = ObjectID == null ? null : Store.Find<BankStatementPostingSession>(ObjectID);
+            if (stored != null && stored != this) stored.op_Assign(this); else Commit();
+            if (imported == null) return;
+            Store.Record("transfer bank statement file " + FileName + ": " + imported.Count + " entries");
+            foreach (BankStatementEntry e in imported) { e.OIDSession = ObjectID; e.Commit(); }
+            if (Transferred == null) { Transferred = new WorkflowStep(true); if (stored != null && stored != this) stored.Transferred = Transferred; }
         }
 
         /// <summary>Reads the stored values again (a new session keeps what it has).</summary>

@@ -8,9 +8,11 @@ namespace NomledgerWrapper
     {
         public string OIDCompany;
         public VCurrency BaseCurrency;
-        public int TolDaysDiscountCust, TolDaysDiscountSupp;
+        public short TolDaysDiscountCust, TolDaysDiscountSupp;
+        /// <summary>The company's ledger (its id is the finance setup's).</summary>
+        public BoBase GetLedger() { return new BoBase { ObjectID = ObjectID }; }
         public VCurrency GetBaseCurrency() { return BaseCurrency ?? new VCurrency(); }
-        public int GetTolDaysDiscountCust() { return TolDaysDiscountCust; }
-        public int GetTolDaysDiscountSupp() { return TolDaysDiscountSupp; }
+        public short GetTolDaysDiscountCust() { return TolDaysDiscountCust; }
+        public short GetTolDaysDiscountSupp() { return TolDaysDiscountSupp; }
     }
 }

@@ -64,7 +64,21 @@ namespace PersonalAccWrapper
         public BankStatementTransferFormatTypeEnum TransferFormatType;
         public ASCIITransferFormat ASCIITransferFormatProp;
         public PaymentExportFormat BankStatementTransferFormatProp;
+        public SpecificGiroAndDepositSetting Setting = new SpecificGiroAndDepositSetting();
         public bool HasASCIITransferFormat { get { return ASCIITransferFormatProp != null; } }
         public bool HasBankStatementTransferFormat { get { return BankStatementTransferFormatProp != null; } }
+    }
+
+    /// <summary>The account's settings for giro and deposit postings.</summary>
+    public partial class SpecificGiroAndDepositSetting
+    {
+        public ReconciliationAndRevaluation ReconciliationAndRevaluationProp = new ReconciliationAndRevaluation();
+    }
+
+    /// <summary>Where entries without a match are booked (a nominal account, when set).</summary>
+    public partial class ReconciliationAndRevaluation
+    {
+        public NomledgerWrapper.NominalLedgerItemShort BSIPostingsWithoutMatch;
+        public bool HasBSIPostingsWithoutMatch { get { return BSIPostingsWithoutMatch != null; } }
     }
 }

@@ -177,7 +177,7 @@ namespace VarCom10
         }
     }
 
-    public enum EnumModuleType { List, Detail, mtPublic, mtPrivate }
+    public enum EnumModuleType { List, Detail, mtPublic, mtPrivate, emtNone }
 
     public delegate void MasterMessageEvent(int msg, object param);
 

@@ -241,7 +241,7 @@ namespace VarCom10
             if (mDocumentController != null) mDocumentController.UpdateActions();
         }
 
-        public void ClearBos() { mBos = null; mPos = -1; if (mGrid != null) mGrid.RowsCount = 0; }
+        public virtual void ClearBos() { mBos = null; mPos = -1; if (mGrid != null) mGrid.RowsCount = 0; }
 
         public virtual BoT GetSelected() { return IsValid() ? mBos[mPos] : default(BoT); }
         public virtual DataT GetSelectedData() { return default(DataT); }
@@ -323,7 +323,7 @@ namespace VarCom10
         public VNewDetailState(VDocumentController controller, DataSource<BoT, DataT> dataSource) : base(controller, dataSource) { }
     }
 
-    public enum VFormatType { ftNone, ftString, ftInt, ftFixed, ftDate, ftBool, ftCurrency, ftPercent, _String = ftString, _Date = ftDate, _Int = ftInt, _Fixed = ftFixed, _Bool = ftBool, VFORMAT_ENUM_UNKNOWN = ftNone }
+    public enum VFormatType { ftNone, ftString, ftInt, ftFixed, ftDate, ftBool, ftCurrency, ftPercent, _String = ftString, _Date = ftDate, _Int = ftInt, _Fixed = ftFixed, _Bool = ftBool, VFORMAT_ENUM_UNKNOWN = ftNone, VFORMAT_BOOLEAN = ftBool, VFORMAT_DATE = ftDate, VFORMAT_FIXEDPOINT = ftFixed, VFORMAT_KEY = ftString }
 
     /// <summary>Formats a cell's value for display.</summary>
     public partial class VCellFormatter

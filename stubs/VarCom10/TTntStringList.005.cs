@@ -1,4 +1,5 @@
 // Stand-in for the host's control library (VarCom10): members of the string lists the bank statement posting part calls.
+using System;
 using System.Collections.Generic;
 
 namespace VarCom10
@@ -8,6 +9,20 @@ namespace VarCom10
         /// <summary>The index of the entry standing for the object (-1 when none).</summary>
         public int GetIndex(object o) { return mObjects.FindIndex(x => Equals(x, o)); }
         public object GetObject(ref int index) { return GetObject(index); }
+    }
+
+    public partial class VEnumStringList<E>
+    {
+        /// <summary>The value whose text is shown (the first value when the text is not in the list).</summary>
+        public E GetEnum(string text) { return GetEnum(Math.Max(0, mStrings.IndexOf(text ?? ""))); }
+        public string GetString(E value) { return GetString(GetIndex(value)); }
+    }
+
+    public partial class VObjectStringList<T>
+    {
+        /// <summary>The object whose text is shown (null when the text is not in the list).</summary>
+        public T GetObject(string text) { int i = mStrings.IndexOf(text ?? ""); return i < 0 ? default(T) : (T)GetObject(i); }
+        public string GetStringOf(T bo) { return GetString(mObjects.IndexOf(bo)); }
     }
 
     public partial class VDocumentController

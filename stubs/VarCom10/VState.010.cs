@@ -87,6 +87,7 @@ namespace VarCom10
                 if (mWork != null) mWork();
             }
             finally { IsRunning = false; }
+            OnFinished();
         }
     }
 
