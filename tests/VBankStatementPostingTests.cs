@@ -31,11 +31,43 @@ namespace Tests
             mAccount = new BankAccount { OIDCompany = "1", Code = "1200", Name = "Hausbank" };
             Store.Add(mAccount);
             Session("KA-11", "1", null);
-            Session("KA-12", "1", s => s.Transferred = new WorkflowStep(true));
+            mSession = Session("KA-12", "1", s => s.Transferred = new WorkflowStep(true));
+            Store.Add(new NominalLedgerItemMedium { ObjectID = "N1", OIDCompany = "1", Code = "6800", ShortName = "Bankgebühren" });
+            Store.Add(new PersonalAccountShort { ObjectID = "P1", OIDCompany = "1", Code = "10001", ShortAddress = "Kunde A", Type = PersonalAccountTypeEnum.PA_TYPE_CUSTOMER });
+            Store.Add(new InvoiceAllocationOpenItem { OIDCompany = "1", OidPersonalAccount = "P1", ReferenceNumber = "RE-4711", DueDate = new VDate(2026, 12, 15),
+                ForeignOriginalAmount = new VFixed(100), BaseOriginalAmount = new VFixed(100), ForeignOpenAmount = new VFixed(100), BaseOpenAmount = new VFixed(100) });
+            BankStatementIdentification rule = new BankStatementIdentification { OIDCompany = "1", OidAccount = "P1", BankStatementAllocationType = BankStatementAllocationTypeEnum.BS_PERSONAL };
+            rule.Fields.Add(new BankStatementIdentificationField { Value = "4711" });
+            Store.Add(rule);
+            mInvoice = Entry("01.12.2026", 100m, "Rechnung 4711", "DE001");
+            mFees = Entry("02.12.2026", -20.5m, "Kontoführung", "");
             Session("KB-01", "1", s => s.IsDone = new WorkflowStep(true));
             Session("X-200", "2", null);
             mMain.Show();
             mDoc = (TVBankStatementPostingForm)mMain.OpenDocument("VBankStatementPosting");
+        }
+
+        private readonly BankStatementPostingSession mSession;
+        private readonly BankStatementEntry mInvoice, mFees;
+
+        private BankStatementEntry Entry(string date, decimal amount, string text, string iban)
+        {
+            BankStatementEntry e = new BankStatementEntry { OIDSession = mSession.ObjectID, ValueDate = VDate.Parse(date), ForeignAmount = new VFixed(amount), BaseAmount = new VFixed(amount), Description = text };
+            e.TransferFieldDatas.Add(new TransferFieldData { BankStatementTransferFieldType = BankStatementTransferFieldTypeEnum.EBankStatementTransferFieldTypeReasonForPayment, DataFieldTypeText = text });
+            e.TransferFieldDatas.Add(new TransferFieldData { BankStatementTransferFieldType = BankStatementTransferFieldTypeEnum.EBankStatementTransferFieldTypeAccountNumber, DataFieldTypeText = iban });
+            Store.Add(e);
+            return e;
+        }
+
+        private VStateGrid Uncleared { get { return mDoc.EntriesFrame.VBSPTransferFieldDataShortListFrame_1.Grid; } }
+        private VStateGrid Allocated { get { return mDoc.EntriesFrame.VBSPTransferFieldDataShortListFrame_2.Grid; } }
+
+        private void AllocateKA12()
+        {
+            Select("KA-12");
+            Assert.True(mDoc.AllocateAction.Enabled);
+            mDoc.AllocateAction.DoExecute();
+            Assert.Same(mDoc.mEntriesState, mDoc.GetDocumentController().GetState());
         }
 
         public void Dispose() { mMain.Dispose(); try { Directory.Delete(mDir, true); } catch (IOException) { } }
@@ -158,6 +190,21 @@ namespace Tests
             Assert.Contains("print key analysis BANK_STATEMENT_POSTING_COUNTRY of company 100", Store.Requests);
             mDoc.PrintBankStatementsAction.DoExecute();
             Assert.Contains(Store.Requests, r => r.StartsWith("print bank statements of session KA-11"));
+        }
+
+        [Fact]
+        public void AllocationRecognisesEntriesAndSplitsTheLists()
+        {
+            AllocateKA12();
+            Assert.Contains("allocate bank statements of session KA-12", Store.Requests);
+            Assert.Equal(BankStatementEntryStateEnum.FullyAllocated, mInvoice.BankStatementEntryState);
+            Assert.Equal("P1", mInvoice.PersonalAccountAllocation.GetPersonalAccountOneOff().GetPersonalAccountShort().ObjectID);
+            Assert.Equal(BankStatementEntryStateEnum.Unallocated, mFees.BankStatementEntryState);
+            Assert.Equal(1, Uncleared.GetRowCount());
+            Assert.Equal("Kontoführung", Uncleared.GetCellValueAsString(18, 0));
+            Assert.Equal("Nicht erkannt", Uncleared.GetCellValueAsString(28, 0));
+            Assert.Equal(1, Allocated.GetRowCount());
+            Assert.Equal("10001", Allocated.GetCellValueAsString(2, 0));
         }
 
         [Fact]

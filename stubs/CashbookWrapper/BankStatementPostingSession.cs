@@ -11,7 +11,7 @@ using VarCom10;
 namespace CashbookWrapper
 {
     /// <summary>One step of a session's workflow: who, when, and whether it is done.</summary>
-    public partial class WorkflowStep : IDisposable
+    public partial class WorkflowStep : BoBase
     {
         public string Ident = "";
         public VDate Date = new VDate();
@@ -21,7 +21,6 @@ namespace CashbookWrapper
         public VString GetIdent() { return new VString(Ident); }
         public VDate GetDate() { return Date; }
         public bool GetOK() { return OK; }
-        public void Dispose() { }
     }
 
     public enum SpecialRecognitionFunctionTypeEnum { ACCOUNT, REFERENCE, VOUCHERROW, DESCRIPTION }

@@ -25,7 +25,13 @@ namespace VarCom10
         public object AdditionalExcelInfo { get; set; }
         public bool AdvanceOnEnter { get; set; }
         public StringCollection ColumnHidden { get; set; }
-        public StringCollection ColumnHide { get; set; }
+        private StringCollection mColumnHide;
+        /// <summary>One entry a column ("true": the user may show it); as many entries as the grid has columns.</summary>
+        public StringCollection ColumnHide
+        {
+            get { if (mColumnHide == null) mColumnHide = new StringCollection(); while (mColumnHide.Count < ColumnCount) mColumnHide.Add("true"); return mColumnHide; }
+            set { mColumnHide = value; }
+        }
         public bool EditorMode { get; set; }
         public int FixedCols { get; set; }
         public ImageList GridImages { get; set; }

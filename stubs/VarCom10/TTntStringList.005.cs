@@ -21,8 +21,10 @@ namespace VarCom10
     public partial class VObjectStringList<T>
     {
         /// <summary>The object whose text is shown (null when the text is not in the list).</summary>
-        public T GetObject(string text) { int i = mStrings.IndexOf(text ?? ""); return i < 0 ? default(T) : (T)GetObject(i); }
-        public string GetStringOf(T bo) { return GetString(mObjects.IndexOf(bo)); }
+        /// <summary>The object whose text is shown; a text not in the list is an internal error.</summary>
+        public T GetObject(string text) { int i = mStrings.IndexOf(text ?? ""); if (i < 0) throw new BaseWrapper.InternalException("not in list: " + text); return (T)GetObject(i); }
+        /// <summary>The text shown for the object; an object not in the list is a string list error.</summary>
+        public string GetStringOf(T bo) { int i = mObjects.IndexOf(bo); if (i < 0) throw new StringListException("not in list"); return GetString(i); }
     }
 
     public partial class VDocumentController
