@@ -1,5 +1,4 @@
 using BaseWrapper;
-using FrameworkWrapper;
 using PersonnelWrapper;
 using PReportsWrapper;
 using System;
@@ -44,6 +43,35 @@ namespace VAEins
     AEinsAdvice mAEinsAdvice;
 
     #region TVorgabenA1OkCancelDialog
+
+    public TVorgabenA1OkCancelDialog(AEinsController controller)
+    {
+      InitializeComponent();
+      mController = controller;
+      mHealthFund = new PersonnelWrapper.HealthFund();
+      mEnterLikeTab = true;
+    }
+
+    /// <summary>
+    /// Looks the different health insurer up by the text typed; showDialog offers the choice even
+    /// for a single match. Without a match the field is emptied.
+    /// </summary>
+    public void SearchHealthFund(bool showDialog)
+    {
+      HealthFund fund = mController.GetHealthFundSearchForm().Search(showDialog, HealthfundVEditPanel.Text);
+      mHealthFund.SetHealthFund(fund);
+      HealthfundVEditPanel.Text = fund == null ? "" : fund.Name;
+    }
+
+    /// <summary>
+    /// A different health insurer is asked for (and then required) for a posting that begins
+    /// before 2019: later postings are reported through the employee's own health insurer.
+    /// </summary>
+    public bool HealthFundVisible()
+    {
+      VDate beginn = GetBeginn();
+      return !beginn.IsEmpty() && beginn.GetDate() < new DateTime(2019, 1, 1);
+    }
 
     public string GetOidEmployee()
     {

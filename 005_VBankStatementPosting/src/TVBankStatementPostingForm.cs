@@ -206,11 +206,18 @@ namespace VBankStatementPosting
         private readonly BSPDetailState mEntries;
         public SelectedEntry(BSPDetailState entries) { mEntries = entries; }
 
-        public BankStatementEntry GetSelected()
+        private BSPTransferFieldDataShortListState List
         {
-            int page = mEntries.mFrame.PageControl1.ActivePageIndex;
-            BSPTransferFieldDataShortListState list = page >= 2 ? mEntries.GetBankStatementEntryAllocatedListState() : mEntries.GetBankStatementEntryUnclearedListState();
-            return list.GetSelected();
+            get { return mEntries.mFrame.PageControl1.ActivePageIndex >= 2 ? mEntries.GetBankStatementEntryAllocatedListState() : mEntries.GetBankStatementEntryUnclearedListState(); }
+        }
+
+        public BankStatementEntry GetSelected() { return List.GetSelected(); }
+
+        /// <summary>Selects the entry in the list shown.</summary>
+        public void SetSelectedBo(BankStatementEntry entry)
+        {
+            int row = List.mBos == null ? -1 : List.mBos.IndexOf(entry);
+            if (row >= 0) List.mGrid.SelectRow(row);
         }
 
         public EmptyData GetSelectedData() { return null; }

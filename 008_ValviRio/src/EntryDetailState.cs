@@ -5,7 +5,6 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using BaseWrapper;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 using PersonnelBosEEWrapper;
 using PersonnelCompassignmentWrapper;
 using PersonnelGlobalWrapper;

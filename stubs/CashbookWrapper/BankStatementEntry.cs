@@ -26,7 +26,7 @@ namespace CashbookWrapper
     public partial class BankStatementEntry : BoBase
     {
         public string OIDSession, Description = "", Currency = "";
-        public VDate ValueDate = new VDate(), EntryDate = new VDate();
+        public VDate ValueDate = new VDate(VDate.EMPTYDATE), EntryDate = new VDate(VDate.EMPTYDATE);
         public VFixed ForeignAmount = new VFixed(), BaseAmount = new VFixed(), Charges = new VFixed(), BaseCharges = new VFixed();
         public ConversionRate ConversionRate;
         public BankStatementAllocationTypeEnum AllocationType;

@@ -14,7 +14,7 @@ namespace CashbookWrapper
     public partial class WorkflowStep : BoBase
     {
         public string Ident = "";
-        public VDate Date = new VDate();
+        public VDate Date = new VDate(VDate.EMPTYDATE);
         public bool OK;
         public WorkflowStep() { }
         public WorkflowStep(bool ok) { OK = ok; Ident = Priravio.Instance().GetUserID(); Date = VDate.Today(); }
@@ -43,7 +43,7 @@ namespace CashbookWrapper
     public partial class BankStatementPostingSession : BoBase
     {
         public string OIDCompany, Code = "", Note = "", PostingText = "", Creator = "", FileName = "", BackupDirectory = "";
-        public VDate CreationDate = new VDate(), ValueDate = new VDate(), TransactionDate = new VDate();
+        public VDate CreationDate = new VDate(VDate.EMPTYDATE), ValueDate = new VDate(VDate.EMPTYDATE), TransactionDate = new VDate(VDate.EMPTYDATE);
         public BankAccount BankAccount;
         public bool RecognitionOfBankDetails;
         public TransactionDateTypeEnum TransactionDateType;
@@ -65,7 +65,7 @@ namespace CashbookWrapper
         {
             op_Assign(other);
             if (!asNew) return;
-            ObjectID = null; Code = ""; FileName = ""; Creator = ""; CreationDate = new VDate();
+            ObjectID = null; Code = ""; FileName = ""; Creator = ""; CreationDate = new VDate(VDate.EMPTYDATE);
             Transferred = FreeForPosting = Posted = IsDone = null;
         }
 
@@ -116,8 +116,8 @@ namespace CashbookWrapper
         public void SetFileName(string v) { FileName = v ?? ""; }
         public void SetBackupDirectory(string v) { BackupDirectory = v ?? ""; }
         public void SetBankAccount(BankAccount v) { BankAccount = v; }
-        public void SetValueDate(VDate v) { ValueDate = v ?? new VDate(); }
-        public void SetTransactionDate(VDate v) { TransactionDate = v ?? new VDate(); }
+        public void SetValueDate(VDate v) { ValueDate = v ?? new VDate(VDate.EMPTYDATE); }
+        public void SetTransactionDate(VDate v) { TransactionDate = v ?? new VDate(VDate.EMPTYDATE); }
         public void SetRecognitionOfBankDetails(bool v) { RecognitionOfBankDetails = v; }
         public void SetTransactionDateType(TransactionDateTypeEnum v) { TransactionDateType = v; }
         public void SetBankStatementTransferFormatType(BankStatementTransferFormatTypeEnum v) { BankStatementTransferFormatType = v; }

@@ -13,7 +13,7 @@ namespace PersonalAccWrapper
     /// <summary>A discount of an open item, valid until a date.</summary>
     public partial class OpenItemDiscount : IDisposable
     {
-        public VDate Until = new VDate();
+        public VDate Until = new VDate(VDate.EMPTYDATE);
         public VFixed Percent = new VFixed();
 
         /// <summary>The first discount still valid at the date (with the tolerance days), null when none.</summary>
@@ -29,7 +29,7 @@ namespace PersonalAccWrapper
     {
         public string OIDCompany, OidPersonalAccount, ProcessId = "", ReferenceNumber = "", Note = "", Currency = "";
         public int SequenceNumber;
-        public VDate DocumentDate = new VDate(), DueDate = new VDate();
+        public VDate DocumentDate = new VDate(VDate.EMPTYDATE), DueDate = new VDate(VDate.EMPTYDATE);
         public VFixed ForeignOriginalAmount = new VFixed(), BaseOriginalAmount = new VFixed(), ForeignOpenAmount = new VFixed(), BaseOpenAmount = new VFixed();
         public VFixed ForeignSettlementAmount = new VFixed(), BaseSettlementAmount = new VFixed();
         public VFixed ForeignDiscountAmount, BaseDiscountAmount, PercentDiscount = new VFixed(), PercentDiscountForDisplay, ReturnPaymentAmount = new VFixed();
@@ -171,7 +171,7 @@ namespace PersonalAccWrapper
     public partial class AllocatedPayment : BoBase
     {
         public string OIDCompany, OidPersonalAccount, ReferenceNumber = "";
-        public VDate Date = new VDate();
+        public VDate Date = new VDate(VDate.EMPTYDATE);
         public VFixed Amount = new VFixed();
 
         /// <summary>The payments as open items of the entry: their amount is open and settled in full.</summary>

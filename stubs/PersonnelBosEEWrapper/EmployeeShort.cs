@@ -9,15 +9,16 @@ namespace PersonnelBosEEWrapper
         public string Surname = "";
         public string Firstname = "";
         public string CompanyOid;
-        public VDate ExitDate = new VDate();
+        public VDate ExitDate = new VDate(VDate.EMPTYDATE);
 
         public EmployeeShort() { }
         /// <summary>A copy of the employee (the same object id).</summary>
         public EmployeeShort(EmployeeShort other)
         {
             if (other == null) return;
-            ObjectID = other.ObjectID; PersonnelNumber = other.PersonnelNumber; Surname = other.Surname;
-            Firstname = other.Firstname; CompanyOid = other.CompanyOid; ExitDate = new VDate(other.ExitDate);
+            ObjectID = other.ObjectID;
+            foreach (System.Reflection.FieldInfo f in typeof(EmployeeShort).GetFields()) f.SetValue(this, f.GetValue(other));
+            ExitDate = new VDate(other.ExitDate);
         }
 
         public int GetPersonnelNumber() { return PersonnelNumber; }

@@ -4,11 +4,6 @@ using System.Windows.Forms;
 
 namespace VarCom10
 {
-    public partial class TVPanel
-    {
-        public bool ShowBorderFrame { get { return BorderStyle != BorderStyle.None; } set { BorderStyle = value ? BorderStyle.FixedSingle : BorderStyle.None; } }
-    }
-
     public partial class TVDateField
     {
         /// <summary>Sets an empty date (VDate.EMPTYDATE) or the open end (VDate.MAXDATE).</summary>

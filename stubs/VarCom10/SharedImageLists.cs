@@ -1,6 +1,5 @@
-// Stand-in for the host's shared image lists (ForwardSoftware.Windows.Forms, used with VarCom10's
-// SharedImageList1): the interface a designer casts the shared image list component to before
-// asking it for a form's own image list. The parts name it under ForwardSoftware.Windows.Forms.
+// Stand-in for the host's shared image lists (ForwardSoftware.Windows.Forms): the interface a designer casts the
+// shared image list component to before asking it for a form's own image list.
 using System.ComponentModel;
 using System.Windows.Forms;
 

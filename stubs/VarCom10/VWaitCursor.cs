@@ -1,4 +1,4 @@
-// Stand-in for the host's control library (VarCom10): the wait cursor while a block runs.
+// Stand-in for the host's wait cursor (VarCom10.VWaitCursor): shows the wait cursor while it lives.
 using System;
 using System.Windows.Forms;
 
@@ -6,8 +6,8 @@ namespace VarCom10
 {
     public partial class VWaitCursor : IDisposable
     {
-        private readonly Cursor mOld = Cursor.Current;
-        public VWaitCursor() { Cursor.Current = Cursors.WaitCursor; }
-        public void Dispose() { Cursor.Current = mOld; }
+        private readonly Cursor mOld;
+        public VWaitCursor() { mOld = Cursor.Current; Cursor.Current = Cursors.WaitCursor; }
+        public void Dispose() { Cursor.Current = mOld ?? Cursors.Default; }
     }
 }

@@ -1,8 +1,8 @@
-// Stand-in for the host's personnel business layer (PersonnelWrapper): the sort order of an employee list.
+// Stand-in for the host's personnel business layer (BaseWrapper): the sort order of an employee list.
 using System;
 using System.Collections.Generic;
 
-namespace PersonnelWrapper
+namespace BaseWrapper
 {
     public partial class Sortierung : IDisposable
     {
