@@ -208,6 +208,110 @@ namespace Tests
         }
 
         [Fact]
+        public void AnEntryIsAllocatedToAnAccountWithCostingAndSaved()
+        {
+            Store.Add(new BasicCostingWrapper.CostCentreBase { OIDCompany = "1", Code = "100", Name = "Verwaltung" });
+            Store.All<NominalLedgerItemMedium>().Single().Costing = true;
+            AllocateKA12();
+            BSPTransferFieldDataShortListState list = mDoc.mEntriesState.GetBankStatementEntryUnclearedListState();
+            Uncleared.SetCellValue(1, 0, "Nicht zugeordnet (Sachkonto)");
+            list.GridComboBoxDataChanged(1, 0, 0);
+            string value = "6800";
+            list.GridDetailInvoked(2, 0, ref value, false);
+            Assert.Equal("Bankgebühren", Uncleared.GetCellValueAsString(3, 0));
+            value = "100";
+            list.GridDetailInvoked(32, 0, ref value, false);
+            Assert.Equal("100", value);
+            mMain.Execute("SaveAction");
+            Assert.Equal(BankStatementAllocationTypeEnum.bsatvNichtZugeordnet, mFees.AllocationType);
+            Assert.Equal("6800", mFees.NominalAccount.Code);
+            Assert.Equal("100", mFees.CostCentre.Code);
+            Assert.Equal(BankStatementTaxTypeEnum.btsverTaxFree, mFees.TaxType);
+        }
+
+        [Fact]
+        public void OpenItemsSettleAnEntryWithARemainder()
+        {
+            AllocateKA12();
+            mDoc.EntriesFrame.PageControl1.SelectedIndex = 3;
+            BSPOpenItemListState items = mDoc.mEntriesState.GetBankStatementEntryAllocatedOpenItemsListState();
+            TVBSPOpenItemListFrame frame = mDoc.EntriesFrame.VBSPOpenItemListFrame_2;
+            Assert.True(frame.AddOpenItemAction.Enabled);
+            VCashbookDialogs.SelectionAnswers.Rows.Enqueue(new[] { 0 });
+            frame.AddOpenItemAction.DoExecute();
+            Assert.Equal(1, frame.Grid.GetRowCount());
+            Assert.Equal("RE-4711", frame.Grid.GetCellValueAsString((int)BSPOpenItemListState.COL.CELL_INVOICE_NUMBER, 0));
+            Assert.Equal("100.00", frame.Grid.GetCellValueAsString((int)BSPOpenItemListState.COL.CELL_SETTLEMENT_AMOUNT, 0));
+            Assert.Equal("0.00", frame.SettlementBaseAmountNumberField.Text);
+            frame.SetNotOKToAllOpenItem.DoExecute();
+            Assert.Equal("100.00", frame.SettlementBaseAmountNumberField.Text);
+            frame.SetReverseOKToAllOpenItem.DoExecute();
+            frame.AddRemainderOpenItemAction.DoExecute();
+            Assert.Same(mDoc.mAllocatedRemainderState, mDoc.GetDocumentController().GetState());
+            mDoc.RemainderFrame.NoteEdit.Text = "Rest folgt";
+            TVMessageDialog.Answers.Enqueue(System.Windows.Forms.DialogResult.Yes);
+            mMain.Execute("BackAction");
+            Assert.Same(mDoc.mEntriesState, mDoc.GetDocumentController().GetState());
+            mMain.Execute("SaveAction");
+            InvoiceAllocationOpenItem settled = mInvoice.PersonalAccountAllocation.GetAllocatedOpenItems().Single();
+            Assert.Equal(100m, settled.ForeignSettlementAmount.Value);
+            Assert.True(settled.HasRemainderOpenItem());
+            Assert.Equal("Rest folgt", settled.Note);
+        }
+
+        [Fact]
+        public void BankDetailsIdentificationIsCreatedOnce()
+        {
+            AllocateKA12();
+            mDoc.EntriesFrame.PageControl1.SelectedIndex = 2;
+            TVBSPTransferFieldDataShortListFrame frame = mDoc.EntriesFrame.VBSPTransferFieldDataShortListFrame_2;
+            Assert.True(frame.CreateBankDetailsIdentificationAction.Enabled);
+            frame.CreateBankDetailsIdentificationAction.DoExecute();
+            Assert.Contains("Die Bankverbindungs-Erkennung wurde angelegt.", TVMessageDialog.Shown);
+            BankStatementIdentification created = Store.All<BankStatementIdentification>().Single(r => r.Fields.Any(f => f.Value == "DE001"));
+            Assert.Equal("P1", created.OidAccount);
+            frame.CreateBankDetailsIdentificationAction.DoExecute();
+            Assert.Contains("Die Bankverbindungs-Erkennung gibt es schon.", TVMessageDialog.Shown);
+        }
+
+        [Fact]
+        public void RecognitionRuleOfAnEntryIsMaintained()
+        {
+            AllocateKA12();
+            mDoc.RecognitionAction.DoExecute();
+            Assert.Same(mDoc.mAllocationState, mDoc.GetDocumentController().GetState());
+            TVBSPAllocationDetailFrame frame = mDoc.AllocationFrame;
+            frame.LedgerTypeComboBox.SelectedIndex = 0;
+            mDoc.mAllocationState.LedgerTypeChanged();
+            frame.PaymentTypeVComboBox.SelectedIndex = 1;
+            frame.AccountEditPanel.Text = "6800";
+            mDoc.mAllocationState.SelectPersonalAccount(false);
+            mDoc.AllocationFrame.VBankStatementIdentifikationListFrame_1.NewAction.DoExecute();
+            VStateGrid fields = frame.VBankStatementIdentifikationListFrame_1.Grid;
+            fields.SetCellValue(2, 0, "Kontoführung");
+            mMain.Execute("SaveAction");
+            BankStatementIdentification rule = Store.All<BankStatementIdentification>().Single(r => r.OidAccount == "N1");
+            Assert.True(rule.IsPayment());
+            Assert.Equal("Kontoführung", rule.Fields.Single().Value);
+            mMain.Execute("BackAction");
+            mDoc.Allocate();
+            Assert.Equal(BankStatementEntryStateEnum.FullyAllocated, mFees.BankStatementEntryState);
+            Assert.Equal("6800", mFees.NominalAccount.Code);
+        }
+
+        [Fact]
+        public void CashTransactionAndInvoiceAllocationOpenTheirParts()
+        {
+            AllocateKA12();
+            mDoc.EntriesFrame.PageControl1.SelectedIndex = 2;
+            TVBSPTransferFieldDataShortListFrame frame = mDoc.EntriesFrame.VBSPTransferFieldDataShortListFrame_2;
+            frame.InvoiceAllocationAction.DoExecute();
+            Assert.Contains("open VInvoiceAllocation.bpl.TVInvoiceAllocationForm P1", Store.Requests);
+            frame.CashTransactAction.DoExecute();
+            Assert.Contains(Store.Requests, r => r.StartsWith("open Cashbook.bpl.TVCashTransactionFormBIV"));
+        }
+
+        [Fact]
         public void CompanyOptionsAreSaved()
         {
             mDoc.OptionsAction.DoExecute();

@@ -43,9 +43,9 @@ namespace VBankStatementPosting
 		}
 
 		/// <summary>
-		/// Shows whether the row is OK. With setIsOk the state is worked out anew: a row allocated
-		/// to an account is OK, one to a personal account when its open items cover the amount, an
-		/// unallocated row is not.
+		/// Shows whether the row is OK. With setIsOk the state is worked out anew: a row for a
+		/// customer or supplier is OK when its open items cover the amount, a credit posting always,
+		/// any other row when it has its nominal account.
 		/// </summary>
 		private void UpdateStateView(int row, BankStatementAllocationTypeEnum allocationType, bool setIsOk)
 		{
@@ -54,10 +54,9 @@ namespace VBankStatementPosting
 			if (setIsOk)
 			{
 				bool ok;
-				if (allocationType == BankStatementAllocationTypeEnum.bsatvNichtZugeordnet) ok = false;
-				else if (entry.IsPersonalAccountAllocation())
+				if (allocationType == BankStatementAllocationTypeEnum.bsatvDebitor || allocationType == BankStatementAllocationTypeEnum.bsatvKreditor)
 					ok = entry.HasPersonalAccountAllocation() && entry.GetPersonalAccountAllocation().GetBaseSettlementAmount() == entry.GetBaseAmount();
-				else ok = entry.HasNominalAccount();
+				else ok = allocationType == BankStatementAllocationTypeEnum.bsatvHabenBuchung || entry.HasNominalAccount();
 				SetIsOK(9, row, ok);
 			}
 			else

@@ -164,11 +164,12 @@ namespace CashbookWrapper
         public void SetWithSubAccounts(bool v) { WithSubAccounts = v; }
         public bool IsAlreadyPosted() { return AlreadyPosted; }
         public void SetBOChanged(bool v) { BOChanged = v; }
-        public bool IsNominalAccountAllocation() { return AllocationType == BankStatementAllocationTypeEnum.bsatvSollBuchung || AllocationType == BankStatementAllocationTypeEnum.bsatvHabenBuchung; }
+        /// <summary>Booked to a nominal account (the not-assigned and foreign currency types take one).</summary>
+        public bool IsNominalAccountAllocation() { return NominalAccount != null; }
         public bool IsCustomerAllocation() { return AllocationType == BankStatementAllocationTypeEnum.bsatvDebitor; }
         public bool IsSupplierAllocation() { return AllocationType == BankStatementAllocationTypeEnum.bsatvKreditor; }
         public bool IsCustomerBesrAllocation() { return false; }
-        public bool IsPersonalAccountAllocation() { return IsCustomerAllocation() || IsSupplierAllocation(); }
+        public bool IsPersonalAccountAllocation() { return (IsCustomerAllocation() || IsSupplierAllocation()) && PersonalAccountAllocation != null; }
         public List<string> GetAnalysisCodes() { return AnalysisCodes; }
         public void SetAnalysisCodes(List<string> v) { AnalysisCodes = v == null ? new List<string>() : new List<string>(v); }
         public void SetAnalysisCode(string code, long index) { while (AnalysisCodes.Count <= index) AnalysisCodes.Add(""); AnalysisCodes[(int)index] = code ?? ""; }

@@ -185,7 +185,7 @@ namespace CashbookWrapper
                 return CreationResultMessageEnum.AlreadyExists;
             Store.Record("create bank details identification " + bank.DataFieldTypeText + " for account " + oid);
             BankStatementIdentification rule = new BankStatementIdentification { OIDCompany = company, OidAccount = oid, Payment = payment,
-                BankStatementAllocationType = entry.HasNominalAccount() ? BankStatementAllocationTypeEnum.BS_NOMINAL : BankStatementAllocationTypeEnum.BS_PERSONAL };
+                BankStatementAllocationType = entry.HasNominalAccount() ? BankStatementAllocationTypeEnum.BS_NOMINAL : entry.IsSupplierAllocation() ? BankStatementAllocationTypeEnum.BS_CV_PERSONAL : BankStatementAllocationTypeEnum.BS_PERSONAL };
             rule.Fields.Add(new BankStatementIdentificationField { BankStatementTransferFieldType = bank.BankStatementTransferFieldType, SearchOperationType = SearchOperationTypeEnum.ESearchOperationTypeEquals, Value = bank.DataFieldTypeText });
             rule.Commit(session == null ? null : Store.Find<CompanyShort>(company), false);
             return CreationResultMessageEnum.Created;
@@ -209,7 +209,7 @@ namespace CashbookWrapper
             if (nominal != null)
             {
                 e.NominalAccount = nominal;
-                e.AllocationType = e.ForeignAmount.Value < 0 ? BankStatementAllocationTypeEnum.bsatvSollBuchung : BankStatementAllocationTypeEnum.bsatvHabenBuchung;
+                e.AllocationType = BankStatementAllocationTypeEnum.bsatvNichtZugeordnet;
             }
             else if (personal != null)
             {

@@ -48,6 +48,9 @@ namespace PersonalAccWrapper
             mOriginal = o.mOriginal ?? o;
         }
 
+        /// <summary>A row not yet filled with an open item (its amounts are not shown).</summary>
+        public override bool IsNew() { return ObjectID == null; }
+
         /// <summary>A copy to allocate, remembering the stored values for ResetBo.</summary>
         public InvoiceAllocationOpenItem Copy() { return new InvoiceAllocationOpenItem(this); }
 

@@ -11,7 +11,7 @@ namespace VCashbookStringLists
     {
         public BankStatementAllocationTypeStatementStringList()
         {
-            Add("Nicht zugeordnet", BankStatementAllocationTypeEnum.bsatvNichtZugeordnet);
+            Add("Nicht zugeordnet (Sachkonto)", BankStatementAllocationTypeEnum.bsatvNichtZugeordnet);
             Add("Sollbuchung", BankStatementAllocationTypeEnum.bsatvSollBuchung);
             Add("Habenbuchung", BankStatementAllocationTypeEnum.bsatvHabenBuchung);
             Add("Debitor", BankStatementAllocationTypeEnum.bsatvDebitor);
@@ -20,18 +20,18 @@ namespace VCashbookStringLists
         }
     }
 
-    /// <summary>The ledger types of a recognition rule.</summary>
+    /// <summary>The ledger types of a recognition rule: nominal first, then customer and supplier (the allocation detail relies on this order).</summary>
     public partial class BankStatementAllocationTypeStringList : VEnumStringList<BankStatementAllocationTypeEnum>
     {
         public BankStatementAllocationTypeStringList()
         {
-            Add("Personenkonto", BankStatementAllocationTypeEnum.BS_PERSONAL);
-            Add("Personenkonto Fremdwährung", BankStatementAllocationTypeEnum.BS_CV_PERSONAL);
-            Add("Abgrenzung", BankStatementAllocationTypeEnum.BS_DEFERRED);
             Add("Sachkonto", BankStatementAllocationTypeEnum.BS_NOMINAL);
-            Add("Sachkonto Fremdwährung", BankStatementAllocationTypeEnum.BS_CV_NOMINAL);
+            Add("Debitor", BankStatementAllocationTypeEnum.BS_PERSONAL);
+            Add("Kreditor", BankStatementAllocationTypeEnum.BS_CV_PERSONAL);
+            Add("Abgrenzung", BankStatementAllocationTypeEnum.BS_DEFERRED);
             Add("Kassenübertrag", BankStatementAllocationTypeEnum.BS_TRANSFER_CASHBOOK);
-            Add("Kassenübertrag Fremdwährung", BankStatementAllocationTypeEnum.BS_CV_TRANSFER_CASHBOOK);
+            Add("Kassenübertrag Kreditor", BankStatementAllocationTypeEnum.BS_CV_TRANSFER_CASHBOOK);
+            Add("Sachkonto Kreditor", BankStatementAllocationTypeEnum.BS_CV_NOMINAL);
         }
     }
 
