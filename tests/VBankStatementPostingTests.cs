@@ -36,7 +36,7 @@ namespace Tests
             Store.Add(new PersonalAccountShort { ObjectID = "P1", OIDCompany = "1", Code = "10001", ShortAddress = "Kunde A", Type = PersonalAccountTypeEnum.PA_TYPE_CUSTOMER });
             Store.Add(new InvoiceAllocationOpenItem { OIDCompany = "1", OidPersonalAccount = "P1", ReferenceNumber = "RE-4711", DueDate = new VDate(2026, 12, 15),
                 ForeignOriginalAmount = new VFixed(100), BaseOriginalAmount = new VFixed(100), ForeignOpenAmount = new VFixed(100), BaseOpenAmount = new VFixed(100) });
-            BankStatementIdentification rule = new BankStatementIdentification { OIDCompany = "1", OidAccount = "P1", BankStatementAllocationType = BankStatementAllocationTypeEnum.BS_PERSONAL };
+            BankStatementIdentification rule = new BankStatementIdentification { OIDCompany = "1", OidAccount = "P1", AccountCode = "10001", BankStatementAllocationType = BankStatementAllocationTypeEnum.BS_PERSONAL };
             rule.Fields.Add(new BankStatementIdentificationField { Value = "4711" });
             Store.Add(rule);
             mInvoice = Entry("01.12.2026", 100m, "Rechnung 4711", "DE001");
@@ -297,6 +297,27 @@ namespace Tests
             mDoc.Allocate();
             Assert.Equal(BankStatementEntryStateEnum.FullyAllocated, mFees.BankStatementEntryState);
             Assert.Equal("6800", mFees.NominalAccount.Code);
+        }
+
+        [Fact]
+        public void IdentificationSearchFindsTheRuleToShow()
+        {
+            AllocateKA12();
+            mDoc.RecognitionAction.DoExecute();
+            TVSelectBankStatementIdentificationForm search = null;
+            TVForm.DialogHandlers.Enqueue(form =>
+            {
+                search = (TVSelectBankStatementIdentificationForm)form;
+                search.Show();
+                search.LedgerTypeVComboBox.SelectedIndex = 1;
+                search.StartButton.PerformClick();
+                search.Hide();
+                return search.OkButton.Enabled ? System.Windows.Forms.DialogResult.OK : System.Windows.Forms.DialogResult.Cancel;
+            });
+            mDoc.IdentificationSearchAction.DoExecute();
+            Assert.Equal(1, search.BOGrid.GetRowCount());
+            Assert.Equal("10001", search.BOGrid.GetCellValueAsString(2, 0));
+            Assert.Equal("10001", mDoc.AllocationFrame.AccountEditPanel.Text);
         }
 
         [Fact]

@@ -67,13 +67,14 @@ namespace VCashbookStringLists
         }
     }
 
+    /// <summary>All, payments, receipts (the rule search shows index 1 for payments, 2 for receipts).</summary>
     public partial class PaymentTypeFilterIdentificationStringList : VEnumStringList<PaymentTypeFilterEnum>
     {
         public PaymentTypeFilterIdentificationStringList()
         {
             Add("Alle", PaymentTypeFilterEnum.All);
-            Add("Einzahlung", PaymentTypeFilterEnum.Receipt);
             Add("Auszahlung", PaymentTypeFilterEnum.Payment);
+            Add("Einzahlung", PaymentTypeFilterEnum.Receipt);
         }
     }
 
