@@ -308,11 +308,10 @@ namespace Tests
             TVForm.DialogHandlers.Enqueue(form =>
             {
                 search = (TVSelectBankStatementIdentificationForm)form;
-                search.Show();
                 search.LedgerTypeVComboBox.SelectedIndex = 1;
-                search.StartButton.PerformClick();
-                search.Hide();
-                return search.OkButton.Enabled ? System.Windows.Forms.DialogResult.OK : System.Windows.Forms.DialogResult.Cancel;
+                UserClick(search.StartButton);
+                search.BOGrid.CurrentCell = search.BOGrid[2, 0];
+                return System.Windows.Forms.DialogResult.OK;
             });
             mDoc.IdentificationSearchAction.DoExecute();
             Assert.Equal(1, search.BOGrid.GetRowCount());
