@@ -24,16 +24,18 @@ namespace Tests
             TVMessageDialog.Answers.Clear();
             TVMessageDialog.Shown.Clear();
             Directory.CreateDirectory(mDir);
-            Store.Add(new CompanyShort { ObjectID = "1", Code = "100", Name = "Muster GmbH" });
+            Store.Add(new CompanyShort { ObjectID = "1", Code = "100", Name = "Muster GmbH", ShortName = "Muster" });
             Store.Add(new CompanyShort { ObjectID = "2", Code = "200", Name = "Beispiel AG" });
-            Store.Add(new FinanceSetup { OIDCompany = "1" });
+            NominalLedger ledger = new NominalLedger { ObjectID = "L1" };
+            Store.Add(ledger);
+            Store.Add(new FinanceSetup { OidCompany = "1", Ledger = ledger });
             Store.Add(new FinancialYear { Company = Store.Find<CompanyShort>("1"), From = new VDate(2026, 1, 1), Until = new VDate(2026, 12, 31) });
             mAccount = new BankAccount { OIDCompany = "1", Code = "1200", Name = "Hausbank" };
             Store.Add(mAccount);
             Session("KA-11", "1", null);
             mSession = Session("KA-12", "1", s => s.Transferred = new WorkflowStep(true));
-            Store.Add(new NominalLedgerItemMedium { ObjectID = "N1", OIDCompany = "1", Code = "6800", ShortName = "Bankgebühren" });
-            Store.Add(new PersonalAccountShort { ObjectID = "P1", OIDCompany = "1", Code = "10001", ShortAddress = "Kunde A", Type = PersonalAccountTypeEnum.PA_TYPE_CUSTOMER });
+            Store.Add(new NominalLedgerItem { ObjectID = "N1", OidLedger = "L1", Code = new VString("6800"), ShortName = new VString("Bankgebühren") });
+            Store.Add(new PersonalAccountShort { ObjectID = "P1", Company = Store.Find<CompanyShort>("1"), Code = "10001", ShortAddress = "Kunde A", Type = PersonalAccountTypeEnum.PA_TYPE_CUSTOMER });
             Store.Add(new InvoiceAllocationOpenItem { OIDCompany = "1", OidPersonalAccount = "P1", ReferenceNumber = "RE-4711", DueDate = new VDate(2026, 12, 15),
                 ForeignOriginalAmount = new VFixed(100), BaseOriginalAmount = new VFixed(100), ForeignOpenAmount = new VFixed(100), BaseOpenAmount = new VFixed(100) });
             BankStatementIdentification rule = new BankStatementIdentification { OIDCompany = "1", OidAccount = "P1", AccountCode = "10001", BankStatementAllocationType = BankStatementAllocationTypeEnum.BS_PERSONAL };
@@ -210,8 +212,8 @@ namespace Tests
         [Fact]
         public void AnEntryIsAllocatedToAnAccountWithCostingAndSaved()
         {
-            Store.Add(new BasicCostingWrapper.CostCentreBase { OIDCompany = "1", Code = "100", Name = "Verwaltung" });
-            Store.All<NominalLedgerItemMedium>().Single().Costing = true;
+            Store.Add(new BasicCostingWrapper.CostCentreBase { OidCompany = "1", Code = "100", Name = "Verwaltung" });
+            Store.Find<NominalLedgerItem>("N1").Costing = true;
             AllocateKA12();
             BSPTransferFieldDataShortListState list = mDoc.mEntriesState.GetBankStatementEntryUnclearedListState();
             Uncleared.SetCellValue(1, 0, "Nicht zugeordnet (Sachkonto)");

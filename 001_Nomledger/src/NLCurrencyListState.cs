@@ -26,6 +26,15 @@ namespace Nomledger {
 		private DataSource mDataSource;
 		private NominalLedger mBo;
 		private TVSelectAccountForm mSelectAccount;
+
+		public NLCurrencyListState(TVNLCurrencyListFrame frame, NominalLedgerController controller, NominalLedgerDetailState parent, DataSource dataSource) : base(controller) {
+			mFrame = frame;
+			mController = controller;
+			mParent = parent;
+			mDataSource = dataSource;
+			mGrid = frame.Grid;
+			mGrid.SetState(this);
+		}
 		
 		private void DisposeSelectAccountForm() {
 			IDisposable selectAccount = mSelectAccount;
@@ -85,6 +94,14 @@ namespace Nomledger {
 		public override void RetrieveData() {
 		}
 		
+		/// <summary>
+		/// Takes the ledger from the data source (the ledger detail) and loads its currency accounts.
+		/// </summary>
+		public override void Initialize() {
+			mBo = mDataSource.GetSelected();
+			Load();
+		}
+
 		/// <summary>
 		/// A new, unsaved ledger has no currency accounts yet and returns null.
 		/// </summary>

@@ -19,7 +19,6 @@ namespace VCostingAnalysis
     public static string STATE_ID = "CostingAnalysisCompanyComparisonState";
 
     DataSource<CompanyShort, AnalyseFilter> mDataSource;
-    private CostingAnalysisComparisonListState mCostingAnalysisComparisonListState;
     public CostingAnalysisCompanyComparisonState(TVComparisonDetailPanel aFrame, CostingAnalysisController aController,
                                           DataSource<CompanyShort, AnalyseFilter> aDataSource)
       : base(aFrame,aController,aDataSource)
@@ -98,7 +97,7 @@ namespace VCostingAnalysis
       return aData;
     }
 
-    public override void LoadDataValues()
+    protected override void LoadDataValues()
     {
 
       VException aException = null;
@@ -132,7 +131,7 @@ namespace VCostingAnalysis
 
 
     #region ExportAdditional
-    public override void ExportAddtionalExcelInfo()
+    protected override void ExportAddtionalExcelInfo()
     {
 
       base.ExportAddtionalExcelInfo();

@@ -130,7 +130,8 @@ namespace BaseWrapper
         public string Name;
         public string Code;
         public CompanyShort() { }
-        public CompanyShort(CompanyShort other) { if (other != null) { ObjectID = other.ObjectID; Name = other.Name; Code = other.Code; } }
+        /// <summary>A copy with every field of the other company (the parts add fields in their partials).</summary>
+        public CompanyShort(CompanyShort other) { if (other != null) foreach (var f in typeof(CompanyShort).GetFields()) f.SetValue(this, f.GetValue(other)); }
         public string GetName() { return Name; }
         public string GetCode() { return Code; }
         public override string ToString() { return Name; }
@@ -197,6 +198,7 @@ namespace BaseWrapper
             else if (t == typeof(VFixed)) v = new VFixed(decimal.Parse(value, CultureInfo.InvariantCulture));
             else if (t.IsEnum) v = Enum.Parse(t, value);
             else if (typeof(BoBase).IsAssignableFrom(t)) v = Find(t, value);
+            else if (t.GetConstructor(new[] { typeof(string) }) != null) v = Activator.CreateInstance(t, value);
             else return;
             f.SetValue(bo, v);
         }

@@ -1,24 +1,28 @@
-// Stand-in for the host's business layer (BaseWrapper): the installation's configuration.
-using System.Linq;
+// Stand-in for the host's business layer base (BaseWrapper): Config.
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using VarCom10;
+using NomledgerWrapper;
+using FrameworkWrapper;
+using BasicCostingWrapper;
+using NomledgerStringLists;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
 
 namespace BaseWrapper
 {
-    /// <summary>Per-company configuration values (ConfigEntry records in the store).</summary>
+    /// <summary>The installation's settings; settings per company are kept under "key:companyCode".</summary>
     public partial class Config
     {
         private static readonly Config sConfig = new Config();
-        public static Config GetConfig() { return sConfig; }
-
-        /// <summary>The package that shows a customer's or supplier's addresses for the company ("" when none).</summary>
+        public readonly Dictionary<string, string> Settings = new Dictionary<string, string>();
+        /// <summary>The address book proposal for customers and suppliers of a company ("" when none is set).</summary>
         public string GetCustSuppAddressBpl(string companyCode)
         {
-            ConfigEntry e = Store.Where<ConfigEntry>(c => c.Key == "CustSuppAddressBpl" && c.CompanyCode == companyCode).FirstOrDefault();
-            return e == null ? "" : e.Value;
+            string v;
+            return Settings.TryGetValue("CustSuppAddressBpl:" + companyCode, out v) ? v : "";
         }
-    }
-
-    public partial class ConfigEntry : BoBase
-    {
-        public string Key, CompanyCode, Value;
     }
 }

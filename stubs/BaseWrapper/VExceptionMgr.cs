@@ -1,14 +1,21 @@
-// Stand-in for the host's business layer (BaseWrapper): builds the numbered messages of a module.
+// Stand-in for the host's business layer base (BaseWrapper): VExceptionMgr.
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using VarCom10;
+using NomledgerWrapper;
+using FrameworkWrapper;
+using BasicCostingWrapper;
+using NomledgerStringLists;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
+
 namespace BaseWrapper
 {
+    /// <summary>Raises the business layer's numbered errors.</summary>
     public static partial class VExceptionMgr
     {
-        public static VException GetException(string module, int number, string text)
-        {
-            return new VException(module, module + " " + number + (string.IsNullOrEmpty(text) ? "" : ": " + text), number, false);
-        }
-
-        public static VException GetException(string module, int number) { return GetException(module, number, null); }
-        public static void ThrowException(string module, int number) { throw GetException(module, number); }
+        public static void ThrowException(string module, int number) { throw new VException(module, module + " error " + number, number, false); }
     }
 }

@@ -28,7 +28,7 @@ namespace CashbookWrapper
         public string OIDSession, Description = "", Currency = "";
         public VDate ValueDate = new VDate(VDate.EMPTYDATE), EntryDate = new VDate(VDate.EMPTYDATE);
         public VFixed ForeignAmount = new VFixed(), BaseAmount = new VFixed(), Charges = new VFixed(), BaseCharges = new VFixed();
-        public ConversionRate ConversionRate;
+        public FrameworkWrapper.ConversionRate ConversionRate;
         public BankStatementAllocationTypeEnum AllocationType;
         public BankStatementEntryStateEnum BankStatementEntryState = BankStatementEntryStateEnum.Unallocated;
         public BankStatementErrorMessageEnum BankStatementErrorMessage;
@@ -126,10 +126,10 @@ namespace CashbookWrapper
         public VFixed GetBaseCharges() { return BaseCharges; }
         public void SetBaseCharges(VFixed v) { BaseCharges = new VFixed(v); }
         public bool HasCurrency() { return !string.IsNullOrEmpty(Currency); }
-        public VCurrency GetCurrency() { return VCurrency.GetCurrency(Currency); }
+        public VCurrency GetCurrency() { return VCurrency.GetCurrencyByCode(Currency); }
         public bool HasConversionRate() { return ConversionRate != null; }
-        public ConversionRate GetConversionRate() { return ConversionRate ?? new ConversionRate(new VFixed(1), false); }
-        public void SetConversionRate(ConversionRate v) { ConversionRate = v; }
+        public FrameworkWrapper.ConversionRate GetConversionRate() { return ConversionRate ?? new FrameworkWrapper.ConversionRate(new VFixed(1), false); }
+        public void SetConversionRate(FrameworkWrapper.ConversionRate v) { ConversionRate = v; }
         public BankStatementAllocationTypeEnum GetAllocationType() { return AllocationType; }
         public void SetAllocationType(BankStatementAllocationTypeEnum v) { AllocationType = v; }
         public BankStatementEntryStateEnum GetBankStatementEntryState() { return BankStatementEntryState; }
@@ -143,7 +143,7 @@ namespace CashbookWrapper
         public void ClearNominalAccount() { NominalAccount = null; }
         public bool HasTaxCode() { return TaxCode != null; }
         public TaxCode GetTaxCode() { return TaxCode; }
-        public void SetTaxCode(TaxCodeShort v) { TaxCode = v == null ? null : Store.Find<TaxCode>(v.ObjectID); }
+        public void SetTaxCode(TaxCodeShort v) { TaxCode = v == null ? null : new TaxCode(v, null); }
         public void ClearTaxCode() { TaxCode = null; }
         public bool HasCostCentre() { return CostCentre != null; }
         public CostCentreBase GetCostCentre() { return CostCentre; }

@@ -208,7 +208,7 @@ namespace CashbookWrapper
             PersonalAccountShort personal = Store.Find<PersonalAccountShort>(OidAccount);
             if (nominal != null)
             {
-                e.NominalAccount = nominal;
+                e.NominalAccount = new NominalLedgerItemMedium(nominal);
                 e.AllocationType = BankStatementAllocationTypeEnum.bsatvNichtZugeordnet;
             }
             else if (personal != null)

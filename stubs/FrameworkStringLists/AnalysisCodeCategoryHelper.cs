@@ -15,7 +15,7 @@ namespace FrameworkStringLists
 
         public AnalysisCodeCategoryHelper(AnalysisCodeCategory category, bool withEmpty)
         {
-            mTables = category == null ? new List<AnalysisCodeTable>() : category.Tables;
+            mTables = category == null ? new List<AnalysisCodeTable>() : category.GetAnalysisCodeTables();
             mCodes = mTables.Select(t => t.GetCodeStringList()).ToList();
         }
 

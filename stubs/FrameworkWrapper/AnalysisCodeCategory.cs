@@ -1,20 +1,22 @@
-// Stand-in for the host's framework business layer (FrameworkWrapper): which analysis code tables
-// a kind of record (e.g. a nominal ledger posting) uses in a company.
+// Stand-in for the host's framework business layer (FrameworkWrapper): AnalysisCodeCategory.
+using System;
 using System.Collections.Generic;
 using BaseWrapper;
+using System.Windows.Forms;
+using VarCom10;
+using NomledgerWrapper;
+using BasicCostingWrapper;
+using NomledgerStringLists;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
 
 namespace FrameworkWrapper
 {
-    public enum AnalysisCodeCategoryEnum { accNominalLedgerItem, accPersonalAccount }
-
-    public partial class AnalysisCodeCategory
+    public partial class AnalysisCodeCategory : CopyableBoBase
     {
-        public List<AnalysisCodeTable> Tables = new List<AnalysisCodeTable>();
-
-        /// <summary>The company's analysis code tables, in order, for the kind of record.</summary>
-        public static AnalysisCodeCategory GetAnalysisCodeCategory(CompanyShort company, AnalysisCodeCategoryEnum kind)
-        {
-            return new AnalysisCodeCategory { Tables = AnalysisCodeTable.GetAnalysisCodeTables(company) };
-        }
+        public AnalysisCodeCategory() { }
+        public AnalysisCodeCategory(object other) : base(other) { }
+        public System.Collections.Generic.List<FrameworkWrapper.CodeCategoryRelation> CodeCategoryRelations;
     }
 }

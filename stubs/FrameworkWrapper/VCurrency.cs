@@ -1,32 +1,28 @@
-// Stand-in for the host's framework business layer (FrameworkWrapper): currencies by code and
-// conversion rates.
+// Stand-in for the host's framework business layer (FrameworkWrapper): VCurrency.
 using System;
-using System.Linq;
+using System.Collections.Generic;
 using BaseWrapper;
+using System.Windows.Forms;
+using VarCom10;
+using NomledgerWrapper;
+using BasicCostingWrapper;
+using NomledgerStringLists;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
 
 namespace FrameworkWrapper
 {
-    public partial class VCurrency : BoBase
+    /// <summary>A currency with its decimal places (the stored currencies of the application).</summary>
+    public partial class VCurrency : Currency
     {
-        public string Code = "";
-        public int DecimalPlaces = 2;
-        /// <summary>The stored currency with the code (a new one with the code when none is stored).</summary>
-        public static VCurrency GetCurrency(string code) { return Store.All<VCurrency>().FirstOrDefault(c => c.Code == code) ?? new VCurrency { Code = code ?? "" }; }
+        public VCurrency(object other) { if (other != null) foreach (var f in GetType().GetFields()) { var o = other.GetType().GetField(f.Name); if (o != null && f.FieldType.IsAssignableFrom(o.FieldType)) f.SetValue(this, o.GetValue(other)); } }
+        /// <summary>Rounds an amount to the currency's decimal places.</summary>
+        public decimal RoundAmount(decimal amount) { return Math.Round(amount, Math.Abs((int)DecimalPlaces), MidpointRounding.AwayFromZero); }
         public bool IsEqual(VCurrency other) { return other != null && other.Code == Code; }
-        public decimal RoundAmount(decimal amount) { return Math.Round(amount, DecimalPlaces, MidpointRounding.AwayFromZero); }
-        public override string ToString() { return Code; }
-    }
-
-    /// <summary>A rate between a currency and the base currency; an inverse rate is quoted the other way round.</summary>
-    public partial class ConversionRate : IDisposable
-    {
-        public VFixed Rate = new VFixed(1);
-        public bool InverseRate;
-        public ConversionRate() { }
-        public ConversionRate(VFixed rate, bool inverse) { Rate = new VFixed(rate); InverseRate = inverse; }
-        public VFixed GetRate() { return Rate; }
-        public void SetRate(VFixed v) { Rate = new VFixed(v); }
-        public bool IsInverseRate() { return InverseRate; }
-        public void Dispose() { }
+        public decimal RoundAmountClient(decimal amount) { return RoundAmount(amount); }
+        /// <summary>The application's currencies.</summary>
+        public static List<VCurrency> GetCurrencies() { return Store.All<Currency>().ConvertAll(c => c as VCurrency ?? new VCurrency(c)); }
+        public string Description;
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the host's nominal ledger string lists (NomledgerStringLists): the company's input
-// or output tax codes valid at a date, shown with their accounts.
+// or output tax codes.
 using System.Linq;
 using BaseWrapper;
 using NomledgerWrapper;
@@ -26,8 +26,8 @@ namespace NomledgerStringLists
         private void Fill()
         {
             Clear();
-            foreach (TaxCode t in Store.Where<TaxCode>(t => t.OIDCompany == mCompany && t.InputTax == mInput && (mWithStopped || !t.Stopped)).OrderBy(t => t.Code))
-                Add(t.Code + " (" + t.Account + ")", t);
+            foreach (TaxCodeShort t in Store.Where<TaxCodeShort>(t => t.OidCompany == mCompany && (mInput ? t.InputTax : t.OutputTax)).OrderBy(t => t.Code.ToString()))
+                Add(t.Code.ToString(), new TaxCode(t, null));
         }
     }
 }

@@ -1,18 +1,27 @@
-// Stand-in for the host's nominal ledger business layer (NomledgerWrapper): a company's finance setup.
+// Stand-in for the host's business layer for the nominal ledger (NomledgerWrapper): FinanceSetup.
+using System;
+using System.Collections.Generic;
 using BaseWrapper;
+using System.Windows.Forms;
+using VarCom10;
 using FrameworkWrapper;
+using BasicCostingWrapper;
+using NomledgerStringLists;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
 
 namespace NomledgerWrapper
 {
-    public partial class FinanceSetup : BoBase
+    public partial class FinanceSetup : FinanceSetupShort
     {
-        public string OIDCompany;
-        public VCurrency BaseCurrency;
-        public short TolDaysDiscountCust, TolDaysDiscountSupp;
-        /// <summary>The company's ledger (its id is the finance setup's).</summary>
-        public BoBase GetLedger() { return new BoBase { ObjectID = ObjectID }; }
-        public VCurrency GetBaseCurrency() { return BaseCurrency ?? new VCurrency(); }
-        public short GetTolDaysDiscountCust() { return TolDaysDiscountCust; }
-        public short GetTolDaysDiscountSupp() { return TolDaysDiscountSupp; }
+        public bool DiscountForAssetAccounting;
+        public NominalLedgerItemShort AVDiscountAccount;
+        public FinanceSetup() { }
+        public FinanceSetup(object other) : base(other) { }
+        public bool GetDiscountForAssetAccounting() { return DiscountForAssetAccounting; }
+        public NominalLedgerItemShort GetAVDiscountAccount() { return AVDiscountAccount; }
+        public bool HasAVDiscountAccount() { return AVDiscountAccount != null; }
+        public static FinanceSetup GetFinanceSetup(CompanyShort company) { return company == null ? null : Store.All<FinanceSetup>().Find(s => s.OidCompany == company.ObjectID); }
     }
 }

@@ -5,8 +5,6 @@ namespace NomledgerWrapper
 {
     public partial class FinancialYear
     {
-        public FinancialYear() { }
-        public FinancialYear(FinancialYear other) { Assign(other); }
         public void Assign(FinancialYear other) { if (other == null) return; ObjectID = other.ObjectID; Company = other.Company; Name = other.Name; From = other.From; Until = other.Until; }
         public VDate GetFrom() { return From; }
         public VDate GetUntil() { return Until; }

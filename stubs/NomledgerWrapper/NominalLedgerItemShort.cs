@@ -1,99 +1,64 @@
-// Stand-in for the host's nominal ledger business layer (NomledgerWrapper): nominal accounts with
-// their company settings (costing, analysis code presets), tax codes and open item types.
+// Stand-in for the host's business layer for the nominal ledger (NomledgerWrapper): NominalLedgerItemShort.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using BaseWrapper;
+using System.Windows.Forms;
+using VarCom10;
+using FrameworkWrapper;
+using BasicCostingWrapper;
+using NomledgerStringLists;
+using FrameworkStringLists;
+using CostingStringLists;
+using NomledgerHelpers;
 
 namespace NomledgerWrapper
 {
-    public enum OpenItemTypeEnum
+    /// <summary>An account of a ledger as other objects refer to it: code, names, type and category, its group.</summary>
+    public partial class NominalLedgerItemShort : CopyableBoBase
     {
-        OPEN_ITEM_TYPE_NONE, OPEN_ITEM_TYPE_GC_CURRENT_ASSETS, OPEN_ITEM_TYPE_GC_OTHER_CLAIMS, OPEN_ITEM_TYPE_GC_OTHER_LIABS, OPEN_ITEM_TYPE_GC_OTHER_LIABS_CHECKED,
-        OPEN_ITEM_TYPE_GC_ACCEPTS, OPEN_ITEM_TYPE_GC_ACCEPTS_CHECKED, OPEN_ITEM_TYPE_GC_CURRENT_LIABS, OPEN_ITEM_TYPE_GC_CURRENT_LIABS_CHECKED,
-        OPEN_ITEM_TYPE_GC_CC_ACCEPTS, OPEN_ITEM_TYPE_GC_CC_ACCEPTS_CHECKED, OPEN_ITEM_TYPE_GC_CC_CURRENT_LIABS, OPEN_ITEM_TYPE_GC_CC_CURRENT_LIABS_CHECKED
-    }
-
-    /// <summary>A preset analysis code of an account (used when it is activated).</summary>
-    public partial class AnalysisCodePreset : IDisposable
-    {
-        public bool IsActivated;
-        public string Preset = "";
-        public void Dispose() { }
-    }
-
-    /// <summary>The company-specific settings of an account.</summary>
-    public partial class SpecificNLAccountCompanySetting : IDisposable
-    {
-        public List<AnalysisCodePreset> AnalysisPresets = new List<AnalysisCodePreset>();
-        public SpecificNLAccountCompanySetting() { }
-        public SpecificNLAccountCompanySetting(SpecificNLAccountCompanySetting o) { if (o != null) AnalysisPresets = new List<AnalysisCodePreset>(o.AnalysisPresets); }
-        public List<AnalysisCodePreset> GetAnalysisPresets() { return new List<AnalysisCodePreset>(AnalysisPresets); }
-        public void Dispose() { }
-    }
-
-    public partial class NLItemCompanySetting
-    {
-        public SpecificNLAccountCompanySetting SpecificItemSetting;
-        public bool NLAccountOpenItem;
-        public bool HasSpecificItemSetting() { return SpecificItemSetting != null; }
-        /// <summary>Whether the account keeps open items.</summary>
-        public bool GetNLAccountOpenItem() { return NLAccountOpenItem; }
-        public SpecificNLAccountCompanySetting GetSpecificItemSetting() { return SpecificItemSetting; }
-    }
-
-    /// <summary>A nominal account of a company.</summary>
-    public partial class NominalLedgerItemShort : BoBase
-    {
-        public string OIDCompany, Code = "", ShortName = "";
-        public bool Costing;
+        public string OidLedger;
+        public VString Code = new VString();
+        public VString ShortName = new VString();
+        public LocalizedString Description = new LocalizedString();
+        public AccountTypeEnum AccountType;
+        public AssetEnum Asset;
+        public LiabilityEnum Liability;
+        public ProfitEnum Profit;
+        public LossEnum Loss;
+        public NominalLedgerItemTypeEnum NominalLedgerItemType;
+        public AccountingRegulationTypeEnum AccountingRegulationType;
+        public string ParentGroupOid;
+        public bool SwitchOver;
         public NominalLedgerItemShort() { }
-        public NominalLedgerItemShort(NominalLedgerItemShort o) { Assign(o); }
-        public void Assign(NominalLedgerItemShort o) { if (o != null) { ObjectID = o.ObjectID; OIDCompany = o.OIDCompany; Code = o.Code; ShortName = o.ShortName; Costing = o.Costing; } }
+        public NominalLedgerItemShort(object other) : base(other) { }
         public VString GetCode() { return Code; }
+        public VString GetShortname() { return ShortName; }
         public VString GetShortName() { return ShortName; }
-        public static NominalLedgerItemShort GetNominalLedgerItemShort(string oid) { return Store.Find<NominalLedgerItemShort>(oid); }
+        public string GetLocalizedDescription() { return Description == null ? "" : Description.ToString(); }
+        public AccountTypeEnum GetAccountType() { return AccountType; }
+        public AssetEnum GetAsset() { return Asset; }
+        public AccountingRegulationTypeEnum GetAccountingRegulationType() { return AccountingRegulationType; }
+        public void SetAccountingRegulationType(AccountingRegulationTypeEnum value) { AccountingRegulationType = value; }
+        public bool IsSwitchOver() { return SwitchOver; }
+        public void SetSwitchOver(bool value) { SwitchOver = value; }
+        public string GetParentGroupOid() { return ParentGroupOid; }
+        public bool HasParentGroupOid() { return !string.IsNullOrEmpty(ParentGroupOid); }
+        public bool IsGroup() { return NominalLedgerItemType == NominalLedgerItemTypeEnum.NLIT_TREE; }
+        public void Assign(NominalLedgerItemShort other) { CopyFrom(other); }
+        public NominalLedgerItemShort GetNominalLedgerItemShort() { return new NominalLedgerItemShort(this); }
 
-        /// <summary>The company's accounts whose code starts with the text.</summary>
-        public static List<NominalLedgerItemShort> GetNominalLedgerItems(string companyOid, string code)
+        /// <summary>Moves the account into the group with the given id ("" = the top of the tree).</summary>
+        public void Move(string destinationOid)
         {
-            return Store.Where<NominalLedgerItemShort>(n => n.OIDCompany == companyOid && n.Code.StartsWith(code ?? "", StringComparison.OrdinalIgnoreCase)).OrderBy(n => n.Code).ToList();
+            NominalLedgerItemShort stored = Original() as NominalLedgerItemShort;
+            if (stored == null) throw new VException("NominalLedger", "The account is not saved.", 10010, false);
+            string dest = string.IsNullOrEmpty(destinationOid) ? null : destinationOid;
+            for (string p = dest; p != null; p = (Store.Find<NominalLedgerItem>(p) ?? new NominalLedgerItem()).ParentGroupOid)
+                if (p == ObjectID) throw new VException("NominalLedger", "A group cannot be moved into itself.", 10011, false);
+            stored.ParentGroupOid = dest;
+            ParentGroupOid = dest;
         }
-    }
 
-    /// <summary>A nominal account with its company setting.</summary>
-    public partial class NominalLedgerItemMedium : NominalLedgerItemShort
-    {
-        public SpecificNLAccountCompanySetting SpecificItemSetting;
-        public bool OpenItems;
-        public NominalLedgerItemMedium() { }
-        public NominalLedgerItemMedium(NominalLedgerItemShort o) { Assign(o); NominalLedgerItemMedium m = o as NominalLedgerItemMedium; if (m != null) { SpecificItemSetting = m.SpecificItemSetting; OpenItems = m.OpenItems; } }
-        public bool HasCosting() { return Costing; }
-        public VString GetSettingOrItemShortName() { return ShortName; }
-        public NLItemCompanySetting GetNLItemCompanySetting() { return new NLItemCompanySetting { SpecificItemSetting = SpecificItemSetting, NLAccountOpenItem = OpenItems }; }
-
-        /// <summary>The account in the company's setting (null when the account is not the company's).</summary>
-        public static NominalLedgerItemMedium GetNominalLedgerItemMedium(NominalLedgerItemShort item, CompanyShort company)
-        {
-            NominalLedgerItemShort stored = item == null ? null : Store.Find<NominalLedgerItemShort>(item.ObjectID);
-            if (stored == null || (company != null && stored.OIDCompany != company.ObjectID)) throw new VException("Nomledger", "Das Konto " + (item == null ? "" : item.Code) + " gibt es in der Firma nicht.", 20, false);
-            return new NominalLedgerItemMedium(stored);
-        }
-    }
-
-    public partial class TaxCodeShort : BoBase
-    {
-        public string Code = "";
-        public VString GetCode() { return Code; }
-    }
-
-    /// <summary>A tax code with the account it books to.</summary>
-    public partial class TaxCode : TaxCodeShort
-    {
-        public string OIDCompany, Account = "";
-        public bool InputTax, Stopped;
-        public VFixed Percent = new VFixed();
-        public TaxCodeShort GetTaxCodeShort() { return this; }
-        public TaxCode GetTaxCode() { return this; }
+        public override string ToString() { return Code; }
     }
 }

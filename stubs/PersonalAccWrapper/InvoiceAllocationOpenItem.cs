@@ -7,6 +7,7 @@ using System.Linq;
 using BaseWrapper;
 using FrameworkWrapper;
 using NomledgerWrapper;
+using ConversionRate = FrameworkWrapper.ConversionRate;
 
 namespace PersonalAccWrapper
 {
@@ -105,7 +106,7 @@ namespace PersonalAccWrapper
         public ConversionRate GetConversionRate() { return ConversionRate ?? new ConversionRate(new VFixed(1), false); }
         public void SetConversionRate(ConversionRate v) { ConversionRate = v; }
         public void SetOriginalRate(ConversionRate v) { OriginalRate = v; }
-        public VCurrency GetOriginalCurrency() { return VCurrency.GetCurrency(Currency); }
+        public VCurrency GetOriginalCurrency() { return VCurrency.GetCurrencyByCode(Currency); }
         public OpenItemTypeEnum GetOpenItemType() { return OpenItemType; }
         public bool IsDebit() { return Debit; }
         public bool IsAllocatedPayment() { return AllocatedPayment; }

@@ -1,5 +1,6 @@
-// Stand-in for the host's personal account business layer (PersonalAccWrapper): customers and
-// suppliers, their associations, and how a bank statement entry is allocated to one of them.
+// Stand-in for the host's personal account business layer (PersonalAccWrapper): what the bank
+// statement posting part reads of customers and suppliers, their associations, and how a bank
+// statement entry is allocated to one of them.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -7,30 +8,17 @@ using BaseWrapper;
 
 namespace PersonalAccWrapper
 {
-    /// <summary>The spellings the parts use for the same kinds of personal account.</summary>
-    public enum PersonalAccountTypeEnum
-    {
-        PA_TYPE_CUSTOMER = 0, patvCustomer = 0, EN_PA_TYPE_CUSTOMER = 0,
-        PA_TYPE_SUPPLIER = 1, patvVendor = 1, EN_PA_TYPE_SUPPLIER = 1,
-        EN_PA_TYPE_FINANCIAL = 2
-    }
-
     /// <summary>An entry's state: OK is fully allocated, not OK unallocated (both spellings are used).</summary>
     public enum BankStatementEntryStateEnum { Unallocated = 0, bsesNotOK = 0, FullyAllocated = 1, bsesOK = 1 }
 
-    /// <summary>A customer or supplier account with its address and control account.</summary>
-    public partial class PersonalAccountShort : BoBase
+    /// <summary>A customer or supplier account's address, control account and association.</summary>
+    public partial class PersonalAccountShort
     {
-        public string OIDCompany, Code = "", ShortAddress = "", Name = "", PostalCode = "", Town = "", ControlAccountCode = "", ControlAccountShortName = "", OIDAssociation;
-        public PersonalAccountTypeEnum Type;
+        public string ShortAddress = "", PostalCode = "", Town = "", ControlAccountCode = "", ControlAccountShortName = "", OIDAssociation;
         public bool DeliveryStop;
 
-        public PersonalAccountShort() { }
-        public PersonalAccountShort(PersonalAccountShort o) { Assign(o); }
         public void Assign(PersonalAccountShort o) { if (o != null) foreach (var f in typeof(PersonalAccountShort).GetFields()) f.SetValue(this, f.GetValue(o)); }
-
         public static PersonalAccountShort GetPersonalAccountShort(string oid) { return Store.Find<PersonalAccountShort>(oid); }
-        public VString GetCode() { return Code; }
         public VString GetShortAddress() { return ShortAddress; }
         public VString GetControlAccountCode() { return ControlAccountCode; }
         public VString GetControlAccountShortName() { return ControlAccountShortName; }
@@ -110,25 +98,13 @@ namespace PersonalAccWrapper
         public void Dispose() { }
     }
 
-    /// <summary>What a personal account search looks for.</summary>
-    public partial class PersonalAccountFilter : IDisposable
+    public partial class PersonalAccountFilter
     {
-        public CompanyShort Company;
-        public string Code = "";
-        public bool HasType;
-        public PersonalAccountTypeEnum Type;
-        public void SetCompany(CompanyShort v) { Company = v; }
-        public void SetCode(string v) { Code = v ?? ""; }
-        public void SetPersonalAccountType(PersonalAccountTypeEnum v) { Type = v; HasType = true; }
-
-        /// <summary>The company's accounts matching the filter (in an association only when one is given).</summary>
+        /// <summary>The accounts matching the filter that belong to the association (all matching ones when none is given).</summary>
         public List<PersonalAccountShort> Find(PersonalAccountAssociationShort association)
         {
-            return Store.Where<PersonalAccountShort>(p => Company != null && p.OIDCompany == Company.ObjectID && (!HasType || p.Type == Type || Type == PersonalAccountTypeEnum.EN_PA_TYPE_FINANCIAL)
-                && p.Code.StartsWith(Code.Trim(), StringComparison.OrdinalIgnoreCase) && (association == null || p.OIDAssociation == association.ObjectID)).OrderBy(p => p.Code).ToList();
+            return Find().Where(p => association == null || p.OIDAssociation == association.ObjectID).ToList();
         }
-
-        public void Dispose() { }
     }
 
     /// <summary>One field of the imported statement line (a text, date or amount of a field type).</summary>

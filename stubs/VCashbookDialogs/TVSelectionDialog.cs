@@ -17,7 +17,7 @@ namespace VCashbookDialogs
     /// Shows candidates in a list. A single candidate (or one whose text equals the search) is taken
     /// without showing the list, unless the caller forces the list.
     /// </summary>
-    public partial class TVSelectionDialog<T> : Form where T : class
+    public partial class TVSelectionDialog<T> : TVForm where T : class
     {
         private readonly ListBox mList = new ListBox { Dock = DockStyle.Fill };
         protected List<T> mCandidates = new List<T>();

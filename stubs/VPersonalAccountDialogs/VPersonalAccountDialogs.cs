@@ -10,14 +10,19 @@ using VCashbookDialogs;
 
 namespace VPersonalAccountDialogs
 {
-    public partial class TVSelectPersonalAccountForm : TVSelectionDialog<PersonalAccountShort>
+    public partial class TVSelectPersonalAccountForm
     {
-        public TVSelectPersonalAccountForm() { Text = "Personenkonto wählen"; }
-        public TVSelectPersonalAccountForm(VDocumentController controller) : this() { }
-        protected override string Describe(PersonalAccountShort p) { return p.Code + "  " + p.ShortAddress; }
-        public DialogResult ShowForm(PersonalAccountFilter filter, bool a, bool mustShow) { return Select(filter.Find(null), filter.Code, mustShow, false); }
-        public DialogResult ShowFormByAssociation(PersonalAccountAssociationShort association, PersonalAccountFilter filter, bool mustShow) { return Select(filter.Find(association), filter.Code, mustShow, false); }
-        public PersonalAccountShort GetSelectedAccount() { return First; }
+        /// <summary>The accounts the filter finds (its code is the typed text).</summary>
+        public DialogResult ShowForm(PersonalAccountFilter filter, bool multiSelect, bool mustShow)
+        {
+            return VSelectDialog.Select("Personenkonto", filter.Find(), a => a.GetCode(), filter.GetCode(), mustShow, out mSelected);
+        }
+
+        /// <summary>The accounts of the association that the filter finds.</summary>
+        public DialogResult ShowFormByAssociation(PersonalAccountAssociationShort association, PersonalAccountFilter filter, bool mustShow)
+        {
+            return VSelectDialog.Select("Personenkonto", filter.Find(association), a => a.GetCode(), filter.GetCode(), mustShow, out mSelected);
+        }
     }
 
     public partial class TSelectAssociationDialog : TVSelectionDialog<PersonalAccountAssociationShort>

@@ -8,6 +8,8 @@ namespace Dalvador.Controls
     {
         ImageList ActionImages { get; set; }
         VarCom10.TTntActionList.ActionCollection Actions { get; }
+        void SetAction(ToolStripItem item, TTntAction action);
+        void SetAction(Control control, TTntAction action);
     }
 }
 

@@ -10,10 +10,4 @@ namespace VarCom10
         public void SetDate(int kind) { SetVDate(new BaseWrapper.VDate(kind)); }
     }
 
-    public partial class VGrid
-    {
-        /// <summary>Sets a cell; the flag (the host's "multi-line") does not change what is shown.</summary>
-        public void SetCellValue(int col, int row, object value, bool multiLine) { SetCellValue(col, row, value); }
-    }
-
 }

@@ -12,6 +12,38 @@ namespace VarCom10
     public partial class TVForm : Form
     {
         public string ID { get; set; }
+
+        private bool mCloseConfirmed, mResultSetByCode;
+
+        /// <summary>
+        /// The dialog's result. A button's click handler may take the button's result back
+        /// (DialogResult.None) to keep the dialog open; Mono closes a modal dialog as soon as
+        /// the button sets its result, so the close waits until the handler has run.
+        /// </summary>
+        public new DialogResult DialogResult
+        {
+            get { return base.DialogResult; }
+            set { mResultSetByCode = true; base.DialogResult = value; }
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            DialogResult wanted = base.DialogResult;
+            if (Modal && !mCloseConfirmed && wanted != DialogResult.None && wanted != DialogResult.Cancel)
+            {
+                e.Cancel = true;
+                mResultSetByCode = false;
+                BeginInvoke((Action)(() =>
+                {
+                    if (IsDisposed || !Visible || (mResultSetByCode && base.DialogResult == DialogResult.None)) return;
+                    mCloseConfirmed = true;
+                    base.DialogResult = mResultSetByCode ? base.DialogResult : wanted;
+                    mCloseConfirmed = false;
+                }));
+                return;
+            }
+            base.OnFormClosing(e);
+        }
     }
 
     /// <summary>A document window inside the main window.</summary>
@@ -147,8 +179,13 @@ namespace VarCom10
         public void EndUpdate() { if (mUpdateCount > 0) mUpdateCount--; }
         public void ResetUpdate() { mUpdateCount = 0; }
 
-        /// <summary>The current state's translator; before any state, the document's own.</summary>
-        public TVTranslator GetTranslator() { return mState != null ? mState.GetTranslator() : mDocument == null ? null : NetHelpers.AllControls(mDocument).OfType<TVTranslator>().FirstOrDefault(); }
+        /// <summary>The current state's translator; without one (e.g. while the states are built), the document's own.</summary>
+        public TVTranslator GetTranslator()
+        {
+            TVTranslator t = mState == null ? null : mState.GetTranslator();
+            if (t == null && mDocument != null) t = NetHelpers.AllControls(mDocument).OfType<TVTranslator>().FirstOrDefault();
+            return t ?? new TVTranslator();
+        }
     }
 
     /// <summary>Marks the controller as updating while the block runs, so change events are ignored.</summary>

@@ -39,7 +39,7 @@ namespace VarCom10
         public virtual string GetId() { return GetType().Name; }
 
         public void AddState(int stateId, VState state) { mStates[stateId] = state; }
-        public VState GetState(int stateId) { VState s; return mStates.TryGetValue(stateId, out s) ? s : null; }
+        public virtual VState GetState(int stateId) { VState s; return mStates.TryGetValue(stateId, out s) ? s : null; }
         public virtual bool IsStateEnabled(int stateId) { return GetState(stateId) != null; }
 
         /// <summary>Leaves this state for the one registered under stateId, keeping what was entered.</summary>
@@ -126,7 +126,12 @@ namespace VarCom10
         public virtual void NotSaved() { }
         public virtual void Create() { DoCreate(); }
         public virtual void DoCreate() { }
-        public virtual void Delete() { DeleteImpl(); }
+        /// <summary>Deletes through DeleteImpl; a VException (the business layer's refusal) is shown and nothing is deleted.</summary>
+        public virtual void Delete()
+        {
+            try { DeleteImpl(); }
+            catch (VException e) { if (mDocumentController != null) mDocumentController.ShowException(e); else TVMessageDialog.ShowError(e.Message); }
+        }
         public virtual void DeleteImpl() { }
         public virtual void Reload() { ReloadImpl(); }
         public virtual void ReloadImpl() { mChanged = false; Initialize(); }
@@ -323,7 +328,7 @@ namespace VarCom10
         public VNewDetailState(VDocumentController controller, DataSource<BoT, DataT> dataSource) : base(controller, dataSource) { }
     }
 
-    public enum VFormatType { ftNone, ftString, ftInt, ftFixed, ftDate, ftBool, ftCurrency, ftPercent, _String = ftString, _Date = ftDate, _Int = ftInt, _Fixed = ftFixed, _Bool = ftBool, VFORMAT_ENUM_UNKNOWN = ftNone, VFORMAT_BOOLEAN = ftBool, VFORMAT_DATE = ftDate, VFORMAT_FIXEDPOINT = ftFixed, VFORMAT_KEY = ftString }
+    public enum VFormatType { ftNone, ftString, ftInt, ftFixed, ftDate, ftBool, ftCurrency, ftPercent, VGfString, VGfNumeric, VGfDecimal, VGfBool, FORMAT_BOOL, FORMAT_INT, None, Number, VAL_DATE_1, VAL_NUMBER, VAL_STRING_0, VAL_STRING_2, fString, vfAscii, vfBoolean, vfctStringUpperCase, _String = ftString, _Date = ftDate, _Int = ftInt, _Fixed = ftFixed, _Bool = ftBool, VFORMAT_ENUM_UNKNOWN = ftNone, VFORMAT_BOOLEAN = ftBool, VFORMAT_DATE = ftDate, VFORMAT_FIXEDPOINT = ftFixed, VFORMAT_KEY = ftString }
 
     /// <summary>Formats a cell's value for display.</summary>
     public partial class VCellFormatter
@@ -337,6 +342,7 @@ namespace VarCom10
         {
             VDate d = value as VDate;
             if (d != null) return d.ToString();
+            if (value is DateTime) return new VDate((DateTime)value).ToString();
             return base.Format(value);
         }
     }

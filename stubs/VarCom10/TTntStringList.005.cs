@@ -4,17 +4,8 @@ using System.Collections.Generic;
 
 namespace VarCom10
 {
-    public partial class TTntStringList
-    {
-        /// <summary>The index of the entry standing for the object (-1 when none).</summary>
-        public int GetIndex(object o) { return mObjects.FindIndex(x => Equals(x, o)); }
-        public object GetObject(ref int index) { return GetObject(index); }
-    }
-
     public partial class VEnumStringList<E>
     {
-        /// <summary>The value whose text is shown (the first value when the text is not in the list).</summary>
-        public E GetEnum(string text) { return GetEnum(Math.Max(0, mStrings.IndexOf(text ?? ""))); }
         public string GetString(E value) { return GetString(GetIndex(value)); }
     }
 
@@ -24,7 +15,7 @@ namespace VarCom10
         /// <summary>The object whose text is shown; a text not in the list is an internal error.</summary>
         public T GetObject(string text) { int i = mStrings.IndexOf(text ?? ""); if (i < 0) throw new BaseWrapper.InternalException("not in list: " + text); return (T)GetObject(i); }
         /// <summary>The text shown for the object; an object not in the list is a string list error.</summary>
-        public string GetStringOf(T bo) { int i = mObjects.IndexOf(bo); if (i < 0) throw new StringListException("not in list"); return GetString(i); }
+        public string GetStringOf(T bo) { int i = GetIndex((object)bo); if (i < 0) throw new BaseWrapper.StringListException("not in list"); return GetString(i); }
     }
 
     public partial class VDocumentController

@@ -5,13 +5,7 @@ namespace VarCom10
 {
     public partial class VState
     {
-        public virtual void LoadExceptionHandler(VException exception) { GeneralExceptionHandler(exception); }
         public virtual void CheckAndSetState() { }
-        public virtual bool CheckCompany() { return CheckChanged(); }
-        public virtual bool ShouldSetBoInterface() { return false; }
-        public virtual void DisableView() { }
-        public virtual bool ShouldSave() { return true; }
-        public virtual void PerformOnExit() { }
         public virtual void DoDuplicate() { }
     }
 
