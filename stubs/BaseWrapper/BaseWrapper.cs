@@ -130,7 +130,8 @@ namespace BaseWrapper
         public string Name;
         public string Code;
         public CompanyShort() { }
-        public CompanyShort(CompanyShort other) { if (other != null) { ObjectID = other.ObjectID; Name = other.Name; Code = other.Code; } }
+        /// <summary>A copy with every field of the other company (the parts add fields in their partials).</summary>
+        public CompanyShort(CompanyShort other) { if (other != null) foreach (var f in typeof(CompanyShort).GetFields()) f.SetValue(this, f.GetValue(other)); }
         public string GetName() { return Name; }
         public string GetCode() { return Code; }
         public override string ToString() { return Name; }

@@ -9,7 +9,4 @@ namespace BasicCostingWrapper
     public enum CostingUseEnum { Costcentre, Costtype, Costunit, Quantity }
     /// <summary>How a split's cost centre or unit is taken: chosen freely, preset by the cost type, or not used.</summary>
     public enum CTBRulesEnum { Select, Preset, None }
-    public enum CCBTypeEnum { All, Depriciation }
-    /// <summary>Criteria of the cost centre selection dialog.</summary>
-    public partial class CostCentreBaseFilter { public string OidCompany; public string FromCode; public CCBTypeEnum CCBType; }
 }

@@ -15,6 +15,7 @@ namespace CostingStringLists
 {
     public partial class KostenartShortStringList : VNewObjectStringList<CostTypeBaseShort>
     {
+        public KostenartShortStringList() { }
         public KostenartShortStringList(List<CostTypeBaseShort> list) { if (list != null) foreach (CostTypeBaseShort c in list) Add(c.Code, c); }
     }
 }

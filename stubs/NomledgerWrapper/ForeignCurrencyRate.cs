@@ -17,7 +17,7 @@ namespace NomledgerWrapper
     {
         public ForeignCurrencyRate() { }
         public ForeignCurrencyRate(object other) { if (other != null) foreach (var f in GetType().GetFields()) { var o = other.GetType().GetField(f.Name); if (o != null && f.FieldType.IsAssignableFrom(o.FieldType)) f.SetValue(this, o.GetValue(other)); } }
-        public NomledgerWrapper.ConversionRate ConversionRate;
-        public NomledgerWrapper.ConversionRate GetConversionRate() { return ConversionRate; }
+        public FrameworkWrapper.ConversionRate ConversionRate;
+        public FrameworkWrapper.ConversionRate GetConversionRate() { return ConversionRate; }
     }
 }

@@ -51,7 +51,7 @@ namespace NomledgerWrapper
         private static VFixed Convert(VFixed amount, ConversionRate rate, VCurrency baseCurrency)
         {
             decimal v = amount == null ? 0 : amount.Value;
-            if (rate != null && rate.Rate != null && rate.Rate.Value != 0) v = rate.Multiply ? v * rate.Rate.Value : v / rate.Rate.Value;
+            if (rate != null && rate.Rate != null && rate.Rate.Value != 0) v = rate.IsInverseRate() ? v * rate.Rate.Value : v / rate.Rate.Value;
             return new VFixed(baseCurrency == null ? v : baseCurrency.RoundAmount(v));
         }
         /// <summary>The amount in the base currency, on the line's side.</summary>

@@ -15,7 +15,7 @@ namespace PersonalAccWrapper
         public PersonalAccountShort(PersonalAccountShort other)
         {
             if (other == null) return;
-            ObjectID = other.ObjectID; Company = other.Company; Type = other.Type; Code = other.Code; Name = other.Name;
+            foreach (var f in typeof(PersonalAccountShort).GetFields()) f.SetValue(this, f.GetValue(other));
         }
 
         public override bool IsNew() { return ObjectID == null || Store.Find<PersonalAccountShort>(ObjectID) == null; }

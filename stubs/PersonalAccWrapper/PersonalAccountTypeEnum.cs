@@ -4,5 +4,11 @@ using System.Linq;
 using BaseWrapper;
 namespace PersonalAccWrapper
 {
-    public enum PersonalAccountTypeEnum { ENUM_CUSTOMER = 1, ENUM_SUPPLIER }
+    /// <summary>The spellings the parts use for the same kinds of personal account.</summary>
+    public enum PersonalAccountTypeEnum
+    {
+        ENUM_CUSTOMER = 1, PA_TYPE_CUSTOMER = 1, patvCustomer = 1, EN_PA_TYPE_CUSTOMER = 1,
+        ENUM_SUPPLIER = 2, PA_TYPE_SUPPLIER = 2, patvVendor = 2, EN_PA_TYPE_SUPPLIER = 2,
+        EN_PA_TYPE_FINANCIAL = 3
+    }
 }

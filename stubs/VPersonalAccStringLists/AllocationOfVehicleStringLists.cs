@@ -27,10 +27,4 @@ namespace VPersonalAccStringLists
             return o == null ? AllocationOfVehicleAccountSelectionTypeEnum.AllAccounts : (AllocationOfVehicleAccountSelectionTypeEnum)o;
         }
     }
-
-    /// <summary>The personal account types by short name.</summary>
-    public partial class PATypeShortStringList : VStringList
-    {
-        public PATypeShortStringList() { Add("Customer", "C"); Add("Supplier", "S"); }
-    }
 }

@@ -1,0 +1,352 @@
+using System;
+using System.IO;
+using System.Linq;
+using BaseWrapper;
+using CashbookWrapper;
+using NomledgerWrapper;
+using PersonalAccWrapper;
+using VarCom10;
+using VBankStatementPosting;
+using Xunit;
+
+namespace Tests
+{
+    public class VBankStatementPostingTests : IDisposable
+    {
+        private readonly Start.MainForm mMain = new Start.MainForm();
+        private readonly TVBankStatementPostingForm mDoc;
+        private readonly BankAccount mAccount;
+        private readonly string mDir = Path.Combine(Path.GetTempPath(), "bsp-" + Guid.NewGuid().ToString("N"));
+
+        public VBankStatementPostingTests()
+        {
+            Store.Clear();
+            TVMessageDialog.Answers.Clear();
+            TVMessageDialog.Shown.Clear();
+            Directory.CreateDirectory(mDir);
+            Store.Add(new CompanyShort { ObjectID = "1", Code = "100", Name = "Muster GmbH", ShortName = "Muster" });
+            Store.Add(new CompanyShort { ObjectID = "2", Code = "200", Name = "Beispiel AG" });
+            NominalLedger ledger = new NominalLedger { ObjectID = "L1" };
+            Store.Add(ledger);
+            Store.Add(new FinanceSetup { OidCompany = "1", Ledger = ledger });
+            Store.Add(new FinancialYear { Company = Store.Find<CompanyShort>("1"), From = new VDate(2026, 1, 1), Until = new VDate(2026, 12, 31) });
+            mAccount = new BankAccount { OIDCompany = "1", Code = "1200", Name = "Hausbank" };
+            Store.Add(mAccount);
+            Session("KA-11", "1", null);
+            mSession = Session("KA-12", "1", s => s.Transferred = new WorkflowStep(true));
+            Store.Add(new NominalLedgerItem { ObjectID = "N1", OidLedger = "L1", Code = new VString("6800"), ShortName = new VString("Bankgebühren") });
+            Store.Add(new PersonalAccountShort { ObjectID = "P1", Company = Store.Find<CompanyShort>("1"), Code = "10001", ShortAddress = "Kunde A", Type = PersonalAccountTypeEnum.PA_TYPE_CUSTOMER });
+            Store.Add(new InvoiceAllocationOpenItem { OIDCompany = "1", OidPersonalAccount = "P1", ReferenceNumber = "RE-4711", DueDate = new VDate(2026, 12, 15),
+                ForeignOriginalAmount = new VFixed(100), BaseOriginalAmount = new VFixed(100), ForeignOpenAmount = new VFixed(100), BaseOpenAmount = new VFixed(100) });
+            BankStatementIdentification rule = new BankStatementIdentification { OIDCompany = "1", OidAccount = "P1", AccountCode = "10001", BankStatementAllocationType = BankStatementAllocationTypeEnum.BS_PERSONAL };
+            rule.Fields.Add(new BankStatementIdentificationField { Value = "4711" });
+            Store.Add(rule);
+            mInvoice = Entry("01.12.2026", 100m, "Rechnung 4711", "DE001");
+            mFees = Entry("02.12.2026", -20.5m, "Kontoführung", "");
+            Session("KB-01", "1", s => s.IsDone = new WorkflowStep(true));
+            Session("X-200", "2", null);
+            mMain.Show();
+            mDoc = (TVBankStatementPostingForm)mMain.OpenDocument("VBankStatementPosting");
+        }
+
+        private readonly BankStatementPostingSession mSession;
+        private readonly BankStatementEntry mInvoice, mFees;
+
+        private BankStatementEntry Entry(string date, decimal amount, string text, string iban)
+        {
+            BankStatementEntry e = new BankStatementEntry { OIDSession = mSession.ObjectID, ValueDate = VDate.Parse(date), ForeignAmount = new VFixed(amount), BaseAmount = new VFixed(amount), Description = text };
+            e.TransferFieldDatas.Add(new TransferFieldData { BankStatementTransferFieldType = BankStatementTransferFieldTypeEnum.EBankStatementTransferFieldTypeReasonForPayment, DataFieldTypeText = text });
+            e.TransferFieldDatas.Add(new TransferFieldData { BankStatementTransferFieldType = BankStatementTransferFieldTypeEnum.EBankStatementTransferFieldTypeAccountNumber, DataFieldTypeText = iban });
+            Store.Add(e);
+            return e;
+        }
+
+        private VStateGrid Uncleared { get { return mDoc.EntriesFrame.VBSPTransferFieldDataShortListFrame_1.Grid; } }
+        private VStateGrid Allocated { get { return mDoc.EntriesFrame.VBSPTransferFieldDataShortListFrame_2.Grid; } }
+
+        private void AllocateKA12()
+        {
+            Select("KA-12");
+            Assert.True(mDoc.AllocateAction.Enabled);
+            mDoc.AllocateAction.DoExecute();
+            Assert.Same(mDoc.mEntriesState, mDoc.GetDocumentController().GetState());
+        }
+
+        public void Dispose() { mMain.Dispose(); try { Directory.Delete(mDir, true); } catch (IOException) { } }
+
+        private BankStatementPostingSession Session(string code, string company, Action<BankStatementPostingSession> set)
+        {
+            BankStatementPostingSession s = new BankStatementPostingSession { Code = code, OIDCompany = company, BankAccount = mAccount, CreationDate = new VDate(2026, 12, 1) };
+            if (set != null) set(s);
+            Store.Add(s);
+            return s;
+        }
+
+        /// <summary>What a person's click or choice raises on the control.</summary>
+        private static void Raise(System.Windows.Forms.Control c, string method)
+        {
+            c.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { typeof(EventArgs) }, null).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        private static void UserClick(System.Windows.Forms.Control c) { Raise(c, "OnClick"); }
+
+        private VStateGrid Grid { get { return mDoc.ListFrame.Grid; } }
+        private string[] Codes() { return Enumerable.Range(0, Grid.GetRowCount()).Select(r => Grid.GetCellValueAsString(0, r)).ToArray(); }
+        private void Select(string code) { Grid.SelectRow(Array.IndexOf(Codes(), code)); }
+
+        [Fact]
+        public void ListShowsTheCompanysOpenSessionsAndFilters()
+        {
+            Assert.Equal(new[] { "KA-11", "KA-12" }, Codes());
+            Assert.Equal("Übertragen", Grid.GetCellValueAsString(3, 1));
+            mDoc.ListFrame.ShowAllSessionsCheckBox.Checked = true;
+            mDoc.ListFrame.CodeEdit.Text = "KB";
+            mMain.Execute("ReloadAction");
+            Assert.Equal(new[] { "KB-01" }, Codes());
+        }
+
+        [Fact]
+        public void NewSessionIsSavedAndItsFileMovesToTheBackupFolder()
+        {
+            string file = Path.Combine(mDir, "auszug.txt");
+            File.WriteAllText(file, "01.12.2026;100.00;Rechnung 4711;Kunde A;DE001\n02.12.2026;-20.50;Gebühren;Hausbank;\n");
+            string backup = Path.Combine(mDir, "backup");
+            Directory.CreateDirectory(backup);
+            mMain.Execute("NewAction");
+            Assert.Same(mDoc.mDetailState, mDoc.GetDocumentController().GetState());
+            TVBankStatementPostingSessionDetailFrame f = mDoc.DetailFrame;
+            f.VBankAccountBalancePanel.AccountEditPanel.Text = "1200";
+            f.VBankAccountBalancePanel.Lookup(false);
+            mDoc.mDetailState.LoadDataFile(file);
+            f.BackupDirEditPanel.Text = backup;
+            f.NoteMemo.Text = "Dezember";
+            mMain.Execute("SaveAction");
+            Assert.Contains(TVMessageDialog.Shown, m => m.Contains("Bezeichnung"));
+            Assert.DoesNotContain(Store.All<BankStatementPostingSession>(), s => s.Note == "Dezember");
+
+            f.NameEdit.Text = "KA-13";
+            mMain.Execute("SaveAction");
+            BankStatementPostingSession saved = Store.All<BankStatementPostingSession>().Single(s => s.Code == "KA-13");
+            Assert.Equal("1", saved.OIDCompany);
+            Assert.Same(mAccount.ObjectID, saved.BankAccount.ObjectID);
+            Assert.Equal("Dezember", saved.Note);
+            Assert.False(File.Exists(file));
+            Assert.Single(Directory.GetFiles(backup, "auszug_*.txt"));
+            Assert.Equal(2, BankStatementEntry.GetBankStatementEntries(saved).Count);
+            Assert.True(saved.HasTransferred());
+        }
+
+        [Fact]
+        public void NewFromPresetCopiesTheSelectedSessionAsANewOne()
+        {
+            Select("KA-12");
+            mDoc.ListFrame.NewUsingPresetAction.DoExecute();
+            BankStatementPostingSession copy = mDoc.mDetailState.GetSelected();
+            Assert.True(copy.IsNew());
+            Assert.Equal("", copy.Code);
+            Assert.False(copy.HasTransferred());
+            Assert.Equal("1200", mDoc.DetailFrame.VBankAccountBalancePanel.AccountEditPanel.Text);
+        }
+
+        [Fact]
+        public void NewFromPresetNeedsTheCompanysFinanceSetup()
+        {
+            Store.Remove(Store.All<FinanceSetup>().Single());
+            Select("KA-12");
+            mDoc.ListFrame.NewUsingPresetAction.DoExecute();
+            Assert.Same(mDoc.mListState, mDoc.GetDocumentController().GetState());
+            Assert.Contains(TVMessageDialog.Shown, m => m.Contains("Finanzbuchhaltung"));
+        }
+
+        [Fact]
+        public void PostThenDoneFollowTheWorkflow()
+        {
+            BankStatementPostingSession s = Session("KA-20", "1", x => { x.Transferred = new WorkflowStep(true); x.FreeForPosting = new WorkflowStep(true); });
+            mMain.Execute("ReloadAction");
+            Select("KA-20");
+            Assert.True(mDoc.PostAction.Enabled);
+            Assert.False(mDoc.DoneAction.Enabled);
+            mDoc.PostAction.DoExecute();
+            Assert.Contains("post bank statements of session KA-20", Store.Requests);
+            Assert.True(s.Posted.OK);
+            Assert.True(mDoc.DoneAction.Enabled);
+            mDoc.DoneAction.DoExecute();
+            Assert.True(s.IsDone.OK);
+            Assert.Contains("set bank statement posting session KA-20 to done", Store.Requests);
+        }
+
+        [Fact]
+        public void PostingASessionNotFreeForPostingIsRefused()
+        {
+            Select("KA-12");
+            mDoc.Post();
+            Assert.Contains(TVMessageDialog.Shown, m => m.Contains("nicht zur Buchung freigegeben"));
+            Assert.DoesNotContain(Store.Requests, r => r.StartsWith("post"));
+        }
+
+        [Fact]
+        public void PrintAndKeyAnalysisAreHandedToThePrintService()
+        {
+            Select("KA-11");
+            mDoc.KeyAnalysisAction.DoExecute();
+            Assert.Contains("print key analysis BANK_STATEMENT_POSTING_COUNTRY of company 100", Store.Requests);
+            mDoc.PrintBankStatementsAction.DoExecute();
+            Assert.Contains(Store.Requests, r => r.StartsWith("print bank statements of session KA-11"));
+        }
+
+        [Fact]
+        public void AllocationRecognisesEntriesAndSplitsTheLists()
+        {
+            AllocateKA12();
+            Assert.Contains("allocate bank statements of session KA-12", Store.Requests);
+            Assert.Equal(BankStatementEntryStateEnum.FullyAllocated, mInvoice.BankStatementEntryState);
+            Assert.Equal("P1", mInvoice.PersonalAccountAllocation.GetPersonalAccountOneOff().GetPersonalAccountShort().ObjectID);
+            Assert.Equal(BankStatementEntryStateEnum.Unallocated, mFees.BankStatementEntryState);
+            Assert.Equal(1, Uncleared.GetRowCount());
+            Assert.Equal("Kontoführung", Uncleared.GetCellValueAsString(18, 0));
+            Assert.Equal("Nicht erkannt", Uncleared.GetCellValueAsString(28, 0));
+            Assert.Equal(1, Allocated.GetRowCount());
+            Assert.Equal("10001", Allocated.GetCellValueAsString(2, 0));
+        }
+
+        [Fact]
+        public void AnEntryIsAllocatedToAnAccountWithCostingAndSaved()
+        {
+            Store.Add(new BasicCostingWrapper.CostCentreBase { OidCompany = "1", Code = "100", Name = "Verwaltung" });
+            Store.Find<NominalLedgerItem>("N1").Costing = true;
+            AllocateKA12();
+            BSPTransferFieldDataShortListState list = mDoc.mEntriesState.GetBankStatementEntryUnclearedListState();
+            Uncleared.SetCellValue(1, 0, "Nicht zugeordnet (Sachkonto)");
+            list.GridComboBoxDataChanged(1, 0, 0);
+            string value = "6800";
+            list.GridDetailInvoked(2, 0, ref value, false);
+            Assert.Equal("Bankgebühren", Uncleared.GetCellValueAsString(3, 0));
+            value = "100";
+            list.GridDetailInvoked(32, 0, ref value, false);
+            Assert.Equal("100", value);
+            mMain.Execute("SaveAction");
+            Assert.Equal(BankStatementAllocationTypeEnum.bsatvNichtZugeordnet, mFees.AllocationType);
+            Assert.Equal("6800", mFees.NominalAccount.Code);
+            Assert.Equal("100", mFees.CostCentre.Code);
+            Assert.Equal(BankStatementTaxTypeEnum.btsverTaxFree, mFees.TaxType);
+        }
+
+        [Fact]
+        public void OpenItemsSettleAnEntryWithARemainder()
+        {
+            AllocateKA12();
+            mDoc.EntriesFrame.PageControl1.SelectedIndex = 3;
+            BSPOpenItemListState items = mDoc.mEntriesState.GetBankStatementEntryAllocatedOpenItemsListState();
+            TVBSPOpenItemListFrame frame = mDoc.EntriesFrame.VBSPOpenItemListFrame_2;
+            Assert.True(frame.AddOpenItemAction.Enabled);
+            VCashbookDialogs.SelectionAnswers.Rows.Enqueue(new[] { 0 });
+            frame.AddOpenItemAction.DoExecute();
+            Assert.Equal(1, frame.Grid.GetRowCount());
+            Assert.Equal("RE-4711", frame.Grid.GetCellValueAsString((int)BSPOpenItemListState.COL.CELL_INVOICE_NUMBER, 0));
+            Assert.Equal("100.00", frame.Grid.GetCellValueAsString((int)BSPOpenItemListState.COL.CELL_SETTLEMENT_AMOUNT, 0));
+            Assert.Equal("0.00", frame.SettlementBaseAmountNumberField.Text);
+            frame.SetNotOKToAllOpenItem.DoExecute();
+            Assert.Equal("100.00", frame.SettlementBaseAmountNumberField.Text);
+            frame.SetReverseOKToAllOpenItem.DoExecute();
+            frame.AddRemainderOpenItemAction.DoExecute();
+            Assert.Same(mDoc.mAllocatedRemainderState, mDoc.GetDocumentController().GetState());
+            mDoc.RemainderFrame.NoteEdit.Text = "Rest folgt";
+            TVMessageDialog.Answers.Enqueue(System.Windows.Forms.DialogResult.Yes);
+            mMain.Execute("BackAction");
+            Assert.Same(mDoc.mEntriesState, mDoc.GetDocumentController().GetState());
+            mMain.Execute("SaveAction");
+            InvoiceAllocationOpenItem settled = mInvoice.PersonalAccountAllocation.GetAllocatedOpenItems().Single();
+            Assert.Equal(100m, settled.ForeignSettlementAmount.Value);
+            Assert.True(settled.HasRemainderOpenItem());
+            Assert.Equal("Rest folgt", settled.Note);
+        }
+
+        [Fact]
+        public void BankDetailsIdentificationIsCreatedOnce()
+        {
+            AllocateKA12();
+            mDoc.EntriesFrame.PageControl1.SelectedIndex = 2;
+            TVBSPTransferFieldDataShortListFrame frame = mDoc.EntriesFrame.VBSPTransferFieldDataShortListFrame_2;
+            Assert.True(frame.CreateBankDetailsIdentificationAction.Enabled);
+            frame.CreateBankDetailsIdentificationAction.DoExecute();
+            Assert.Contains("Die Bankverbindungs-Erkennung wurde angelegt.", TVMessageDialog.Shown);
+            BankStatementIdentification created = Store.All<BankStatementIdentification>().Single(r => r.Fields.Any(f => f.Value == "DE001"));
+            Assert.Equal("P1", created.OidAccount);
+            frame.CreateBankDetailsIdentificationAction.DoExecute();
+            Assert.Contains("Die Bankverbindungs-Erkennung gibt es schon.", TVMessageDialog.Shown);
+        }
+
+        [Fact]
+        public void RecognitionRuleOfAnEntryIsMaintained()
+        {
+            AllocateKA12();
+            mDoc.RecognitionAction.DoExecute();
+            Assert.Same(mDoc.mAllocationState, mDoc.GetDocumentController().GetState());
+            TVBSPAllocationDetailFrame frame = mDoc.AllocationFrame;
+            frame.LedgerTypeComboBox.SelectedIndex = 0;
+            mDoc.mAllocationState.LedgerTypeChanged();
+            frame.PaymentTypeVComboBox.SelectedIndex = 1;
+            frame.AccountEditPanel.Text = "6800";
+            mDoc.mAllocationState.SelectPersonalAccount(false);
+            mDoc.AllocationFrame.VBankStatementIdentifikationListFrame_1.NewAction.DoExecute();
+            VStateGrid fields = frame.VBankStatementIdentifikationListFrame_1.Grid;
+            fields.SetCellValue(2, 0, "Kontoführung");
+            mMain.Execute("SaveAction");
+            BankStatementIdentification rule = Store.All<BankStatementIdentification>().Single(r => r.OidAccount == "N1");
+            Assert.True(rule.IsPayment());
+            Assert.Equal("Kontoführung", rule.Fields.Single().Value);
+            mMain.Execute("BackAction");
+            mDoc.Allocate();
+            Assert.Equal(BankStatementEntryStateEnum.FullyAllocated, mFees.BankStatementEntryState);
+            Assert.Equal("6800", mFees.NominalAccount.Code);
+        }
+
+        [Fact]
+        public void IdentificationSearchFindsTheRuleToShow()
+        {
+            AllocateKA12();
+            mDoc.RecognitionAction.DoExecute();
+            TVSelectBankStatementIdentificationForm search = null;
+            TVForm.DialogHandlers.Enqueue(form =>
+            {
+                search = (TVSelectBankStatementIdentificationForm)form;
+                search.LedgerTypeVComboBox.SelectedIndex = 1;
+                UserClick(search.StartButton);
+                search.BOGrid.CurrentCell = search.BOGrid[2, 0];
+                return System.Windows.Forms.DialogResult.OK;
+            });
+            mDoc.IdentificationSearchAction.DoExecute();
+            Assert.Equal(1, search.BOGrid.GetRowCount());
+            Assert.Equal("10001", search.BOGrid.GetCellValueAsString(2, 0));
+            Assert.Equal("10001", mDoc.AllocationFrame.AccountEditPanel.Text);
+        }
+
+        [Fact]
+        public void CashTransactionAndInvoiceAllocationOpenTheirParts()
+        {
+            AllocateKA12();
+            mDoc.EntriesFrame.PageControl1.SelectedIndex = 2;
+            TVBSPTransferFieldDataShortListFrame frame = mDoc.EntriesFrame.VBSPTransferFieldDataShortListFrame_2;
+            frame.InvoiceAllocationAction.DoExecute();
+            Assert.Contains("open VInvoiceAllocation.bpl.TVInvoiceAllocationForm P1", Store.Requests);
+            frame.CashTransactAction.DoExecute();
+            Assert.Contains(Store.Requests, r => r.StartsWith("open Cashbook.bpl.TVCashTransactionFormBIV"));
+        }
+
+        [Fact]
+        public void CompanyOptionsAreSaved()
+        {
+            mDoc.OptionsAction.DoExecute();
+            Assert.Same(mDoc.mOptionsState, mDoc.GetDocumentController().GetState());
+            UserClick(mDoc.OptionsFrame.ExecuteKeyAnalysisAutomaticallyVCheckBox);
+            mDoc.OptionsFrame.ReturnDebitNoteFeesComboBox.SelectedIndex = 1;
+            Raise(mDoc.OptionsFrame.ReturnDebitNoteFeesComboBox, "OnSelectionChangeCommitted");
+            Assert.True(mDoc.OptionsFrame.ReturnDebitNoteFeesTransactionPresetComboBox.Enabled);
+            mMain.Execute("SaveAction");
+            BankStatementOptions o = Store.All<BankStatementOptions>().Single();
+            Assert.Equal("1", o.OIDCompany);
+            Assert.True(o.ExecuteKeyAnalysisAutomatically);
+            Assert.Equal(ReturnPaymentFeesEnum.CreateEntry, o.ReturnDebitNoteFees);
+        }
+    }
+}
