@@ -32,8 +32,6 @@ namespace Tests
             // An account with a costing split over two cost types.
             Store.Add(new NominalLedgerItem { ObjectID = "I31", OidLedger = "NL1", Code = new VString("6460"), ShortName = new VString("Reparaturen"), AccountType = AccountTypeEnum.atLoss, Costing = true,
                 NLItemCompanySetting = new NLItemCompanySetting { SpecificItemSetting = new SpecificNLAccountCompanySetting { CostTypeCodes = "4200;4210" } } });
-            // Rounding in the split is a Swiss rule.
-            Store.Find<CompanyShort>("1").Jurisdiction = JurisdictionEnum.CH;
             TVMessageDialog.Answers.Clear();
             TVMessageDialog.Shown.Clear();
             TVForm.DialogAnswers.Clear();
