@@ -144,10 +144,10 @@ namespace VCostingAnalysis
 
         private static void FillSide(AnalyseFilterPeriod side, TVDateField year, TVDateField from, TVDateField until, TVDateField yearFrom, TVDateField yearUntil, TVEdit variant)
         {
-            VDate yearStart = side.CostingYear.Interval == null ? new VDate() : side.CostingYear.Interval.GetDateFrom();
-            VDate last = side.UntilPeriod == null ? new VDate() : side.UntilPeriod.To;
+            VDate yearStart = side.CostingYear.Interval == null ? new VDate(VDate.EMPTYDATE) : side.CostingYear.Interval.GetDateFrom();
+            VDate last = side.UntilPeriod == null ? new VDate(VDate.EMPTYDATE) : side.UntilPeriod.To;
             year.SetVDate(yearStart);
-            from.SetVDate(side.FromPeriod == null ? new VDate() : side.FromPeriod.From);
+            from.SetVDate(side.FromPeriod == null ? new VDate(VDate.EMPTYDATE) : side.FromPeriod.From);
             until.SetVDate(last);
             yearFrom.SetVDate(yearStart);
             yearUntil.SetVDate(last);

@@ -245,9 +245,9 @@ namespace VCostingAnalysis
 			AnalyseFilterPeriod side = mFilter.Period;
 			mCostingAreaText = mBwaStrings.GetString(side.Type);
 			mFrame.AuswertungsArtVEdit.Text = mCostingAreaText;
-			mFrame.GJVDateField.SetVDate(side.CostingYear.Interval == null ? new VDate() : side.CostingYear.Interval.GetDateFrom());
-			mFrame.PeriodeVonVDateField.SetVDate(side.FromPeriod == null ? new VDate() : side.FromPeriod.From);
-			mFrame.PeriodeBisVDateField.SetVDate(side.UntilPeriod == null ? new VDate() : side.UntilPeriod.To);
+			mFrame.GJVDateField.SetVDate(side.CostingYear.Interval == null ? new VDate(VDate.EMPTYDATE) : side.CostingYear.Interval.GetDateFrom());
+			mFrame.PeriodeVonVDateField.SetVDate(side.FromPeriod == null ? new VDate(VDate.EMPTYDATE) : side.FromPeriod.From);
+			mFrame.PeriodeBisVDateField.SetVDate(side.UntilPeriod == null ? new VDate(VDate.EMPTYDATE) : side.UntilPeriod.To);
 			mFrame.BudgetOderPlanVarianteVEdit.Text = side.Plan != null ? side.Plan.Code : side.BudgetTrunk != null ? side.BudgetTrunk.Code : side.Budget != null ? side.Budget.Code : "";
 			mFrame.HierarchieCodeVEdit.Text = mFilter.KoaHierarchie == null ? "" : mFilter.KoaHierarchie.Code;
 			mFrame.HierarchieBeschreibungVEdit.Text = mFilter.KoaHierarchie == null ? "" : mFilter.KoaHierarchie.Name;
@@ -519,9 +519,9 @@ namespace VCostingAnalysis
 			AnalyseFilterPeriod side = mFilter.Period;
 			mCostingAreaText = mBwaStrings.GetString(side.Type);
 			mFrame.AuswertungsArtVEdit.Text = mCostingAreaText;
-			mFrame.GJVDateField.SetVDate(side.CostingYear.Interval == null ? new VDate() : side.CostingYear.Interval.GetDateFrom());
-			mFrame.PeriodeVonVDateField.SetVDate(side.FromPeriod == null ? new VDate() : side.FromPeriod.From);
-			mFrame.PeriodeBisVDateField.SetVDate(side.UntilPeriod == null ? new VDate() : side.UntilPeriod.To);
+			mFrame.GJVDateField.SetVDate(side.CostingYear.Interval == null ? new VDate(VDate.EMPTYDATE) : side.CostingYear.Interval.GetDateFrom());
+			mFrame.PeriodeVonVDateField.SetVDate(side.FromPeriod == null ? new VDate(VDate.EMPTYDATE) : side.FromPeriod.From);
+			mFrame.PeriodeBisVDateField.SetVDate(side.UntilPeriod == null ? new VDate(VDate.EMPTYDATE) : side.UntilPeriod.To);
 			mFrame.BudgetOderPlanVarianteVEdit.Text = side.Plan != null ? side.Plan.Code : side.BudgetTrunk != null ? side.BudgetTrunk.Code : side.Budget != null ? side.Budget.Code : "";
 			mFrame.HierarchieCodeVEdit.Text = mFilter.KoaHierarchie == null ? "" : mFilter.KoaHierarchie.Code;
 			mFrame.HierarchieBeschreibungVEdit.Text = mFilter.KoaHierarchie == null ? "" : mFilter.KoaHierarchie.Name;

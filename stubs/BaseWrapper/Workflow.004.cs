@@ -5,7 +5,7 @@ namespace BaseWrapper
     {
         private bool mOK;
         private VString mIdent = new VString("");
-        private VDate mDate = new VDate();
+        private VDate mDate = new VDate(VDate.EMPTYDATE);
 
         public Workflow() { }
         public Workflow(bool ok, string ident, VDate date) { mOK = ok; mIdent = new VString(ident); mDate = new VDate(date); }

@@ -20,7 +20,7 @@ namespace NomledgerWrapper
         public string OidOIFinancialYearFrom;
         public string GetOidOIFinancialYearFrom() { return OidOIFinancialYearFrom; }
         public void SetOidOIFinancialYearFrom(string value) { OidOIFinancialYearFrom = value; }
-        public VDate OIDateFrom = new VDate();
+        public VDate OIDateFrom = new VDate(VDate.EMPTYDATE);
         public VDate GetOIDateFrom() { return OIDateFrom; }
         public void SetOIDateFrom(VDate value) { OIDateFrom = new VDate(value); }
         public void SetOIDateFrom(int kind) { OIDateFrom = new VDate(kind); }

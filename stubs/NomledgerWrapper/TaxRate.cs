@@ -24,7 +24,7 @@ namespace NomledgerWrapper
         public TaxRate() { }
         public TaxRate(object other) : base(other) { }
         public decimal GetRate() { return Rate; }
-        public VDate GetValidFrom() { return ValidFrom ?? new VDate(); }
+        public VDate GetValidFrom() { return ValidFrom ?? new VDate(VDate.EMPTYDATE); }
         public VString GetLocalizedDescription() { return LocalizedDescription ?? new VString(); }
         public bool GetActTaxation() { return ActTaxation; }
         public bool IsInputTaxDeduction() { return InputTaxDeduction; }

@@ -58,7 +58,7 @@ namespace PersonalAccWrapper
         public string CompanyOID;
         public string Name = "";
         public string Creator = "";
-        public VDate CreationDate = new VDate();
+        public VDate CreationDate = new VDate(VDate.EMPTYDATE);
         public string Note = "";
         public AllocationOfVehicleAccountSelectionTypeEnum AccountSelectionType;
         public DateTime? TransactionDate = DateTime.Today;
@@ -68,7 +68,7 @@ namespace PersonalAccWrapper
         public string ToAccount = "";
         public bool FreeForPostingOK, PostedOK, IsDoneOK;
         public string FreeForPostingIdent = "", PostedIdent = "", IsDoneIdent = "";
-        public VDate FreeForPostingDate = new VDate(), PostedDate = new VDate(), IsDoneDate = new VDate();
+        public VDate FreeForPostingDate = new VDate(VDate.EMPTYDATE), PostedDate = new VDate(VDate.EMPTYDATE), IsDoneDate = new VDate(VDate.EMPTYDATE);
         /// <summary>Read the session again from the store when a state takes it up (client side flag).</summary>
         public bool Reload;
         private NominalAccountSelection mSelection;
@@ -123,7 +123,7 @@ namespace PersonalAccWrapper
             set
             {
                 Name = value.Name ?? ""; Creator = value.Creator ?? ""; Note = value.Note ?? "";
-                CreationDate = value.CreationDate == DateTime.MinValue ? new VDate() : new VDate(value.CreationDate);
+                CreationDate = value.CreationDate == DateTime.MinValue ? new VDate(VDate.EMPTYDATE) : new VDate(value.CreationDate);
                 SetWorkflow(value.FreeForPosting, ref FreeForPostingOK, ref FreeForPostingIdent, ref FreeForPostingDate);
                 SetWorkflow(value.Posted, ref PostedOK, ref PostedIdent, ref PostedDate);
                 SetWorkflow(value.IsDone, ref IsDoneOK, ref IsDoneIdent, ref IsDoneDate);
@@ -135,7 +135,7 @@ namespace PersonalAccWrapper
         {
             bool now = wf != null && wf.GetOK();
             if (now && !ok) { ident = wf.GetIdent().ToString(); date = new VDate(wf.GetDate()); }
-            if (!now) { ident = ""; date = new VDate(); }
+            if (!now) { ident = ""; date = new VDate(VDate.EMPTYDATE); }
             ok = now;
         }
 
@@ -328,8 +328,8 @@ namespace PersonalAccWrapper
         public string OidOpenItem;
         public string ReferenceNumber = "";
         public string SequenceNumber = "";
-        public VDate DocumentDate = new VDate();
-        public VDate TransactionDate = new VDate();
+        public VDate DocumentDate = new VDate(VDate.EMPTYDATE);
+        public VDate TransactionDate = new VDate(VDate.EMPTYDATE);
         public string Note = "";
         public string CurrencyCode = "";
         public decimal OriginalAmount, OpenAmount, SettlementAmount;

@@ -9,8 +9,8 @@ namespace PersonalAccWrapper
         public string CompanyOID;
         public string ReferenceNumber = "";
         public string SequenceNumber = "";
-        public VDate DocumentDate = new VDate();
-        public VDate TransactionDate = new VDate();
+        public VDate DocumentDate = new VDate(VDate.EMPTYDATE);
+        public VDate TransactionDate = new VDate(VDate.EMPTYDATE);
         public string Note = "";
         public string CurrencyCode = "";
         public decimal OriginalAmount, OpenAmount;
