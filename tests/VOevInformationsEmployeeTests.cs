@@ -144,7 +144,10 @@ namespace Tests
         {
             Grid.Rows[0].Cells[4].Value = "100";
             TVEmployeeSearchForm.Answers.Enqueue(1002);
-            Grid.InvokeDetail(4, 0);
+            Grid.CurrentCell = Grid.Rows[0].Cells[4];
+            Grid.BeginEdit(true);
+            System.Windows.Forms.Message f4 = System.Windows.Forms.Message.Create(Grid.EditingControl.Handle, 0x100, (IntPtr)System.Windows.Forms.Keys.F4, IntPtr.Zero);
+            Assert.True(Grid.EditingControl.PreProcessMessage(ref f4));
             Assert.Equal("1002", Grid.GetCellValueAsString(4, 0));
             Assert.Equal("Schulz, X", Grid.GetCellValueAsString(5, 0));
             Assert.Equal(1002, mDoc.mOevInformationsEmployeeListState.GetSelected().GetRoot().GetPersonnelNumber());

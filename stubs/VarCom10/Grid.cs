@@ -204,16 +204,19 @@ namespace VarCom10
             if (mState != null && e.RowIndex >= 0) mState.GridDblClickCell();
         }
 
-        protected override void OnKeyDown(KeyEventArgs e)
+        /// <summary>F4 reaches the grid also while a cell's editor has the keyboard (a combo box's editor keeps it).</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            base.OnKeyDown(e);
-            if (e.KeyCode == Keys.F4 && CurrentCell != null) InvokeDetail(CurrentCell.ColumnIndex, CurrentCell.RowIndex);
+            if (keyData != Keys.F4 || CurrentCell == null || EditingControl is ComboBox) return base.ProcessCmdKey(ref msg, keyData);
+            InvokeDetail(CurrentCell.ColumnIndex, CurrentCell.RowIndex);
+            return true;
         }
 
         /// <summary>The cell's detail button (F4): the state looks the value up and may change it.</summary>
         public void InvokeDetail(int col, int row)
         {
             if (mState == null || !mState.GridIsCellEditable(col, row)) return;
+            if (IsCurrentCellInEditMode) EndEdit();
             string s = GetCellValueAsString(col, row);
             mState.GridDetailInvoked(col, row, ref s, true);
         }
