@@ -96,6 +96,9 @@ namespace Tests
             Assert.True(mMain.Execute("ReloadAction"));
             Assert.Equal(new[] { "Muster GmbH / Werk Nord", "Muster GmbH / Werk Süd" }, Column(ListFrame.Grid, 1));
             Assert.False(mDoc.ProtocolTransferAction.Enabled);
+            // The grid edits on enter, but no text editor covers a tick that a click flips.
+            ListFrame.Grid.CurrentCell = ListFrame.Grid.Rows[0].Cells[0];
+            Assert.False(ListFrame.Grid.BeginEdit(true));
 
             Assert.True(ListFrame.ReverseSelectionAction.DoExecute());
             Assert.True(mDoc.ProtocolTransferAction.DoExecute());

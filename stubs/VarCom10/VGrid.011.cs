@@ -28,6 +28,8 @@ namespace VarCom10
 
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
+            // A tick has no text editor: a click flips it (OnCellClick); an editor over it would hide the new tick.
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && Rows[e.RowIndex].Cells[e.ColumnIndex].Value is bool) e.Cancel = true;
             if (OnCanEditCell != null)
             {
                 bool canEdit = true;
