@@ -89,9 +89,10 @@ namespace Tests
 
             Assert.True(mMain.Execute("BackAction"));
             Assert.Equal(new[] { "Monatsjournal", "Prüfprotokoll", "Quartal" }, Column(ListGrid, 0));
-            // The list still counts the created row as a change: it is not saved again.
-            TVMessageDialog.Answers.Enqueue(DialogResult.No);
+            // The created preset is saved: the list holds no change to offer or ask about.
+            Assert.False(mMain.Execute("SaveAction"));
             Open(mAuditTrail);
+            Assert.DoesNotContain("Änderungen speichern?", TVMessageDialog.Shown);
             Assert.Equal("Prüfprotokoll", Detail.NameEdit.Text);
             Assert.True(Detail.AuditTrailCheckBox.Checked);
             mMain.Execute("BackAction");

@@ -265,7 +265,6 @@ namespace VarCom10
             mPos = mBos.Count - 1;
             if (mGrid != null) { mGrid.RowsCount = mBos.Count; mGrid.SelectRow(mPos); }
             using (new Guard(mDocumentController)) FillData();
-            mChanged = true;
         }
 
         public virtual BoT CreateBo() { return Activator.CreateInstance<BoT>(); }
