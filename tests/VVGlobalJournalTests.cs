@@ -196,6 +196,7 @@ namespace Tests
             Assert.True(mDoc.ManualCarryOverAction.DoExecute());
             TVManualCarryOverFrame frame = mDoc.VManualCarryOverFrame1;
             Assert.Equal(2, mDoc.VPageControlWithoutTabs1.ActivePageIndex);
+            Assert.True(frame.DebitNumberField.Enabled && frame.RowNumberField.Enabled);
             Assert.Equal(new[] { "1250.50", "980.00", "12", "30" }, new[] { frame.DebitNumberField.Text, frame.CreditNumberField.Text, frame.PageNumberField.Text, frame.RowNumberField.Text });
 
             frame.DebitNumberField.Text = "2000.00";

@@ -171,7 +171,8 @@ namespace VarCom10
 
         public virtual void ShowException(Exception e) { TVMessageDialog.ShowError(e.Message); }
 
-        public void SetBoInterface(BWBoInterface bo) { mBoInterface = bo; }
+        /// <summary>The object the shown state works on; the state's fields are open while it has one (EnableView).</summary>
+        public void SetBoInterface(BWBoInterface bo) { mBoInterface = bo; if (mState != null) mState.EnableView(bo != null && !(bo is EmptyBoInterface)); }
         public BWBoInterface GetBoInterface() { return mBoInterface; }
 
         public bool IsInUpdate() { return mUpdateCount > 0; }
