@@ -150,6 +150,8 @@ namespace Start
         {
             TVDocument doc = (TVDocument)Activator.CreateInstance(type);
             doc.MdiParent = this;
+            // Mono raises no MdiChildActivate when the user clicks another document; the document's own Activated comes.
+            doc.Activated += (s, e) => { mLastDocument = doc; ApplyActionStates(doc); };
             doc.WindowState = FormWindowState.Maximized;
             doc.Show();
             mLastDocument = doc;
