@@ -61,6 +61,9 @@ namespace Tests
 
             mMain.Execute("BackAction");
             Assert.Equal(new[] { "IFRS", "SKR04" }, Column(LedgerGrid, 0).OrderBy(s => s));
+            // the saved ledger leaves nothing unsaved in the list: its detail opens without a save prompt
+            Assert.True(mMain.Execute("DetailAction"));
+            Assert.Empty(TVMessageDialog.Shown);
         }
 
         [Fact]

@@ -257,7 +257,7 @@ namespace VarCom10
         public override bool IsReloadable() { return true; }
         public override void ReloadImpl() { mChanged = false; Load(); }
 
-        /// <summary>A new object at the end of the list, selected.</summary>
+        /// <summary>A new object at the end of the list, selected; a caller that edits it in the grid enables Save itself.</summary>
         public override void DoCreate()
         {
             if (mBos == null) mBos = new List<BoT>();
@@ -265,7 +265,6 @@ namespace VarCom10
             mPos = mBos.Count - 1;
             if (mGrid != null) { mGrid.RowsCount = mBos.Count; mGrid.SelectRow(mPos); }
             using (new Guard(mDocumentController)) FillData();
-            mChanged = true;
         }
 
         public virtual BoT CreateBo() { return Activator.CreateInstance<BoT>(); }
