@@ -208,6 +208,7 @@ namespace Tests
         {
             TVEntryForm doc = Open("ValviRio");
             Assert.True(doc.LicenceInfoToolButton.Available);
+            Assert.False(doc.SuccessorToolButton.Available);   // the entry document offers no "Fortfahren"
             doc.LicenceInfoAction.DoExecute();
             TLicenceInformationOkDialog dialog = Assert.IsType<TLicenceInformationOkDialog>(TVForm.ShownDialogs.Single());
             Assert.Equal("3.00", dialog.ActiveEEByLicenceVNumberField.Text);

@@ -31,7 +31,7 @@ namespace Dalvador.Controls
         public string Text { get { return mText; } set { mText = value; Apply(); } }
         public string Caption { get { return Text; } set { Text = value; } }
         public bool Enabled { get { return mEnabled; } set { mEnabled = value; Apply(); } }
-        public bool Visible { get { return mVisible; } set { mVisible = value; Apply(); } }
+        public bool Visible { get { return mVisible; } set { mVisible = value; foreach (ToolStripItem item in mItems) item.Visible = value; } }
         public bool Checked { get { return mChecked; } set { mChecked = value; Apply(); } }
 
         internal void Bind(ToolStripItem item)
@@ -39,6 +39,7 @@ namespace Dalvador.Controls
             if (mItems.Contains(item)) return;
             mItems.Add(item);
             item.Click += (s, e) => DoExecute();
+            item.Visible = mVisible;
             Apply();
         }
 
@@ -49,7 +50,6 @@ namespace Dalvador.Controls
             foreach (ToolStripItem item in mItems)
             {
                 item.Enabled = mEnabled;
-                item.Visible = mVisible;
                 if (!string.IsNullOrEmpty(mText) && !(item is ToolStripControlHost)) item.Text = mText;
                 if (item is ToolStripButton) ((ToolStripButton)item).Checked = mChecked;
                 if (item is ToolStripMenuItem) ((ToolStripMenuItem)item).Checked = mChecked;
