@@ -92,6 +92,8 @@ namespace VarCom10
     public partial class TVComboBox : ComboBox
     {
         public TVComboBox() { DropDownStyle = ComboBoxStyle.DropDownList; }
+        /// <summary>A list the system draws keeps the font's item height, as on Windows: Mono draws no text in rows set lower.</summary>
+        public new int ItemHeight { get { return base.ItemHeight; } set { if (DrawMode != DrawMode.Normal) base.ItemHeight = value; } }
         public StringCollection VItems
         {
             get { StringCollection c = new StringCollection(); foreach (object o in Items) c.Add(o.ToString()); return c; }
