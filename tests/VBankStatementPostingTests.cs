@@ -232,6 +232,20 @@ namespace Tests
         }
 
         [Fact]
+        public void AnAccountTypedOutInTheGridClearsTheEntrysAllocationOnSave()
+        {
+            AllocateKA12();
+            mDoc.EntriesFrame.PageControl1.SelectedIndex = 2;
+            Allocated.CurrentCell = Allocated[2, 0];
+            Assert.True(Allocated.IsCurrentCellInEditMode || Allocated.BeginEdit(true), "the account cell does not open");
+            Allocated.EditingControl.Text = "";
+            Allocated.NotifyCurrentCellDirty(true);
+            Allocated.EndEdit();
+            mMain.Execute("SaveAction");
+            Assert.False(mInvoice.HasPersonalAccountAllocation());
+        }
+
+        [Fact]
         public void OpenItemsSettleAnEntryWithARemainder()
         {
             AllocateKA12();

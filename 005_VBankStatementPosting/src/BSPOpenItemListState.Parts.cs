@@ -71,6 +71,15 @@ namespace VBankStatementPosting
             mFrame.DetailAction.Enabled = mFrame.RemoveRemainderOpenItemAction.Enabled;
         }
 
+        /// <summary>The cells the edit handlers take, while the entry's open items may be changed (as UpdateActions allows).</summary>
+        public override bool GridIsCellEditable(int col, int row)
+        {
+            BankStatementEntry entry = mDataSource.GetSelected();
+            bool personal = !mViewDisabled && entry != null && entry.HasPersonalAccountAllocation() && !entry.IsAlreadyPosted();
+            return personal && IsValid(row) && Array.IndexOf(new[] { COL.CELL_INVOICE_NUMBER, COL.CELL_NOTE, COL.CELL_SETTLEMENT_AMOUNT, COL.CELL_BASE_SETTLEMENT_AMOUNT, COL.CELL_DISCOUNT_AMOUNT,
+                COL.CELL_BASE_DISCOUNT_AMOUNT, COL.CELL_DISCOUNT_PERCENT, COL.CELL_RATE_VALUE, COL.CELL_ITEM_OK }, (COL)col) >= 0;
+        }
+
         /// <summary>The discounts of the selected open item, and which one the value date reaches.</summary>
         public void FillDiscountGrid()
         {

@@ -19,6 +19,8 @@ namespace VBankStatementPosting
 			mParent = parent;
 			mTabIndex = fieldClass;
 			mGrid = frame.Grid;
+			// The grid reports edits and row changes here; the detail state fills the list without Initialize.
+			mGrid.SetState(this);
 			mSelectCorporateAccount = new VPersonalAccountDialogs.TSelectAssociationDialog();
 			mSelectInvoiceAllocationOpenItem = new VPersonalAccountDialogs.TVSelectInvoiceAllocationOpenItemForm();
 			mSelectNominalAccount = new VNomledgerDialogs.TVSelectAccountForm();
@@ -70,6 +72,17 @@ namespace VBankStatementPosting
 		public void UpdateStateView(bool setIsOk)
 		{
 			UpdateStateView(mPos, setIsOk);
+		}
+
+		/// <summary>
+		/// The cells the edit handlers take: allocation type, account, association, the ticks, charges,
+		/// OK, description, tax, costing and analysis codes, on an entry not yet posted while the
+		/// session is not free for posting.
+		/// </summary>
+		public override bool GridIsCellEditable(int col, int row)
+		{
+			bool handled = col >= 1 && col <= 9 && col != 3 || col >= 29 && col <= 33 || mCategoryHelper != null && col >= 37 && col < 37 + mCategoryHelper.Size();
+			return handled && IsValid(row) && !GetPos(row).IsAlreadyPosted() && !IsFreeForPosting();
 		}
 
 		/// <summary>A cash transaction can be made for a valid row not yet posted; invoice allocation for a personal account row.</summary>

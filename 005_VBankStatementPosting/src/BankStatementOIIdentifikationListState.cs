@@ -191,6 +191,12 @@ namespace VBankStatementPosting
 			mFrame.DeleteAction.Enabled = IsDeleteable();
 		}
 		
+		/// <summary>The identification field's cells, which the edit handlers and RetrieveData take, on a valid row.</summary>
+		public override bool GridIsCellEditable(int col, int row)
+		{
+			return IsValid(row) && col >= 0 && col <= ColumnIndexes.SearchJoinTypeString;
+		}
+		
 		/// <summary>tells the list a combo box's value has been changed.</summary>
 		/// <param name="col"> Col.</param>
 		/// <param name="row"> Row.</param>
