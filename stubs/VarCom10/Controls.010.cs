@@ -25,8 +25,6 @@ namespace VarCom10
         public Color AdditionalColor { get; set; }
         public char Delimiter { get; set; }
         public int DropDownColumns { get; set; }
-        /// <summary>Kept apart from the list's own item height: under Mono a set item height leaves the drop-down's texts undrawn.</summary>
-        public new int ItemHeight { get; set; }
         public int ItemIndex { get { return SelectedIndex; } set { if (value < Items.Count) SelectedIndex = value; } }
         public string LicenseCode { get; set; }
         public int OldIndex { get; set; }
