@@ -26,9 +26,9 @@ namespace Tests
             Store.Add(new CompanyShort { ObjectID = "2", Name = "Beispiel AG" });
             mMeier = Employee("11", 1001, "Meier", "1");
             mSchulz = Employee("12", 1002, "Schulz", "1");
-            Record(mMeier, PS_EF6_ENUM.MITTEL);
-            Record(mSchulz, PS_EF6_ENUM.HOEHER);
-            Record(Employee("21", 2001, "Becker", "2"), PS_EF6_ENUM.EINFACH);
+            Record(mMeier, PS_EF6_ENUM.K2);
+            Record(mSchulz, PS_EF6_ENUM.K4);
+            Record(Employee("21", 2001, "Becker", "2"), PS_EF6_ENUM.K1);
             mMain.Show();
             mDoc = (TVOevInformationsEmployeeForm)mMain.OpenDocument("VOevInformationsEmployee");
         }
@@ -64,7 +64,7 @@ namespace Tests
         public void ListsTheCompanysRecordsThroughTheFilter()
         {
             Assert.Equal(new[] { "1001", "1002" }, Column(Grid, 4));
-            Assert.Equal("mittlerer Dienst", Grid.GetCellValueAsString(6, 0));
+            Assert.Equal("Aufgabenbereich 2", Grid.GetCellValueAsString(6, 0));
 
             mDoc.VOevInformationsEmployeeListFrame1.SurnameVEdit.Text = "Sch";
             Assert.True(mMain.Execute("ReloadAction"));
@@ -84,14 +84,14 @@ namespace Tests
             TVEmployeeSearchForm.Answers.Enqueue(1002);
             Grid.InvokeDetail(4, row);
             Grid.Rows[row].Cells[2].Value = "01.02.2026";
-            Grid.Rows[row].Cells[6].Value = "gehobener Dienst";
+            Grid.Rows[row].Cells[6].Value = "Aufgabenbereich 3";
             Grid.Rows[row].Cells[10].Value = "5";
             Grid.Rows[row].Cells[12].Value = "verheiratet";
             Assert.True(mMain.Execute("SaveAction"));
 
             OevInformationsEmployeeWrapper saved = Store.All<OevInformationsEmployeeWrapper>().Single(w => w.ValidFrom.Equals(new VDate(2026, 2, 1)));
             Assert.Equal(1002, saved.GetRoot().GetPersonnelNumber());
-            Assert.Equal(PS_EF6_ENUM.GEHOBEN, saved.GetHistory().GetEF6());
+            Assert.Equal(PS_EF6_ENUM.K3, saved.GetHistory().GetEF6());
             Assert.Equal(5, saved.GetHistory().GetEF13());
             Assert.Equal(PS_EF18_ENUM.VERHEIRATET, saved.GetHistory().GetEF18());
             Assert.Equal(" ", saved.GetHistory().GetEF20());
@@ -104,7 +104,7 @@ namespace Tests
             int before = Store.All<OevInformationsEmployeeWrapper>().Count;
             mMain.Execute("NewAction");
             int row = Grid.GetRowCount() - 1;
-            Grid.Rows[row].Cells[6].Value = "gehobener Dienst";
+            Grid.Rows[row].Cells[6].Value = "Aufgabenbereich 3";
             mMain.Execute("SaveAction");
             Assert.Contains(TVMessageDialog.Shown, s => s.Contains("Gültig ab"));
             Assert.Equal(before, Store.All<OevInformationsEmployeeWrapper>().Count);
@@ -124,19 +124,19 @@ namespace Tests
         public void TheHistoryViewsListTheSelectedEmployeesVersions()
         {
             Grid.SelectRow(0);
-            Grid.Rows[0].Cells[6].Value = "gehobener Dienst";
+            Grid.Rows[0].Cells[6].Value = "Aufgabenbereich 3";
             Grid.Rows[0].Cells[2].Value = "01.01.2025";
             Assert.True(mMain.Execute("SaveAction"));
 
             Assert.True(mDoc.VOevInformationsEmployeeListFrame1.HistoryAction.Enabled);
             mDoc.VOevInformationsEmployeeListFrame1.HistoryAction.DoExecute();
             Assert.Same(mDoc.mOevInformationsEmployeeHistoryListState, mDoc.GetDocumentController().GetState());
-            Assert.Equal(new[] { "gehobener Dienst" }, Column(mDoc.HVOevInformationsEmployeeListFrame.Grid, 6));
+            Assert.Equal(new[] { "Aufgabenbereich 3" }, Column(mDoc.HVOevInformationsEmployeeListFrame.Grid, 6));
             Assert.False(mDoc.VOevInformationsEmployeeListFrame1.HistoryAction.Enabled);
 
             Assert.True(mMain.Execute("BackAction"));
             mDoc.VOevInformationsEmployeeListFrame1.EffectiveAction.DoExecute();
-            Assert.Equal(new[] { "mittlerer Dienst", "gehobener Dienst" }, Column(mDoc.EVOevInformationsEmployeeListFrame.Grid, 6).OrderByDescending(s => s.StartsWith("m")).ToList());
+            Assert.Equal(new[] { "Aufgabenbereich 2", "Aufgabenbereich 3" }, Column(mDoc.EVOevInformationsEmployeeListFrame.Grid, 6).OrderBy(s => s).ToList());
         }
 
         [Fact]

@@ -148,7 +148,7 @@ namespace BaseWrapper
 
     /// <summary>
     /// The stand-in's in-memory store. It starts from data/store.txt beside the assembly:
-    /// one record a line, "Type|field=value|field=value", read into public fields.
+    /// one record a line, "Type|field=value|Part.field=value", read into public fields.
     /// </summary>
     public static partial class Store
     {
@@ -186,6 +186,15 @@ namespace BaseWrapper
 
         private static void SetField(object bo, string name, string value)
         {
+            int dot = name.IndexOf('.');
+            if (dot > 0)
+            {
+                // "Part.Field": a field of an object the record holds
+                var outer = bo.GetType().GetField(name.Substring(0, dot));
+                object inner = outer == null ? null : outer.GetValue(bo);
+                if (inner != null) SetField(inner, name.Substring(dot + 1), value);
+                return;
+            }
             var f = bo.GetType().GetField(name);
             if (f == null) return;
             object v;
