@@ -153,6 +153,7 @@ namespace Tests
         [Fact]
         public void CreatesAPostingRequestFromTheSuggestionAndListsIt()
         {
+            AEinsAccount answered = Request("13", 1, new VDate(2026, 1, 15), 4);
             AnswerDefaults("01.03.2027", "01.02.2027", 0, "31.08.2027");
             ListFrame.Grid.SelectRow(0);
             Assert.True(mMain.Execute("DetailAction"));
@@ -167,14 +168,19 @@ namespace Tests
             Detail.Ende1VDateField.Text = "30.06.2024";
             Assert.True(mMain.Execute("SaveAction"));
 
-            AEinsAccount saved = Store.All<AEinsAccount>().Single();
+            AEinsAccount saved = Store.All<AEinsAccount>().Single(a => a.GetObjectID() != answered.GetObjectID());
             Assert.Equal("Hofmann, Erik", saved.GetName());
             Assert.Equal(1, saved.GetReasonOfDelivery());
             AEinsDxa1 dxa1 = AEins.GetAEinsAdvice(saved.GetObjectID()).GetAEinsDxa1();
             Assert.Equal("Monteur", dxa1.GetTaetigkeitausland());
             Assert.Equal(1, dxa1.GetAnzahlentsendung());
             Assert.Equal(1, ListFrame.PageControl1.SelectedIndex);
-            Assert.Equal(new[] { "1010" }, Column(EditingFrame.Grid, 0));
+            Assert.Equal(new[] { "1003", "1010" }, Column(EditingFrame.Grid, 0));
+
+            TVMessageDialog.Answers.Enqueue(DialogResult.Yes);
+            Assert.True(mMain.Execute("DeleteAction"));
+            Assert.Contains("Soll der A1-Antrag von Hofmann, Erik gelöscht werden?", TVMessageDialog.Shown);
+            Assert.Equal(new[] { answered.GetObjectID() }, Store.All<AEinsAccount>().Select(a => a.GetObjectID()));
         }
 
         [Fact]
@@ -187,6 +193,7 @@ namespace Tests
 
             mMain.Execute("SaveAction");
             Assert.Contains("Einsatzort 1: Der Name der Stelle ist eine Pflichteingabe", TVMessageDialog.Shown);
+            Assert.Same(Detail.EntsendungTabSheet, Detail.VPageControl1.SelectedTab);
             Assert.Empty(Store.All<AEinsAccount>());
 
             Detail.AnzeinsatzorteVNumberField.Text = "1";
@@ -243,6 +250,12 @@ namespace Tests
             Assert.Equal("Werk München", EditingFrame.DescriptionVEdit.Text);
             mMain.Execute("ReloadAction");
             Assert.Equal(new[] { "1010" }, Column(EditingFrame.Grid, 0));
+
+            ListFrame.PageControl1.SelectedIndex = 0;
+            mDoc.FirmaComboBox.SelectedIndex = 1;
+            ListFrame.PageControl1.SelectedIndex = 1;
+            Assert.Empty(Column(EditingFrame.Grid, 0));
+            Assert.Equal("", EditingFrame.OidPlantVEditPanel.Text);
         }
 
         [Fact]

@@ -25,6 +25,9 @@ namespace VAEins
 
 		private string mOidPlant;
 
+		/// <summary>The company whose requests the list holds.</summary>
+		private string mOidCompany;
+
 		public AEinsDisplayEditingListState(TVAEinsDisplayEditingListFrame frame, AEinsController controller, DataSource<AEinsAccount, EmptyData> ds) : base(controller)
 		{
 			this.mFrame = frame;
@@ -42,8 +45,9 @@ namespace VAEins
 		}
 
 		/// <summary>
-		/// A request created in the detail state is taken over once: the list is loaded again with
-		/// it selected, and the "Anzeige / Bearbeitung" page is shown.
+		/// A request created in the detail state is taken over once: the "Anzeige / Bearbeitung"
+		/// page is shown (its grid then selects its first row), and the list is loaded again with
+		/// the request selected. A list of another company than the one shown is loaded anew.
 		/// </summary>
 		public override void Initialize()
 		{
@@ -52,10 +56,16 @@ namespace VAEins
 			AEinsAccount created = mController.GetCreatedAEinsAccount();
 			if (created == null)
 			{
+				if (mBos != null && mOidCompany != mController.GetCurrentCompany().ObjectID)
+				{
+					CompanySelectionChanged(-1);
+					return;
+				}
 				base.Initialize();
 				return;
 			}
 			mController.SetCreatedAEinsAccount(null);
+			mController.ShowDisplayEditingPage();
 			Load();
 			int pos = mBos.FindIndex(a => a.GetObjectID() == created.GetObjectID());
 			if (pos >= 0)
@@ -63,7 +73,6 @@ namespace VAEins
 				mPos = pos;
 				mGrid.SelectRow(pos);
 			}
-			mController.ShowDisplayEditingPage();
 			mController.UpdateActions();
 		}
 
@@ -71,7 +80,8 @@ namespace VAEins
 		{
 			int reason = mFrame.ReasonOfDeliveryVComboBox.SelectedIndex;
 			int state = mFrame.AdviceStateVComboBox.SelectedIndex;
-			return AEinsAccount.GetAEinsAccounts(mController.GetCurrentCompany().ObjectID, mOidEmployee, mOidPlant,
+			mOidCompany = mController.GetCurrentCompany().ObjectID;
+			return AEinsAccount.GetAEinsAccounts(mOidCompany, mOidEmployee, mOidPlant,
 				mFrame.ValidFromVDateField.GetVDate(), mFrame.ValidUntilVDateField.GetVDate(),
 				mController.GetAEinsReasonOfDeliveryEnumStringList().GetEnum(reason < 0 ? 0 : reason),
 				state <= 0 ? -1 : mController.GetAEinsAdviceStateEnumStringList().GetEnum(state));

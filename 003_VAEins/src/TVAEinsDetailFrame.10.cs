@@ -75,7 +75,7 @@ namespace VAEins
         {
             if (StName1VEdit.Text.Trim().Length == 0)
             {
-                VPageControl1.ActivePage = EzApDxavTabSheet;
+                VPageControl1.ActivePage = EntsendungTabSheet;
                 throw new VException("Einsatzort 1: Der Name der Stelle ist eine Pflichteingabe");
             }
         }
