@@ -205,22 +205,40 @@ namespace Tests
             OIFrame.DeSelectAllAction.DoExecute();
             OIFrame.Grid.SelectRow(0);
             OIFrame.InvertSelectionAction.DoExecute();
-            OIFrame.Grid.SetCellValue(0, 0, false);
-            Assert.Equal(new[] { false, true }, new[] { OIFrame.Grid.GetCellValueAsBool(0, 0), OIFrame.Grid.GetCellValueAsBool(0, 1) });
+            OIFrame.Grid.SetCellValue(0, 1, false);
+            Assert.Equal(new[] { true, false }, new[] { OIFrame.Grid.GetCellValueAsBool(0, 0), OIFrame.Grid.GetCellValueAsBool(0, 1) });
 
+            OIFrame.Grid.SelectRow(1);
             OIFrame.VPageControl1.SelectedIndex = 1;
-            Assert.Equal("R-1001", OIFrame.OpenItemGrid.GetCellValueAsString(1, 0));
+            Assert.Equal("R-1002", OIFrame.OpenItemGrid.GetCellValueAsString(1, 0));
             Assert.Equal("Total", OIFrame.OpenItemGrid.GetCellValueAsString(3, 1));
-            Assert.Equal(250m, OIFrame.OpenItemGrid.GetCellValueAsFixed(7, 1).Value);
+            Assert.Equal(480m, OIFrame.OpenItemGrid.GetCellValueAsFixed(7, 1).Value);
             mDoc.mAllocationOfVehicleOIListState.OIGridCheckBoxClick(0, 0, true);
-            Assert.Equal(0m, OIFrame.Grid.GetCellValueAsFixed(8, 0).Value);
+            Assert.Equal(0m, OIFrame.Grid.GetCellValueAsFixed(8, 1).Value);
+            OIFrame.VPageControl1.SelectedIndex = 0;
+            OIFrame.Grid.SelectRow(0);
 
             Assert.True(mMain.Execute("SaveAction"));
-            Assert.Null(Store.Find<AllocationOfVehicle>("A2"));
-            AllocationOfVehicle fuel = Store.Find<AllocationOfVehicle>("A1");
-            Assert.Equal(0m, fuel.RemainingTotalAmount);
-            Assert.Empty(fuel.OpenItems);
-            Assert.Equal(new[] { "6520" }, Column(OIFrame.Grid, 1));
+            Assert.Null(Store.Find<AllocationOfVehicle>("A1"));
+            AllocationOfVehicle repairs = Store.Find<AllocationOfVehicle>("A2");
+            Assert.Equal(0m, repairs.RemainingTotalAmount);
+            Assert.Empty(Store.Where<AllocationOfVehicleOpenItem>(i => i.OIDAllocationOfVehicle == "A2"));
+            Assert.Equal(new[] { "6530" }, Column(OIFrame.Grid, 1));
+            // The account that remains shows its own (now empty) open items, and nothing is left to save.
+            OIFrame.VPageControl1.SelectedIndex = 1;
+            Assert.Equal("", OIFrame.OpenItemGrid.GetCellValueAsString(1, 0));
+            Assert.Equal("Total", OIFrame.OpenItemGrid.GetCellValueAsString(3, 0));
+            Assert.Equal(0m, OIFrame.OpenItemGrid.GetCellValueAsFixed(7, 0).Value);
+            Assert.False(mDoc.ActionStates["SaveAction"]);
+
+            // Neu laden shows the open items as stored.
+            Store.Add(new AllocationOfVehicleOpenItem { OIDAllocationOfVehicle = "A2", OidOpenItem = "OIR-1004", ReferenceNumber = "R-1004", CurrencyCode = "EUR", OriginalAmount = 35.5m, OpenAmount = 35.5m, SettlementAmount = 35.5m, BaseSettlementAmount = 35.5m });
+            repairs.RemainingTotalAmount = repairs.BaseRemainingTotalAmount = 35.5m;
+            Assert.True(mMain.Execute("ReloadAction"));
+            OIFrame.VPageControl1.SelectedIndex = 1;
+            Assert.Equal("R-1004", OIFrame.OpenItemGrid.GetCellValueAsString(1, 0));
+            Assert.Equal(35.5m, OIFrame.OpenItemGrid.GetCellValueAsFixed(7, 1).Value);
+            Assert.False(mDoc.ActionStates["SaveAction"]);
         }
 
         [Fact]

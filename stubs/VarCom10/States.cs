@@ -255,7 +255,8 @@ namespace VarCom10
         public override bool IsCreateable() { return true; }
         public override bool IsDeleteable() { return IsValid(); }
         public override bool IsReloadable() { return true; }
-        public override void ReloadImpl() { mChanged = false; Load(); }
+        /// <summary>Loads the objects again; the row kept is selected anew, so the state takes its reloaded object (SetSelected).</summary>
+        public override void ReloadImpl() { mChanged = false; Load(); if (IsValid()) SetSelected(mPos); }
 
         /// <summary>A new object at the end of the list, selected; a caller that edits it in the grid enables Save itself.</summary>
         public override void DoCreate()

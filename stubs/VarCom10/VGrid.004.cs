@@ -52,6 +52,12 @@ namespace VarCom10
         /// <summary>Rows other than the current one whose cells were changed since the last save.</summary>
         public readonly System.Collections.Generic.HashSet<int> ChangedRows = new System.Collections.Generic.HashSet<int>();
 
-        private static string Text(object value) { return System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture); }
+        /// <summary>A cell's value as text; an amount by its value, so 480 and 480.00 (decimal, VFixed) are one value.</summary>
+        private static string Text(object value)
+        {
+            if (value is BaseWrapper.VFixed) value = ((BaseWrapper.VFixed)value).Value;
+            if (value is decimal) value = (double)(decimal)value;
+            return System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+        }
     }
 }
