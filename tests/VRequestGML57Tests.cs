@@ -175,6 +175,8 @@ namespace Tests
         {
             TakeOverReplies();
             ShowReplies();
+            // The list shows its own copies of the requests: the taken-over states once it is read again.
+            Assert.True(mMain.Execute("ReloadAction"));
             AdviceGrid.SelectRow(0);
             Assert.True(mMain.Execute("DetailAction"));
             TVRequestGML57DetailFrame detail = mDoc.VRequestGML57DetailFrame;

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 
 namespace BaseWrapper
 {
@@ -227,9 +228,105 @@ namespace BaseWrapper
             if (!l.Contains(bo)) l.Add(bo);
         }
 
-        public static void Save(BoBase bo) { Add(bo); }
-        public static void Remove(BoBase bo) { EnsureLoaded(); ListOf(bo.GetType()).Remove(bo); }
-        public static bool Contains(BoBase bo) { EnsureLoaded(); return ListOf(bo.GetType()).Contains(bo); }
+        /// <summary>
+        /// Stores an object: a new one under a new id; for a copy of a stored one (the same id) the stored record
+        /// takes the copy's values, so that whoever holds the record sees them.
+        /// </summary>
+        public static void Save(BoBase bo)
+        {
+            EnsureLoaded();
+            BoBase stored = bo.ObjectID == null ? null : ListOf(bo.GetType()).FirstOrDefault(b => b.ObjectID == bo.ObjectID);
+            if (stored == null) Add(bo); else if (stored != bo) Assign(stored, Copy(bo));
+        }
+
+        /// <summary>Whether the object is the stored record itself (not a copy of it).</summary>
+        public static bool IsStored(object bo) { BoBase b = bo as BoBase; return b != null && b.ObjectID != null && ListOf(b.GetType()).Contains(b); }
+
+        /// <summary>Where the object is the stored record itself, the store keeps a copy instead, so that later edits of the object stay unsaved.</summary>
+        public static void Detach(object bo)
+        {
+            if (!IsStored(bo)) return;
+            List<BoBase> l = ListOf(bo.GetType());
+            l[l.IndexOf((BoBase)bo)] = Copy((BoBase)bo);
+        }
+
+        /// <summary>A copy of a stored record takes the stored values again (unsaved changes are dropped).</summary>
+        public static void Restore(object bo)
+        {
+            BoBase b = bo as BoBase;
+            if (b == null || IsStored(b)) return;
+            BoBase stored = Fetch(b);
+            if (stored != b) Assign(b, stored);
+        }
+
+        public static void Remove(BoBase bo) { EnsureLoaded(); ListOf(bo.GetType()).RemoveAll(b => b == bo || (bo.ObjectID != null && b.ObjectID == bo.ObjectID)); }
+        public static bool Contains(BoBase bo) { EnsureLoaded(); return ListOf(bo.GetType()).Exists(b => b == bo || (bo.ObjectID != null && b.ObjectID == bo.ObjectID)); }
+
+        /// <summary>
+        /// A business object's own copy, as a server hands one out: its values and the parts it holds are copied,
+        /// a reference to another stored record stays that record. Other values are handed on as they are.
+        /// </summary>
+        public static T Copy<T>(T value) { return value is BoBase ? (T)CopyValue(value, new Dictionary<object, object>(new SameObject()), true) : value; }
+
+        /// <summary>A copy of the record as stored now (found by the object's id); an object not stored is handed back itself.</summary>
+        private static BoBase Fetch(BoBase b)
+        {
+            BoBase stored = b.ObjectID == null ? null : ListOf(b.GetType()).FirstOrDefault(x => x.ObjectID == b.ObjectID);
+            return stored == null ? b : Copy(stored);
+        }
+
+        private static object CopyValue(object v, Dictionary<object, object> done, bool top)
+        {
+            if (v == null || v is string || v is Delegate || v.GetType().IsValueType) return v;
+            object c;
+            if (done.TryGetValue(v, out c)) return c;
+            Type t = v.GetType();
+            BoBase bo = v as BoBase;
+            if (!top && bo != null && bo.ObjectID != null)
+            {
+                BoBase stored = ListOf(t).FirstOrDefault(b => b.ObjectID == bo.ObjectID);
+                if (stored != null) return stored;
+            }
+            if (v is Array)
+            {
+                Array a = (Array)((Array)v).Clone();
+                done[v] = a;
+                if (a.Rank == 1 && !t.GetElementType().IsValueType)
+                    for (int i = 0; i < a.Length; i++) a.SetValue(CopyValue(a.GetValue(i), done, false), i);
+                return a;
+            }
+            if (v is System.Collections.IList && t.IsGenericType && t.GetConstructor(Type.EmptyTypes) != null)
+            {
+                var l = (System.Collections.IList)Activator.CreateInstance(t);
+                done[v] = l;
+                foreach (object o in (System.Collections.IList)v) l.Add(CopyValue(o, done, false));
+                return l;
+            }
+            if (t.Assembly == typeof(object).Assembly || (t.Namespace ?? "").StartsWith("System") || v is MarshalByRefObject) return v;
+            c = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(v, null);
+            done[v] = c;
+            foreach (FieldInfo f in Fields(t)) f.SetValue(c, CopyValue(f.GetValue(v), done, false));
+            return c;
+        }
+
+        /// <summary>Gives the target every value of the source that the target's type holds.</summary>
+        public static void Assign(object target, object source)
+        {
+            foreach (FieldInfo f in Fields(target.GetType()))
+                if (f.DeclaringType.IsAssignableFrom(source.GetType())) f.SetValue(target, f.GetValue(source));
+        }
+
+        private static IEnumerable<FieldInfo> Fields(Type t)
+        {
+            for (; t != null && t != typeof(object); t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) yield return f;
+        }
+
+        private sealed class SameObject : IEqualityComparer<object>
+        {
+            public new bool Equals(object a, object b) { return ReferenceEquals(a, b); }
+            public int GetHashCode(object o) { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(o); }
+        }
 
         /// <summary>Every stored object of type T, subclasses included.</summary>
         public static List<T> All<T>() where T : BoBase

@@ -27,7 +27,7 @@ namespace BaseWrapper
         public BoBase Original()
         {
             if (ObjectID == null) return null;
-            if (Store.Contains(this)) return this;
+            if (Store.IsStored(this)) return this;
             return Store.All<BoBase>().FirstOrDefault(b => b.ObjectID == ObjectID && (b.GetType().IsInstanceOfType(this) || GetType().IsInstanceOfType(b)));
         }
 

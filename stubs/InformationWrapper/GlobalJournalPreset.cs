@@ -42,7 +42,7 @@ namespace InformationWrapper
         /// <summary>The first page number stored for the preset and period (1 when none is stored).</summary>
         public static GlobalJournalFirstPageNumber GetGlobalJournalFirstPageNumber(GlobalJournalPreset preset, string periodOid)
         {
-            return Store.All<GlobalJournalFirstPageNumber>().FirstOrDefault(n => n.Preset == preset && n.PeriodOid == periodOid)
+            return Store.All<GlobalJournalFirstPageNumber>().FirstOrDefault(n => n.Preset != null && preset != null && n.Preset.ObjectID == preset.ObjectID && n.PeriodOid == periodOid)
                 ?? new GlobalJournalFirstPageNumber { Preset = preset, PeriodOid = periodOid, FirstPageNumber = 1 };
         }
 

@@ -39,6 +39,7 @@ namespace PersonnelGui
                 default: GetActiveBos(); break;
             }
             if (mBos == null) mBos = new List<BoT>();
+            CopyBos();
             FillGrid();
         }
 

@@ -133,7 +133,8 @@ namespace VarCom10
             catch (VException e) { if (mDocumentController != null) mDocumentController.ShowException(e); else TVMessageDialog.ShowError(e.Message); }
         }
         public virtual void DeleteImpl() { }
-        public virtual void Reload() { ReloadImpl(); }
+        /// <summary>Reads the data again; unsaved changes are asked about first, as on leaving the state.</summary>
+        public virtual void Reload() { if (CheckChanged()) ReloadImpl(); }
         public virtual void ReloadImpl() { mChanged = false; Initialize(); }
         public virtual void Print() { DoPrint(); }
         public virtual void DoPrint() { VPrintCallback callback = GetPrintCallback(); if (callback != null) callback.Run(); }
@@ -226,7 +227,14 @@ namespace VarCom10
         public virtual void Load()
         {
             mBos = GetBos() ?? new List<BoT>();
+            CopyBos();
             FillGrid();
+        }
+
+        /// <summary>The state works on its own copies of the objects, as fetched from a server: edits reach the store only through Save.</summary>
+        protected void CopyBos()
+        {
+            if (mBos != null) mBos = mBos.Select(Store.Copy).ToList();
         }
 
         protected void FillGrid()
@@ -301,7 +309,7 @@ namespace VarCom10
         public override void Initialize()
         {
             if (mDataSource != null) mBo = mDataSource.GetSelected();
-            mChanged = mBo != null && mBo is BWBoInterface && ((BWBoInterface)mBo).IsNew();
+            mChanged = false;
             using (new Guard(mDocumentController)) FillData();
             if (mDocumentController != null) mDocumentController.UpdateActions();
         }
@@ -312,6 +320,28 @@ namespace VarCom10
         public override bool IsDeleteable() { return mBo != null; }
         public override bool IsReloadable() { return true; }
         public override void SaveImpl() { CommitBo(mBo); }
+
+        /// <summary>A new object that was stored itself leaves the store a copy: the state's object stays its own.</summary>
+        public override void Save() { base.Save(); if (!mChanged) Store.Detach(mBo); }
+
+        /// <summary>Changes that are not saved are dropped: the object takes the stored values again.</summary>
+        public override bool CheckChanged()
+        {
+            bool changed = mChanged;
+            if (!base.CheckChanged()) return false;
+            if (changed) Store.Restore(mBo);
+            return true;
+        }
+
+        /// <summary>The stored values are read again and shown.</summary>
+        public override void Reload()
+        {
+            if (!CheckChanged()) return;
+            ReloadImpl();
+            mChanged = false;
+            using (new Guard(mDocumentController)) FillData();
+            if (mDocumentController != null) mDocumentController.UpdateActions();
+        }
         public override void DeleteImpl()
         {
             DeleteBo(mBo);

@@ -52,6 +52,8 @@ namespace VarCom10
                 catch (VException e) { SaveExceptionHandler(e); return; }
             }
             base.Save();
+            // a new object that was stored itself leaves the store a copy: the state's objects stay its own
+            if (!mChanged && mBos != null) mBos.ForEach(b => Store.Detach(b));
         }
     }
 
