@@ -226,9 +226,14 @@ namespace Tests
             TVAccountStatementsForm doc = Open("TVSupplierAccountStatementsForm");
             mMain.Execute("DetailAction");
             Type(doc.VAccountStatementsDetailFrame1.FromAccountVEditPanel, "70001");
+            doc.VAccountStatementsDetailFrame1.NameVEdit.Text = "Entwurf";
             mMain.Execute("PrintAction");
             Assert.Contains("accounts=70001..", Store.Requests.Single(r => r.StartsWith("print")));
             Assert.Equal("", Store.Find<AccountStatements>("TYPE_PURCHASELEDGER-A").GetFilter().AccountFrom);
+            // Leaving without saving drops what the print took from the screen: the list shows the stored name.
+            TVMessageDialog.Answers.Enqueue(DialogResult.No);
+            Assert.True(mMain.Execute("BackAction"));
+            Assert.Equal("A TYPE_PURCHASELEDGER", Names(doc)[0]);
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using BaseWrapper;
 using OevWrapper;
 using PersonnelBosEEWrapper;
@@ -79,6 +80,16 @@ namespace Tests
         [Fact]
         public void CreatesAndSavesARecordThroughTheEditableColumns()
         {
+            // An edit stays the list's own until it is saved: Reload asks, and "No" keeps the stored record.
+            Grid.SelectRow(0);
+            Grid.Rows[0].Cells[10].Value = "9";
+            Grid.SelectRow(1);
+            TVMessageDialog.Answers.Enqueue(DialogResult.No);
+            Assert.True(mMain.Execute("ReloadAction"));
+            Assert.Contains("Änderungen speichern?", TVMessageDialog.Shown);
+            Assert.Equal(0, Store.All<OevInformationsEmployeeWrapper>().Single(w => w.GetRoot().ObjectID == mMeier.ObjectID).GetHistory().GetEF13());
+            Assert.Equal("0", Grid.GetCellValueAsString(10, 0));
+
             Assert.True(mMain.Execute("NewAction"));
             int row = Grid.GetRowCount() - 1;
             TVEmployeeSearchForm.Answers.Enqueue(1002);

@@ -81,6 +81,8 @@ namespace Tests
             Assert.True(mMain.Execute("NewAction"));
             Assert.Equal(1, mDoc.VPageControlWithoutTabs1.ActivePageIndex);
             Assert.Equal(Environment.UserName, Detail.CreatedByEdit.Text);
+            // A new preset is saved only once it has a name.
+            Assert.False(mMain.Execute("SaveAction"));
             Detail.NameEdit.Text = "Quartal";
             Assert.True(mMain.Execute("SaveAction"));
             GlobalJournalPreset created = Store.All<GlobalJournalPreset>().Single(p => p.PresetName == "Quartal");
@@ -110,6 +112,12 @@ namespace Tests
         public void SavesTheEditedSettingsAndShowsThemAgain()
         {
             Open(mJournal);
+            // Reload asks about an unsaved name; "No" shows the stored one.
+            Detail.NameEdit.Text = "Entwurf";
+            TVMessageDialog.Answers.Enqueue(DialogResult.No);
+            Assert.True(mMain.Execute("ReloadAction"));
+            Assert.Contains("Änderungen speichern?", TVMessageDialog.Shown);
+            Assert.Equal("Monatsjournal", Detail.NameEdit.Text);
             // Without a name the preset cannot be saved.
             Detail.NameEdit.Text = "";
             Assert.False(mMain.Execute("SaveAction"));
@@ -170,6 +178,18 @@ namespace Tests
             ListGrid.SelectRow(0);
             Assert.True(mMain.Execute("PrintAction"));
             Assert.Contains(Store.Requests, r => r.StartsWith("print global journal 'Monatsjournal'") && r.Contains("period= "));
+
+            // Printing takes unsaved values from the screen; leaving without saving drops them.
+            Open(mJournal);
+            Detail.NameEdit.Text = "Entwurf";
+            Assert.True(mMain.Execute("PrintAction"));
+            Assert.Contains(Store.Requests, r => r.StartsWith("print global journal 'Entwurf'"));
+            TVMessageDialog.Answers.Enqueue(DialogResult.No);
+            Assert.True(mMain.Execute("BackAction"));
+            Assert.Equal("Monatsjournal", mJournal.PresetName);
+            Open(mJournal);
+            Assert.Equal("Monatsjournal", Detail.NameEdit.Text);
+            mMain.Execute("BackAction");
 
             // An audit-trail preset prints from its detail: an open period is refused.
             Open(mAuditTrail);

@@ -515,8 +515,8 @@ namespace VVGlobalJournal
 			_sj.IsDatabaseEnabled	=	true;
 			_sj.Run();
 
-			// mBo is restored after the job ran; the field values written by RetrieveData still
-			// remain in that same preset object.
+			// mBo is restored after the job ran; the field values written by RetrieveData stay in
+			// the state's own copy of the preset until Save stores them or leaving drops them.
 			mBo=_old;
 			SetChanged(_changed);
 		}
