@@ -367,10 +367,38 @@ namespace Tests
             DetailGrid.CurrentCell = DetailGrid[0, 0];
             mDoc.UpdateVActions();
             Assert.False(mDoc.JumpAction.Enabled);
-            Store.Add(new ConfigEntry { Application = "Dorveren" });
+            ConfigEntry config = new ConfigEntry { Application = "Dorveren" };
+            Store.Add(config);
+            JumpsFromTheFirstPosting();
+            mDoc.Close();
+            // The other drill-downs jump from their selected posting wherever they offer the jump: the cost
+            // centre's and cost unit's details in the Infor application, the others in any.
+            foreach (string document in new[] { "TVCostingAnalysisCompanyForm", "TVCostingAnalysisCostCentreForm", "TVCostingAnalysisCostUnitForm" })
+            {
+                config.Application = document == "TVCostingAnalysisCompanyForm" ? "Dorveren" : "Infor";
+                Open(document);
+                TypeObject(document == "TVCostingAnalysisCostUnitForm" ? "PA" : "200");
+                RunPeriod(0, 2);
+                PeriodGrid.CurrentCell = PeriodGrid[5, 0];
+                Assert.True(mMain.Execute("DetailAction"));
+                JumpsFromTheFirstPosting();
+                Assert.True(mMain.Execute("BackAction"));
+                Assert.True(mMain.Execute("BackAction"));
+                RunComparison();
+                ComparisonGrid.CurrentCell = ComparisonGrid[CostingAnalysisComparisonListState.ColumnIndex.LEFT_VALUE_C, 0];
+                Assert.True(mMain.Execute("DetailAction"));
+                JumpsFromTheFirstPosting();
+                mDoc.Close();
+            }
+        }
+
+        private void JumpsFromTheFirstPosting()
+        {
+            DetailGrid.CurrentCell = DetailGrid[0, 0];
             mDoc.UpdateVActions();
+            Store.Requests.Clear();
             Assert.True(mDoc.JumpAction.DoExecute());
-            Assert.Contains("jump booking journal R-1", Store.Requests);
+            Assert.Equal(new[] { "jump booking journal R-1" }, Store.Requests);
         }
     
 

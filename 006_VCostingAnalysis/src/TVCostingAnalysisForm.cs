@@ -159,7 +159,8 @@ namespace VCostingAnalysis
 			return false;
 		}
 
-		/// <summary>The jump to the booking journal of the selected single posting.</summary>
+		/// <summary>The jump to the booking journal of the selected single posting: the group states jump themselves,
+		/// the other states' selected posting jumps wherever their IsJumpEnabled allows it.</summary>
 		public void Jump()
 		{
 			VState state = mController == null ? null : mController.GetState();
@@ -170,6 +171,10 @@ namespace VCostingAnalysis
 			else if (state is CostingAnalysisGroupComparisonDetailState)
 			{
 				((CostingAnalysisGroupComparisonDetailState)state).Jump();
+			}
+			else if (IsJumpEnabled())
+			{
+				VarCom10.Jump.DorverenBookingJournal(((VCostingHelper.DBAnalysisCallbackListState)state).GetSelected().ReferenceNumber);
 			}
 		}
 	}
