@@ -250,16 +250,17 @@ namespace Tests
         }
     
 
-        /// <summary>Left side: January; right side: February (monthly periods of 2026).</summary>
-        private void RunComparison()
+        /// <summary>Left side: January; right side: February, or the month given, in the valuation given (monthly periods of 2026).</summary>
+        private void RunComparison(int right = 1, string rightValuation = null)
         {
             Search.ListTypeComboBox.SelectByUser(1);
             Search.DistributionLeftComboBox.SelectByUser(0);
             Search.PeriodLeftFromComboBox.SelectByUser(0);
             Search.PeriodLeftComboBox.SelectByUser(0);
             Search.DistributionRightComboBox.SelectByUser(0);
-            Search.PeriodRightFromComboBox.SelectByUser(1);
-            Search.PeriodRightComboBox.SelectByUser(1);
+            Search.PeriodRightFromComboBox.SelectByUser(right);
+            Search.PeriodRightComboBox.SelectByUser(right);
+            if (rightValuation != null) Search.ValuationRightComboBox.SelectByUser(Search.ValuationRightComboBox.Items.IndexOf(rightValuation));
             Search.VarianceCheckBox.Checked = true;
             Assert.True(mMain.Execute("DetailAction"));
         }
@@ -292,6 +293,14 @@ namespace Tests
             Assert.Equal(TVCostingAnalysisForm.DETAIL_PAGE, mDoc.PageControl.ActivePageIndex);
             Assert.Equal(1, DetailGrid.RowCount);
             Assert.Equal("R-3", Convert.ToString(DetailGrid[13, 0].Value));
+            // A right side of another valuation lists its own postings: cost centre 200, actual against plan.
+            mDoc.Close();
+            Open("TVCostingAnalysisCostCentreForm");
+            TypeObject("200");
+            RunComparison(0, "Plankostenvariante");
+            ComparisonGrid.CurrentCell = ComparisonGrid[CostingAnalysisComparisonListState.ColumnIndex.RIGHT_VALUE_C, 0];
+            Assert.True(mMain.Execute("DetailAction"));
+            Assert.Equal(new[] { "1500" }, Amounts(Column(DetailGrid, 10)));
         }
 
         [Fact]
@@ -413,6 +422,18 @@ namespace Tests
             Assert.True(mMain.Execute("DetailAction"));
             Assert.Equal("PA", mDoc.DetailFrame.CodeEdit.Text);
             Assert.Equal("R-1", Convert.ToString(DetailGrid[13, 0].Value));
+            // A right side in marginal costing lists the postings' variable part, from a month's cell and from
+            // the cost unit group's business year alike.
+            foreach (string document in new[] { "TVCostingAnalysisCostUnitForm", "TVCostingAnalysisCUGroupForm" })
+            {
+                mDoc.Close();
+                Open(document);
+                TypeObject(document == "TVCostingAnalysisCostUnitForm" ? "PA" : "PRODUKTE");
+                RunComparison(0, "Grenzplankostenrechnung");
+                ComparisonGrid.CurrentCell = ComparisonGrid[document == "TVCostingAnalysisCostUnitForm" ? CostingAnalysisComparisonListState.ColumnIndex.RIGHT_VALUE_C : CostingAnalysisComparisonListState.ColumnIndex.RIGHT_TOTAL_C, 0];
+                Assert.True(mMain.Execute("DetailAction"));
+                Assert.Equal(new[] { "600" }, Amounts(Column(DetailGrid, 10)));
+            }
         }
 
         [Fact]

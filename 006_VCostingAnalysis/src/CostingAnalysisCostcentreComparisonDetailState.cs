@@ -329,10 +329,7 @@ namespace VCostingAnalysis
             }
             else
             {
-                // The left side's type is written into mBwaEnum here, even when the cell belongs
-                // to the right side. GetPeriodValueOfColumn may have set the right side's type
-                // earlier.
-                mBwaEnum = mParent.GetSelected().Comparison.LeftSide.Type;
+                mBwaEnum = mIsLeft ? mParent.GetSelected().Comparison.LeftSide.Type : mParent.GetSelected().Comparison.RightSide.Type;
 
                 try
                 {

@@ -461,7 +461,7 @@ namespace VCostingAnalysis {
                     }
                 }
                 else {
-                    this.mBwaEnum = this.mParent.GetSelected().Comparison.LeftSide.Type;
+                    this.mBwaEnum = this.mIsLeft ? this.mParent.GetSelected().Comparison.LeftSide.Type : this.mParent.GetSelected().Comparison.RightSide.Type;
                     try {
                         retValue = KoreAnalysisDetail.GetAnalyseDetailForCostUnit((string)this.mParentData.mCostUnit.ObjectID, oid, hkg, (string)this.mParent.GetSelected().Currency.ObjectID, mAnalysePeriodValue.Period, this.mBwaEnum, this.mOidPlanVariant, this.mParent.GetSelected().IsWithOpeningBalance, this.mParent.GetSelected().IsWithOptionalCostUnitCarryOver);
                     }

@@ -390,9 +390,7 @@ namespace VCostingAnalysis
 				}
 				else
 				{
-					// The cost-unit query always uses the left side's analysis type, whatever side
-					// was clicked.
-					mBwaEnum = mParent.GetSelected().Comparison.LeftSide.Type;
+					mBwaEnum = mIsLeft ? mParent.GetSelected().Comparison.LeftSide.Type : mParent.GetSelected().Comparison.RightSide.Type;
 					try
 					{
 						result = KoreAnalysisDetail.GetAnalyseDetailForCostUnitGroupByDate(hierarchyGroup.ObjectID, oidCostType, hasKoaGroup, mParent.GetSelected().Currency.ObjectID, fromDate, toDate, mSumRow, mBwaEnum, mOidPlanVariant, mParent.GetSelected().IsWithOpeningBalance, mParent.GetSelected().IsWithOptionalCostUnitCarryOver);
