@@ -187,6 +187,11 @@ namespace Tests
             Assert.Equal("DXEB", detail.DxEBPanel.KennungVEdit.Text);
             Assert.Equal("Hinderung gemeldet", detail.DxEBPanel.StatusVEdit.Text);
             Assert.Equal("Arbeitsunfähigkeit", detail.DxEBPanel.HinderungsgrundVMemo.Text);
+            foreach (Control field in new Control[] { detail.DxEBPanel.HinderungsgrundVLabel, detail.DxEBPanel.HinderungsgrundVMemo })
+            {
+                Assert.True(field.Visible);
+                Assert.InRange(field.Bottom, detail.DxEBPanel.VsnrVEdit.Bottom + 1, detail.DxEBPanel.ClientSize.Height);
+            }
 
             Assert.True(mMain.Execute("NextAction"));
             Assert.Equal("Schulz, Peter", detail.DescriptionVEdit.Text);
