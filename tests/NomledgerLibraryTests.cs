@@ -175,7 +175,11 @@ namespace Tests
             Assert.True(panel.CloseAction.DoExecute());
             Assert.Equal(BatchStateEnum.Closed, Store.Find<Batch>("B3").State);
             Assert.True(mMain.Execute("NewAction"));
-            Assert.Equal(3, BatchNumbers().Count);
+            Assert.Equal(new[] { "1", "3", "4" }, BatchNumbers());
+            // The new batch is stored with the company's next number: it stays after reloading.
+            Assert.True(mMain.Execute("ReloadAction"));
+            Assert.Contains("4", BatchNumbers());
+            Assert.Equal("1", Store.All<Batch>().Single(b => b.BatchNo.ToString() == "4").OidCompany);
             SelectBatch("1");
             Assert.True(mMain.Execute("PrintAction"));
             Assert.Contains(Store.Requests, r => r.Contains("print Journal of batch B1"));

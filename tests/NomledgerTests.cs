@@ -222,6 +222,10 @@ namespace Tests
             accounts.Drop(ref x, ref y);
             Assert.Equal("I1", Store.Find<NominalLedgerItem>("I4").ParentGroupOid);
             Assert.DoesNotContain("1800", Column(AccountGrid, 0));
+
+            // A new account's row starts empty (the ledger's name stands only in the root row).
+            Assert.True(mMain.Execute("NewAction"));
+            Assert.Equal("", AccountGrid.GetCellValueAsString(1, AccountGrid.RowCount - 1));
         }
 
         private TNominalLedgerAccountDetailPanel AccountDetail { get { return mDoc.VNominalLedgerAccountDetailFrame1; } }
@@ -235,8 +239,12 @@ namespace Tests
             Assert.Same(mDoc.mNominalLedgerAccountDetailState, State);
             Assert.Equal("1800", AccountDetail.NominalLedgerAccountDetailCodeEdit.Text);
             AccountDetail.NominalLedgerAccountDetailShortNameEdit.Text = "Hausbank";
+            // The company is no consolidation company: the account can get costing.
+            Assert.True(AccountDetail.NominalLedgerAccountDetailHasCostingCheckBox.Enabled);
+            AccountDetail.NominalLedgerAccountDetailHasCostingCheckBox.Checked = true;
             Assert.True(mMain.Execute("SaveAction"));
             Assert.Equal("Hausbank", (string)Store.Find<NominalLedgerItem>("I4").ShortName);
+            Assert.True(Store.Find<NominalLedgerItem>("I4").Costing);
 
             Assert.True(mMain.Execute("NewAction"));
             AccountDetail.NominalLedgerAccountDetailCodeEdit.Text = "1800";

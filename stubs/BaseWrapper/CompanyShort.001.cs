@@ -16,7 +16,8 @@ namespace BaseWrapper
 {
     public partial class CompanyShort
     {
-        public string OidConsolidationCompany;
+        /// <summary>The consolidation company's id; empty for a company that is none.</summary>
+        public string OidConsolidationCompany = "";
         public string ShortName;
         /// <summary>The company's stored address (an empty one when it has none).</summary>
         public PostalAddress PostalAddress { get { return Store.All<PostalAddress>().Find(a => a.OidCompany == ObjectID) ?? new PostalAddress { OidCompany = ObjectID }; } }

@@ -32,8 +32,17 @@ namespace NomledgerWrapper
         public string ObjectidOfBatch { get { return ObjectID; } }
         public Batch() { }
         public Batch(object other) : base(other) { }
-        /// <summary>A new open batch of the company, created by the current user today.</summary>
-        public Batch(CompanyShort company) { OidCompany = company == null ? null : company.ObjectID; Creator = Priravio.Instance().GetUserID(); CreationDate = VDate.Today(); }
+        /// <summary>A new open batch of the company, created by the current user today; the server stores it with the company's next number.</summary>
+        public Batch(CompanyShort company)
+        {
+            OidCompany = company == null ? null : company.ObjectID; Creator = Priravio.Instance().GetUserID(); CreationDate = VDate.Today();
+            int last = 0;
+            foreach (Batch b in Store.All<Batch>()) { int n; if (b.OidCompany == OidCompany && int.TryParse(b.BatchNo.ToString(), out n) && n > last) last = n; }
+            BatchNo = new VString((last + 1).ToString());
+            Batch stored = new Batch(this);
+            Store.Add(stored);
+            ObjectID = stored.ObjectID;
+        }
         public bool IsEmpty { get { return Transactions == 0; } }
 
         /// <summary>The company's batches that the filter's restriction lets through.</summary>

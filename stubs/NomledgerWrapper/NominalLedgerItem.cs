@@ -33,7 +33,7 @@ namespace NomledgerWrapper
         public NominalLedgerItem() { }
         public NominalLedgerItem(object other) : base(other) { }
         /// <summary>A new account of the ledger for the company.</summary>
-        public NominalLedgerItem(CompanyShort company, NominalLedger ledger) { OidLedger = ledger == null ? null : ledger.ObjectID; if (ledger != null) ShortName = new VString(ledger.ShortName); }
+        public NominalLedgerItem(CompanyShort company, NominalLedger ledger) { OidLedger = ledger == null ? null : ledger.ObjectID; }
 
         /// <summary>The accounts of a ledger directly below a group (null: the top), ordered by code; groups come closed.</summary>
         public static List<NominalLedgerItem> Children(string ledgerOid, string parentOid, int depth)
