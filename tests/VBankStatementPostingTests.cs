@@ -39,7 +39,7 @@ namespace Tests
             Store.Add(new InvoiceAllocationOpenItem { OIDCompany = "1", OidPersonalAccount = "P1", ReferenceNumber = "RE-4711", DueDate = new VDate(2026, 12, 15),
                 ForeignOriginalAmount = new VFixed(100), BaseOriginalAmount = new VFixed(100), ForeignOpenAmount = new VFixed(100), BaseOpenAmount = new VFixed(100) });
             BankStatementIdentification rule = new BankStatementIdentification { OIDCompany = "1", OidAccount = "P1", AccountCode = "10001", BankStatementAllocationType = BankStatementAllocationTypeEnum.BS_PERSONAL };
-            rule.Fields.Add(new BankStatementIdentificationField { Value = "4711" });
+            rule.Fields.Add(new BankStatementIdentificationField { BankStatementTransferFieldType = BankStatementTransferFieldTypeEnum.EBankStatementTransferFieldTypeReasonForPayment, Value = "4711" });
             Store.Add(rule);
             mInvoice = Entry("01.12.2026", 100m, "Rechnung 4711", "DE001");
             mFees = Entry("02.12.2026", -20.5m, "Kontoführung", "");
@@ -288,6 +288,10 @@ namespace Tests
             Assert.Equal("P1", created.OidAccount);
             frame.CreateBankDetailsIdentificationAction.DoExecute();
             Assert.Contains("Die Bankverbindungs-Erkennung gibt es schon.", TVMessageDialog.Shown);
+            // The rule recognises a later entry from the same bank details, whatever its text.
+            BankStatementEntry later = Entry("03.12.2026", 40m, "Gutschrift", "DE001");
+            mDoc.Allocate();
+            Assert.Equal("P1", later.PersonalAccountAllocation.GetPersonalAccountOneOff().GetPersonalAccountShort().ObjectID);
         }
 
         [Fact]

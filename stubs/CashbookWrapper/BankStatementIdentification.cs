@@ -39,10 +39,12 @@ namespace CashbookWrapper
         public VString GetValue() { return Value; }
         public void SetValue(VString v) { Value = v == null ? "" : v.ToString(); }
 
-        /// <summary>Whether the entry's field holds the value as the operation says.</summary>
+        /// <summary>Whether the entry's field of the rule's type holds the value as the operation says (the reason for payment is the entry's text).</summary>
         public bool Matches(BankStatementEntry e)
         {
-            string text = BankStatementTransferFieldType == BankStatementTransferFieldTypeEnum.EBankStatementTransferFieldTypeAmount ? e.ForeignAmount.ToString() : e.Description;
+            TransferFieldData data = e.TransferFieldDatas.FirstOrDefault(t => t.BankStatementTransferFieldType == BankStatementTransferFieldType);
+            string text = BankStatementTransferFieldType == BankStatementTransferFieldTypeEnum.EBankStatementTransferFieldTypeAmount ? e.ForeignAmount.ToString()
+                : data != null ? data.DataFieldTypeText ?? "" : BankStatementTransferFieldType == BankStatementTransferFieldTypeEnum.EBankStatementTransferFieldTypeReasonForPayment ? e.Description : "";
             string v = Value ?? "";
             if (v.Length == 0) return false;
             switch (SearchOperationType)
