@@ -130,6 +130,7 @@ namespace Tests
         [Fact]
         public void SearchTakesTheCostTypeAndTheCurrency()
         {
+            Store.Add(new Currency { Code = "USD", Rate = 1.10m });
             Open("TVCostingAnalysisCompanyForm");
             Search.CostTypeBaseEditPanel.TypeText("4500");
             Search.CostTypeBaseEditPanel.PerformExit();
@@ -139,6 +140,8 @@ namespace Tests
             Assert.Equal(new[] { "4500 Miete", "Gesamtsumme" }, Column(PeriodGrid, 0));
             Assert.Equal(new[] { "01/2026", "02/2026", "03/2026" }, new[] { 5, 6, 7 }.Select(c => PeriodGrid.Columns[c].HeaderText));
             Assert.Equal("USD", mDoc.PeriodFrame.CurrencyEdit.Text);
+            // The amounts are converted by the rate held for the currency.
+            Assert.Equal(new[] { "880", "880" }, Amounts(Column(PeriodGrid, 6)));
         }
 
         [Fact]

@@ -90,7 +90,7 @@ namespace BasicCostingWrapper
         {
             string oidCompany = target == CostAnalysisEngine.Target.Company ? oid : filter.OidCompany;
             filter.Keep();
-            return CostAnalysisEngine.Rows(filter, oidCompany, CostAnalysisEngine.PostingsOf(target, oid), Maker(filter), topLevel, filter.mAllComparisonAnalyses);
+            return CostAnalysisEngine.Rows(filter, oidCompany, CostAnalysisEngine.InCurrency(CostAnalysisEngine.PostingsOf(target, oid), filter.Currency), Maker(filter), topLevel, filter.mAllComparisonAnalyses);
         }
 
         public static List<ComparisonAnalysis> GetComparisonAnalyseCostCentreForCompany(string oidCompany, AnalyseFilter filter) { return Get(CostAnalysisEngine.Target.Company, oidCompany, filter, false); }

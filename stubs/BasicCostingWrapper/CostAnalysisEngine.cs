@@ -50,6 +50,22 @@ namespace BasicCostingWrapper
             return type == AnalyseBwaEnum.ANALYSEBWAENUM_GRENZPLANKOSTENRECHNUNG ? p.Amount - p.AmountFix : p.Amount;
         }
 
+        /// <summary>The postings in the analysis's currency: amounts converted by the rate the store holds for it, as the server does.</summary>
+        public static List<CostPosting> InCurrency(List<CostPosting> postings, VCurrency currency)
+        {
+            Currency held = currency == null ? null : Store.All<Currency>().FirstOrDefault(c => c.Code == currency.Code && c.Rate != 0);
+            if (held == null) return postings;
+            return postings.Select(p =>
+            {
+                CostPosting q = new CostPosting();
+                StubCopy006.Fields(q, p);
+                q.Amount = Math.Round(p.Amount * held.Rate, 2);
+                q.AmountFix = Math.Round(p.AmountFix * held.Rate, 2);
+                q.Currency = held.Code;
+                return q;
+            }).ToList();
+        }
+
         public static bool In(CostPosting p, DateTime from, DateTime to)
         {
             return p.Date != null && p.Date.GetDate() >= from && p.Date.GetDate() <= to;

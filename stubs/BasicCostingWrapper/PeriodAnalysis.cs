@@ -60,7 +60,7 @@ namespace BasicCostingWrapper
         {
             string oidCompany = target == CostAnalysisEngine.Target.Company ? oid : filter.OidCompany;
             filter.Keep();
-            return CostAnalysisEngine.Rows(filter, oidCompany, CostAnalysisEngine.PostingsOf(target, oid), Maker(filter), topLevel, filter.mAllPeriodAnalyses);
+            return CostAnalysisEngine.Rows(filter, oidCompany, CostAnalysisEngine.InCurrency(CostAnalysisEngine.PostingsOf(target, oid), filter.Currency), Maker(filter), topLevel, filter.mAllPeriodAnalyses);
         }
 
         /// <summary>For a group with "all cost centres": a title row (depth -1000) and the rows of each member, one after the other.</summary>

@@ -14,6 +14,8 @@ namespace FrameworkWrapper
     public partial class Currency : BoBase
     {
         public string Code;
+        /// <summary>Units of this currency for one unit of the base currency (0: no rate held).</summary>
+        public decimal Rate;
         public override string ToString() { return Code; }
     }
 }
