@@ -114,6 +114,13 @@ namespace Tests
             VFixed balance = null;
             s.GetOutOfBalance(ref balance);
             Assert.Equal(0m, balance.ToDecimal());
+
+            // Rounding is offered only where the company's jurisdiction rounds a split (the Swiss company of the starting data).
+            Assert.False(Split.RoundEntryAction.Visible);
+            TVMessageDialog.Answers.Enqueue(DialogResult.No);
+            mDoc.CompanyComboBox.SelectedIndex = 2;
+            Assert.Equal("Alpen AG", mDoc.GetDocumentController().GetCurrentCompany().Name);
+            Assert.True(Split.RoundEntryAction.Visible);
         }
 
         [Fact]

@@ -123,7 +123,7 @@ namespace Tests
 
             NominalLedger copy = Store.All<NominalLedger>().Single(l => l.Code == "SKR04K");
             List<NominalLedgerItem> accounts = Store.All<NominalLedgerItem>().Where(i => i.OidLedger == copy.ObjectID).ToList();
-            Assert.Equal(13, accounts.Count);
+            Assert.Equal(16, accounts.Count);
             NominalLedgerItem group = accounts.Single(a => a.Code == "0");
             Assert.Equal(group.ObjectID, accounts.Single(a => a.Code == "0400").ParentGroupOid);
             mMain.Execute("BackAction");
@@ -196,26 +196,26 @@ namespace Tests
             mDoc.LedgerAction.DoExecute();
             NominalLedgerAccountListState accounts = mDoc.mNominalLedgerAccountListState;
             Assert.Same(accounts, State);
-            Assert.Equal(new[] { "", "0", "1406", "1800", "3806", "4", "4840", "5730", "6300", "6880" }, Column(AccountGrid, 0));
+            Assert.Equal(new[] { "", "0", "1200", "1406", "1600", "1800", "3300", "3806", "4", "4840", "5730", "6300", "6880" }, Column(AccountGrid, 0));
             Assert.Equal("Standard 04", AccountGrid.GetCellValueAsString(1, 0));
 
             accounts.CellClicked(1, 1);
-            Assert.Equal(new[] { "", "0", "0400", "0650", "1406" }, Column(AccountGrid, 0).Take(5));
+            Assert.Equal(new[] { "", "0", "0400", "0650", "1200" }, Column(AccountGrid, 0).Take(5));
             accounts.CellClicked(1, 1);
-            Assert.Equal(10, AccountGrid.RowCount);
+            Assert.Equal(13, AccountGrid.RowCount);
             mDoc.VNominalLedgerAccountListFrame1.ExpandAllAction.DoExecute();
-            Assert.Equal(14, AccountGrid.RowCount);
+            Assert.Equal(17, AccountGrid.RowCount);
             mDoc.VNominalLedgerAccountListFrame1.CollapseAllAction.DoExecute();
-            Assert.Equal(10, AccountGrid.RowCount);
+            Assert.Equal(13, AccountGrid.RowCount);
 
             // Dropping the bank account on another account (no group) moves nothing.
-            accounts.GridSetSelected(3);
+            accounts.GridSetSelected(5);
             System.Drawing.Rectangle onAccount = AccountGrid.GetCellDisplayRectangle(0, 2, false);
             int x = onAccount.X + 2, y = onAccount.Y + 2;
             accounts.Drop(ref x, ref y);
             Assert.Null(Store.Find<NominalLedgerItem>("I4").ParentGroupOid);
 
-            accounts.GridSetSelected(3);
+            accounts.GridSetSelected(5);
             System.Drawing.Rectangle onGroup = AccountGrid.GetCellDisplayRectangle(0, 1, false);
             x = onGroup.X + 2; y = onGroup.Y + 2;
             TVMessageDialog.Answers.Enqueue(DialogResult.OK);
@@ -234,7 +234,7 @@ namespace Tests
         public void EditsAndCreatesAnAccountInTheAccountDetail()
         {
             mDoc.LedgerAction.DoExecute();
-            mDoc.mNominalLedgerAccountListState.GridSetSelected(3);
+            mDoc.mNominalLedgerAccountListState.GridSetSelected(5);
             Assert.True(mMain.Execute("DetailAction"));
             Assert.Same(mDoc.mNominalLedgerAccountDetailState, State);
             Assert.Equal("1800", AccountDetail.NominalLedgerAccountDetailCodeEdit.Text);
@@ -266,7 +266,7 @@ namespace Tests
         public void ShowsTheChangeLogOfAnAccount()
         {
             mDoc.LedgerAction.DoExecute();
-            mDoc.mNominalLedgerAccountListState.GridSetSelected(3);
+            mDoc.mNominalLedgerAccountListState.GridSetSelected(5);
             mMain.Execute("DetailAction");
             AccountDetail.NominalLedgerAccountDetailShortNameEdit.Text = "Hausbank";
             mMain.Execute("SaveAction");

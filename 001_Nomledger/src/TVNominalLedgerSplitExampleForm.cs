@@ -15,6 +15,7 @@ namespace Nomledger
 	/// a split posting (NominalLedgerSplitState on TVNominalLedgerSplitPanel, with the costing split
 	/// and the posting-description dialog). The document hands the split its company, currency, the
 	/// valid tax codes and the lines, and shows the out-of-balance whenever the split reports a change.
+	/// The company is chosen in the document's company box.
 	/// </summary>
 	public class TVNominalLedgerSplitExampleForm : TVDocument, DataChangedListenerInterface<int>
 	{
@@ -22,6 +23,7 @@ namespace Nomledger
 		public TVBatchListPanel BatchListPanel;
 		public TVNominalLedgerSplitPanel SplitPanel;
 		public Label BalanceLabel;
+		public TVCompanyComboBox CompanyComboBox;
 		public ExampleBatchListState BatchListState;
 		public NominalLedgerSplitState SplitState;
 		private TransactionBaseController mController;
@@ -42,6 +44,10 @@ namespace Nomledger
 			PageControl.TabPages[1].Controls.Add(BalanceLabel);
 			PageControl.Selected += (s, e) => mController.SetState(PageControl.SelectedIndex == 0 ? (VState)BatchListState : SplitState);
 			Controls.Add(PageControl);
+			CompanyComboBox = new TVCompanyComboBox();
+			ToolStrip bar = new ToolStrip();
+			bar.Items.Add(CompanyComboBox);
+			Controls.Add(bar);
 			Load += (s, e) => MdiParent = Application.OpenForms[0];
 		}
 
@@ -71,7 +77,29 @@ namespace Nomledger
 			SplitState.SetValidTaxCodeWithAccountStringList(new ValidTaxCodeWithAccountStringList(company, VDate.Today(), false));
 			SplitState.SetEntries(new List<NominalLedgerEntry>());
 			SplitState.AddDataChangedListener(this);
+			BatchListState.CheckCompany();
+			mController.InitCompanyComboBox(CompanyComboBox);
+			CompanyComboBox.CompanyChanged += (chosen, index) => TakeCompany(chosen, index);
 			mController.SetState(BatchListState);
+		}
+
+		/// <summary>
+		/// Another company was chosen (and the document's unsaved lines let go): the split takes it
+		/// (the controller hands the choice only to the state shown), with its currency and tax codes,
+		/// and the batch list shows its batches.
+		/// </summary>
+		private void TakeCompany(CompanyShort company, int index)
+		{
+			if (company != mController.GetCurrentCompany())
+				return;
+			if (mController.GetState() != SplitState)
+				SplitState.CompanySelectionChanged(index);
+			VAccountingStateHelper helper = new VAccountingStateHelper();
+			helper.SetCompanyShort(company);
+			SplitState.SetCurrency(helper.GetBaseCurrency());
+			SplitState.SetValidTaxCodeWithAccountStringList(new ValidTaxCodeWithAccountStringList(company, VDate.Today(), false));
+			BatchListState.CheckCompany();
+			BatchListState.Load();
 		}
 
 		/// <summary>The split changed: once the change is through, lines are taken from the grid, tax recalculated and the balance shown.</summary>
