@@ -15,6 +15,6 @@ namespace NomledgerStringLists
 {
     public partial class AssetStringList : EnumStringList<AssetEnum>
     {
-        public AssetStringList() : base(AssetEnum.atANLAGE, AssetEnum.atANLAGENMET2, AssetEnum.atERROR, AssetEnum.ASE_BANK, AssetEnum.ASE_CASH, AssetEnum.ASE_POST, AssetEnum.ASE_KK, AssetEnum.TaxesVATOnCreditBalanceTaxes) { }
+        public AssetStringList() : base(AssetEnum.atANLAGE, AssetEnum.atANLAGENMET2, AssetEnum.atERROR, AssetEnum.ASE_BANK, AssetEnum.ASE_CASH, AssetEnum.ASE_POST, AssetEnum.ASE_KK, AssetEnum.TaxesVATOnCreditBalanceTaxes, AssetEnum.ENUM_CURRENT_ASSETS, AssetEnum.ENUM_LIQUID_ASSETS) { }
     }
 }

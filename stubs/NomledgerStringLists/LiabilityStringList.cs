@@ -15,6 +15,6 @@ namespace NomledgerStringLists
 {
     public partial class LiabilityStringList : EnumStringList<LiabilityEnum>
     {
-        public LiabilityStringList() : base(LiabilityEnum.liUSTVORAUSZ, LiabilityEnum.liCHANGEREQUEST, LiabilityEnum.TaxesVATForAccounting, LiabilityEnum.TaxesLocalTaxes) { }
+        public LiabilityStringList() : base(LiabilityEnum.liUSTVORAUSZ, LiabilityEnum.liCHANGEREQUEST, LiabilityEnum.TaxesVATForAccounting, LiabilityEnum.TaxesLocalTaxes, LiabilityEnum.ENUM_CURRENT_LIABILITY, LiabilityEnum.ENUM_LONG_TERM_LIABILITY) { }
     }
 }
