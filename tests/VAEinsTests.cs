@@ -178,6 +178,47 @@ namespace Tests
         }
 
         [Fact]
+        public void TheDefaultsDialogStaysOpenAfterARefusedConfirmation()
+        {
+            // The dialog and its message really show: the message box runs its own loop while the dialog's OK handler waits.
+            string noDialogs = Environment.GetEnvironmentVariable("HOST_NO_DIALOGS");
+            Environment.SetEnvironmentVariable("HOST_NO_DIALOGS", null);
+            TVorgabenA1OkCancelDialog dialog = null;
+            bool openAfterMessage = false;
+            int step = 0;
+            EventHandler user = (s, e) =>
+            {
+                Form message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                if (message != null) message.Close();
+                else if (step == 0 && (dialog = Application.OpenForms.OfType<TVorgabenA1OkCancelDialog>().FirstOrDefault(f => f.Visible)) != null)
+                {
+                    step = 1;
+                    dialog.OkButton.PerformClick();
+                    step = 2;
+                }
+                else if (step == 2)
+                {
+                    step = 3;
+                    openAfterMessage = dialog.Visible;
+                    dialog.ReasonOfDeliveryVComboBox.SelectedIndex = 0;
+                    dialog.BeginnVDateField.Text = "01.03.2027";
+                    dialog.EndeVDateField.Text = "31.08.2027";
+                    dialog.OkButton.PerformClick();
+                }
+                else if (step == 3) dialog.Close();
+            };
+            Application.Idle += user;
+            ListFrame.Grid.SelectRow(0);
+            try { mMain.Execute("DetailAction"); }
+            finally { Application.Idle -= user; Environment.SetEnvironmentVariable("HOST_NO_DIALOGS", noDialogs); }
+
+            Assert.Equal(new[] { "Entsendung: Beginn ist Pflicheingabe" }, TVMessageDialog.Shown);
+            Assert.True(openAfterMessage);
+            Assert.Equal("Hofmann", Detail.AnPNameVEdit.Text);
+            Assert.Equal("01.03.2027", Detail.BeginnentsendungVDateField.Text);
+        }
+
+        [Fact]
         public void AnExceptionAgreementNeedsItsFirstPlaceOfWork()
         {
             AnswerDefaults("01.03.2027", "31.12.2028", 1, null);

@@ -13,12 +13,13 @@ namespace VarCom10
     {
         public string ID { get; set; }
 
-        private bool mCloseConfirmed, mResultSetByCode;
+        private bool mResultSetByCode;
+        private DialogResult mButtonResult;
 
         /// <summary>
         /// The dialog's result. A button's click handler may take the button's result back
         /// (DialogResult.None) to keep the dialog open; Mono closes a modal dialog as soon as
-        /// the button sets its result, so the close waits until the handler has run.
+        /// the button sets its result, so that close waits until the button's handlers have run.
         /// </summary>
         public new DialogResult DialogResult
         {
@@ -26,22 +27,31 @@ namespace VarCom10
             set { mResultSetByCode = true; base.DialogResult = value; }
         }
 
+        /// <summary>Each button's last click handler closes the dialog with the button's result, unless a handler set one.</summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            foreach (Button button in NetHelpers.AllControls(this).OfType<Button>())
+                button.Click += (s, a) =>
+                {
+                    DialogResult wanted = mButtonResult;
+                    mButtonResult = DialogResult.None;
+                    if (wanted != DialogResult.None && !mResultSetByCode) DialogResult = wanted;
+                    mResultSetByCode = false;
+                };
+            base.OnLoad(e);
+        }
+
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             DialogResult wanted = base.DialogResult;
-            if (Modal && !mCloseConfirmed && wanted != DialogResult.None && wanted != DialogResult.Cancel)
+            if (Modal && !mResultSetByCode && wanted != DialogResult.None && wanted != DialogResult.Cancel)
             {
                 e.Cancel = true;
-                mResultSetByCode = false;
-                BeginInvoke((Action)(() =>
-                {
-                    if (IsDisposed || !Visible || (mResultSetByCode && base.DialogResult == DialogResult.None)) return;
-                    mCloseConfirmed = true;
-                    base.DialogResult = mResultSetByCode ? base.DialogResult : wanted;
-                    mCloseConfirmed = false;
-                }));
+                mButtonResult = wanted;
                 return;
             }
+            mResultSetByCode = false;
+            mButtonResult = DialogResult.None;
             base.OnFormClosing(e);
         }
     }
