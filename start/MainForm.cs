@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using VarCom10;
 
@@ -57,6 +58,11 @@ namespace Start
             }
             mMenu.Items.Add(documents);
             mMenu.Items.Add(edit);
+
+            // An error a handler throws is shown, and the program goes on, as the host did.
+            ThreadExceptionEventHandler showError = (s, e) => { Console.Error.WriteLine(e.Exception); TVMessageDialog.ShowError(e.Exception.Message); };
+            Application.ThreadException += showError;
+            Disposed += (s, e) => Application.ThreadException -= showError;
 
             TVDocument.ActionStatesChanged += doc => { if (doc == ActiveDocument) ApplyActionStates(doc); };
             MdiChildActivate += (s, e) => { if (ActiveMdiChild is TVDocument) { mLastDocument = (TVDocument)ActiveMdiChild; ApplyActionStates(mLastDocument); } };

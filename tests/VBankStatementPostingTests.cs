@@ -300,6 +300,11 @@ namespace Tests
             frame.LedgerTypeComboBox.SelectedIndex = 0;
             mDoc.mAllocationState.LedgerTypeChanged();
             frame.PaymentTypeVComboBox.SelectedIndex = 1;
+            mDoc.AllocationFrame.VBankStatementIdentifikationListFrame_1.NewAction.DoExecute();
+            // Saved without an account: the start shows the refusal as it gets it from a click's message loop, and the page stays.
+            try { mMain.Execute("SaveAction"); } catch (Exception e) { System.Windows.Forms.Application.OnThreadException(e); }
+            Assert.Contains("Bitte ein Konto wählen.", TVMessageDialog.Shown);
+            Assert.Same(mDoc.mAllocationState, mDoc.GetDocumentController().GetState());
             frame.AccountEditPanel.Text = "6800";
             mDoc.mAllocationState.SelectPersonalAccount(false);
             mDoc.AllocationFrame.VBankStatementIdentifikationListFrame_1.NewAction.DoExecute();
