@@ -42,6 +42,7 @@ namespace Tests
             return e;
         }
 
+        /// <summary>A record as the starting data holds it, effective since its valid-from.</summary>
         private static OevInformationsEmployeeWrapper Record(EmployeeShort employee, PS_EF6_ENUM ef6)
         {
             OevInformationsEmployeeWrapper w = new OevInformationsEmployeeWrapper();
@@ -49,7 +50,8 @@ namespace Tests
             w.History.EF6 = ef6;
             w.History.OidPCompany = employee.CompanyOid;
             w.SetValidFrom(new VDate(2025, 1, 1));
-            w.Commit();
+            w.SetEffectiveFrom(new VDate(2025, 1, 1));
+            Store.Add(w);
             return w;
         }
 
@@ -136,7 +138,10 @@ namespace Tests
 
             Assert.True(mMain.Execute("BackAction"));
             mDoc.VOevInformationsEmployeeListFrame1.EffectiveAction.DoExecute();
-            Assert.Equal(new[] { "Aufgabenbereich 2", "Aufgabenbereich 3" }, Column(mDoc.EVOevInformationsEmployeeListFrame.Grid, 6).OrderBy(s => s).ToList());
+            VStateGrid all = mDoc.EVOevInformationsEmployeeListFrame.Grid;
+            Assert.Equal(new[] { "Aufgabenbereich 2", "Aufgabenbereich 3" }, Column(all, 6));
+            Assert.Equal(new[] { "01.01.2025", DateTime.Today.ToString("dd.MM.yyyy") }, Column(all, 0));
+            Assert.Equal(DateTime.Today.AddDays(-1).ToString("dd.MM.yyyy"), all.GetCellValueAsString(1, 0));
         }
 
         [Fact]

@@ -1,7 +1,7 @@
 // Stand-in for the host's public-service business layer (OevWrapper): an employee's
 // public-service record, kept as versions in the store. Saving a changed record closes the
 // version that was effective until then (its effective-until becomes yesterday) and keeps the
-// new values as the current version.
+// new values as the current version, effective from today.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -87,8 +87,10 @@ namespace OevWrapper
                 if (old != null)
                 {
                     old.ObjectID = null;
+                    old.RecordOid = RecordOid ?? ObjectID;
                     old.EffectiveUntil = VDate.Today().AddDays(-1);
                     Store.Add(old);
+                    EffectiveFrom = VDate.Today();
                 }
             }
             if (EffectiveFrom.IsEmpty()) EffectiveFrom = VDate.Today();
