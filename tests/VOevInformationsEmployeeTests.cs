@@ -129,6 +129,8 @@ namespace Tests
             Grid.Rows[0].Cells[6].Value = "Aufgabenbereich 3";
             Grid.Rows[0].Cells[2].Value = "01.01.2025";
             Assert.True(mMain.Execute("SaveAction"));
+            Grid.Rows[0].Cells[10].Value = "9";
+            Assert.True(mMain.Execute("SaveAction"));
 
             Assert.True(mDoc.VOevInformationsEmployeeListFrame1.HistoryAction.Enabled);
             mDoc.VOevInformationsEmployeeListFrame1.HistoryAction.DoExecute();
@@ -142,6 +144,7 @@ namespace Tests
             Assert.Equal(new[] { "Aufgabenbereich 2", "Aufgabenbereich 3" }, Column(all, 6));
             Assert.Equal(new[] { "01.01.2025", DateTime.Today.ToString("dd.MM.yyyy") }, Column(all, 0));
             Assert.Equal(DateTime.Today.AddDays(-1).ToString("dd.MM.yyyy"), all.GetCellValueAsString(1, 0));
+            Assert.Equal(new[] { "0", "9" }, Column(all, 10));
         }
 
         [Fact]

@@ -86,10 +86,14 @@ namespace OevWrapper
                 OevInformationsEmployeeWrapper old = mSaved;
                 if (old != null)
                 {
-                    old.ObjectID = null;
-                    old.RecordOid = RecordOid ?? ObjectID;
-                    old.EffectiveUntil = VDate.Today().AddDays(-1);
-                    Store.Add(old);
+                    // A version that became effective today is changed in place, not closed before it began.
+                    if (old.EffectiveFrom < VDate.Today())
+                    {
+                        old.ObjectID = null;
+                        old.RecordOid = RecordOid ?? ObjectID;
+                        old.EffectiveUntil = VDate.Today().AddDays(-1);
+                        Store.Add(old);
+                    }
                     EffectiveFrom = VDate.Today();
                 }
             }
