@@ -43,6 +43,7 @@ namespace Tests
             return e;
         }
 
+        /// <summary>A record as the starting data holds it, effective since its valid-from.</summary>
         private static OevInformationsEmployeeWrapper Record(EmployeeShort employee, PS_EF6_ENUM ef6)
         {
             OevInformationsEmployeeWrapper w = new OevInformationsEmployeeWrapper();
@@ -50,7 +51,8 @@ namespace Tests
             w.History.EF6 = ef6;
             w.History.OidPCompany = employee.CompanyOid;
             w.SetValidFrom(new VDate(2025, 1, 1));
-            w.Commit();
+            w.SetEffectiveFrom(new VDate(2025, 1, 1));
+            Store.Add(w);
             return w;
         }
 
@@ -138,6 +140,8 @@ namespace Tests
             Grid.Rows[0].Cells[6].Value = "Aufgabenbereich 3";
             Grid.Rows[0].Cells[2].Value = "01.01.2025";
             Assert.True(mMain.Execute("SaveAction"));
+            Grid.Rows[0].Cells[10].Value = "9";
+            Assert.True(mMain.Execute("SaveAction"));
 
             Assert.True(mDoc.VOevInformationsEmployeeListFrame1.HistoryAction.Enabled);
             mDoc.VOevInformationsEmployeeListFrame1.HistoryAction.DoExecute();
@@ -147,7 +151,11 @@ namespace Tests
 
             Assert.True(mMain.Execute("BackAction"));
             mDoc.VOevInformationsEmployeeListFrame1.EffectiveAction.DoExecute();
-            Assert.Equal(new[] { "Aufgabenbereich 2", "Aufgabenbereich 3" }, Column(mDoc.EVOevInformationsEmployeeListFrame.Grid, 6).OrderBy(s => s).ToList());
+            VStateGrid all = mDoc.EVOevInformationsEmployeeListFrame.Grid;
+            Assert.Equal(new[] { "Aufgabenbereich 2", "Aufgabenbereich 3" }, Column(all, 6));
+            Assert.Equal(new[] { "01.01.2025", DateTime.Today.ToString("dd.MM.yyyy") }, Column(all, 0));
+            Assert.Equal(DateTime.Today.AddDays(-1).ToString("dd.MM.yyyy"), all.GetCellValueAsString(1, 0));
+            Assert.Equal(new[] { "0", "9" }, Column(all, 10));
         }
 
         [Fact]
