@@ -137,14 +137,17 @@ namespace Tests
         [Fact]
         public void EditsTheNominalLedgerSettingsAndShowsThemAgain()
         {
+            // The year has no periods 4 to 11, so a period's place in the list is not its number.
+            for (int m = 4; m <= 11; m++)
+                Store.Remove(Store.Find<FinancialPeriod>("P" + m));
             TVAccountStatementsForm doc = Open("TVNLAccountStatementsForm");
             mMain.Execute("DetailAction");
             TVAccountStatementsDetailFrame f = doc.VAccountStatementsDetailFrame1;
             f.TypeComboBox.SelectedIndex = 1; // day book
             f.FinancialYearComboBox.SelectedIndex = 2; // 2026
-            f.PeriodComboBox.SelectedIndex = 3; // March
-            Assert.Equal("01.03.2026", f.FromDateDateField.Text);
-            Assert.Equal("31.03.2026", f.ToDateDateField.Text);
+            f.PeriodComboBox.SelectedIndex = 4; // period 12
+            Assert.Equal("01.12.2026", f.FromDateDateField.Text);
+            Assert.Equal("31.12.2026", f.ToDateDateField.Text);
             Type(f.FromNLAccountVEditPanel, "1200");
             Type(f.ToNLAccountVEditPanel, "4000");
             f.TaxCodeGrid.SetCellValue(0, f.TaxCodeGrid.AppendRow(), "U7");
@@ -161,8 +164,9 @@ namespace Tests
             f = doc.VAccountStatementsDetailFrame1;
             Assert.Equal("Day book", f.TypeComboBox.Text);
             Assert.Equal("2026", f.FinancialYearComboBox.Text);
-            Assert.Equal(3, f.PeriodComboBox.SelectedIndex);
-            Assert.Equal("31.03.2026", f.ToDateDateField.Text);
+            Assert.Equal(12, Store.Find<AccountStatements>("TYPE_NOMLEDGER-A").GetFilter().Period);
+            Assert.Equal(4, f.PeriodComboBox.SelectedIndex);
+            Assert.Equal("31.12.2026", f.ToDateDateField.Text);
             Assert.Equal("1200", f.FromNLAccountVEditPanel.Text);
             Assert.Equal("4000", f.ToNLAccountVEditPanel.Text);
             Assert.Equal("U7", f.TaxCodeGrid.GetCellValueAsString(0, 0));
@@ -171,6 +175,25 @@ namespace Tests
             Assert.Equal(new[] { "KST1" }, f.VExtendedAnalysisCodeSelectionPanel_2.GetAnalysisCodes());
             Assert.Equal(new[] { "CODE", "NAME" }, f.VReportSortListPanel_1.GetSortAttributes());
             Assert.True(f.WithCurrencyCheckBox.Checked);
+
+            // Without a range the accounts are listed one by one: picked through the list's context action, or typed.
+            Type(f.FromNLAccountVEditPanel, "");
+            Type(f.ToNLAccountVEditPanel, "");
+            VStateGrid accounts = f.SelectNominalLedgerAccountsListPanel_1.Grid;
+            VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("1400");
+            Assert.True(f.SelectNominalLedgerAccountsListPanel_1.AddAccountsAction.DoExecute());
+            Application.DoEvents();
+            Assert.Equal("1400", accounts.GetCellValueAsString(0, 0));
+            accounts.CurrentCell = accounts[0, 1];
+            Assert.True(accounts.IsCurrentCellInEditMode || accounts.BeginEdit(true));
+            accounts.EditingControl.Text = "1000";
+            accounts.EndEdit();
+            Application.DoEvents();
+            Assert.True(mMain.Execute("SaveAction"));
+            Assert.Equal(new[] { "1400", "1000" }, Store.Find<AccountStatements>("TYPE_NOMLEDGER-A").GetFilter().Accounts);
+            mMain.Execute("BackAction");
+            mMain.Execute("DetailAction");
+            Assert.Equal(new[] { "1000", "1400" }, Enumerable.Range(0, accounts.GetRowCount()).Select(r => accounts.GetCellValueAsString(0, r)));
         }
 
         [Fact]

@@ -26,7 +26,9 @@ namespace Nomledger
 		{
 			mFrame = frame;
 			mGrid = frame.Grid;
+			mGrid.SetState(this);
 			mStateHelper = new NomledgerHelpers.VAccountingStateHelper();
+			mSelectAccount = new VNomledgerDialogs.TVSelectAccountForm();
 		}
 		
 		public delegate void AppendBoDelegate(System.Collections.Generic.List<NomledgerWrapper.NominalLedgerItemShort> accounts);
@@ -320,6 +322,11 @@ namespace Nomledger
 				mGrid.SetCellValue(0, mPos, "");
 				mGrid.SetCellValue(1, mPos, "");
 				mGrid.SetCellValue(2, mPos, "");
+			}
+			else if (col == 0)
+			{
+				// A typed code is looked up: one match replaces a real account's row, new rows append.
+				valid = SelectAccount(value, false, row, true);
 			}
 		}
 		public override bool SetSelected(int row)

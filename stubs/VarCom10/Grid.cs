@@ -14,6 +14,10 @@ namespace VarCom10
     {
         private int mUpdate;
         protected bool mFilling;
+        /// <summary>The text the open editor began with.</summary>
+        protected string mEditStart;
+        /// <summary>While the state checks a left editor, moves to another cell wait until the grid has left it.</summary>
+        protected bool mValidating;
 
         public VGrid()
         {
@@ -62,6 +66,8 @@ namespace VarCom10
             if (!IsRowIndexValid(row) || col < 0 || col >= ColumnCount) return;
             bool f = mFilling; mFilling = true;
             Rows[row].Cells[col].Value = value;
+            // A value the program writes into the cell being edited shows in its editor.
+            if (IsCurrentCellInEditMode && EditingControl != null && CurrentCell.ColumnIndex == col && CurrentCell.RowIndex == row) EditingControl.Text = mEditStart = GetCellValueAsString(col, row);
             mFilling = f;
         }
 
@@ -110,6 +116,7 @@ namespace VarCom10
         public void SelectRow(int row)
         {
             if (!IsRowIndexValid(row)) return;
+            if (mValidating) { BeginInvoke((Action)(() => SelectRow(row))); return; }
             int col = CurrentCell != null ? CurrentCell.ColumnIndex : FirstVisibleColumn();
             if (col < 0) return;
             CurrentCell = Rows[row].Cells[col];
@@ -117,6 +124,7 @@ namespace VarCom10
 
         public void SelectCellAt(int col, int row)
         {
+            if (mValidating) { BeginInvoke((Action)(() => SelectCellAt(col, row))); return; }
             if (IsRowIndexValid(row) && col >= 0 && col < ColumnCount && Columns[col].Visible) CurrentCell = Rows[row].Cells[col];
         }
 
@@ -137,7 +145,7 @@ namespace VarCom10
         public void UnHideColumn(int col) { if (col >= 0 && col < ColumnCount) Columns[col].Visible = true; }
         public void SetHeaderText(int col, string text) { if (col >= 0 && col < ColumnCount) Columns[col].HeaderText = text; }
         public void HideInplaceEdit() { if (IsCurrentCellInEditMode) EndEdit(); }
-        public void ShowInplaceEdit() { BeginEdit(true); }
+        public void ShowInplaceEdit() { if (mValidating) BeginInvoke((Action)(() => BeginEdit(true))); else BeginEdit(true); }
         public int CellToDataRowIndex(int row) { return row; }
         public int DataToCellRowIndex(int row) { return row; }
         public int ViewToDataRowIndex(int row) { return row; }
@@ -151,6 +159,7 @@ namespace VarCom10
     public partial class VStateGrid : VGrid
     {
         private VBaseListState mState;
+        private bool mUntouched;
 
         public void SetState(VBaseListState state) { mState = state; }
         public VBaseListState GetState() { return mState; }
@@ -168,6 +177,7 @@ namespace VarCom10
         {
             if (mState == null || !mState.GridIsCellEditable(e.ColumnIndex, e.RowIndex)) e.Cancel = true;
             base.OnCellBeginEdit(e);
+            mEditStart = GetCellValueAsString(e.ColumnIndex, e.RowIndex);
         }
 
         /// <summary>
@@ -179,9 +189,14 @@ namespace VarCom10
             base.OnCellValidating(e);
             if (e.Cancel || mState == null || mFilling || !IsCurrentCellInEditMode || EditingControl == null) return;
             string value = e.FormattedValue == null ? "" : e.FormattedValue.ToString();
+            // Nothing typed (e.g. an editor that the program's move to the cell opened): nothing to check or save.
+            mUntouched = value == mEditStart;
+            if (mUntouched) return;
             string typed = value;
             bool valid = true;
-            mState.GridEditorExit(e.ColumnIndex, e.RowIndex, ref value, ref valid);
+            mValidating = true;
+            try { mState.GridEditorExit(e.ColumnIndex, e.RowIndex, ref value, ref valid); }
+            finally { mValidating = false; }
             if (!valid) EditingControl.Text = GetCellValueAsString(e.ColumnIndex, e.RowIndex);
             else if (value != typed) EditingControl.Text = value;
         }
@@ -189,8 +204,10 @@ namespace VarCom10
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
             base.OnCellValueChanged(e);
-            if (!mFilling && mState != null && e.RowIndex >= 0) mState.GridDataChanged(e.ColumnIndex, e.RowIndex);
+            if (!mFilling && !mUntouched && mState != null && e.RowIndex >= 0) mState.GridDataChanged(e.ColumnIndex, e.RowIndex);
         }
+
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e) { mUntouched = false; base.OnCellEndEdit(e); }
 
         protected override void OnCurrentCellChanged(EventArgs e)
         {

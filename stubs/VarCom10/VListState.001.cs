@@ -20,7 +20,7 @@ namespace VarCom10
 
         public BoT FindByOid(string oid) { return mBos[FindPosByOid(oid)]; }
 
-        /// <summary>Drops the rows holding no object or a new one that was never filled in.</summary>
+        /// <summary>Drops the rows holding no object or a new one that was never filled in; the grid keeps its last row, as the host's grid does.</summary>
         public void RemoveEmptyBos()
         {
             if (mBos == null) return;
@@ -30,7 +30,7 @@ namespace VarCom10
                 if (mBos[i] == null || (b != null && b.IsNew() && b.GetObjectID() == null))
                 {
                     mBos.RemoveAt(i);
-                    if (mGrid != null) mGrid.RemoveRow(i);
+                    if (mGrid != null && mGrid.GetRowCount() > 1) mGrid.RemoveRow(i);
                 }
             }
             if (mPos >= mBos.Count) mPos = mBos.Count - 1;

@@ -1062,7 +1062,13 @@ namespace VAccountStatements
             }
             this.mFrame.FinancialYearComboBox.SelectedIndex = year;
             this.FinancialYearChanged();
-            this.mFrame.PeriodComboBox.SelectedIndex = f.Period < this.mFrame.PeriodComboBox.Items.Count ? f.Period : 0;
+            int period = 0;
+            for (int i = 1; f.Period > 0 && this.mPeriodStringList != null && i < this.mPeriodStringList.Count; ++i)
+            {
+                if (this.mPeriodStringList.GetObject(ref i).Number == f.Period)
+                    period = i;
+            }
+            this.mFrame.PeriodComboBox.SelectedIndex = period;
             this.PeriodChanged();
             if (this.mFrame.PeriodComboBox.SelectedIndex == 0)
             {
@@ -1167,7 +1173,8 @@ namespace VAccountStatements
             f.ReportType = this.mAccountStatementsReportTypeStringList.GetEnum(this.mFrame.TypeComboBox.SelectedIndex);
             int year = this.mFrame.FinancialYearComboBox.SelectedIndex;
             f.FinancialYearID = year > 0 ? this.mFinancialYearStringList.GetObject(ref year).ObjectID : null;
-            f.Period = Math.Max(0, this.mFrame.PeriodComboBox.SelectedIndex);
+            int period = this.mFrame.PeriodComboBox.SelectedIndex;
+            f.Period = period > 0 ? this.mPeriodStringList.GetObject(ref period).Number : 0;
             f.DateFrom = this.mFrame.FromDateDateField.GetVDate();
             f.DateTo = this.mFrame.ToDateDateField.GetVDate();
             if (this.IsNomLedger() || this.IsCashbook())
