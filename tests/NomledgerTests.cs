@@ -234,13 +234,34 @@ namespace Tests
             Assert.True(mMain.Execute("DetailAction"));
             Assert.Same(mDoc.mNominalLedgerAccountDetailState, State);
             Assert.Equal("1800", AccountDetail.NominalLedgerAccountDetailCodeEdit.Text);
+            Assert.Equal("Bank", AccountDetail.NominalLedgerAccountDetailDescriptionEdit.Text);
             AccountDetail.NominalLedgerAccountDetailShortNameEdit.Text = "Hausbank";
             Assert.True(mMain.Execute("SaveAction"));
             Assert.Equal("Hausbank", (string)Store.Find<NominalLedgerItem>("I4").ShortName);
+            // Only the Descriptions grid edited: the text of the user's language shows in the Description box too.
+            DataGridView texts = AccountDetail.NominalLedgerAccountDetailLanguageGrid;
+            int language = Column(texts, 0).IndexOf(LocaleManager.Instance().GetCurrentLanguage().Code);
+            texts.CurrentCell = texts[1, language];
+            Assert.True(texts.BeginEdit(true));
+            texts.EditingControl.Text = "Hausbank Girokonto";
+            Assert.True(mMain.Execute("SaveAction"));
+            Assert.Equal("Hausbank Girokonto", Store.Find<NominalLedgerItem>("I4").GetDescription().ToString());
+            Assert.Equal("Hausbank Girokonto", AccountDetail.NominalLedgerAccountDetailDescriptionEdit.Text);
+
+            // Only "Control account" ticked on another account, whose own description shows.
+            mMain.Execute("BackAction");
+            mDoc.mNominalLedgerAccountListState.GridSetSelected(6);
+            Assert.True(mMain.Execute("DetailAction"));
+            Assert.Equal("Erträge aus Kursdifferenzen", AccountDetail.NominalLedgerAccountDetailDescriptionEdit.Text);
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(AccountDetail.NominalLedgerAccountDetailControlAccountCheckBox, new object[] { EventArgs.Empty });
+            Assert.True(mMain.Execute("SaveAction"));
+            Assert.True(Store.Find<NominalLedgerItem>("I13").IsControlAccount());
 
             Assert.True(mMain.Execute("NewAction"));
+            Assert.Equal("", AccountDetail.NominalLedgerAccountDetailDescriptionEdit.Text);
             AccountDetail.NominalLedgerAccountDetailCodeEdit.Text = "1800";
             AccountDetail.NominalLedgerAccountDetailShortNameEdit.Text = "Sparkasse";
+            AccountDetail.NominalLedgerAccountDetailDescriptionEdit.Text = "Sparkasse Giro";
             AccountDetail.NominalLedgerAccountDetailAccountTypeComboBox.SelectedIndex = 0;
             Assert.True(mMain.Execute("SaveAction"));
             Assert.Contains("An account with the code 1800 exists already.", TVMessageDialog.Shown);
@@ -251,6 +272,7 @@ namespace Tests
             NominalLedgerItem created = Store.All<NominalLedgerItem>().Single(i => i.Code == "1810");
             Assert.Equal("NL1", created.OidLedger);
             Assert.Equal("Sparkasse", (string)created.ShortName);
+            Assert.Equal("Sparkasse Giro", created.GetDescription().ToString());
             Assert.Equal(AccountTypeEnum.atAsset, created.AccountType);
         }
 

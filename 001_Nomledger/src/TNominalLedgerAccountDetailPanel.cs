@@ -15,6 +15,7 @@ namespace Nomledger
 	public class TNominalLedgerAccountDetailPanel : ImageListUserControl
 	{
 		private NominalLedgerAccountDetailState mState;
+		private bool mDescriptionShown;
 		public TVTranslator Translator;
 		public TVPageControl UpperPageControl;
 		public TVPageControl LowerPageControl;
@@ -131,9 +132,12 @@ namespace Nomledger
 			NominalLedgerAccountDetailShortNameEdit.Leave += (sender, e) => { if (mState != null) { mState.ShortNameEditExit(); } };
 			NominalLedgerAccountDetailDescriptionEdit = new TVEdit(); NominalLedgerAccountDetailDescriptionEdit.Name = "NominalLedgerAccountDetailDescriptionEdit";
 			AddField(DetailTabSheet, "Description", NominalLedgerAccountDetailDescriptionEdit);
-			NominalLedgerAccountDetailDescriptionEdit.TextChanged += (sender, e) => { if (mState != null) mState.EnableSave(); };
+			NominalLedgerAccountDetailDescriptionEdit.TextChanged += (sender, e) => { DescriptionEditChanged(); if (mState != null) mState.EnableSave(); };
 			NominalLedgerAccountDetailLanguageGrid = new TVLanguageGrid(); NominalLedgerAccountDetailLanguageGrid.Name = "NominalLedgerAccountDetailLanguageGrid";
 			AddField(DetailTabSheet, "Descriptions", NominalLedgerAccountDetailLanguageGrid);
+			NominalLedgerAccountDetailLanguageGrid.RowsAdded += (sender, e) => ShowDescription(e.RowIndex, e.RowCount);
+			NominalLedgerAccountDetailLanguageGrid.CellValueChanged += (sender, e) => { ShowDescription(e.RowIndex, 1); if (mState != null) mState.EnableSave(); };
+			NominalLedgerAccountDetailLanguageGrid.EditingControlShowing += (sender, e) => { e.Control.TextChanged -= LanguageTextChanged; e.Control.TextChanged += LanguageTextChanged; };
 			NominalLedgerAccountDetailAccountGroupComboBox = new TVComboBox(); NominalLedgerAccountDetailAccountGroupComboBox.Name = "NominalLedgerAccountDetailAccountGroupComboBox";
 			AddField(DetailTabSheet, "Account group", NominalLedgerAccountDetailAccountGroupComboBox);
 			NominalLedgerAccountDetailAccountGroupComboBox.SelectionChangeCommitted += (sender, e) => { if (mState != null) { mState.AccountGroupChanged(); } };
@@ -147,7 +151,7 @@ namespace Nomledger
 			NominalLedgerAccountDetailCategoryComboBox.SelectionChangeCommitted += (sender, e) => { if (mState != null) { mState.CategoryChanged(); mState.EnableSave(); } };
 			NominalLedgerAccountDetailControlAccountCheckBox = new TVCheckBox(); NominalLedgerAccountDetailControlAccountCheckBox.Name = "NominalLedgerAccountDetailControlAccountCheckBox";
 			AddField(DetailTabSheet, "Control account", NominalLedgerAccountDetailControlAccountCheckBox);
-			NominalLedgerAccountDetailControlAccountCheckBox.Click += (sender, e) => { if (mState != null) { mState.ControlAccountChanged(); } };
+			NominalLedgerAccountDetailControlAccountCheckBox.Click += (sender, e) => { if (mState != null) { mState.ControlAccountChanged(); mState.EnableSave(); } };
 			NominalLedgerAccountDetailCompressPostingsCheckBox = new TVCheckBox(); NominalLedgerAccountDetailCompressPostingsCheckBox.Name = "NominalLedgerAccountDetailCompressPostingsCheckBox";
 			AddField(DetailTabSheet, "Compress postings", NominalLedgerAccountDetailCompressPostingsCheckBox);
 			NominalLedgerAccountDetailCompressPostingsCheckBox.Click += (sender, e) => { if (mState != null) mState.EnableSave(); };
@@ -337,6 +341,40 @@ namespace Nomledger
 			Controls.Add(Translator);
 			Size = new Size(900, 600);
 			ResumeLayout(false);
+		}
+
+		/// <summary>The Description box is the Descriptions grid's text in the user's language: each shows what the other holds.</summary>
+		private int DescriptionRow()
+		{
+			string language = BaseWrapper.LocaleManager.Instance().GetCurrentLanguage().Code;
+			foreach (DataGridViewRow row in NominalLedgerAccountDetailLanguageGrid.Rows)
+				if (Convert.ToString(row.Cells[0].Value) == language) return row.Index;
+			return -1;
+		}
+
+		private void ShowDescription(int first, int count)
+		{
+			int row = DescriptionRow();
+			if (row < first || row >= first + count || mDescriptionShown) return;
+			mDescriptionShown = true;
+			NominalLedgerAccountDetailDescriptionEdit.Text = Convert.ToString(NominalLedgerAccountDetailLanguageGrid.Rows[row].Cells[1].Value);
+			mDescriptionShown = false;
+		}
+
+		private void DescriptionEditChanged()
+		{
+			int row = DescriptionRow();
+			if (row < 0 || mDescriptionShown) return;
+			mDescriptionShown = true;
+			NominalLedgerAccountDetailLanguageGrid.Rows[row].Cells[1].Value = NominalLedgerAccountDetailDescriptionEdit.Text;
+			mDescriptionShown = false;
+		}
+
+		/// <summary>Typing into a Descriptions cell enables Save at once, as the other fields do.</summary>
+		private void LanguageTextChanged(object sender, EventArgs e)
+		{
+			DataGridViewCell cell = NominalLedgerAccountDetailLanguageGrid.CurrentCell;
+			if (mState != null && cell != null && ((Control)sender).Text != Convert.ToString(cell.Value)) mState.EnableSave();
 		}
 
 		private static TabPage NewPage(TVPageControl control, string name, string caption)
