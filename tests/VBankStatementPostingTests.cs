@@ -216,8 +216,14 @@ namespace Tests
             Store.Find<NominalLedgerItem>("N1").Costing = true;
             AllocateKA12();
             BSPTransferFieldDataShortListState list = mDoc.mEntriesState.GetBankStatementEntryUnclearedListState();
-            Uncleared.SetCellValue(1, 0, "Nicht zugeordnet (Sachkonto)");
-            list.GridComboBoxDataChanged(1, 0, 0);
+            Uncleared.SetCellValue(1, 0, "Debitor");
+            // The account type is picked from the cell's list, as the user does.
+            Uncleared.CurrentCell = Uncleared[1, 0];
+            Assert.True(Uncleared.IsCurrentCellInEditMode || Uncleared.BeginEdit(true), "the account type cell does not open");
+            System.Windows.Forms.ComboBox types = Assert.IsAssignableFrom<System.Windows.Forms.ComboBox>(Uncleared.EditingControl);
+            types.SelectedIndex = types.Items.IndexOf("Nicht zugeordnet (Sachkonto)");
+            typeof(System.Windows.Forms.ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(types, new object[] { EventArgs.Empty });
+            Assert.Equal(BankStatementAllocationTypeEnum.bsatvNichtZugeordnet, mFees.AllocationType);
             string value = "6800";
             list.GridDetailInvoked(2, 0, ref value, false);
             Assert.Equal("Bankgebühren", Uncleared.GetCellValueAsString(3, 0));

@@ -70,6 +70,14 @@ namespace VarCom10
         public VFixed GetFixed() { decimal d; return new VFixed(decimal.TryParse(Text.Trim().Replace(',', '.'), NumberStyles.Any, CultureInfo.InvariantCulture, out d) ? d : 0); }
         public void SetFixed(VFixed value) { Text = value == null ? "" : value.ToString(); }
         public bool IsEmpty() { return Text.Trim().Length == 0; }
+
+        /// <summary>Takes only what a number holds: digits, a sign unless PositiveValuesOnly, separators unless IntegerOnly.</summary>
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            char c = e.KeyChar;
+            if (!char.IsControl(c) && !char.IsDigit(c) && !(c == '-' && !PositiveValuesOnly) && !((c == '.' || c == ',') && !IntegerOnly)) e.Handled = true;
+            base.OnKeyPress(e);
+        }
     }
 
     /// <summary>A date field: an edit holding dd.MM.yyyy.</summary>
@@ -239,7 +247,10 @@ namespace VarCom10
         public void Add(string s, object o) { mStrings.Add(s); mObjects.Add(o); }
         public void Clear() { mStrings.Clear(); mObjects.Clear(); }
         public int Count { get { return mStrings.Count; } }
-        public string GetString(int index) { return index >= 0 && index < mStrings.Count ? mStrings[index] : ""; }
+        public string GetString(int index) { sLastRead = this; return index >= 0 && index < mStrings.Count ? mStrings[index] : ""; }
+        [ThreadStatic] private static TTntStringList sLastRead;
+        /// <summary>The list a display string was last taken from (GetString, Strings), once: a grid cell written with it offers that list.</summary>
+        internal static TTntStringList TakeLastRead() { TTntStringList l = sLastRead; sLastRead = null; return l; }
         public string this[int index] { get { return GetString(index); } }
         public int IndexOf(string s) { return mStrings.IndexOf(s); }
         public object GetObject(int index) { return index >= 0 && index < mObjects.Count ? mObjects[index] : null; }

@@ -57,13 +57,42 @@ namespace VarCom10
         public void EndUpdate() { if (mUpdate > 0) mUpdate--; mFilling = mUpdate > 0; Invalidate(); }
         public bool IsRowIndexValid(int row) { return row >= 0 && row < Rows.Count; }
 
+        /// <summary>Writes a cell; a text just taken from a string list makes the cell remember that list.</summary>
         public void SetCellValue(int col, int row, object value)
         {
+            TTntStringList list = TTntStringList.TakeLastRead();
             if (!IsRowIndexValid(row) || col < 0 || col >= ColumnCount) return;
             bool f = mFilling; mFilling = true;
-            Rows[row].Cells[col].Value = value;
+            DataGridViewCell cell = Rows[row].Cells[col];
+            cell.Value = value;
+            if (list != null && value is string && list.IndexOf((string)value) >= 0) { mCellLists.Remove(cell); mCellLists.Add(cell, list); }
             mFilling = f;
         }
+
+        /// <summary>The string list each cell's text was last written from.</summary>
+        protected readonly System.Runtime.CompilerServices.ConditionalWeakTable<DataGridViewCell, TTntStringList> mCellLists = new System.Runtime.CompilerServices.ConditionalWeakTable<DataGridViewCell, TTntStringList>();
+
+        /// <summary>The items a cell offers in a drop-down list: those a frame assigns when it asks for a combo editor (OnGetEditorType).</summary>
+        public virtual TTntStringList GetCellComboItems(int col, int row) { return GetEditorType(col, row) == TEditorType.EdCombo ? mComboItems : null; }
+
+        /// <summary>Text columns get cells whose editor is a drop-down list where the grid offers items.</summary>
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            if (e.Column.CellTemplate != null && e.Column.CellTemplate.GetType() == typeof(DataGridViewTextBoxCell)) e.Column.CellTemplate = new VGridCell();
+            base.OnColumnAdded(e);
+        }
+
+        /// <summary>A pick in a cell's drop-down list is taken at once, so its handlers run as the user picks.</summary>
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            base.OnEditingControlShowing(e);
+            ComboBox box = e.Control as ComboBox;
+            if (box == null) return;
+            box.SelectionChangeCommitted -= ComboPicked;
+            box.SelectionChangeCommitted += ComboPicked;
+        }
+
+        private void ComboPicked(object sender, EventArgs e) { NotifyCurrentCellDirty(true); CommitEdit(DataGridViewDataErrorContexts.Commit); }
 
         public object GetCellValue(int col, int row)
         {
@@ -132,7 +161,7 @@ namespace VarCom10
         public int AppendRow() { mFilling = true; int r = Rows.Add(); mFilling = false; return r; }
         public void InsertRow(int row) { mFilling = true; Rows.Insert(row, 1); mFilling = false; }
         /// <summary>Clears the grid down to one empty row, which the callers fill first, and its fixed rows (a totals line).</summary>
-        public void Empty() { RowsCount = 0; RowsCount = 1 + FixedRows; }
+        public void Empty() { if (IsCurrentCellInEditMode) { CancelEdit(); EndEdit(); } RowsCount = 0; RowsCount = 1 + FixedRows; }
         public void HideColumn(int col) { if (col >= 0 && col < ColumnCount) Columns[col].Visible = false; }
         public void UnHideColumn(int col) { if (col >= 0 && col < ColumnCount) Columns[col].Visible = true; }
         public void SetHeaderText(int col, string text) { if (col >= 0 && col < ColumnCount) Columns[col].HeaderText = text; }
@@ -164,11 +193,16 @@ namespace VarCom10
             else if (e.Value is VDate || e.Value is VFixed) { e.Value = e.Value.ToString(); e.FormattingApplied = true; }
         }
 
+        private string mEditText;
+
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
             if (mState == null || !mState.GridIsCellEditable(e.ColumnIndex, e.RowIndex)) e.Cancel = true;
             base.OnCellBeginEdit(e);
+            mEditText = e.Cancel ? null : GetCellValueAsString(e.ColumnIndex, e.RowIndex);
         }
+
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e) { base.OnCellEndEdit(e); mEditText = null; }
 
         /// <summary>
         /// The state checks an edited value as the editor is left (Mono raises no CellParsing): a refused
@@ -186,11 +220,33 @@ namespace VarCom10
             else if (value != typed) EditingControl.Text = value;
         }
 
+        /// <summary>
+        /// A cell the user changed: a pick from the cell's list is reported with its index, a tick
+        /// flipped by a click or Space as a tick click, and every change as changed data.
+        /// </summary>
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
             base.OnCellValueChanged(e);
-            if (!mFilling && mState != null && e.RowIndex >= 0) mState.GridDataChanged(e.ColumnIndex, e.RowIndex);
+            if (mFilling || mState == null || e.RowIndex < 0) return;
+            // An editor left with the text it opened with changes nothing.
+            if (mEditText != null && CurrentCell != null && CurrentCell.RowIndex == e.RowIndex && CurrentCell.ColumnIndex == e.ColumnIndex && GetCellValueAsString(e.ColumnIndex, e.RowIndex) == mEditText) return;
+            TTntStringList items = GetCellComboItems(e.ColumnIndex, e.RowIndex);
+            if (items != null) { mState.GridComboBoxDataChanged(e.ColumnIndex, e.RowIndex, items.IndexOf(GetCellValueAsString(e.ColumnIndex, e.RowIndex))); return; }
+            mState.GridDataChanged(e.ColumnIndex, e.RowIndex);
+            object v = GetCellValue(e.ColumnIndex, e.RowIndex);
+            if (v is bool) mState.GridCheckBoxClick(e.ColumnIndex, e.RowIndex, (bool)v);
         }
+
+        /// <summary>A cell keeps the list its text came from where the state handles a pick from it (overrides GridComboBoxDataChanged).</summary>
+        public override TTntStringList GetCellComboItems(int col, int row)
+        {
+            TTntStringList list;
+            if (mState != null && IsRowIndexValid(row) && col >= 0 && col < ColumnCount && mCellLists.TryGetValue(Rows[row].Cells[col], out list)
+                && mState.GetType().GetMethod("GridComboBoxDataChanged", new[] { typeof(int), typeof(int), typeof(int) }).DeclaringType != typeof(VBaseListState)) return list;
+            return base.GetCellComboItems(col, row);
+        }
+
+        protected override VCellFormatter CellFormatterAt(int col, int row) { return mState == null ? null : mState.GridGetCellFormatter(col, row); }
 
         protected override void OnCurrentCellChanged(EventArgs e)
         {
@@ -217,13 +273,33 @@ namespace VarCom10
         {
             if (mState == null || !mState.GridIsCellEditable(col, row)) return;
             if (IsCurrentCellInEditMode) EndEdit();
-            string s = GetCellValueAsString(col, row);
+            string typed = GetCellValueAsString(col, row), s = typed;
             mState.GridDetailInvoked(col, row, ref s, true);
+            if (s != typed) SetCellValue(col, row, s);
         }
     }
 
     public partial class VDataGridEditColumn : DataGridViewTextBoxColumn
     {
-        public VDataGridEditColumn() { SortMode = DataGridViewColumnSortMode.NotSortable; }
+        public VDataGridEditColumn() { SortMode = DataGridViewColumnSortMode.NotSortable; CellTemplate = new VGridCell(); }
+    }
+
+    /// <summary>A text cell whose editor is a drop-down list of the items the grid offers for it (GetCellComboItems).</summary>
+    public class VGridCell : DataGridViewTextBoxCell
+    {
+        private TTntStringList Items { get { VGrid g = DataGridView as VGrid; return g == null || RowIndex < 0 ? null : g.GetCellComboItems(ColumnIndex, RowIndex); } }
+
+        public override Type EditType { get { return Items != null ? typeof(DataGridViewComboBoxEditingControl) : base.EditType; } }
+
+        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+        {
+            ComboBox box = DataGridView.EditingControl as ComboBox;
+            TTntStringList items = Items;
+            if (box == null || items == null) { base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle); return; }
+            box.DropDownStyle = ComboBoxStyle.DropDownList;
+            box.Items.Clear();
+            foreach (string s in items.GetStrings()) box.Items.Add(s);
+            box.SelectedIndex = items.IndexOf(Convert.ToString(initialFormattedValue));
+        }
     }
 }

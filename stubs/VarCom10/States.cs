@@ -185,7 +185,8 @@ namespace VarCom10
             return true;
         }
 
-        public virtual bool GridIsCellEditable(int col, int row) { return false; }
+        /// <summary>Every cell may be edited unless the state says otherwise (read-only lists answer false themselves).</summary>
+        public virtual bool GridIsCellEditable(int col, int row) { return true; }
         public virtual VCellFormatter GridGetCellFormatter(int col, int row) { return null; }
         public virtual void GridGetFormat(int col, int row, ref VFormatType format, ref int decimalPlaces) { }
         public virtual void GridDetailInvoked(int col, int row, ref string s, bool mustShow) { }

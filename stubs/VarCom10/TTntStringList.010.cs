@@ -8,7 +8,7 @@ namespace VarCom10
     public partial class TTntStringList
     {
         /// <summary>The display strings, in order.</summary>
-        public List<string> Strings { get { return mStrings; } }
+        public List<string> Strings { get { sLastRead = this; return mStrings; } }
         public void Add(string s) { Add(s, null); }
         public int GetIndex(string s) { return mStrings.IndexOf(s); }
         /// <summary>A combo box's VItems take the list's strings.</summary>

@@ -10,23 +10,30 @@ namespace VarCom10
 
         public void SetCellValue(int col, int row, object value, bool hint) { SetCellValue(col, row, value); }
 
-        /// <summary>May the user change the cell? Asks OnCanEditCell; a read-only grid says no by default.</summary>
+        /// <summary>
+        /// May the user change the cell? Not in a read-only grid or column; then OnCanEditCell and the
+        /// CellBeginEdit handlers decide, as for an editor.
+        /// </summary>
         protected virtual bool CanEditCell(int col, int row)
         {
-            bool can = !ReadOnly;
+            bool can = !ReadOnly && !Columns[col].ReadOnly;
             if (OnCanEditCell != null) OnCanEditCell(this, col, row, ref can);
-            return can;
+            DataGridViewCellCancelEventArgs e = new DataGridViewCellCancelEventArgs(col, row) { Cancel = !can };
+            base.OnCellBeginEdit(e);
+            return !e.Cancel;
         }
 
-        /// <summary>A click on a cell holding a tick flips it: through OnCheckBoxClick, or directly.</summary>
+        /// <summary>A tick cell: it holds a tick, or its formatter shows one.</summary>
+        protected bool IsTickCell(int col, int row) { return GetCellValue(col, row) is bool || Rows[row].Cells[col] is DataGridViewCheckBoxCell || CellFormatterAt(col, row) is VBoolCellFormatter; }
+
+        protected virtual VCellFormatter CellFormatterAt(int col, int row) { VCellFormatter f = null; if (VOnFormatCell != null) VOnFormatCell(col, row, ref f); return f; }
+
+        /// <summary>A click on a tick cell that may be changed flips it, as a user's change (OnCellValueChanged reports it).</summary>
         protected override void OnCellClick(DataGridViewCellEventArgs e)
         {
             base.OnCellClick(e);
-            if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(Rows[e.RowIndex].Cells[e.ColumnIndex].Value is bool)) return;
-            if (!CanEditCell(e.ColumnIndex, e.RowIndex)) return;
-            bool state = !GetCellValueAsBool(e.ColumnIndex, e.RowIndex);
-            if (OnCheckBoxClick != null) OnCheckBoxClick(this, e.ColumnIndex, e.RowIndex, state);
-            else Rows[e.RowIndex].Cells[e.ColumnIndex].Value = state;
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || !IsTickCell(e.ColumnIndex, e.RowIndex) || !CanEditCell(e.ColumnIndex, e.RowIndex)) return;
+            Rows[e.RowIndex].Cells[e.ColumnIndex].Value = !GetCellValueAsBool(e.ColumnIndex, e.RowIndex);
         }
     }
 

@@ -29,7 +29,7 @@ namespace VarCom10
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
             // A tick has no text editor: a click flips it (OnCellClick); an editor over it would hide the new tick.
-            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && Rows[e.RowIndex].Cells[e.ColumnIndex].Value is bool) e.Cancel = true;
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && IsTickCell(e.ColumnIndex, e.RowIndex)) e.Cancel = true;
             if (OnCanEditCell != null)
             {
                 bool canEdit = true;
@@ -61,7 +61,8 @@ namespace VarCom10
             if (OnComboChange != null)
             {
                 string s = GetCellValueAsString(e.ColumnIndex, e.RowIndex);
-                OnComboChange(this, e.ColumnIndex, e.RowIndex, -1, ref s);
+                TTntStringList items = GetCellComboItems(e.ColumnIndex, e.RowIndex);
+                OnComboChange(this, e.ColumnIndex, e.RowIndex, items == null ? -1 : items.IndexOf(s), ref s);
             }
         }
     }
