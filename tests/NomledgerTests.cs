@@ -153,6 +153,7 @@ namespace Tests
             Assert.Equal(new[] { "U19", "U7", "V19" }, Column(grid, 0));
             VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("1406");
             grid.InvokeDetail(4, 2);
+            Assert.Equal("1406", grid.GetCellValueAsString(4, 2));
             // The bank account is no output tax account: the pick is refused and the field stays empty.
             VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("1800");
             grid.InvokeDetail(6, 0);
@@ -175,6 +176,7 @@ namespace Tests
             int usd = Column(grid, 0).IndexOf("USD"), chf = Column(grid, 0).IndexOf("CHF");
             VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("6880");
             grid.InvokeDetail(2, usd);
+            Assert.Equal("6880", grid.GetCellValueAsString(2, usd));
             VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("1800");
             grid.InvokeDetail(3, usd);
             // A bank account is no profit or loss account, so it cannot be the rounding account.
@@ -222,6 +224,25 @@ namespace Tests
             accounts.Drop(ref x, ref y);
             Assert.Equal("I1", Store.Find<NominalLedgerItem>("I4").ParentGroupOid);
             Assert.DoesNotContain("1800", Column(AccountGrid, 0));
+
+            // The tree's cells open: a description typed and a kind picked from the cell's list are saved.
+            int tax = Column(AccountGrid, 0).IndexOf("1406");
+            AccountGrid.CurrentCell = AccountGrid[2, tax];
+            Assert.True(AccountGrid.IsCurrentCellInEditMode || AccountGrid.BeginEdit(true), "the description cell does not open");
+            AccountGrid.EditingControl.Text = "Vorsteuer";
+            AccountGrid.NotifyCurrentCellDirty(true);
+            AccountGrid.EndEdit();
+            AccountGrid.CurrentCell = AccountGrid[5, tax];
+            Assert.True(AccountGrid.IsCurrentCellInEditMode || AccountGrid.BeginEdit(true), "the kind cell does not open");
+            ComboBox kinds = Assert.IsAssignableFrom<ComboBox>(AccountGrid.EditingControl);
+            kinds.SelectedIndex = kinds.Items.IndexOf("ASE_BANK");
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(kinds, new object[] { EventArgs.Empty });
+            Assert.True(AccountGrid.GetCellValueAsBool(6, tax));
+            Assert.True(mMain.Execute("SaveAction"));
+            NominalLedgerItem saved = Store.Find<NominalLedgerItem>("I5");
+            Assert.Equal("Vorsteuer", saved.GetDescription().ToString());
+            Assert.Equal(AssetEnum.ASE_BANK, saved.GetAsset());
+            Assert.True(saved.IsControlAccount());
         }
 
         private TNominalLedgerAccountDetailPanel AccountDetail { get { return mDoc.VNominalLedgerAccountDetailFrame1; } }

@@ -99,6 +99,13 @@ namespace Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>A click on a grid's cell, as the mouse gives it.</summary>
+        private static void ClickCell(VGrid grid, int col, int row)
+        {
+            grid.CurrentCell = grid[col, row];
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(col, row) });
+        }
+
         [Fact]
         public void ListsTheCompanysSessionsThroughTheFilter()
         {
@@ -199,6 +206,17 @@ namespace Tests
             Assert.True(mMain.Execute("DetailAction"));
             Assert.True(mDoc.mAllocationOfVehicleOIListState.IsCurrentState());
             Assert.Equal(new[] { "6520", "6530" }, Column(OIFrame.Grid, 1));
+            // "Neu laden" on the open items page, then that page again: its Remove tick flips on a click.
+            OIFrame.VPageControl1.SelectedIndex = 1;
+            ClickCell(OIFrame.OpenItemGrid, 0, 0);
+            TVMessageDialog.Answers.Enqueue(DialogResult.No);
+            mMain.Execute("ReloadAction");
+            OIFrame.VPageControl1.SelectedIndex = 1;
+            ClickCell(OIFrame.OpenItemGrid, 0, 0);
+            Assert.True(OIFrame.OpenItemGrid.GetCellValueAsBool(0, 0));
+            Assert.False(OIFrame.OpenItemGrid.IsCurrentCellInEditMode);
+            TVMessageDialog.Answers.Enqueue(DialogResult.No);
+            mMain.Execute("ReloadAction");
 
             OIFrame.SelectAllAction.DoExecute();
             Assert.Equal(new[] { true, true }, new[] { OIFrame.Grid.GetCellValueAsBool(0, 0), OIFrame.Grid.GetCellValueAsBool(0, 1) });
@@ -212,7 +230,7 @@ namespace Tests
             Assert.Equal("R-1001", OIFrame.OpenItemGrid.GetCellValueAsString(1, 0));
             Assert.Equal("Total", OIFrame.OpenItemGrid.GetCellValueAsString(3, 1));
             Assert.Equal(250m, OIFrame.OpenItemGrid.GetCellValueAsFixed(7, 1).Value);
-            mDoc.mAllocationOfVehicleOIListState.OIGridCheckBoxClick(0, 0, true);
+            ClickCell(OIFrame.OpenItemGrid, 0, 0);
             Assert.Equal(0m, OIFrame.Grid.GetCellValueAsFixed(8, 0).Value);
 
             Assert.True(mMain.Execute("SaveAction"));

@@ -72,6 +72,25 @@ namespace Tests
             typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>A click on a grid's cell, as the mouse gives it.</summary>
+        private static void ClickCell(VGrid grid, int col, int row)
+        {
+            grid.CurrentCell = grid[col, row];
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(col, row) });
+        }
+
+        /// <summary>Types into a field key by key, as the keyboard does.</summary>
+        private static void Type(TextBox box, string keys)
+        {
+            box.Text = "";
+            foreach (char c in keys)
+            {
+                KeyPressEventArgs e = new KeyPressEventArgs(c);
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { e });
+                if (!e.Handled) box.AppendText(c.ToString());
+            }
+        }
+
         [Fact]
         public void ListsCreatesOpensAndDeletesTheCompanysPresets()
         {
@@ -126,9 +145,14 @@ namespace Tests
             Detail.CostingSplitCheckBox.Checked = true;
             Detail.OnlyReverseEntriesCheckBox.Checked = true;
             Detail.AccordingNLGroupsCheckBox.Checked = true;
-            Detail.DocumentTypeGrid.SetCellValue(1, 1, true);
-            Detail.TransactionTypeGrid.SetCellValue(1, 0, true);
-            Detail.AnalysisCodesGrid.SetCellValue(1, 0, "200");
+            ClickCell(Detail.DocumentTypeGrid, 1, 1);
+            ClickCell(Detail.TransactionTypeGrid, 1, 0);
+            Detail.AnalysisCodesGrid.CurrentCell = Detail.AnalysisCodesGrid[1, 0];
+            Assert.True(Detail.AnalysisCodesGrid.IsCurrentCellInEditMode || Detail.AnalysisCodesGrid.BeginEdit(true));
+            ComboBox codes = Assert.IsAssignableFrom<ComboBox>(Detail.AnalysisCodesGrid.EditingControl);
+            Assert.Equal(new[] { "100", "200" }, codes.Items.Cast<string>());
+            codes.SelectedIndex = 1;
+            Commit(codes);
             Assert.True(mMain.Execute("SaveAction"));
 
             Assert.Equal("Journal Januar", mJournal.PresetName);
@@ -199,9 +223,11 @@ namespace Tests
             Assert.True(frame.DebitNumberField.Enabled && frame.RowNumberField.Enabled);
             Assert.Equal(new[] { "1250.50", "980.00", "12", "30" }, new[] { frame.DebitNumberField.Text, frame.CreditNumberField.Text, frame.PageNumberField.Text, frame.RowNumberField.Text });
 
-            frame.DebitNumberField.Text = "2000.00";
+            // The number fields take only what a number holds; the page number no separator.
+            Type(frame.DebitNumberField, "2000.00abc");
             frame.CreditNumberField.Text = "";
-            frame.PageNumberField.Text = "13";
+            Type(frame.PageNumberField, "1.3");
+            Assert.Equal("13", frame.PageNumberField.Text);
             frame.RowNumberField.Text = "1";
             Assert.True(mMain.Execute("SaveAction"));
             Assert.Equal(2000m, mCarryOver.DebitAmount.Value);

@@ -104,7 +104,10 @@ namespace VVGlobalJournal
 		public TEditorType GetAnalysisCodesEditorType(int col, int row)
 		{
 			if (col == 1 && mAnalysisCodes != null && row >= 0 && row < mAnalysisCodes.Count && mAnalysisCodes[row].Count > 0)
+			{
+				mFrame.AnalysisCodesGrid.AssignComboItems(mAnalysisCodes[row]);
 				return TEditorType.EdCombo;
+			}
 			return TEditorType.EdEdit;
 		}
 	}
