@@ -149,7 +149,9 @@ namespace Tests
             Type(f.ToNLAccountVEditPanel, "4000");
             f.TaxCodeGrid.SetCellValue(0, f.TaxCodeGrid.AppendRow(), "U7");
             f.TransactionTypeGrid.CurrentCell = f.TransactionTypeGrid[1, 2];
-            typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f.TransactionTypeGrid, new object[] { new DataGridViewCellEventArgs(1, 2) });
+            // A click on the tick, as the mouse gives it: the cell's click, then its content's.
+            foreach (string click in new[] { "OnCellClick", "OnCellContentClick" })
+                typeof(DataGridView).GetMethod(click, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f.TransactionTypeGrid, new object[] { new DataGridViewCellEventArgs(1, 2) });
             f.VExtendedAnalysisCodeSelectionPanel_2.SetAnalysisCodes(new List<string> { "KST1" });
             f.VReportSortListPanel_1.SetSortAttributes(new List<string> { "NAME", "CODE" });
             f.WithCurrencyCheckBox.Checked = true;

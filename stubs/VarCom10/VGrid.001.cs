@@ -69,6 +69,9 @@ namespace VarCom10
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
             if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && OnGetAlignment != null) { DataGridViewContentAlignment a = e.CellStyle.Alignment; OnGetAlignment(this, e.ColumnIndex, e.RowIndex, ref a); e.CellStyle.Alignment = a; }
+            // A check box cell gets no editor (a click flips its value): it shows its value, not the toggle Mono keeps for an editor.
+            IDataGridViewEditingCell box = e.RowIndex >= 0 && e.ColumnIndex >= 0 ? Rows[e.RowIndex].Cells[e.ColumnIndex] as DataGridViewCheckBoxCell : null;
+            if (box != null) box.EditingCellValueChanged = false;
             base.OnCellPainting(e);
         }
 

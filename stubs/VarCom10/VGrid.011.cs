@@ -28,8 +28,9 @@ namespace VarCom10
 
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
-            // A tick has no text editor: a click flips it (OnCellClick); an editor over it would hide the new tick.
-            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && IsTickCell(e.ColumnIndex, e.RowIndex)) e.Cancel = true;
+            // A tick has no editor, whatever the handlers allow: a click (or Space) flips it (OnCellClick); an editor over it would flip it once more.
+            bool tick = e.RowIndex >= 0 && e.ColumnIndex >= 0 && IsTickCell(e.ColumnIndex, e.RowIndex);
+            if (tick) e.Cancel = true;
             if (OnCanEditCell != null)
             {
                 bool canEdit = true;
@@ -38,6 +39,7 @@ namespace VarCom10
                 else if (OnGetEditWideText != null) { string v = GetCellValueAsString(e.ColumnIndex, e.RowIndex); OnGetEditWideText(this, e.ColumnIndex, e.RowIndex, ref v); }
             }
             base.OnCellBeginEdit(e);
+            if (tick) e.Cancel = true;
         }
 
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
