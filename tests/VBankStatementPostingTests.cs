@@ -311,8 +311,19 @@ namespace Tests
             mDoc.AllocationFrame.VBankStatementIdentifikationListFrame_1.NewAction.DoExecute();
             VStateGrid fields = frame.VBankStatementIdentifikationListFrame_1.Grid;
             fields.SetCellValue(2, 0, "Kontoführung");
+            // An open item identification row shows its field, which is picked from the cell's list.
+            frame.VBankStatementOIIdentifikationListFrame_1.NewAction.DoExecute();
+            VStateGrid oi = frame.VBankStatementOIIdentifikationListFrame_1.Grid;
+            oi.CurrentCell = oi[2, 0];
+            oi.CurrentCell = oi[0, 0];
+            Assert.True(oi.IsCurrentCellInEditMode || oi.BeginEdit(true), "the field cell does not open");
+            System.Windows.Forms.ComboBox field = Assert.IsAssignableFrom<System.Windows.Forms.ComboBox>(oi.EditingControl);
+            Assert.Equal("Manuell prüfen", field.Text);
+            field.SelectedIndex = field.Items.IndexOf("Verwendungszweck");
+            typeof(System.Windows.Forms.ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(field, new object[] { EventArgs.Empty });
             mMain.Execute("SaveAction");
             BankStatementIdentification rule = Store.All<BankStatementIdentification>().Single(r => r.OidAccount == "N1");
+            Assert.Equal(BankStatementTransferFieldTypeEnum.EBankStatementTransferFieldTypeReasonForPayment, rule.OIFields.Single().BankStatementTransferFieldType);
             Assert.True(rule.IsPayment());
             Assert.Equal("Kontoführung", rule.Fields.Single().Value);
             mMain.Execute("BackAction");

@@ -66,6 +66,8 @@ namespace VarCom10
             DataGridViewCell cell = Rows[row].Cells[col];
             cell.Value = value;
             if (list != null && value is string && list.IndexOf((string)value) >= 0) { mCellLists.Remove(cell); mCellLists.Add(cell, list); }
+            // An editor open on the cell shows the new value (else leaving it would write back what it opened with).
+            if (IsCurrentCellInEditMode && CurrentCell == cell) RefreshEdit();
             mFilling = f;
         }
 
