@@ -151,7 +151,10 @@ namespace Tests
             Type(f.FromNLAccountVEditPanel, "1200");
             Type(f.ToNLAccountVEditPanel, "4000");
             f.TaxCodeGrid.SetCellValue(0, f.TaxCodeGrid.AppendRow(), "U7");
-            f.TransactionTypeGrid.SetCellValue(1, 2, true);
+            f.TransactionTypeGrid.CurrentCell = f.TransactionTypeGrid[1, 2];
+            // A click on the tick, as the mouse gives it: the cell's click, then its content's.
+            foreach (string click in new[] { "OnCellClick", "OnCellContentClick" })
+                typeof(DataGridView).GetMethod(click, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f.TransactionTypeGrid, new object[] { new DataGridViewCellEventArgs(1, 2) });
             f.VExtendedAnalysisCodeSelectionPanel_2.SetAnalysisCodes(new List<string> { "KST1" });
             f.VReportSortListPanel_1.SetSortAttributes(new List<string> { "NAME", "CODE" });
             f.WithCurrencyCheckBox.Checked = true;

@@ -216,8 +216,14 @@ namespace Tests
             Store.Find<NominalLedgerItem>("N1").Costing = true;
             AllocateKA12();
             BSPTransferFieldDataShortListState list = mDoc.mEntriesState.GetBankStatementEntryUnclearedListState();
-            Uncleared.SetCellValue(1, 0, "Nicht zugeordnet (Sachkonto)");
-            list.GridComboBoxDataChanged(1, 0, 0);
+            Uncleared.SetCellValue(1, 0, "Debitor");
+            // The account type is picked from the cell's list, as the user does.
+            Uncleared.CurrentCell = Uncleared[1, 0];
+            Assert.True(Uncleared.IsCurrentCellInEditMode || Uncleared.BeginEdit(true), "the account type cell does not open");
+            System.Windows.Forms.ComboBox types = Assert.IsAssignableFrom<System.Windows.Forms.ComboBox>(Uncleared.EditingControl);
+            types.SelectedIndex = types.Items.IndexOf("Nicht zugeordnet (Sachkonto)");
+            typeof(System.Windows.Forms.ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(types, new object[] { EventArgs.Empty });
+            Assert.Equal(BankStatementAllocationTypeEnum.bsatvNichtZugeordnet, mFees.AllocationType);
             string value = "6800";
             list.GridDetailInvoked(2, 0, ref value, false);
             Assert.Equal("Bankgebühren", Uncleared.GetCellValueAsString(3, 0));
@@ -314,8 +320,19 @@ namespace Tests
             mDoc.AllocationFrame.VBankStatementIdentifikationListFrame_1.NewAction.DoExecute();
             VStateGrid fields = frame.VBankStatementIdentifikationListFrame_1.Grid;
             fields.SetCellValue(2, 0, "Kontoführung");
+            // An open item identification row shows its field, which is picked from the cell's list.
+            frame.VBankStatementOIIdentifikationListFrame_1.NewAction.DoExecute();
+            VStateGrid oi = frame.VBankStatementOIIdentifikationListFrame_1.Grid;
+            oi.CurrentCell = oi[2, 0];
+            oi.CurrentCell = oi[0, 0];
+            Assert.True(oi.IsCurrentCellInEditMode || oi.BeginEdit(true), "the field cell does not open");
+            System.Windows.Forms.ComboBox field = Assert.IsAssignableFrom<System.Windows.Forms.ComboBox>(oi.EditingControl);
+            Assert.Equal("Manuell prüfen", field.Text);
+            field.SelectedIndex = field.Items.IndexOf("Verwendungszweck");
+            typeof(System.Windows.Forms.ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(field, new object[] { EventArgs.Empty });
             mMain.Execute("SaveAction");
             BankStatementIdentification rule = Store.All<BankStatementIdentification>().Single(r => r.OidAccount == "N1");
+            Assert.Equal(BankStatementTransferFieldTypeEnum.EBankStatementTransferFieldTypeReasonForPayment, rule.OIFields.Single().BankStatementTransferFieldType);
             Assert.True(rule.IsPayment());
             Assert.Equal("Kontoführung", rule.Fields.Single().Value);
             mMain.Execute("BackAction");
