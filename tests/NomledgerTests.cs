@@ -303,6 +303,9 @@ namespace Tests
             Assert.Equal("Sparkasse", (string)created.ShortName);
             Assert.Equal("Sparkasse Giro", created.GetDescription().ToString());
             Assert.Equal(AccountTypeEnum.atAsset, created.AccountType);
+            // Only "Has quantity" ticked: Save is offered.
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(AccountDetail.NominalLedgerAccountDetailHasQuantityCheckBox, new object[] { EventArgs.Empty });
+            Assert.True(mMain.Execute("SaveAction"));
         }
 
         [Fact]

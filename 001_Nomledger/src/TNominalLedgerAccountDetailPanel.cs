@@ -140,7 +140,7 @@ namespace Nomledger
 			NominalLedgerAccountDetailLanguageGrid.EditingControlShowing += (sender, e) => { e.Control.TextChanged -= LanguageTextChanged; e.Control.TextChanged += LanguageTextChanged; };
 			NominalLedgerAccountDetailAccountGroupComboBox = new TVComboBox(); NominalLedgerAccountDetailAccountGroupComboBox.Name = "NominalLedgerAccountDetailAccountGroupComboBox";
 			AddField(DetailTabSheet, "Account group", NominalLedgerAccountDetailAccountGroupComboBox);
-			NominalLedgerAccountDetailAccountGroupComboBox.SelectionChangeCommitted += (sender, e) => { if (mState != null) { mState.AccountGroupChanged(); } };
+			NominalLedgerAccountDetailAccountGroupComboBox.SelectionChangeCommitted += (sender, e) => { if (mState != null) { mState.AccountGroupChanged(); mState.EnableSave(); } };
 			NominalLedgerAccountDetailAccountTypeComboBox = new TVComboBox(); NominalLedgerAccountDetailAccountTypeComboBox.Name = "NominalLedgerAccountDetailAccountTypeComboBox";
 			AddField(DetailTabSheet, "Account type", NominalLedgerAccountDetailAccountTypeComboBox);
 			NominalLedgerAccountDetailAccountTypeComboBox.Enter += (sender, e) => { if (mState != null) { mState.TypeComboBoxEnter(); } };
@@ -175,7 +175,7 @@ namespace Nomledger
 			NominalLedgerAccountDetailHasCostingCheckBox.Click += (sender, e) => { if (mState != null) { mState.ChangeCostingEnabled(); mState.EnableSave(); } };
 			NominalLedgerAccountDetailHasQuantityCheckBox = new TVCheckBox(); NominalLedgerAccountDetailHasQuantityCheckBox.Name = "NominalLedgerAccountDetailHasQuantityCheckBox";
 			AddField(DetailTabSheet, "Quantity", NominalLedgerAccountDetailHasQuantityCheckBox);
-			NominalLedgerAccountDetailHasQuantityCheckBox.Click += (sender, e) => { if (mState != null) { mState.HasQuantityChanged(); } };
+			NominalLedgerAccountDetailHasQuantityCheckBox.Click += (sender, e) => { if (mState != null) { mState.HasQuantityChanged(); mState.EnableSave(); } };
 			NominalLedgerAccountDetailTypeComboBox = new TVComboBox(); NominalLedgerAccountDetailTypeComboBox.Name = "NominalLedgerAccountDetailTypeComboBox";
 			AddField(DetailTabSheet, "Quantity type", NominalLedgerAccountDetailTypeComboBox);
 			NominalLedgerAccountDetailTypeComboBox.SelectionChangeCommitted += (sender, e) => { if (mState != null) mState.EnableSave(); };
