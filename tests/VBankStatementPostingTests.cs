@@ -323,8 +323,7 @@ namespace Tests
             // An open item identification row shows its field, which is picked from the cell's list.
             frame.VBankStatementOIIdentifikationListFrame_1.NewAction.DoExecute();
             VStateGrid oi = frame.VBankStatementOIIdentifikationListFrame_1.Grid;
-            oi.CurrentCell = oi[2, 0];
-            oi.CurrentCell = oi[0, 0];
+            Assert.Same(oi[0, 0], oi.CurrentCell);
             Assert.True(oi.IsCurrentCellInEditMode || oi.BeginEdit(true), "the field cell does not open");
             System.Windows.Forms.ComboBox field = Assert.IsAssignableFrom<System.Windows.Forms.ComboBox>(oi.EditingControl);
             Assert.Equal("Manuell prüfen", field.Text);

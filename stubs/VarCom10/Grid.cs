@@ -70,8 +70,14 @@ namespace VarCom10
             DataGridViewCell cell = Rows[row].Cells[col];
             cell.Value = value;
             if (list != null && value is string && list.IndexOf((string)value) >= 0) { mCellLists.Remove(cell); mCellLists.Add(cell, list); }
-            // An editor open on the cell shows the new value (else leaving it would write back what it opened with).
-            if (IsCurrentCellInEditMode && CurrentCell == cell) { RefreshEdit(); mEditStart = GetCellValueAsString(col, row); }
+            // An editor open on the cell shows the new value (else leaving it would write back what it opened with),
+            // and is opened again where the cell now offers another editor (a text editor opened on a new row before its list was known).
+            if (IsCurrentCellInEditMode && CurrentCell == cell)
+            {
+                RefreshEdit();
+                if (EditingControl != null && EditingControl.GetType() != cell.EditType) { EndEdit(); BeginEdit(true); }
+                mEditStart = GetCellValueAsString(col, row);
+            }
             mFilling = f;
         }
 
