@@ -91,6 +91,13 @@ namespace Tests
             Assert.Contains("Änderungen speichern?", TVMessageDialog.Shown);
             Assert.Equal(0, Store.All<OevInformationsEmployeeWrapper>().Single(w => w.GetRoot().ObjectID == mMeier.ObjectID).GetHistory().GetEF13());
             Assert.Equal("0", Grid.GetCellValueAsString(10, 0));
+            // Save stores the edited row the user has left, and no other.
+            Grid.SelectRow(0);
+            Grid.Rows[0].Cells[10].Value = "9";
+            Grid.SelectRow(1);
+            Assert.True(mMain.Execute("SaveAction"));
+            Assert.Equal(new[] { 0, 9 }, Store.All<OevInformationsEmployeeWrapper>().Where(w => w.GetRoot().ObjectID == mMeier.ObjectID).Select(w => w.GetHistory().GetEF13()).OrderBy(i => i));
+            Assert.Single(Store.All<OevInformationsEmployeeWrapper>(), w => w.GetRoot().ObjectID == mSchulz.ObjectID);
 
             Assert.True(mMain.Execute("NewAction"));
             int row = Grid.GetRowCount() - 1;

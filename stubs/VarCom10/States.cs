@@ -167,6 +167,8 @@ namespace VarCom10
     {
         public VStateGrid mGrid;
         protected int mPos = -1;
+        /// <summary>The selected row was edited (not only the state).</summary>
+        protected bool mRowEdited;
 
         public VBaseListState() { }
         public VBaseListState(VDocumentController controller) : base(controller) { }
@@ -181,6 +183,7 @@ namespace VarCom10
         {
             if (pos == mPos) return true;
             if (mChanged) { RetrieveData(); }
+            mRowEdited = false;
             mPos = pos;
             if (mDocumentController != null) mDocumentController.UpdateActions();
             return true;
@@ -188,6 +191,7 @@ namespace VarCom10
 
         /// <summary>Every cell may be edited unless the state says otherwise (read-only lists answer false themselves).</summary>
         public virtual bool GridIsCellEditable(int col, int row) { return true; }
+        public override void EnableSave() { if (mDocumentController == null || !mDocumentController.IsInUpdate()) mRowEdited = true; base.EnableSave(); }
         public virtual VCellFormatter GridGetCellFormatter(int col, int row) { return null; }
         public virtual void GridGetFormat(int col, int row, ref VFormatType format, ref int decimalPlaces) { }
         public virtual void GridDetailInvoked(int col, int row, ref string s, bool mustShow) { }
@@ -212,6 +216,8 @@ namespace VarCom10
     public partial class VListState<BoT, DataT> : VBaseListState, DataSource<BoT, DataT>
     {
         public List<BoT> mBos;
+        /// <summary>Edited rows the user has left: Save commits them with the selected one.</summary>
+        private readonly List<BoT> mEdited = new List<BoT>();
 
         public VListState() { }
         public VListState(VDocumentController controller) : base(controller) { }
@@ -236,7 +242,11 @@ namespace VarCom10
         protected void CopyBos()
         {
             if (mBos != null) mBos = mBos.Select(Store.Copy).ToList();
+            mEdited.Clear();
         }
+
+        /// <summary>Edits the user chose not to save are not committed later.</summary>
+        public override bool CheckChanged() { if (!base.CheckChanged()) return false; if (!mChanged) mEdited.Clear(); return true; }
 
         protected void FillGrid()
         {
@@ -279,12 +289,26 @@ namespace VarCom10
 
         public virtual BoT CreateBo() { return Activator.CreateInstance<BoT>(); }
 
-        public override void SaveImpl() { if (IsValid()) CommitBo(GetSelected()); }
+        public override bool SetSelected(int pos)
+        {
+            BoT left = pos != mPos && mRowEdited && IsValid() ? GetSelected() : default(BoT);
+            bool r = base.SetSelected(pos);
+            if (left != null && !mEdited.Contains(left)) mEdited.Add(left);
+            return r;
+        }
+
+        public override void SaveImpl()
+        {
+            foreach (BoT bo in mEdited) CommitBo(bo);
+            if (IsValid() && (mRowEdited || mEdited.Count == 0)) CommitBo(GetSelected());
+            mEdited.Clear();
+        }
 
         public override void DeleteImpl()
         {
             if (!IsValid()) return;
             DeleteBo(GetSelected());
+            mEdited.Remove(GetSelected());
             mBos.RemoveAt(mPos);
             if (mGrid != null) mGrid.RemoveRow(mPos);
             if (mPos >= mBos.Count) mPos = mBos.Count - 1;
