@@ -142,6 +142,10 @@ namespace Tests
             Assert.Equal("USD", mDoc.PeriodFrame.CurrencyEdit.Text);
             // The amounts are converted by the rate held for the currency.
             Assert.Equal(new[] { "880", "880" }, Amounts(Column(PeriodGrid, 6)));
+            // So are its single postings.
+            PeriodGrid.CurrentCell = PeriodGrid[6, 0];
+            Assert.True(mMain.Execute("DetailAction"));
+            Assert.Equal(new[] { "880" }, Amounts(new List<string> { mDoc.DetailFrame.VNumberFieldGesamtsumme.Text }));
         }
 
         [Fact]

@@ -146,9 +146,10 @@ namespace BasicCostingWrapper
         }
 
         /// <summary>The single postings for a drill-down, as a callback the detail list reads.</summary>
-        public static AnalyseDetailCallback Details(Target target, string oid, string oidKoa, bool isKoaGroup, DateTime from, DateTime to, AnalyseBwaEnum type, string oidVariant)
+        public static AnalyseDetailCallback Details(Target target, string oid, string oidKoa, bool isKoaGroup, DateTime from, DateTime to, AnalyseBwaEnum type, string oidVariant, string oidCurrency = null)
         {
-            List<CostPosting> postings = PostingsOf(target, oid);
+            Currency currency = string.IsNullOrEmpty(oidCurrency) ? null : Store.All<Currency>().FirstOrDefault(c => c.ObjectID == oidCurrency || c.Code == oidCurrency);
+            List<CostPosting> postings = currency == null ? PostingsOf(target, oid) : InCurrency(PostingsOf(target, oid), new VCurrency(currency));
             if (!string.IsNullOrEmpty(oidKoa))
             {
                 HashSet<string> koas = CostTypesOf(oidKoa, isKoaGroup);

@@ -32,25 +32,25 @@ namespace BasicCostingWrapper
         private static DateTime To(Period p) { return p.GetInterval().GetDateTo().GetDate(); }
 
         public static AnalyseDetailCallback GetAnalyseDetailForCompany(string oidCompany, string oidKoa, bool isKoaGroup, string oidCurrency, Period period, AnalyseBwaEnum type, string oidVariant)
-        { return E.Details(E.Target.Company, oidCompany, oidKoa, isKoaGroup, From(period), To(period), type, oidVariant); }
+        { return E.Details(E.Target.Company, oidCompany, oidKoa, isKoaGroup, From(period), To(period), type, oidVariant, oidCurrency); }
         public static AnalyseDetailCallback GetAnalyseDetailForCompanyByDate(string oidCompany, string oidKoa, bool isKoaGroup, string oidCurrency, DateTime from, DateTime to, bool sumRow, AnalyseBwaEnum type, string oidVariant)
-        { return E.Details(E.Target.Company, oidCompany, sumRow && !isKoaGroup ? "" : oidKoa, isKoaGroup, from, to, type, oidVariant); }
+        { return E.Details(E.Target.Company, oidCompany, sumRow && !isKoaGroup ? "" : oidKoa, isKoaGroup, from, to, type, oidVariant, oidCurrency); }
         public static AnalyseDetailCallback GetAnalyseDetailForCostCentre(string oidCostCentre, string oidKoa, bool isKoaGroup, string oidCurrency, Period period, AnalyseBwaEnum type, string oidVariant)
-        { return E.Details(E.Target.CostCentre, oidCostCentre, oidKoa, isKoaGroup, From(period), To(period), type, oidVariant); }
+        { return E.Details(E.Target.CostCentre, oidCostCentre, oidKoa, isKoaGroup, From(period), To(period), type, oidVariant, oidCurrency); }
         public static AnalyseDetailCallback GetAnalyseDetailForCostCentreByDate(string oidCostCentre, string oidKoa, bool isKoaGroup, string oidCurrency, DateTime from, DateTime to, bool sumRow, AnalyseBwaEnum type, string oidVariant)
-        { return E.Details(E.Target.CostCentre, oidCostCentre, sumRow && !isKoaGroup ? "" : oidKoa, isKoaGroup, from, to, type, oidVariant); }
+        { return E.Details(E.Target.CostCentre, oidCostCentre, sumRow && !isKoaGroup ? "" : oidKoa, isKoaGroup, from, to, type, oidVariant, oidCurrency); }
         public static AnalyseDetailCallback GetAnalyseDetailForCostUnit(string oidCostUnit, string oidKoa, bool isKoaGroup, string oidCurrency, Period period, AnalyseBwaEnum type, string oidVariant, bool withOpeningBalance = false, bool optionalCarryOver = false)
-        { return E.Details(E.Target.CostUnit, oidCostUnit, oidKoa, isKoaGroup, From(period), To(period), type, oidVariant); }
+        { return E.Details(E.Target.CostUnit, oidCostUnit, oidKoa, isKoaGroup, From(period), To(period), type, oidVariant, oidCurrency); }
         public static AnalyseDetailCallback GetAnalyseDetailForCostUnitByDate(string oidCostUnit, string oidKoa, bool isKoaGroup, string oidCurrency, DateTime from, DateTime to, bool sumRow, AnalyseBwaEnum type, string oidVariant, bool withOpeningBalance = false, bool optionalCarryOver = false)
-        { return E.Details(E.Target.CostUnit, oidCostUnit, sumRow && !isKoaGroup ? "" : oidKoa, isKoaGroup, from, to, type, oidVariant); }
+        { return E.Details(E.Target.CostUnit, oidCostUnit, sumRow && !isKoaGroup ? "" : oidKoa, isKoaGroup, from, to, type, oidVariant, oidCurrency); }
         public static AnalyseDetailCallback GetAnalyseDetailForCostCentreGroup(string oidGroup, string oidKoa, bool isKoaGroup, string oidCurrency, Period period, AnalyseBwaEnum type, string oidVariant)
-        { return E.Details(E.Target.CostCentreGroup, oidGroup, oidKoa, isKoaGroup, From(period), To(period), type, oidVariant); }
+        { return E.Details(E.Target.CostCentreGroup, oidGroup, oidKoa, isKoaGroup, From(period), To(period), type, oidVariant, oidCurrency); }
         public static AnalyseDetailCallback GetAnalyseDetailForCostCentreGroupByDate(string oidGroup, string oidKoa, bool isKoaGroup, string oidCurrency, DateTime from, DateTime to, bool sumRow, AnalyseBwaEnum type, string oidVariant)
-        { return E.Details(E.Target.CostCentreGroup, oidGroup, sumRow && !isKoaGroup ? "" : oidKoa, isKoaGroup, from, to, type, oidVariant); }
+        { return E.Details(E.Target.CostCentreGroup, oidGroup, sumRow && !isKoaGroup ? "" : oidKoa, isKoaGroup, from, to, type, oidVariant, oidCurrency); }
         public static AnalyseDetailCallback GetAnalyseDetailForCostUnitGroup(string oidGroup, string oidKoa, bool isKoaGroup, string oidCurrency, Period period, AnalyseBwaEnum type, string oidVariant, bool withOpeningBalance = false, bool optionalCarryOver = false)
-        { return E.Details(E.Target.CostUnitGroup, oidGroup, oidKoa, isKoaGroup, From(period), To(period), type, oidVariant); }
+        { return E.Details(E.Target.CostUnitGroup, oidGroup, oidKoa, isKoaGroup, From(period), To(period), type, oidVariant, oidCurrency); }
         public static AnalyseDetailCallback GetAnalyseDetailForCostUnitGroupByDate(string oidGroup, string oidKoa, bool isKoaGroup, string oidCurrency, DateTime from, DateTime to, bool sumRow, AnalyseBwaEnum type, string oidVariant, bool withOpeningBalance = false, bool optionalCarryOver = false)
-        { return E.Details(E.Target.CostUnitGroup, oidGroup, sumRow && !isKoaGroup ? "" : oidKoa, isKoaGroup, from, to, type, oidVariant); }
+        { return E.Details(E.Target.CostUnitGroup, oidGroup, sumRow && !isKoaGroup ? "" : oidKoa, isKoaGroup, from, to, type, oidVariant, oidCurrency); }
 
         /// <summary>By codes, as a calling program passes them: the cost type or cost type group by code.</summary>
         private static AnalyseDetailCallback ByCode(E.Target target, string oid, string oidCompany, string groupCode, string costTypeCode, DateTime from, DateTime to, AnalyseBwaEnum type, string oidVariant)
