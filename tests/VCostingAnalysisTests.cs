@@ -301,9 +301,23 @@ namespace Tests
             Open("TVCostingAnalysisCostCentreForm");
             TypeObject("200");
             RunComparison(0, "Plankostenvariante");
-            ComparisonGrid.CurrentCell = ComparisonGrid[CostingAnalysisComparisonListState.ColumnIndex.RIGHT_VALUE_C, 0];
+            // The user clicks the sum row, then double-clicks the right side's cell of 4000: the grid stays put between the clicks.
+            ClickCell(ComparisonGrid, CostingAnalysisComparisonListState.ColumnIndex.LEFT_VALUE_C, 2, 1);
+            ClickCell(ComparisonGrid, CostingAnalysisComparisonListState.ColumnIndex.RIGHT_VALUE_C, 0, 2);
+            Assert.Equal(CostingAnalysisComparisonListState.ColumnIndex.RIGHT_VALUE_C, ComparisonGrid.CurrentCell.ColumnIndex);
             Assert.True(mMain.Execute("DetailAction"));
             Assert.Equal(new[] { "1500" }, Amounts(Column(DetailGrid, 10)));
+        }
+
+        /// <summary>Clicks (2: double-clicks) the cell where the grid shows it; the mouse stays where it pressed first.</summary>
+        private static void ClickCell(DBGrid grid, int col, int row, int clicks)
+        {
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(col, row, false);
+            for (int click = 1; click <= clicks; click++)
+            {
+                System.Windows.Forms.MouseEventArgs press = new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, click, cell.X + 5, cell.Y + 5, 0);
+                typeof(System.Windows.Forms.DataGridView).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { press });
+            }
         }
 
         [Fact]

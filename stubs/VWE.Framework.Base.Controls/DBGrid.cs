@@ -104,6 +104,20 @@ namespace VWE.Framework.Base.Controls
             if (e.KeyCode == Keys.Enter) { EnterPressed = true; CellInputRequired?.Invoke(this, new DataGridViewCellEventArgs(CurrentCell.ColumnIndex, CurrentCell.RowIndex)); EnterPressed = false; }
         }
 
+        /// <summary>
+        /// A clicked cell is in view already. Mono scrolls it "into view" counting the hidden columns before it, so a
+        /// grid with hidden columns moved under the mouse between the two clicks of a double-click (006's comparison:
+        /// a right-side cell drilled into the left side's business year); the grid stays where it was.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            int offset = HorizontalScrollBar.Value;
+            base.OnMouseDown(e);
+            if (HorizontalScrollBar.Value == offset) return;
+            HorizontalScrollBar.Value = offset;
+            OnResize(EventArgs.Empty);
+        }
+
         /// <summary>Raises CellDetails for a cell (the detail button or F4).</summary>
         public CellDetailsEventArgs InvokeDetails(int col, int row, bool mustShow)
         {
