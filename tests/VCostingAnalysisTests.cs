@@ -450,6 +450,11 @@ namespace Tests
                 ComparisonGrid.CurrentCell = ComparisonGrid[document == "TVCostingAnalysisCostUnitForm" ? CostingAnalysisComparisonListState.ColumnIndex.RIGHT_VALUE_C : CostingAnalysisComparisonListState.ColumnIndex.RIGHT_TOTAL_C, 0];
                 Assert.True(mMain.Execute("DetailAction"));
                 Assert.Equal(new[] { "600" }, Amounts(Column(DetailGrid, 10)));
+                // The sum row's right cell lists the right side's postings of every cost type.
+                Assert.True(mMain.Execute("BackAction"));
+                ComparisonGrid.CurrentCell = ComparisonGrid[CostingAnalysisComparisonListState.ColumnIndex.RIGHT_VALUE_C, ComparisonGrid.RowCount - 1];
+                Assert.True(mMain.Execute("DetailAction"));
+                Assert.Equal(new[] { "600" }, Amounts(Column(DetailGrid, 10)));
             }
         }
 

@@ -96,6 +96,8 @@ namespace BasicCostingWrapper
 
             T sum = make(postings);
             sum.Depth = 0;
+            // The sum row stands for no one cost type; the drill-downs read its (empty) cost type as any row's.
+            sum.Koa = new CostTypeBase { CatCode = "", Name = "" };
             List<T> result = new List<T>();
             all.Clear();
             if (!topLevel)
