@@ -235,7 +235,7 @@ namespace BaseWrapper
         public static void Save(BoBase bo)
         {
             EnsureLoaded();
-            BoBase stored = bo.ObjectID == null ? null : ListOf(bo.GetType()).FirstOrDefault(b => b.ObjectID == bo.ObjectID);
+            BoBase stored = StoredOf(bo);
             if (stored == null) Add(bo); else if (stored != bo) Assign(stored, Copy(bo));
         }
 
@@ -268,10 +268,13 @@ namespace BaseWrapper
         /// </summary>
         public static T Copy<T>(T value) { return value is BoBase ? (T)CopyValue(value, new Dictionary<object, object>(new SameObject()), true) : value; }
 
+        /// <summary>The stored record with the object's id (null where none is stored or the object has no id).</summary>
+        private static BoBase StoredOf(BoBase bo) { return bo.ObjectID == null ? null : ListOf(bo.GetType()).FirstOrDefault(b => b.ObjectID == bo.ObjectID); }
+
         /// <summary>A copy of the record as stored now (found by the object's id); an object not stored is handed back itself.</summary>
         private static BoBase Fetch(BoBase b)
         {
-            BoBase stored = b.ObjectID == null ? null : ListOf(b.GetType()).FirstOrDefault(x => x.ObjectID == b.ObjectID);
+            BoBase stored = StoredOf(b);
             return stored == null ? b : Copy(stored);
         }
 
@@ -284,7 +287,7 @@ namespace BaseWrapper
             BoBase bo = v as BoBase;
             if (!top && bo != null && bo.ObjectID != null)
             {
-                BoBase stored = ListOf(t).FirstOrDefault(b => b.ObjectID == bo.ObjectID);
+                BoBase stored = StoredOf(bo);
                 if (stored != null) return stored;
             }
             if (v is Array)
