@@ -235,6 +235,16 @@ namespace Tests
             Assert.Equal("6800", mFees.NominalAccount.Code);
             Assert.Equal("100", mFees.CostCentre.Code);
             Assert.Equal(BankStatementTaxTypeEnum.btsverTaxFree, mFees.TaxType);
+            // Another account type takes the account away: the entry is no longer OK, so neither listed as allocated nor posted.
+            Assert.Equal(BankStatementEntryStateEnum.bsesOK, mFees.BankStatementEntryState);
+            Uncleared.CurrentCell = Uncleared[1, 0];
+            Assert.True(Uncleared.IsCurrentCellInEditMode || Uncleared.BeginEdit(true), "the account type cell does not open");
+            types = Assert.IsAssignableFrom<System.Windows.Forms.ComboBox>(Uncleared.EditingControl);
+            types.SelectedIndex = types.Items.IndexOf("Kreditor");
+            typeof(System.Windows.Forms.ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(types, new object[] { EventArgs.Empty });
+            mMain.Execute("SaveAction");
+            Assert.Null(mFees.NominalAccount);
+            Assert.Equal(BankStatementEntryStateEnum.bsesNotOK, mFees.BankStatementEntryState);
         }
 
         [Fact]

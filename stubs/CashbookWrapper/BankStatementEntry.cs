@@ -140,7 +140,8 @@ namespace CashbookWrapper
         public bool HasNominalAccount() { return NominalAccount != null; }
         public NominalLedgerItemMedium GetNominalAccount() { return NominalAccount; }
         public void SetNominalAccount(NominalLedgerItemMedium v) { NominalAccount = v; }
-        public void ClearNominalAccount() { NominalAccount = null; }
+        /// <summary>An entry that loses its account or personal account is no longer OK.</summary>
+        public void ClearNominalAccount() { NominalAccount = null; BankStatementEntryState = BankStatementEntryStateEnum.bsesNotOK; }
         public bool HasTaxCode() { return TaxCode != null; }
         public TaxCode GetTaxCode() { return TaxCode; }
         public void SetTaxCode(TaxCodeShort v) { TaxCode = v == null ? null : new TaxCode(v, null); }
@@ -156,7 +157,7 @@ namespace CashbookWrapper
         public bool HasPersonalAccountAllocation() { return PersonalAccountAllocation != null; }
         public PersonalAccountAllocation GetPersonalAccountAllocation() { return PersonalAccountAllocation; }
         public void SetPersonalAccountAllocation(PersonalAccountAllocation v) { PersonalAccountAllocation = v == null ? null : new PersonalAccountAllocation(v); }
-        public void ClearPersonalAccountAllocation() { PersonalAccountAllocation = null; }
+        public void ClearPersonalAccountAllocation() { PersonalAccountAllocation = null; BankStatementEntryState = BankStatementEntryStateEnum.bsesNotOK; }
         public void ClearCashTransaction() { CashTransactionOid = null; }
         public bool IsReturnDebitNote() { return ReturnDebitNote; }
         public void SetIsReturnDebitNote(bool v) { ReturnDebitNote = v; }
