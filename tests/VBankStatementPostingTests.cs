@@ -330,6 +330,14 @@ namespace Tests
             mDoc.AllocationFrame.VBankStatementIdentifikationListFrame_1.NewAction.DoExecute();
             VStateGrid fields = frame.VBankStatementIdentifikationListFrame_1.Grid;
             fields.SetCellValue(2, 0, "Kontoführung");
+            // Field, operation and join are picked from their lists.
+            foreach (int col in new[] { 0, 1, 3 })
+            {
+                fields.CurrentCell = fields[col, 0];
+                Assert.True(fields.IsCurrentCellInEditMode || fields.BeginEdit(true), "an identification cell does not open");
+                Assert.IsAssignableFrom<System.Windows.Forms.ComboBox>(fields.EditingControl);
+                fields.EndEdit();
+            }
             // An open item identification row shows its field, which is picked from the cell's list.
             frame.VBankStatementOIIdentifikationListFrame_1.NewAction.DoExecute();
             VStateGrid oi = frame.VBankStatementOIIdentifikationListFrame_1.Grid;

@@ -103,6 +103,12 @@ namespace VBankStatementPosting
 			return true;
 		}
 
+		/// <summary>A pick from the field, operation or join list; answering it lets these cells offer their lists.</summary>
+		public override void GridComboBoxDataChanged(int col, int row, int index)
+		{
+			EnableSave();
+		}
+
 		public override void UpdateActions()
 		{
 			mFrame.NewAction.Enabled = IsCreateable();
