@@ -454,6 +454,8 @@ namespace Tests
                 ComparisonGrid.CurrentCell = ComparisonGrid[document == "TVCostingAnalysisCostUnitForm" ? CostingAnalysisComparisonListState.ColumnIndex.RIGHT_VALUE_C : CostingAnalysisComparisonListState.ColumnIndex.RIGHT_TOTAL_C, 0];
                 Assert.True(mMain.Execute("DetailAction"));
                 Assert.Equal(new[] { "600" }, Amounts(Column(DetailGrid, 10)));
+                // Amount fix and Amount var: the posting's fixed part and its variable part, the amount itself.
+                Assert.Equal(new[] { "400", "600" }, Amounts(new[] { 11, 12 }.Select(c => Convert.ToString(DetailGrid[c, 0].Value)).ToList()));
                 // The sum row's right cell lists the right side's postings of every cost type.
                 Assert.True(mMain.Execute("BackAction"));
                 ComparisonGrid.CurrentCell = ComparisonGrid[CostingAnalysisComparisonListState.ColumnIndex.RIGHT_VALUE_C, ComparisonGrid.RowCount - 1];

@@ -90,7 +90,7 @@ namespace VCostingHelper
                 case 9: return d.Amount.CurrencyCode;
                 case 10: return d.Amount.Amount;
                 case 11: return p.AmountFix;
-                case 12: return d.Amount.Amount - p.AmountFix;
+                case 12: return p.Amount - p.AmountFix;
                 case 13: return p.ReferenceNumber;
                 case 14: return p.SequenceNumber;
                 case 15: return p.Note;
