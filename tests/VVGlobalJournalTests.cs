@@ -206,8 +206,10 @@ namespace Tests
             // Printing takes unsaved values from the screen; leaving without saving drops them.
             Open(mJournal);
             Detail.NameEdit.Text = "Entwurf";
+            foreach (int row in new[] { 0, 2 }) ClickCell(Detail.TransactionTypeGrid, 1, row);
+            foreach (int row in new[] { 0, 1 }) ClickCell(Detail.DocumentTypeGrid, 1, row);
             Assert.True(mMain.Execute("PrintAction"));
-            Assert.Contains(Store.Requests, r => r.StartsWith("print global journal 'Entwurf'"));
+            Assert.Contains(Store.Requests, r => r.StartsWith("print global journal 'Entwurf'") && r.Contains("transaction types=ttNormal,ttClosing document types=AR,ER"));
             TVMessageDialog.Answers.Enqueue(DialogResult.No);
             Assert.True(mMain.Execute("BackAction"));
             Assert.Equal("Monatsjournal", mJournal.PresetName);

@@ -51,7 +51,9 @@ namespace InformationWrapper
         {
             Store.Record("print " + (IsForAuditTrail ? "audit trail" : "global journal") + " '" + PresetName + "' language=" + languageOid
                 + " period=" + periodOid + " first page=" + (firstPageNumber == null ? 1 : firstPageNumber.GetFirstPageNumber())
-                + " from=" + PeriodStartDate + " until=" + PeriodEndDate + " " + printJob);
+                + " from=" + PeriodStartDate + " until=" + PeriodEndDate
+                + " transaction types=" + string.Join(",", SelectedTransactionTypes) + " document types=" + string.Join(",", SelectedDocumentTypes.Select(d => d.Code))
+                + " user=" + SelectedUser + " analysis codes=" + string.Join(";", AnalysisCodes) + " state=" + TransactionState + " only reverse entries=" + OnlyReverseEntries + " " + printJob);
         }
 
         /// <summary>Drops unsaved changes: a stored preset is read again from the store.</summary>
