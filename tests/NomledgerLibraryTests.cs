@@ -229,6 +229,10 @@ namespace Tests
             List<CostingSplit> splits = s.GetEntries()[0].GetCostingSplit().GetCostingSplits();
             Assert.Equal(new[] { "100/600", "300/PA/400" }, splits.Select(c => c.DBCostCentreCode + (c.HasCostunit ? "/" + c.DBCostUnitCode : "") + "/" + c.Amount.ToString("0")));
             Assert.Equal(40m, splits[1].Percent);
+            // After the Costing tab a new line's account is typed, not picked from the split's messages.
+            Split.NewAction.DoExecute();
+            Type(Split.NLGrid, s.NOMINALACCOUNT_COL, 2, "4400");
+            Assert.Equal("4400", s.GetEntries()[2].GetAccount().GetCode().ToString());
         }
     }
 }

@@ -247,10 +247,11 @@ namespace VarCom10
         public void Add(string s, object o) { mStrings.Add(s); mObjects.Add(o); }
         public void Clear() { mStrings.Clear(); mObjects.Clear(); }
         public int Count { get { return mStrings.Count; } }
-        public string GetString(int index) { sLastRead = this; return index >= 0 && index < mStrings.Count ? mStrings[index] : ""; }
+        public string GetString(int index) { sLastRead = this; return sLastText = index >= 0 && index < mStrings.Count ? mStrings[index] : ""; }
         [ThreadStatic] private static TTntStringList sLastRead;
-        /// <summary>The list a display string was last taken from (GetString, Strings), once: a grid cell written with it offers that list.</summary>
-        internal static TTntStringList TakeLastRead() { TTntStringList l = sLastRead; sLastRead = null; return l; }
+        [ThreadStatic] private static string sLastText;
+        /// <summary>The list whose display string was last taken (GetString, Strings[i]), once, where text is that string: a grid cell written with it offers that list.</summary>
+        internal static TTntStringList TakeLastRead(object text) { TTntStringList l = sLastRead; sLastRead = null; return l != null && text is string && (string)text == sLastText && l.IndexOf(sLastText) >= 0 ? l : null; }
         public string this[int index] { get { return GetString(index); } }
         public int IndexOf(string s) { return mStrings.IndexOf(s); }
         public object GetObject(int index) { return index >= 0 && index < mObjects.Count ? mObjects[index] : null; }

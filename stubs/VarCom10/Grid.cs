@@ -61,15 +61,15 @@ namespace VarCom10
         public void EndUpdate() { if (mUpdate > 0) mUpdate--; mFilling = mUpdate > 0; Invalidate(); }
         public bool IsRowIndexValid(int row) { return row >= 0 && row < Rows.Count; }
 
-        /// <summary>Writes a cell; a text just taken from a string list makes the cell remember that list.</summary>
+        /// <summary>Writes a cell; the text just taken from a string list makes the cell remember that list.</summary>
         public void SetCellValue(int col, int row, object value)
         {
-            TTntStringList list = TTntStringList.TakeLastRead();
+            TTntStringList list = TTntStringList.TakeLastRead(value);
             if (!IsRowIndexValid(row) || col < 0 || col >= ColumnCount) return;
             bool f = mFilling; mFilling = true;
             DataGridViewCell cell = Rows[row].Cells[col];
             cell.Value = value;
-            if (list != null && value is string && list.IndexOf((string)value) >= 0) { mCellLists.Remove(cell); mCellLists.Add(cell, list); }
+            if (list != null) { mCellLists.Remove(cell); mCellLists.Add(cell, list); }
             // An editor open on the cell shows the new value (else leaving it would write back what it opened with),
             // and is opened again where the cell now offers another editor (a text editor opened on a new row before its list was known).
             if (IsCurrentCellInEditMode && CurrentCell == cell)

@@ -7,8 +7,16 @@ namespace VarCom10
 {
     public partial class TTntStringList
     {
-        /// <summary>The display strings, in order.</summary>
-        public List<string> Strings { get { sLastRead = this; return mStrings; } }
+        /// <summary>The display strings, in order; one taken by its index is read from the list (GetString).</summary>
+        public ReadStrings Strings { get { return new ReadStrings(this); } }
+
+        /// <summary>A copy of a list's display strings whose indexer reads through the list.</summary>
+        public class ReadStrings : List<string>
+        {
+            private readonly TTntStringList mList;
+            internal ReadStrings(TTntStringList list) : base(list.mStrings) { mList = list; }
+            public new string this[int index] { get { return index < 0 || index >= Count ? base[index] : mList.GetString(index); } }
+        }
         public void Add(string s) { Add(s, null); }
         public int GetIndex(string s) { return mStrings.IndexOf(s); }
         /// <summary>A combo box's VItems take the list's strings.</summary>
