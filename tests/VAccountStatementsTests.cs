@@ -192,6 +192,13 @@ namespace Tests
             accounts.EditingControl.Text = "1000";
             accounts.EndEdit();
             Application.DoEvents();
+            // A code the lookup finds nothing for is refused and does not stay in its cell.
+            accounts.CurrentCell = accounts[0, 2];
+            Assert.True(accounts.IsCurrentCellInEditMode || accounts.BeginEdit(true));
+            accounts.EditingControl.Text = "9999";
+            accounts.EndEdit();
+            Application.DoEvents();
+            Assert.Equal("", accounts.GetCellValueAsString(0, 2));
             Assert.True(mMain.Execute("SaveAction"));
             Assert.Equal(new[] { "1400", "1000" }, Store.Find<AccountStatements>("TYPE_NOMLEDGER-A").GetFilter().Accounts);
             mMain.Execute("BackAction");

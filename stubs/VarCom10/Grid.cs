@@ -195,6 +195,9 @@ namespace VarCom10
     {
         private VBaseListState mState;
         private bool mUntouched;
+        /// <summary>A refused edit and the value its cell keeps (Mono's CommitEdit takes the typed text whatever the editor then shows).</summary>
+        private bool mRefused;
+        private object mKept;
 
         public void SetState(VBaseListState state) { mState = state; }
         public VBaseListState GetState() { return mState; }
@@ -213,6 +216,7 @@ namespace VarCom10
             if (mState == null || !mState.GridIsCellEditable(e.ColumnIndex, e.RowIndex)) e.Cancel = true;
             base.OnCellBeginEdit(e);
             mEditStart = GetCellValueAsString(e.ColumnIndex, e.RowIndex);
+            mRefused = false;
         }
 
         /// <summary>
@@ -232,7 +236,7 @@ namespace VarCom10
             mValidating = true;
             try { mState.GridEditorExit(e.ColumnIndex, e.RowIndex, ref value, ref valid); }
             finally { mValidating = false; }
-            if (!valid) EditingControl.Text = GetCellValueAsString(e.ColumnIndex, e.RowIndex);
+            if (!valid) { mKept = GetCellValue(e.ColumnIndex, e.RowIndex); mRefused = mUntouched = true; }
             else if (value != typed) EditingControl.Text = value;
         }
 
@@ -251,7 +255,13 @@ namespace VarCom10
             if (v is bool) mState.GridCheckBoxClick(e.ColumnIndex, e.RowIndex, (bool)v);
         }
 
-        protected override void OnCellEndEdit(DataGridViewCellEventArgs e) { mUntouched = false; base.OnCellEndEdit(e); }
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+        {
+            mUntouched = false;
+            if (mRefused && IsRowIndexValid(e.RowIndex)) { bool f = mFilling; mFilling = true; Rows[e.RowIndex].Cells[e.ColumnIndex].Value = mKept; mFilling = f; }
+            mRefused = false;
+            base.OnCellEndEdit(e);
+        }
 
         /// <summary>A cell keeps the list its text came from where the state handles a pick from it (overrides GridComboBoxDataChanged).</summary>
         public override TTntStringList GetCellComboItems(int col, int row)
