@@ -277,11 +277,13 @@ namespace Tests
             Assert.Equal("Hausbank Girokonto", Store.Find<NominalLedgerItem>("I4").GetDescription().ToString());
             Assert.Equal("Hausbank Girokonto", AccountDetail.NominalLedgerAccountDetailDescriptionEdit.Text);
 
-            // Only "Control account" ticked on another account, whose own description shows.
+            // Only "Control account" ticked on another account, whose own description shows; the detail was left scrolled down.
+            ((ScrollableControl)AccountDetail.DetailTabSheet.Controls[0]).AutoScrollPosition = new System.Drawing.Point(0, 300);
             mMain.Execute("BackAction");
             mDoc.mNominalLedgerAccountListState.GridSetSelected(Column(AccountGrid, 0).IndexOf("4840"));
             Assert.True(mMain.Execute("DetailAction"));
             Assert.Equal("Erträge aus Kursdifferenzen", AccountDetail.NominalLedgerAccountDetailDescriptionEdit.Text);
+            Assert.True(AccountDetail.NominalLedgerAccountDetailDescriptionEdit.Top > AccountDetail.NominalLedgerAccountDetailCodeEdit.Bottom, "the fields lie on one another");
             typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(AccountDetail.NominalLedgerAccountDetailControlAccountCheckBox, new object[] { EventArgs.Empty });
             Assert.True(mMain.Execute("SaveAction"));
             Assert.True(Store.Find<NominalLedgerItem>("I13").IsControlAccount());

@@ -381,12 +381,25 @@ namespace Nomledger
 		{
 			TabPage page = new TabPage(caption);
 			page.Name = name;
-			FlowLayoutPanel flow = new FlowLayoutPanel();
+			FlowLayoutPanel flow = new TopDownFlow();
 			flow.Dock = DockStyle.Fill;
 			flow.AutoScroll = true;
 			page.Controls.Add(flow);
 			control.TabPages.Add(page);
 			return page;
+		}
+
+		/// <summary>A page's flow of fields, laid out from its top and scrolled back after: laid out while scrolled down,
+		/// Mono's flow layout put every row at the top (the next account detail showed only "Code" over the other fields).</summary>
+		private sealed class TopDownFlow : FlowLayoutPanel
+		{
+			protected override void OnLayout(LayoutEventArgs levent)
+			{
+				Point scrolled = AutoScrollPosition;
+				if (scrolled != Point.Empty) AutoScrollPosition = Point.Empty;
+				base.OnLayout(levent);
+				if (scrolled != Point.Empty) AutoScrollPosition = new Point(-scrolled.X, -scrolled.Y);
+			}
 		}
 
 		private static void AddField(TabPage page, string caption, Control control)
