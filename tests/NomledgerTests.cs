@@ -126,6 +126,17 @@ namespace Tests
             Assert.Equal(16, accounts.Count);
             NominalLedgerItem group = accounts.Single(a => a.Code == "0");
             Assert.Equal(group.ObjectID, accounts.Single(a => a.Code == "0400").ParentGroupOid);
+            // The copy's accounts are its own: a description changed in the copy's tree leaves the source's.
+            mDoc.LedgerAction.DoExecute();
+            AccountGrid.CurrentCell = AccountGrid[2, Column(AccountGrid, 0).IndexOf("1600")];
+            Assert.True(AccountGrid.IsCurrentCellInEditMode || AccountGrid.BeginEdit(true));
+            AccountGrid.EditingControl.Text = "Handkasse";
+            AccountGrid.NotifyCurrentCellDirty(true);
+            AccountGrid.EndEdit();
+            Assert.True(mMain.Execute("SaveAction"));
+            Assert.Equal("Handkasse", accounts.Single(a => a.Code == "1600").GetDescription().ToString());
+            Assert.Equal("Kasse", Store.All<NominalLedgerItem>().Single(i => i.OidLedger == "NL1" && i.Code == "1600").GetDescription().ToString());
+            mMain.Execute("BackAction");
             mMain.Execute("BackAction");
             Assert.Equal(new[] { "SKR04", "SKR04K" }, Column(LedgerGrid, 0).OrderBy(c => c));
         }
@@ -243,6 +254,16 @@ namespace Tests
             Assert.Equal("Vorsteuer", saved.GetDescription().ToString());
             Assert.Equal(AssetEnum.ASE_BANK, saved.GetAsset());
             Assert.True(saved.IsControlAccount());
+            // A description typed and left unsaved ("No") is dropped: the tree opened again shows the stored one.
+            AccountGrid.CurrentCell = AccountGrid[2, tax];
+            Assert.True(AccountGrid.IsCurrentCellInEditMode || AccountGrid.BeginEdit(true));
+            AccountGrid.EditingControl.Text = "Unsaved";
+            AccountGrid.NotifyCurrentCellDirty(true);
+            AccountGrid.EndEdit();
+            TVMessageDialog.Answers.Enqueue(DialogResult.No);
+            mMain.Execute("BackAction");
+            mDoc.LedgerAction.DoExecute();
+            Assert.Equal("Vorsteuer", AccountGrid.GetCellValueAsString(2, tax));
 
             // A new account's row starts empty (the ledger's name stands only in the root row).
             Assert.True(mMain.Execute("NewAction"));

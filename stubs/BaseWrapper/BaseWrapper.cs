@@ -268,6 +268,9 @@ namespace BaseWrapper
         /// </summary>
         public static T Copy<T>(T value) { return value is BoBase ? (T)CopyValue(value, new Dictionary<object, object>(new SameObject()), true) : value; }
 
+        /// <summary>A copy of a value that a business object holds: its parts are copied, a stored record stays that record.</summary>
+        public static object CopyPart(object value) { return CopyValue(value, new Dictionary<object, object>(new SameObject()), false); }
+
         /// <summary>The stored record with the object's id (null where none is stored or the object has no id).</summary>
         private static BoBase StoredOf(BoBase bo) { return bo.ObjectID == null ? null : ListOf(bo.GetType()).FirstOrDefault(b => b.ObjectID == bo.ObjectID); }
 
@@ -304,6 +307,13 @@ namespace BaseWrapper
                 done[v] = l;
                 foreach (object o in (System.Collections.IList)v) l.Add(CopyValue(o, done, false));
                 return l;
+            }
+            if (v is System.Collections.IDictionary && t.IsGenericType && t.GetConstructor(Type.EmptyTypes) != null)
+            {
+                var d = (System.Collections.IDictionary)Activator.CreateInstance(t);
+                done[v] = d;
+                foreach (System.Collections.DictionaryEntry e in (System.Collections.IDictionary)v) d[CopyValue(e.Key, done, false)] = CopyValue(e.Value, done, false);
+                return d;
             }
             if (t.Assembly == typeof(object).Assembly || (t.Namespace ?? "").StartsWith("System") || v is MarshalByRefObject) return v;
             c = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(v, null);

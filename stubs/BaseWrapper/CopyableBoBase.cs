@@ -1,6 +1,6 @@
 // Stand-in for the host's business layer base (BaseWrapper): business objects that the host hands
-// out as copies ("new X(other)"). A copy shares the original's id; saving it writes its fields back
-// into the stored original, so every copy of one object stands for the same record.
+// out as copies ("new X(other)"). A copy shares the original's id, not the parts it holds; saving it writes its
+// fields back into the stored original, so every copy of one object stands for the same record.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -19,7 +19,7 @@ namespace BaseWrapper
             foreach (FieldInfo f in GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
             {
                 FieldInfo o = other.GetType().GetField(f.Name, BindingFlags.Public | BindingFlags.Instance);
-                if (o != null && !f.IsInitOnly && f.FieldType.IsAssignableFrom(o.FieldType)) f.SetValue(this, o.GetValue(other));
+                if (o != null && !f.IsInitOnly && f.FieldType.IsAssignableFrom(o.FieldType)) f.SetValue(this, Store.CopyPart(o.GetValue(other)));
             }
         }
 

@@ -245,8 +245,20 @@ namespace VarCom10
             mEdited.Clear();
         }
 
-        /// <summary>Edits the user chose not to save are not committed later.</summary>
-        public override bool CheckChanged() { if (!base.CheckChanged()) return false; if (!mChanged) mEdited.Clear(); return true; }
+        /// <summary>Edits the user chose not to save are not committed later: the edited rows take the stored values again.</summary>
+        public override bool CheckChanged()
+        {
+            bool changed = mChanged;
+            int keep = mPos;
+            if (!base.CheckChanged()) return false;
+            if (changed && mBos != null)
+                using (new Guard(mDocumentController))
+                    for (mPos = 0; mPos < mBos.Count; mPos++)
+                        if (mPos == keep || mEdited.Contains(mBos[mPos])) { Store.Restore(mBos[mPos]); FillData(); }
+            mPos = keep;
+            if (!mChanged) mEdited.Clear();
+            return true;
+        }
 
         protected void FillGrid()
         {
