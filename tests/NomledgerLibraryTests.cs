@@ -69,6 +69,14 @@ namespace Tests
         {
             OpenSplit();
             NominalLedgerSplitState s = mDoc.SplitState;
+            // Another company, with nothing typed: the split is emptied for it and stays usable.
+            TVMessageDialog.Answers.Enqueue(DialogResult.No);
+            mDoc.CompanyComboBox.SelectedIndex = 1;
+            Application.DoEvents();
+            Assert.Equal("Beispiel AG", mDoc.GetDocumentController().GetCurrentCompany().Name);
+            TVMessageDialog.Answers.Enqueue(DialogResult.No);
+            mDoc.CompanyComboBox.SelectedIndex = 0;
+            Application.DoEvents();
             Type(Split.NLGrid, s.NOMINALACCOUNT_COL, 0, "1800");
             Type(Split.NLGrid, s.DEBIT_COL, 0, "119.05");
             Split.NewAction.DoExecute();

@@ -171,8 +171,10 @@ namespace VarCom10
 
         public void SetCurrentCompany(CompanyShort company) { mCurrentCompany = company; }
 
+        /// <summary>Brings the actions up to date; not while the controller is held by an update (Guard), whose data may be half changed.</summary>
         public virtual void UpdateActions()
         {
+            if (IsInUpdate()) return;
             if (mState != null) mState.UpdateActions();
             if (mDocument != null) mDocument.UpdateVActions();
         }
