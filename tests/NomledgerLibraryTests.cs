@@ -29,9 +29,6 @@ namespace Tests
             Store.Add(manual);
             Store.Add(new TaxRate { ObjectID = "R4", OidTaxCode = "T4", Rate = 19, ValidFrom = new VDate(2007, 1, 1) });
             Store.Add(new NominalLedgerTaxAccount { OidLedger = "NL1", OidCompany = "1", TaxCodeShort = manual, OutputTaxAccount = new NominalLedgerItemShort(Store.Find<NominalLedgerItem>("I6")) });
-            // An account with a costing split over two cost types.
-            Store.Add(new NominalLedgerItem { ObjectID = "I31", OidLedger = "NL1", Code = new VString("6460"), ShortName = new VString("Reparaturen"), AccountType = AccountTypeEnum.atLoss, Costing = true,
-                NLItemCompanySetting = new NLItemCompanySetting { SpecificItemSetting = new SpecificNLAccountCompanySetting { CostTypeCodes = "4200;4210" } } });
             TVMessageDialog.Answers.Clear();
             TVMessageDialog.Shown.Clear();
             TVForm.DialogAnswers.Clear();
@@ -209,7 +206,8 @@ namespace Tests
         {
             OpenSplit();
             NominalLedgerSplitState s = mDoc.SplitState;
-            Type(Split.NLGrid, s.NOMINALACCOUNT_COL, 0, "6460");
+            // The starting data's expense account 6300 is split over its cost types.
+            Type(Split.NLGrid, s.NOMINALACCOUNT_COL, 0, "6300");
             Type(Split.NLGrid, s.DEBIT_COL, 0, "1000");
             Split.NewAction.DoExecute();
             Type(Split.NLGrid, s.NOMINALACCOUNT_COL, 1, "1800");
@@ -225,9 +223,13 @@ namespace Tests
             Split.VCostingSplitFrame1.NewAction.DoExecute();
             Application.DoEvents();
             Type(costing, 1, 1, "4210");
-            // A cost centre the company does not have is not taken (the choice finds none).
-            Type(costing, 2, 1, "999");
-            Assert.Equal("", ((CostingSplit)costing.GetDataSource()[1]).DBCostCentreCode);
+            // A cost centre the search does not offer (200 takes only wages, 4000; the list is left) is not taken: the row keeps its centre.
+            string centre = ((CostingSplit)costing.GetDataSource()[1]).DBCostCentreCode;
+            Store.Find<CostCentreBase>("cc200").AccountingRules.Add(new CostTypeBaseShort { ObjectID = "ct4000" });
+            TVForm.DialogAnswers.Enqueue(DialogResult.Cancel);
+            Type(costing, 2, 1, "200");
+            Assert.Equal(centre, ((CostingSplit)costing.GetDataSource()[1]).DBCostCentreCode);
+            Assert.NotEqual("200", centre);
             Type(costing, 2, 1, "300");
             Type(costing, 3, 1, "PA");
             Type(costing, 7, 1, "400");

@@ -42,10 +42,11 @@ namespace BasicCostingWrapper
             get { return Costtype == null ? "" : Costtype.Code; }
             set { CostTypeBaseShort t = Store.All<CostTypeBaseShort>().Find(c => c.Code == value); Costtype = t == null ? null : new CostTypeBaseShort(t); }
         }
+        /// <summary>The centre is the one the costing split's search chose (CostCentre); a code written back here does not choose one.</summary>
         public string DBCostCentreCode
         {
             get { return CostCentre == null ? "" : CostCentre.Code; }
-            set { CostCentreBase c = Store.All<CostCentreBase>().Find(x => x.Code == value); CostCentre = c == null ? null : new CostCentreBase(c); }
+            set { }
         }
         public string DBCostUnitCode
         {
