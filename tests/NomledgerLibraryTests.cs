@@ -66,6 +66,8 @@ namespace Tests
         {
             OpenSplit();
             NominalLedgerSplitState s = mDoc.SplitState;
+            // The lines are in the company's base currency: no amount in home currency is shown beside them.
+            Assert.False(Split.NLGrid.Columns[s.BASEAMOUNT_COL].Visible);
             // Another company, with nothing typed: the split is emptied for it and stays usable.
             TVMessageDialog.Answers.Enqueue(DialogResult.No);
             mDoc.CompanyComboBox.SelectedIndex = 1;

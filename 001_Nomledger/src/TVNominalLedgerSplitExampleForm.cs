@@ -73,6 +73,8 @@ namespace Nomledger
 			SplitState.SetVAccountingStateHelper(helper);
 			SplitState.CompanyChanged();
 			SplitState.SetCurrency(helper.GetBaseCurrency());
+			// The lines are posted in the company's base currency: their amount in home currency ("Betrag HW") is not shown.
+			SplitState.SetBaseAmountColumnIsVisible(false);
 			SplitState.SetWithTax(true);
 			SplitState.SetValidTaxCodeWithAccountStringList(new ValidTaxCodeWithAccountStringList(company, VDate.Today(), false));
 			SplitState.SetEntries(new List<NominalLedgerEntry>());
