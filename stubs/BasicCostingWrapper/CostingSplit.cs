@@ -48,10 +48,11 @@ namespace BasicCostingWrapper
             get { return CostCentre == null ? "" : CostCentre.Code; }
             set { }
         }
+        /// <summary>The unit is the one the costing split's search chose (Costunit), as for the centre.</summary>
         public string DBCostUnitCode
         {
             get { return Costunit == null ? "" : Costunit.Code; }
-            set { CostUnitShort u = Store.All<CostUnitShort>().Find(x => x.Code == value); Costunit = u == null ? null : new CostUnitShort(u); }
+            set { }
         }
     }
 }
