@@ -73,9 +73,14 @@ namespace Tests
             mDoc.CompanyComboBox.SelectedIndex = 1;
             Application.DoEvents();
             Assert.Equal("Beispiel AG", mDoc.GetDocumentController().GetCurrentCompany().Name);
+            // With a line typed: its lines let go, the out-of-balance shown is the emptied split's.
+            Type(Split.NLGrid, s.NOMINALACCOUNT_COL, 0, "1200");
+            Type(Split.NLGrid, s.DEBIT_COL, 0, "5");
+            Assert.Equal("Out of balance: 5.00", mDoc.BalanceLabel.Text);
             TVMessageDialog.Answers.Enqueue(DialogResult.No);
             mDoc.CompanyComboBox.SelectedIndex = 0;
             Application.DoEvents();
+            Assert.Equal("Out of balance: 0.00", mDoc.BalanceLabel.Text);
             Type(Split.NLGrid, s.NOMINALACCOUNT_COL, 0, "1800");
             Type(Split.NLGrid, s.DEBIT_COL, 0, "119.05");
             Split.NewAction.DoExecute();

@@ -102,6 +102,8 @@ namespace Nomledger
 			SplitState.SetValidTaxCodeWithAccountStringList(new ValidTaxCodeWithAccountStringList(company, VDate.Today(), false));
 			BatchListState.CheckCompany();
 			BatchListState.Load();
+			// The split emptied its lines under the controller's update, which reports no change: the balance is shown afresh.
+			DataChanged(NominalLedgerSplitState.UPDATE_ALL);
 		}
 
 		/// <summary>The split changed: once the change is through, lines are taken from the grid, tax recalculated and the balance shown.</summary>
