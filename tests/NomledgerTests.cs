@@ -268,6 +268,24 @@ namespace Tests
             // A new account's row starts empty (the ledger's name stands only in the root row).
             Assert.True(mMain.Execute("NewAction"));
             Assert.Equal("", AccountGrid.GetCellValueAsString(1, AccountGrid.RowCount - 1));
+            // Saved from its row and the tree reloaded, a later edit saves only the row edited (the saved row stayed
+            // marked as edited, and the row selected on reload, the ledger's root row, was committed: InternalException).
+            AccountGrid.CurrentCell = AccountGrid[0, AccountGrid.RowCount - 1];
+            Assert.True(AccountGrid.IsCurrentCellInEditMode || AccountGrid.BeginEdit(true));
+            AccountGrid.EditingControl.Text = "1700";
+            AccountGrid.NotifyCurrentCellDirty(true);
+            AccountGrid.EndEdit();
+            Assert.True(mMain.Execute("SaveAction"));
+            Assert.True(mMain.Execute("ReloadAction"));
+            int cash = Column(AccountGrid, 0).IndexOf("1600");
+            AccountGrid.CurrentCell = AccountGrid[2, cash];
+            Assert.True(AccountGrid.IsCurrentCellInEditMode || AccountGrid.BeginEdit(true));
+            AccountGrid.EditingControl.Text = "Barkasse";
+            AccountGrid.NotifyCurrentCellDirty(true);
+            AccountGrid.EndEdit();
+            AccountGrid.CurrentCell = AccountGrid[2, cash + 1];
+            Assert.True(mMain.Execute("SaveAction"));
+            Assert.Equal("Barkasse", Store.All<NominalLedgerItem>().Single(i => i.OidLedger == "NL1" && i.GetCode().ToString() == "1600").GetDescription().ToString());
         }
 
         private TNominalLedgerAccountDetailPanel AccountDetail { get { return mDoc.VNominalLedgerAccountDetailFrame1; } }

@@ -314,6 +314,7 @@ namespace VarCom10
             foreach (BoT bo in mEdited) CommitBo(bo);
             if (IsValid() && (mRowEdited || mEdited.Count == 0)) CommitBo(GetSelected());
             mEdited.Clear();
+            mRowEdited = false;
         }
 
         public override void DeleteImpl()
