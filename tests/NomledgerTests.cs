@@ -278,6 +278,14 @@ namespace Tests
             Assert.True(mMain.Execute("SaveAction"));
             Assert.True(mMain.Execute("ReloadAction"));
             int cash = Column(AccountGrid, 0).IndexOf("1600");
+            // The same after an edit the user chose not to save on reload.
+            AccountGrid.CurrentCell = AccountGrid[2, cash];
+            Assert.True(AccountGrid.IsCurrentCellInEditMode || AccountGrid.BeginEdit(true));
+            AccountGrid.EditingControl.Text = "Unsaved";
+            AccountGrid.NotifyCurrentCellDirty(true);
+            AccountGrid.EndEdit();
+            TVMessageDialog.Answers.Enqueue(System.Windows.Forms.DialogResult.No);
+            Assert.True(mMain.Execute("ReloadAction"));
             AccountGrid.CurrentCell = AccountGrid[2, cash];
             Assert.True(AccountGrid.IsCurrentCellInEditMode || AccountGrid.BeginEdit(true));
             AccountGrid.EditingControl.Text = "Barkasse";

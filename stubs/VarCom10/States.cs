@@ -256,7 +256,7 @@ namespace VarCom10
                     for (mPos = 0; mPos < mBos.Count; mPos++)
                         if (mPos == keep || mEdited.Contains(mBos[mPos])) { Store.Restore(mBos[mPos]); FillData(); }
             mPos = keep;
-            if (!mChanged) mEdited.Clear();
+            if (!mChanged) { mEdited.Clear(); mRowEdited = false; }
             return true;
         }
 
