@@ -238,7 +238,13 @@ namespace Tests
             Assert.Equal(centre, ((CostingSplit)costing.GetDataSource()[1]).DBCostCentreCode);
             Assert.NotEqual("200", centre);
             Type(costing, 2, 1, "300");
-            Type(costing, 3, 1, "PA");
+            // A unit's code left with Tab (the key goes from the cell's editor to the grid) is taken, and the editor closes.
+            costing.CurrentCell = costing[3, 1];
+            costing.BeginEdit(true);
+            costing.EditingControl.Text = "PA";
+            costing.NotifyCurrentCellDirty(true);
+            typeof(Control).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(costing.EditingControl, new object[] { Keys.Tab });
+            Assert.False(costing.IsCurrentCellInEditMode);
             Type(costing, 7, 1, "400");
 
             Split.PageControl1.SelectedTab = Split.NLTabSheet;

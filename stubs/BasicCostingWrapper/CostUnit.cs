@@ -6,7 +6,7 @@ using FrameworkWrapper;
 
 namespace BasicCostingWrapper
 {
-    public partial class CostUnit : CopyableBoBase
+    public partial class CostUnit : CostUnitShort
     {
         public CostUnit() { }
         public CostUnit(object other) : base(other) { }

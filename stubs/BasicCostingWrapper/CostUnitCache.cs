@@ -6,7 +6,7 @@ using FrameworkWrapper;
 
 namespace BasicCostingWrapper
 {
-    /// <summary>Reads CostUnit by id, each once.</summary>
+    /// <summary>Reads CostUnit by id, each once (a cost unit kept only in its short form gives one without presets).</summary>
     public partial class CostUnitCache
     {
         private readonly Dictionary<string, CostUnit> mBos = new Dictionary<string, CostUnit>();
@@ -14,7 +14,7 @@ namespace BasicCostingWrapper
         {
             CostUnit bo;
             if (oid == null) return null;
-            if (!mBos.TryGetValue(oid, out bo)) mBos[oid] = bo = Store.Find<CostUnit>(oid);
+            if (!mBos.TryGetValue(oid, out bo)) mBos[oid] = bo = Store.Find<CostUnit>(oid) ?? new CostUnit(Store.Find<CostUnitShort>(oid));
             return bo;
         }
     }
