@@ -223,13 +223,14 @@ namespace Tests
             Application.DoEvents();
 
             VWE.Framework.Base.Controls.DBGrid costing = Split.VCostingSplitFrame1.Grid;
-            Type(costing, 1, 0, "4200");
+            Type(costing, 0, 0, "4200");
             Type(costing, 2, 0, "100");
             Type(costing, 6, 0, "60");
             Assert.Equal(600m, ((CostingSplit)costing.GetDataSource()[0]).Amount);
             Split.VCostingSplitFrame1.NewAction.DoExecute();
             Application.DoEvents();
-            Type(costing, 1, 1, "4210");
+            // The second row's cost type is picked from the account's list ("CT acc").
+            Type(costing, 0, 1, "4210");
             // A cost centre the search does not offer (200 takes only wages, 4000; the list is left) is not taken: the row keeps its centre.
             string centre = ((CostingSplit)costing.GetDataSource()[1]).DBCostCentreCode;
             Store.Find<CostCentreBase>("cc200").AccountingRules.Add(new CostTypeBaseShort { ObjectID = "ct4000" });
@@ -250,7 +251,7 @@ namespace Tests
             Split.PageControl1.SelectedTab = Split.NLTabSheet;
             Application.DoEvents();
             List<CostingSplit> splits = s.GetEntries()[0].GetCostingSplit().GetCostingSplits();
-            Assert.Equal(new[] { "100/600", "300/PA/400" }, splits.Select(c => c.DBCostCentreCode + (c.HasCostunit ? "/" + c.DBCostUnitCode : "") + "/" + c.Amount.ToString("0")));
+            Assert.Equal(new[] { "4200/100/600", "4210/300/PA/400" }, splits.Select(c => c.DBCostTypeCode + "/" + c.DBCostCentreCode + (c.HasCostunit ? "/" + c.DBCostUnitCode : "") + "/" + c.Amount.ToString("0")));
             Assert.Equal(40m, splits[1].Percent);
             // After the Costing tab a new line's account is typed, not picked from the split's messages.
             Split.NewAction.DoExecute();

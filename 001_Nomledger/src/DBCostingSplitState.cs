@@ -249,12 +249,13 @@ namespace Nomledger
                 decimal number;
                 switch (col)
                 {
+                    case 0:
                     case 1:
                     case 2:
                     case 3:
                         if (value.Trim() == GetCellValueAsString(col, row))
                             return false;
-                        Grid_DetailInvoked(col, row, ref value, false);
+                        Grid_DetailInvoked(Math.Max(col, 1), row, ref value, false);
                         break;
                     case 4:
                         if (!decimal.TryParse(value, out number)) { mFrame.BeginInvoke((Action)(() => TVMessageDialog.ShowMessage(mMessages.Strings[2]))); return true; }
