@@ -207,6 +207,14 @@ namespace Tests
             Assert.Equal("Nicht erkannt", Uncleared.GetCellValueAsString(28, 0));
             Assert.Equal(1, Allocated.GetRowCount());
             Assert.Equal("10001", Allocated.GetCellValueAsString(2, 0));
+            // The starting data's session shows its entries' name and amount, as imported ones do.
+            Store.Reload();
+            mMain.Execute("BackAction");
+            mMain.Execute("BackAction");
+            mMain.Execute("ReloadAction");
+            Select("KA-2026-12");
+            mDoc.AllocateAction.DoExecute();
+            Assert.Equal(new[] { "Kunde A GmbH/250.00", "Hausbank/-12.90" }, Enumerable.Range(0, Uncleared.GetRowCount()).Select(r => Uncleared.GetCellValueAsString(10, r) + "/" + Uncleared.GetCellValueAsString(16, r)));
         }
 
         [Fact]

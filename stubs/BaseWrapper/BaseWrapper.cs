@@ -149,7 +149,7 @@ namespace BaseWrapper
 
     /// <summary>
     /// The stand-in's in-memory store. It starts from data/store.txt beside the assembly:
-    /// one record a line, "Type|field=value|Part.field=value", read into public fields.
+    /// one record a line, "Type|field=value|Part.field=value|Parts[i].field=value", read into public fields.
     /// </summary>
     public static partial class Store
     {
@@ -190,9 +190,18 @@ namespace BaseWrapper
             int dot = name.IndexOf('.');
             if (dot > 0)
             {
-                // "Part.Field": a field of an object the record holds
-                var outer = bo.GetType().GetField(name.Substring(0, dot));
+                // "Part.Field": a field of an object the record holds; "Parts[i].Field": of the i-th object of a list it holds
+                string part = name.Substring(0, dot);
+                int at = part.IndexOf('[');
+                var outer = bo.GetType().GetField(at < 0 ? part : part.Substring(0, at));
                 object inner = outer == null ? null : outer.GetValue(bo);
+                System.Collections.IList list = inner as System.Collections.IList;
+                if (at > 0 && list != null)
+                {
+                    int i = int.Parse(part.Substring(at + 1).TrimEnd(']'), CultureInfo.InvariantCulture);
+                    while (list.Count <= i) list.Add(Activator.CreateInstance(outer.FieldType.GetGenericArguments()[0]));
+                    inner = list[i];
+                }
                 if (inner != null) SetField(inner, name.Substring(dot + 1), value);
                 return;
             }
