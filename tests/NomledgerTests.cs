@@ -188,8 +188,12 @@ namespace Tests
             VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("6880");
             grid.InvokeDetail(2, usd);
             Assert.Equal("6880", grid.GetCellValueAsString(2, usd));
-            VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("1800");
-            grid.InvokeDetail(3, usd);
+            // A code typed into the cell is looked up as its editor is left; a unique one is taken without the list.
+            grid.CurrentCell = grid[3, usd];
+            Assert.True(grid.IsCurrentCellInEditMode || grid.BeginEdit(true));
+            grid.EditingControl.Text = "1800";
+            grid.NotifyCurrentCellDirty(true);
+            grid.EndEdit();
             // A bank account is no profit or loss account, so it cannot be the rounding account.
             VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("1800");
             grid.InvokeDetail(2, chf);

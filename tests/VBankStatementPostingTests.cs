@@ -23,6 +23,7 @@ namespace Tests
             Store.Clear();
             TVMessageDialog.Answers.Clear();
             TVMessageDialog.Shown.Clear();
+            VNomledgerDialogs.TVSelectAccountForm.Picks.Clear();
             Directory.CreateDirectory(mDir);
             Store.Add(new CompanyShort { ObjectID = "1", Code = "100", Name = "Muster GmbH", ShortName = "Muster" });
             Store.Add(new CompanyShort { ObjectID = "2", Code = "200", Name = "Beispiel AG" });
@@ -89,6 +90,15 @@ namespace Tests
         }
 
         private static void UserClick(System.Windows.Forms.Control c) { Raise(c, "OnClick"); }
+        /// <summary>Types a text into a cell's editor and leaves it, as the user does.</summary>
+        private static void Type(VStateGrid grid, int col, int row, string text)
+        {
+            grid.CurrentCell = grid[col, row];
+            Assert.True(grid.IsCurrentCellInEditMode || grid.BeginEdit(true), "the cell does not open");
+            grid.EditingControl.Text = text;
+            grid.NotifyCurrentCellDirty(true);
+            grid.EndEdit();
+        }
 
         private VStateGrid Grid { get { return mDoc.ListFrame.Grid; } }
         private string[] Codes() { return Enumerable.Range(0, Grid.GetRowCount()).Select(r => Grid.GetCellValueAsString(0, r)).ToArray(); }
@@ -224,12 +234,15 @@ namespace Tests
             types.SelectedIndex = types.Items.IndexOf("Nicht zugeordnet (Sachkonto)");
             typeof(System.Windows.Forms.ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(types, new object[] { EventArgs.Empty });
             Assert.Equal(BankStatementAllocationTypeEnum.bsatvNichtZugeordnet, mFees.AllocationType);
-            string value = "6800";
-            list.GridDetailInvoked(2, 0, ref value, false);
+            // The account and the cost centre are typed into their cells and looked up as the editor is left:
+            // a code no account has opens the list (the pick is taken), a unique one is taken at once.
+            VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("6800");
+            Type(Uncleared, 2, 0, "68");
+            Assert.Empty(VNomledgerDialogs.TVSelectAccountForm.Picks);
+            Assert.Equal("6800", Uncleared.GetCellValueAsString(2, 0));
             Assert.Equal("Bankgebühren", Uncleared.GetCellValueAsString(3, 0));
-            value = "100";
-            list.GridDetailInvoked(32, 0, ref value, false);
-            Assert.Equal("100", value);
+            Type(Uncleared, 32, 0, "100");
+            Assert.Equal("100", Uncleared.GetCellValueAsString(32, 0));
             mMain.Execute("SaveAction");
             Assert.Equal(BankStatementAllocationTypeEnum.bsatvNichtZugeordnet, mFees.AllocationType);
             Assert.Equal("6800", mFees.NominalAccount.Code);
@@ -252,11 +265,7 @@ namespace Tests
         {
             AllocateKA12();
             mDoc.EntriesFrame.PageControl1.SelectedIndex = 2;
-            Allocated.CurrentCell = Allocated[2, 0];
-            Assert.True(Allocated.IsCurrentCellInEditMode || Allocated.BeginEdit(true), "the account cell does not open");
-            Allocated.EditingControl.Text = "";
-            Allocated.NotifyCurrentCellDirty(true);
-            Allocated.EndEdit();
+            Type(Allocated, 2, 0, "");
             mMain.Execute("SaveAction");
             Assert.False(mInvoice.HasPersonalAccountAllocation());
         }

@@ -177,6 +177,14 @@ namespace Tests
             Assert.Equal("1002", Grid.GetCellValueAsString(4, 0));
             Assert.Equal("Schulz, X", Grid.GetCellValueAsString(5, 0));
             Assert.Equal(1002, mDoc.mOevInformationsEmployeeListState.GetSelected().GetRoot().GetPersonnelNumber());
+            // A number typed into the cell is looked up as its editor is left.
+            TVEmployeeSearchForm.Answers.Enqueue(1001);
+            Assert.True(Grid.BeginEdit(true));
+            Grid.EditingControl.Text = "1001";
+            Grid.NotifyCurrentCellDirty(true);
+            Grid.EndEdit();
+            Assert.Equal("Meier, X", Grid.GetCellValueAsString(5, 0));
+            Assert.Equal(1001, mDoc.mOevInformationsEmployeeListState.GetSelected().GetRoot().GetPersonnelNumber());
         }
 
         [Fact]

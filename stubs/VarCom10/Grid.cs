@@ -195,7 +195,7 @@ namespace VarCom10
     {
         private VBaseListState mState;
         private bool mUntouched;
-        /// <summary>A refused edit and the value its cell keeps (Mono's CommitEdit takes the typed text whatever the editor then shows).</summary>
+        /// <summary>An edit the state refused or changed, and the value its cell keeps (Mono's CommitEdit takes the typed text whatever the editor then shows).</summary>
         private bool mRefused;
         private object mKept;
 
@@ -221,7 +221,9 @@ namespace VarCom10
 
         /// <summary>
         /// The state checks an edited value as the editor is left (Mono raises no CellParsing): a refused
-        /// value gives way to the cell's old one, a changed one is taken.
+        /// value gives way to the cell's old one, a changed one is taken. A code typed into a cell the state
+        /// looks up, and not taken by the state itself (which writes the cell), is looked up as F4 does,
+        /// without the list where it is unique.
         /// </summary>
         protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
         {
@@ -231,13 +233,18 @@ namespace VarCom10
             // Nothing typed (e.g. an editor that the program's move to the cell opened): nothing to check or save.
             mUntouched = value == mEditStart;
             if (mUntouched) return;
-            string typed = value;
+            string typed = value, start = mEditStart;
             bool valid = true;
             mValidating = true;
-            try { mState.GridEditorExit(e.ColumnIndex, e.RowIndex, ref value, ref valid); }
+            try
+            {
+                mState.GridEditorExit(e.ColumnIndex, e.RowIndex, ref value, ref valid);
+                if (valid && value.Trim().Length > 0 && mEditStart == start && IsLookupCell(e.ColumnIndex, e.RowIndex))
+                    mState.GridDetailInvoked(e.ColumnIndex, e.RowIndex, ref value, false);
+            }
             finally { mValidating = false; }
             if (!valid) { mKept = GetCellValue(e.ColumnIndex, e.RowIndex); mRefused = mUntouched = true; }
-            else if (value != typed) EditingControl.Text = value;
+            else if (value != typed) { EditingControl.Text = value; mKept = value; mRefused = true; }
         }
 
         /// <summary>
@@ -292,6 +299,17 @@ namespace VarCom10
             if (keyData != Keys.F4 || CurrentCell == null || EditingControl is ComboBox) return base.ProcessCmdKey(ref msg, keyData);
             InvokeDetail(CurrentCell.ColumnIndex, CurrentCell.RowIndex);
             return true;
+        }
+
+        /// <summary>
+        /// A cell the state looks up: one it gives a detail formatter, or any cell of a state that formats none
+        /// (its GridDetailInvoked looks up only the columns it knows).
+        /// </summary>
+        private bool IsLookupCell(int col, int row)
+        {
+            VCellFormatter f = mState.GridGetCellFormatter(col, row);
+            return f is VDetailCellFormatter || f is VIntDetailCellFormatter
+                || mState.GetType().GetMethod("GridGetCellFormatter", new[] { typeof(int), typeof(int) }).DeclaringType == typeof(VBaseListState);
         }
 
         /// <summary>The cell's detail button (F4): the state looks the value up and may change it.</summary>
