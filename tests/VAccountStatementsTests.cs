@@ -204,6 +204,22 @@ namespace Tests
             mMain.Execute("BackAction");
             mMain.Execute("DetailAction");
             Assert.Equal(new[] { "1000", "1400" }, Enumerable.Range(0, accounts.GetRowCount()).Select(r => accounts.GetCellValueAsString(0, r)));
+            // Reopened, the list gets a row for another code as the user moves down past its last row.
+            Action down = () => typeof(DataGridView).GetMethod("ProcessDataGridViewKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(accounts, new object[] { new KeyEventArgs(Keys.Down) });
+            accounts.CurrentCell = accounts[0, 1];
+            down();
+            Assert.Equal(2, accounts.GetSelectedRowIndex());
+            Assert.True(accounts.IsCurrentCellInEditMode || accounts.BeginEdit(true));
+            accounts.EditingControl.Text = "1200";
+            accounts.EndEdit();
+            Application.DoEvents();
+            Assert.True(mMain.Execute("SaveAction"));
+            Assert.Equal(new[] { "1000", "1400", "1200" }, Store.Find<AccountStatements>("TYPE_NOMLEDGER-A").GetFilter().Accounts);
+            // A range empties the list and leaves it closed to codes: moving down adds no row.
+            Type(f.FromNLAccountVEditPanel, "1000");
+            accounts.CurrentCell = accounts[0, 0];
+            down();
+            Assert.Equal(1, accounts.GetRowCount());
         }
 
         [Fact]

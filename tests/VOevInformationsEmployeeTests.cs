@@ -107,6 +107,12 @@ namespace Tests
             Grid.Rows[row].Cells[6].Value = "Aufgabenbereich 3";
             Grid.Rows[row].Cells[10].Value = "5";
             Grid.Rows[row].Cells[12].Value = "verheiratet";
+            // An enumerated cell offers its list (no free text that would be stored as none): a pick is taken.
+            Grid.CurrentCell = Grid[8, row];
+            Assert.True(Grid.IsCurrentCellInEditMode || Grid.BeginEdit(true));
+            ComboBox ef11 = Assert.IsAssignableFrom<ComboBox>(Grid.EditingControl);
+            ef11.SelectedIndex = ef11.Items.IndexOf("befristet");
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(ef11, new object[] { EventArgs.Empty });
             Assert.True(mMain.Execute("SaveAction"));
 
             OevInformationsEmployeeWrapper saved = Store.All<OevInformationsEmployeeWrapper>().Single(w => w.ValidFrom.Equals(new VDate(2026, 2, 1)));
@@ -114,6 +120,7 @@ namespace Tests
             Assert.Equal(PS_EF6_ENUM.K3, saved.GetHistory().GetEF6());
             Assert.Equal(5, saved.GetHistory().GetEF13());
             Assert.Equal(PS_EF18_ENUM.VERHEIRATET, saved.GetHistory().GetEF18());
+            Assert.Equal(PS_EF11_ENUM.BEFRISTET, saved.GetHistory().GetEF11());
             Assert.Equal(" ", saved.GetHistory().GetEF20());
             Assert.Equal("1", saved.GetHistory().OidPCompany);
         }

@@ -263,14 +263,19 @@ namespace VarCom10
             base.OnCellEndEdit(e);
         }
 
-        /// <summary>A cell keeps the list its text came from where the state handles a pick from it (overrides GridComboBoxDataChanged).</summary>
+        /// <summary>
+        /// A cell keeps the list its text came from where the state handles a pick from it (overrides GridComboBoxDataChanged)
+        /// or names the cells it lets be edited (overrides GridIsCellEditable): such a cell takes its values from that list.
+        /// </summary>
         public override TTntStringList GetCellComboItems(int col, int row)
         {
             TTntStringList list;
             if (mState != null && IsRowIndexValid(row) && col >= 0 && col < ColumnCount && mCellLists.TryGetValue(Rows[row].Cells[col], out list)
-                && mState.GetType().GetMethod("GridComboBoxDataChanged", new[] { typeof(int), typeof(int), typeof(int) }).DeclaringType != typeof(VBaseListState)) return list;
+                && (StateDeclares("GridComboBoxDataChanged", typeof(int), typeof(int), typeof(int)) || StateDeclares("GridIsCellEditable", typeof(int), typeof(int)))) return list;
             return base.GetCellComboItems(col, row);
         }
+
+        private bool StateDeclares(string name, params Type[] args) { return mState.GetType().GetMethod(name, args).DeclaringType != typeof(VBaseListState); }
 
         protected override VCellFormatter CellFormatterAt(int col, int row) { return mState == null ? null : mState.GridGetCellFormatter(col, row); }
 

@@ -20,5 +20,18 @@ namespace VarCom10
         /// <summary>Hands a looked-up value back to the state as if the detail had been invoked on the cell.</summary>
         public void InvokeVOnDetailInvoked(object sender, VCell cell, bool mustShow) { if (cell != null) InvokeDetail(cell.Col, cell.Row); }
         public void PostGridDetailInvoked(int col, int row, ref string value, bool mustShow) { VBaseListState s = GetState(); if (s != null) s.GridDetailInvoked(col, row, ref value, mustShow); }
+
+        /// <summary>Down on the last row, in a cell the user may edit, asks the state for a row after it (GridAutoAddRow) and shows the rows the state then holds.</summary>
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            VBaseListState s = GetState();
+            if (e.KeyData == Keys.Down && s != null && CurrentCell != null && CurrentCell.RowIndex == Rows.Count - 1 && s.GridIsCellEditable(CurrentCell.ColumnIndex, CurrentCell.RowIndex))
+            {
+                int count = s.GetCount();
+                s.GridAutoAddRow(CurrentCell.RowIndex);
+                if (s.GetCount() > count) RowsCount = Rows.Count + s.GetCount() - count;
+            }
+            return base.ProcessDataGridViewKey(e);
+        }
     }
 }
