@@ -314,7 +314,7 @@ namespace VarCom10
         {
             VCellFormatter f = mState.GridGetCellFormatter(col, row);
             return f is VDetailCellFormatter || f is VIntDetailCellFormatter
-                || mState.GetType().GetMethod("GridGetCellFormatter", new[] { typeof(int), typeof(int) }).DeclaringType == typeof(VBaseListState);
+                || !StateDeclares("GridGetCellFormatter", typeof(int), typeof(int));
         }
 
         /// <summary>The cell's detail button (F4): the state looks the value up and may change it.</summary>
