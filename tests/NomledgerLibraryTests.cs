@@ -230,11 +230,24 @@ namespace Tests
             Split.VCostingSplitFrame1.NewAction.DoExecute();
             Application.DoEvents();
             Type(costing, 1, 1, "4210");
-            // A cost centre the search does not offer (200 takes only wages, 4000; the list is left) is not taken: the row keeps its centre.
+            // A cost centre the search does not offer (200 takes only wages, 4000; the list is left with Escape) is not taken: the row keeps its centre.
             string centre = ((CostingSplit)costing.GetDataSource()[1]).DBCostCentreCode;
             Store.Find<CostCentreBase>("cc200").AccountingRules.Add(new CostTypeBaseShort { ObjectID = "ct4000" });
-            TVForm.DialogAnswers.Enqueue(DialogResult.Cancel);
+            DialogResult left = DialogResult.None;
+            string noDialogs = Environment.GetEnvironmentVariable("HOST_NO_DIALOGS");
+            TVForm.DialogHandlers.Enqueue(f =>
+            {
+                // Shown for real and left with Escape (where Escape does nothing, OK is pressed instead).
+                f.Shown += (o, e) => f.BeginInvoke((Action)(() =>
+                {
+                    if (!(bool)typeof(Form).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { Keys.Escape })) f.AcceptButton.PerformClick();
+                }));
+                Environment.SetEnvironmentVariable("HOST_NO_DIALOGS", null);
+                try { return left = ((Form)f).ShowDialog(); }
+                finally { Environment.SetEnvironmentVariable("HOST_NO_DIALOGS", noDialogs); }
+            });
             Type(costing, 2, 1, "200");
+            Assert.Equal(DialogResult.Cancel, left);
             Assert.Equal(centre, ((CostingSplit)costing.GetDataSource()[1]).DBCostCentreCode);
             Assert.NotEqual("200", centre);
             Type(costing, 2, 1, "300");

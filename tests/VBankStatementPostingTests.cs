@@ -338,6 +338,17 @@ namespace Tests
                 Assert.IsAssignableFrom<System.Windows.Forms.ComboBox>(fields.EditingControl);
                 fields.EndEdit();
             }
+            Action<System.Windows.Forms.ComboBox, string> pick = (box, text) =>
+            {
+                box.SelectedIndex = box.Items.IndexOf(text);
+                typeof(System.Windows.Forms.ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+            };
+            // Joined by "oder" to a second row made with Neu: the row left keeps its values.
+            fields.CurrentCell = fields[3, 0];
+            fields.BeginEdit(true);
+            pick((System.Windows.Forms.ComboBox)fields.EditingControl, "oder");
+            mDoc.AllocationFrame.VBankStatementIdentifikationListFrame_1.NewAction.DoExecute();
+            fields.SetCellValue(2, 1, "Telekom");
             // An open item identification row shows its field, which is picked from the cell's list.
             frame.VBankStatementOIIdentifikationListFrame_1.NewAction.DoExecute();
             VStateGrid oi = frame.VBankStatementOIIdentifikationListFrame_1.Grid;
@@ -345,13 +356,12 @@ namespace Tests
             Assert.True(oi.IsCurrentCellInEditMode || oi.BeginEdit(true), "the field cell does not open");
             System.Windows.Forms.ComboBox field = Assert.IsAssignableFrom<System.Windows.Forms.ComboBox>(oi.EditingControl);
             Assert.Equal("Manuell prüfen", field.Text);
-            field.SelectedIndex = field.Items.IndexOf("Verwendungszweck");
-            typeof(System.Windows.Forms.ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(field, new object[] { EventArgs.Empty });
+            pick(field, "Verwendungszweck");
             mMain.Execute("SaveAction");
             BankStatementIdentification rule = Store.All<BankStatementIdentification>().Single(r => r.OidAccount == "N1");
             Assert.Equal(BankStatementTransferFieldTypeEnum.EBankStatementTransferFieldTypeReasonForPayment, rule.OIFields.Single().BankStatementTransferFieldType);
             Assert.True(rule.IsPayment());
-            Assert.Equal("Kontoführung", rule.Fields.Single().Value);
+            Assert.Equal(new[] { "Kontoführung/ESearchJoinTypeOr", "Telekom/ESearchJoinTypeAnd" }, rule.Fields.Select(f => f.Value + "/" + f.SearchJoinType));
             mMain.Execute("BackAction");
             mDoc.Allocate();
             Assert.Equal(BankStatementEntryStateEnum.FullyAllocated, mFees.BankStatementEntryState);

@@ -289,9 +289,16 @@ namespace VarCom10
         /// <summary>Loads the objects again; the row kept is selected anew, so the state takes its reloaded object (SetSelected).</summary>
         public override void ReloadImpl() { mChanged = false; Load(); if (IsValid()) SetSelected(mPos); }
 
-        /// <summary>A new object at the end of the list, selected; a caller that edits it in the grid enables Save itself.</summary>
+        /// <summary>
+        /// A new object at the end of the list, selected; a caller that edits it in the grid enables Save itself.
+        /// The row left is taken first, as on a row change (SetSelected).
+        /// </summary>
         public override void DoCreate()
         {
+            BoT left = mRowEdited && IsValid() ? GetSelected() : default(BoT);
+            if (mChanged) RetrieveData();
+            if (left != null && !mEdited.Contains(left)) mEdited.Add(left);
+            mRowEdited = false;
             if (mBos == null) mBos = new List<BoT>();
             mBos.Add(CreateBo());
             mPos = mBos.Count - 1;
