@@ -38,7 +38,8 @@ namespace Start
             Controls.Add(mMenu);
 
             ToolStripMenuItem edit = new ToolStripMenuItem("Bearbeiten");
-            AddAction(edit, "SaveAction", "Speichern", c => c.Save());
+            // A cell still being edited is left first, as a click elsewhere leaves it, so that Save takes what was typed.
+            AddAction(edit, "SaveAction", "Speichern", c => { foreach (DataGridView g in NetHelpers.AllControls(ActiveDocument).OfType<DataGridView>()) if (g.IsCurrentCellInEditMode) g.EndEdit(); c.Save(); });
             AddAction(edit, "NewAction", "Neu", c => c.Create());
             AddAction(edit, "DeleteAction", "Löschen", c => c.Delete());
             AddAction(edit, "PrintAction", "Drucken", c => c.Print());

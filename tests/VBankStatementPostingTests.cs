@@ -365,7 +365,11 @@ namespace Tests
             fields.BeginEdit(true);
             pick((System.Windows.Forms.ComboBox)fields.EditingControl, "oder");
             mDoc.AllocationFrame.VBankStatementIdentifikationListFrame_1.NewAction.DoExecute();
-            fields.SetCellValue(2, 1, "Telekom");
+            // The second value is typed and its cell left open: Speichern takes it.
+            fields.CurrentCell = fields[2, 1];
+            Assert.True(fields.IsCurrentCellInEditMode || fields.BeginEdit(true), "a value cell does not open");
+            fields.EditingControl.Text = "Telekom";
+            fields.NotifyCurrentCellDirty(true);
             // An open item identification row shows its field, which is picked from the cell's list.
             frame.VBankStatementOIIdentifikationListFrame_1.NewAction.DoExecute();
             VStateGrid oi = frame.VBankStatementOIIdentifikationListFrame_1.Grid;
