@@ -249,6 +249,24 @@ namespace Tests
             Assert.Empty(VNomledgerDialogs.TVSelectAccountForm.Picks);
             Assert.Equal("6800", Uncleared.GetCellValueAsString(2, 0));
             Assert.Equal("Bankgebühren", Uncleared.GetCellValueAsString(3, 0));
+            // A code several accounts begin with opens the list for real; moved to the other account and left
+            // with Escape (where Escape does nothing, OK is pressed instead), the entry keeps its account.
+            Store.Add(new NominalLedgerItem { ObjectID = "N2", OidLedger = "L1", Code = new VString("6805"), ShortName = new VString("Zinsen") });
+            string noDialogs = Environment.GetEnvironmentVariable("HOST_NO_DIALOGS");
+            Environment.SetEnvironmentVariable("HOST_NO_DIALOGS", null);
+            TVForm.DialogHandlers.Enqueue(f =>
+            {
+                f.Shown += (o, e) => f.BeginInvoke((Action)(() =>
+                {
+                    f.Controls.OfType<System.Windows.Forms.ListBox>().Single().SelectedIndex = 1;
+                    if (!(bool)typeof(System.Windows.Forms.Form).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { System.Windows.Forms.Keys.Escape })) f.AcceptButton.PerformClick();
+                }));
+                return ((System.Windows.Forms.Form)f).ShowDialog();
+            });
+            try { Type(Uncleared, 2, 0, "6"); }
+            finally { Environment.SetEnvironmentVariable("HOST_NO_DIALOGS", noDialogs); }
+            Assert.Empty(TVForm.DialogHandlers);
+            Assert.Equal("6800", Uncleared.GetCellValueAsString(2, 0));
             Type(Uncleared, 32, 0, "100");
             Assert.Equal("100", Uncleared.GetCellValueAsString(32, 0));
             mMain.Execute("SaveAction");

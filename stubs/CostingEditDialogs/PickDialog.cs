@@ -29,6 +29,7 @@ namespace CostingEditDialogs
                 f.Controls.Add(list);
                 f.Controls.Add(ok);
                 f.AcceptButton = ok;
+                VarCom10.VSelectDialog.AddCancel(f);
                 list.DoubleClick += (s, e) => { f.DialogResult = DialogResult.OK; };
                 if (list.Items.Count > 0) list.SelectedIndex = 0;
                 result = f.ShowDialog();

@@ -23,6 +23,7 @@ namespace PForms
             Button ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
             Controls.Add(mList); Controls.Add(ok);
             AcceptButton = ok;
+            VarCom10.VSelectDialog.AddCancel(this);
             mList.DoubleClick += (s, e) => { DialogResult = DialogResult.OK; };
         }
 

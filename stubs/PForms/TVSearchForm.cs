@@ -43,6 +43,7 @@ namespace PForms
             Controls.Add(list);
             Controls.Add(ok);
             AcceptButton = ok;
+            VSelectDialog.AddCancel(this);
             StartPosition = FormStartPosition.CenterParent;
             return ShowDialog() == DialogResult.OK ? list.SelectedIndex : -1;
         }

@@ -22,6 +22,7 @@ namespace VCashbookDialogs
             Button ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
             Controls.Add(ok);
             AcceptButton = ok;
+            VarCom10.VSelectDialog.AddCancel(this);
         }
 
         protected override void OnLoad(System.EventArgs e)

@@ -30,9 +30,7 @@ namespace VCashbookDialogs
             Button ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
             Controls.Add(ok);
             AcceptButton = ok;
-            Button cancel = new Button { Text = "Abbrechen", Dock = DockStyle.Bottom, DialogResult = DialogResult.Cancel };
-            Controls.Add(cancel);
-            CancelButton = cancel;
+            VSelectDialog.AddCancel(this);
             mList.DoubleClick += (s, e) => { DialogResult = DialogResult.OK; };
         }
 

@@ -40,6 +40,7 @@ namespace VNomledgerDialogs
             mList.DoubleClick += (s, e) => { DialogResult = DialogResult.OK; };
             Controls.Add(mList); Controls.Add(ok);
             AcceptButton = ok;
+            VSelectDialog.AddCancel(this);
         }
 
         public void SetEnterLikeTab(bool value) { }

@@ -26,6 +26,7 @@ namespace VNomledgerDialogs
             Text = "Cancellation date"; Width = 260; Height = 120;
             Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
             Controls.Add(mDate); Controls.Add(ok); AcceptButton = ok;
+            VSelectDialog.AddCancel(this);
             mDate.SetVDate(VDate.Today());
         }
         public void SetCompanyShort(CompanyShort company) { mCompany = company; }

@@ -22,6 +22,7 @@ namespace VPersonalAccountDialogs
             Button ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
             Controls.Add(ok);
             AcceptButton = ok;
+            VSelectDialog.AddCancel(this);
             mList.DoubleClick += (s, e) => { DialogResult = DialogResult.OK; };
         }
 

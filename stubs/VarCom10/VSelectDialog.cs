@@ -36,10 +36,19 @@ namespace VarCom10
                 form.Controls.Add(list);
                 form.Controls.Add(ok);
                 form.AcceptButton = ok;
+                AddCancel(form);
                 DialogResult r = form.ShowDialog();
                 if (r == DialogResult.OK && list.SelectedIndex >= 0) chosen = items[list.SelectedIndex];
                 return chosen == null ? DialogResult.Cancel : DialogResult.OK;
             }
+        }
+
+        /// <summary>Gives a selection dialog an "Abbrechen" button, also pressed by Escape: the dialog is left with Cancel.</summary>
+        public static void AddCancel(Form form)
+        {
+            Button cancel = new Button { Text = "Abbrechen", Dock = DockStyle.Bottom, DialogResult = DialogResult.Cancel };
+            form.Controls.Add(cancel);
+            form.CancelButton = cancel;
         }
     }
 }
