@@ -285,6 +285,8 @@ namespace Tests
             mDoc.EntriesFrame.PageControl1.SelectedIndex = 3;
             BSPOpenItemListState items = mDoc.mEntriesState.GetBankStatementEntryAllocatedOpenItemsListState();
             TVBSPOpenItemListFrame frame = mDoc.EntriesFrame.VBSPOpenItemListFrame_2;
+            // The page reached by its tab shows the entry's account and value date above its open items.
+            Assert.Equal("10001 01.12.2026", frame.AccountCodePanel.Text + " " + frame.ValueDatePanel.Text);
             Assert.True(frame.AddOpenItemAction.Enabled);
             VCashbookDialogs.SelectionAnswers.Rows.Enqueue(new[] { 0 });
             frame.AddOpenItemAction.DoExecute();

@@ -37,13 +37,19 @@ namespace VBankStatementPosting
             GetTranslator().Register(mDiscountGridStrings, "DiscountGridStrings");
         }
 
-        /// <summary>Shows the open items of the entry selected in the entry list.</summary>
+        /// <summary>Shows the open items of the entry selected in the entry list, under its account, association and value date.</summary>
         public override void Initialize()
         {
             mFrame.SetState(this);
             mGrid.SetState(this);
             mViewDisabled = false;
-            if (mDataSource.GetSelected() == null) { ClearBos(); mBos = new List<InvoiceAllocationOpenItem>(); UpdateActions(); return; }
+            BankStatementEntry entry = mDataSource.GetSelected();
+            PersonalAccountAllocation allocation = entry != null && entry.HasPersonalAccountAllocation() ? entry.GetPersonalAccountAllocation() : null;
+            mFrame.AccountCodePanel.Text = allocation != null && allocation.HasPersonalAccountOneOff() ? allocation.GetPersonalAccountOneOff().GetPersonalAccountShort().GetCode().ToString() : "";
+            mFrame.AssociationVPanel.Text = allocation != null && allocation.HasAssociation() ? allocation.GetAssociation().GetCode().ToString() : "";
+            mFrame.ValueDatePanel.Text = entry != null ? entry.GetValueDate().ToString() : "";
+            mFrame.WithSubAccountsCheckBox.Checked = entry != null && entry.IsWithSubAccounts();
+            if (entry == null) { ClearBos(); mBos = new List<InvoiceAllocationOpenItem>(); UpdateActions(); return; }
             Load();
             calculatedAmount();
             UpdateActions();
