@@ -215,6 +215,11 @@ namespace Tests
             Application.DoEvents();
             Assert.True(mMain.Execute("SaveAction"));
             Assert.Equal(new[] { "1000", "1400", "1200" }, Store.Find<AccountStatements>("TYPE_NOMLEDGER-A").GetFilter().Accounts);
+            // Rows added and left empty go with Neu laden, and the shorter list shows from its first row again.
+            down(); down(); down(); down();
+            Assert.True(mMain.Execute("ReloadAction"));
+            Assert.Equal(3, accounts.GetRowCount());
+            Assert.Equal(0, accounts.VerticalScrollingOffset);
             // A range empties the list and leaves it closed to codes: moving down adds no row.
             Type(f.FromNLAccountVEditPanel, "1000");
             accounts.CurrentCell = accounts[0, 0];

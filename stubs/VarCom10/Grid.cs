@@ -50,7 +50,13 @@ namespace VarCom10
             set
             {
                 mFilling = true;
-                if (value < Rows.Count) { while (Rows.Count > value) Rows.RemoveAt(Rows.Count - 1); }
+                if (value < Rows.Count)
+                {
+                    while (Rows.Count > value) Rows.RemoveAt(Rows.Count - 1);
+                    // Mono keeps the rows scrolled away when the list shrinks, with no scroll bar left to bring them back: the current cell is set from the top again.
+                    DataGridViewCell current = CurrentCell;
+                    if (current != null && VerticalScrollingOffset > 0) { CurrentCell = this[current.ColumnIndex, 0]; CurrentCell = current; }
+                }
                 else if (value > Rows.Count && ColumnCount > 0) Rows.Add(value - Rows.Count);
                 mFilling = false;
             }
