@@ -298,6 +298,15 @@ namespace Tests
             AccountGrid.CurrentCell = AccountGrid[2, cash + 1];
             Assert.True(mMain.Execute("SaveAction"));
             Assert.Equal("Barkasse", Store.All<NominalLedgerItem>().Single(i => i.OidLedger == "NL1" && i.GetCode().ToString() == "1600").GetDescription().ToString());
+            // A description still in its editor when Neu is pressed goes with the row it leaves.
+            AccountGrid.CurrentCell = AccountGrid[2, cash];
+            Assert.True(AccountGrid.IsCurrentCellInEditMode || AccountGrid.BeginEdit(true));
+            AccountGrid.EditingControl.Text = "Hauptkasse";
+            AccountGrid.NotifyCurrentCellDirty(true);
+            Assert.True(mMain.Execute("NewAction"));
+            AccountGrid.SetCellValue(0, AccountGrid.RowCount - 1, "1710");
+            Assert.True(mMain.Execute("SaveAction"));
+            Assert.Equal("Hauptkasse", Store.All<NominalLedgerItem>().Single(i => i.OidLedger == "NL1" && i.GetCode().ToString() == "1600").GetDescription().ToString());
         }
 
         private TNominalLedgerAccountDetailPanel AccountDetail { get { return mDoc.VNominalLedgerAccountDetailFrame1; } }

@@ -291,10 +291,11 @@ namespace VarCom10
 
         /// <summary>
         /// A new object at the end of the list, selected; a caller that edits it in the grid enables Save itself.
-        /// The row left is taken first, as on a row change (SetSelected).
+        /// The row left is taken first, with a value still in its cell's editor, as on a row change (SetSelected).
         /// </summary>
         public override void DoCreate()
         {
+            if (mGrid != null) mGrid.HideInplaceEdit();
             BoT left = mRowEdited && IsValid() ? GetSelected() : default(BoT);
             if (mChanged) RetrieveData();
             if (left != null && !mEdited.Contains(left)) mEdited.Add(left);
