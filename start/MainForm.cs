@@ -38,8 +38,15 @@ namespace Start
             Controls.Add(mMenu);
 
             ToolStripMenuItem edit = new ToolStripMenuItem("Bearbeiten");
-            // A cell still being edited is left first, as a click elsewhere leaves it, so that Save takes what was typed.
-            AddAction(edit, "SaveAction", "Speichern", c => { foreach (DataGridView g in NetHelpers.AllControls(ActiveDocument).OfType<DataGridView>()) if (g.IsCurrentCellInEditMode) g.EndEdit(); c.Save(); });
+            // A cell still being edited is left first, as a click elsewhere leaves it, and what leaving it posts runs
+            // (002's account list appends a typed account later, by BeginInvoke), so that Save takes what was typed.
+            AddAction(edit, "SaveAction", "Speichern", c =>
+            {
+                bool left = false;
+                foreach (DataGridView g in NetHelpers.AllControls(ActiveDocument).OfType<DataGridView>()) if (g.IsCurrentCellInEditMode) { g.EndEdit(); left = true; }
+                if (left) Application.DoEvents();
+                c.Save();
+            });
             AddAction(edit, "NewAction", "Neu", c => c.Create());
             AddAction(edit, "DeleteAction", "Löschen", c => c.Delete());
             AddAction(edit, "PrintAction", "Drucken", c => c.Print());

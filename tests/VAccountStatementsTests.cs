@@ -210,9 +210,9 @@ namespace Tests
             down();
             Assert.Equal(2, accounts.GetSelectedRowIndex());
             Assert.True(accounts.IsCurrentCellInEditMode || accounts.BeginEdit(true));
+            f.WithCurrencyCheckBox.Checked = false;
             accounts.EditingControl.Text = "1200";
-            accounts.EndEdit();
-            Application.DoEvents();
+            // Saved with the cell still open: the code typed is looked up and saved.
             Assert.True(mMain.Execute("SaveAction"));
             Assert.Equal(new[] { "1000", "1400", "1200" }, Store.Find<AccountStatements>("TYPE_NOMLEDGER-A").GetFilter().Accounts);
             // A range empties the list and leaves it closed to codes: moving down adds no row.

@@ -40,6 +40,7 @@ namespace Tests
             Add(new DocumentType { ObjectID = "D1", Company = mMuster, Code = "AR" });
             Add(new DocumentType { ObjectID = "D2", Company = mMuster, Code = "ER" });
             Add(new AnalysisCodeTable { ObjectID = "T1", Company = mMuster, Code = "KST", Codes = "100;200" });
+            Add(new AnalysisCodeTable { ObjectID = "T2", Company = mMuster, Code = "PRJ" });
             mJournal = Add(new GlobalJournalPreset { ObjectID = "G1", Company = mMuster, PresetName = "Monatsjournal", Creator = "Admin", FinancialYear = year, PeriodStartDate = new VDate(2026, 1, 1), PeriodEndDate = new VDate(2026, 1, 31) });
             mAuditTrail = Add(new GlobalJournalPreset { ObjectID = "G2", Company = mMuster, PresetName = "Prüfprotokoll", Creator = "Admin", IsForAuditTrail = true, JournalType = GlobalJournalTypeEnum.VGJT_AUDIT_TRAIL, FinancialYear = year });
             Add(new GlobalJournalPreset { ObjectID = "G3", Company = mBeispiel, PresetName = "Jahresjournal", Creator = "Admin" });
@@ -172,7 +173,7 @@ namespace Tests
             Assert.True(mJournal.PrintNotes && mJournal.WithCostingSplit && mJournal.OnlyReverseEntries && mJournal.PrintAccordingNomLedgerGroups);
             Assert.Equal(new[] { "ER" }, mJournal.SelectedDocumentTypes.Select(d => d.Code));
             Assert.Equal(TransactionTypeEnum.ttNormal, mJournal.SelectedTransactionTypes.Single());
-            Assert.Equal(new[] { "200" }, mJournal.AnalysisCodes);
+            Assert.Equal(new[] { "200", "" }, mJournal.AnalysisCodes);
             Assert.Equal("FY", mJournal.FinancialYear.ObjectID);
             Assert.Equal(new VDate(2026, 1, 31), mJournal.PeriodEndDate);
 
@@ -194,6 +195,12 @@ namespace Tests
             Assert.False(Detail.DocumentTypeGrid.GetCellValueAsBool(1, 0));
             Assert.Equal("200", Detail.AnalysisCodesGrid.GetCellValueAsString(1, 0));
             Assert.False(Detail.AuditTrailCheckBox.Checked);
+            // A code typed into a table without a list enables Save while its cell is still being edited, and is saved.
+            Detail.AnalysisCodesGrid.CurrentCell = Detail.AnalysisCodesGrid[1, 1];
+            Assert.True(Detail.AnalysisCodesGrid.IsCurrentCellInEditMode || Detail.AnalysisCodesGrid.BeginEdit(true));
+            Assert.IsAssignableFrom<TextBox>(Detail.AnalysisCodesGrid.EditingControl).Text = "P7";
+            Assert.True(mMain.Execute("SaveAction"));
+            Assert.Equal(new[] { "200", "P7" }, mJournal.AnalysisCodes);
         }
 
         [Fact]

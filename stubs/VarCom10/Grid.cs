@@ -94,14 +94,29 @@ namespace VarCom10
             base.OnColumnAdded(e);
         }
 
-        /// <summary>A pick in a cell's drop-down list is taken at once, so its handlers run as the user picks.</summary>
+        /// <summary>A pick in a cell's drop-down list is taken at once, so its handlers run as the user picks; typing marks the cell dirty.</summary>
         protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
         {
             base.OnEditingControlShowing(e);
+            e.Control.TextChanged -= EditorChanged;
+            e.Control.TextChanged += EditorChanged;
+            mEditorUnchanged = true;
             ComboBox box = e.Control as ComboBox;
             if (box == null) return;
             box.SelectionChangeCommitted -= ComboPicked;
             box.SelectionChangeCommitted += ComboPicked;
+        }
+
+        private bool mEditorUnchanged;
+        private void EditorChanged(object sender, EventArgs e) { if (sender == EditingControl) NotifyCurrentCellDirty(true); }
+
+        /// <summary>The first change of the cell being edited raises CurrentCellDirtyStateChanged, as in WinForms (Mono only repaints).</summary>
+        public override void NotifyCurrentCellDirty(bool dirty)
+        {
+            base.NotifyCurrentCellDirty(dirty);
+            if (!dirty || !mEditorUnchanged || mFilling || !IsCurrentCellInEditMode) return;
+            mEditorUnchanged = false;
+            OnCurrentCellDirtyStateChanged(EventArgs.Empty);
         }
 
         private void ComboPicked(object sender, EventArgs e) { NotifyCurrentCellDirty(true); CommitEdit(DataGridViewDataErrorContexts.Commit); }
