@@ -251,7 +251,12 @@ namespace Tests
             Assert.Equal(DialogResult.Cancel, left);
             Assert.Equal(centre, ((CostingSplit)costing.GetDataSource()[1]).DBCostCentreCode);
             Assert.NotEqual("200", centre);
-            Type(costing, 2, 1, "300");
+            // F4 on the empty centre while its editor has the keyboard opens the search (here 100 and 300); 300 is picked.
+            costing.CurrentCell = costing[2, 1];
+            costing.BeginEdit(true);
+            VCashbookDialogs.SelectionAnswers.Rows.Enqueue(new[] { 1 });
+            typeof(Control).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(costing.EditingControl, new object[] { new Message(), Keys.F4 });
+            costing.EndEdit();
             // A unit's code left with Tab (the key goes from the cell's editor to the grid) is taken, and the editor closes.
             costing.CurrentCell = costing[3, 1];
             costing.BeginEdit(true);

@@ -118,10 +118,19 @@ namespace VWE.Framework.Base.Controls
             OnResize(EventArgs.Empty);
         }
 
-        /// <summary>Raises CellDetails for a cell (the detail button or F4).</summary>
+        /// <summary>F4 reaches the grid also while a cell's editor has the keyboard (a combo box's editor keeps it).</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData != Keys.F4 || CurrentCell == null || !IsCurrentCellInEditMode || EditingControl is ComboBox) return base.ProcessCmdKey(ref msg, keyData);
+            InvokeDetails(CurrentCell.ColumnIndex, CurrentCell.RowIndex, true);
+            return true;
+        }
+
+        /// <summary>Raises CellDetails for a cell (the detail button or F4), with the text of its editor while it is edited.</summary>
         public CellDetailsEventArgs InvokeDetails(int col, int row, bool mustShow)
         {
-            CellDetailsEventArgs a = new CellDetailsEventArgs { ColumnIndex = col, RowIndex = row, MustShow = mustShow, Value = this[col, row].Value == null ? "" : this[col, row].Value.ToString() };
+            object v = IsCurrentCellInEditMode && CurrentCell.ColumnIndex == col && CurrentCell.RowIndex == row ? EditingControl.Text : this[col, row].Value;
+            CellDetailsEventArgs a = new CellDetailsEventArgs { ColumnIndex = col, RowIndex = row, MustShow = mustShow, Value = v == null ? "" : v.ToString() };
             CellDetails?.Invoke(this, a);
             return a;
         }
