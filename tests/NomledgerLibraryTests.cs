@@ -202,6 +202,11 @@ namespace Tests
             SelectBatch("1");
             Assert.True(mMain.Execute("PrintAction"));
             Assert.Contains(Store.Requests, r => r.Contains("print Journal of batch B1"));
+            // Its cancellation date asked for and cancelled: nothing is deleted, and only the request for a date is shown.
+            TVMessageDialog.Shown.Clear();
+            Assert.True(mMain.Execute("DeleteAction"));
+            Assert.NotNull(Store.Find<Batch>("B1"));
+            Assert.Single(TVMessageDialog.Shown);
             VNomledgerDialogs.TVSelectCancelDate.Answers.Enqueue(new VDate(2026, 2, 1));
             Assert.True(mMain.Execute("DeleteAction"));
             Assert.Null(Store.Find<Batch>("B1"));

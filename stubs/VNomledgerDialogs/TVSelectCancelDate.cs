@@ -23,9 +23,10 @@ namespace VNomledgerDialogs
         private CompanyShort mCompany;
         public TVSelectCancelDate()
         {
-            Text = "Cancellation date"; Width = 260; Height = 120;
+            Text = "Cancellation date"; Width = 260; Height = 145;
             Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
-            Controls.Add(mDate); Controls.Add(ok); AcceptButton = ok;
+            Button cancel = new Button { Text = "Abbrechen", DialogResult = DialogResult.Cancel, Dock = DockStyle.Bottom };
+            Controls.Add(mDate); Controls.Add(ok); Controls.Add(cancel); AcceptButton = ok; CancelButton = cancel;
             mDate.SetVDate(VDate.Today());
         }
         public void SetCompanyShort(CompanyShort company) { mCompany = company; }

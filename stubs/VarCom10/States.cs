@@ -126,11 +126,12 @@ namespace VarCom10
         public virtual void NotSaved() { }
         public virtual void Create() { DoCreate(); }
         public virtual void DoCreate() { }
-        /// <summary>Deletes through DeleteImpl; a VException (the business layer's refusal) is shown and nothing is deleted.</summary>
+        /// <summary>Deletes through DeleteImpl; a VException (the business layer's refusal) is shown and nothing is deleted; an InternalException (a dialog cancelled) ends it silently.</summary>
         public virtual void Delete()
         {
             try { DeleteImpl(); }
             catch (VException e) { if (mDocumentController != null) mDocumentController.ShowException(e); else TVMessageDialog.ShowError(e.Message); }
+            catch (InternalException) { }
         }
         public virtual void DeleteImpl() { }
         /// <summary>Reads the data again; unsaved changes are asked about first, as on leaving the state.</summary>
