@@ -26,9 +26,12 @@ namespace CostingEditDialogs
                 ListBox list = new ListBox { Dock = DockStyle.Fill };
                 foreach (T o in matches.Count > 0 ? matches : all) list.Items.Add(code(o) + "  " + text(o));
                 Button ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+                Button cancel = new Button { Text = "Abbrechen", Dock = DockStyle.Bottom, DialogResult = DialogResult.Cancel };
                 f.Controls.Add(list);
                 f.Controls.Add(ok);
+                f.Controls.Add(cancel);
                 f.AcceptButton = ok;
+                f.CancelButton = cancel;
                 list.DoubleClick += (s, e) => { f.DialogResult = DialogResult.OK; };
                 if (list.Items.Count > 0) list.SelectedIndex = 0;
                 result = f.ShowDialog();
