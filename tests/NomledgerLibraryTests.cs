@@ -202,6 +202,11 @@ namespace Tests
             SelectBatch("1");
             Assert.True(mMain.Execute("PrintAction"));
             Assert.Contains(Store.Requests, r => r.Contains("print Journal of batch B1"));
+            // Its cancellation date asked for and cancelled: nothing is deleted, and only the request for a date is shown.
+            TVMessageDialog.Shown.Clear();
+            Assert.True(mMain.Execute("DeleteAction"));
+            Assert.NotNull(Store.Find<Batch>("B1"));
+            Assert.Single(TVMessageDialog.Shown);
             VNomledgerDialogs.TVSelectCancelDate.Answers.Enqueue(new VDate(2026, 2, 1));
             Assert.True(mMain.Execute("DeleteAction"));
             Assert.Null(Store.Find<Batch>("B1"));
@@ -251,7 +256,12 @@ namespace Tests
             Assert.Equal(DialogResult.Cancel, left);
             Assert.Equal(centre, ((CostingSplit)costing.GetDataSource()[1]).DBCostCentreCode);
             Assert.NotEqual("200", centre);
-            Type(costing, 2, 1, "300");
+            // F4 on the empty centre while its editor has the keyboard opens the search (here 100 and 300); 300 is picked.
+            costing.CurrentCell = costing[2, 1];
+            costing.BeginEdit(true);
+            VCashbookDialogs.SelectionAnswers.Rows.Enqueue(new[] { 1 });
+            typeof(Control).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(costing.EditingControl, new object[] { new Message(), Keys.F4 });
+            costing.EndEdit();
             // A unit's code left with Tab (the key goes from the cell's editor to the grid) is taken, and the editor closes.
             costing.CurrentCell = costing[3, 1];
             costing.BeginEdit(true);

@@ -23,7 +23,7 @@ namespace VNomledgerDialogs
         private CompanyShort mCompany;
         public TVSelectCancelDate()
         {
-            Text = "Cancellation date"; Width = 260; Height = 120;
+            Text = "Cancellation date"; Width = 260; Height = 145;
             Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
             Controls.Add(mDate); Controls.Add(ok); AcceptButton = ok;
             VSelectDialog.AddCancel(this);
