@@ -267,8 +267,15 @@ namespace Tests
             finally { Environment.SetEnvironmentVariable("HOST_NO_DIALOGS", noDialogs); }
             Assert.Empty(TVForm.DialogHandlers);
             Assert.Equal("6800", Uncleared.GetCellValueAsString(2, 0));
+            // An account with costing is OK only once a cost centre is given (F4 or typed), no longer when it is cleared.
+            Assert.False(Uncleared.GetCellValueAsBool(9, 0), "OK before a cost centre");
+            Uncleared.InvokeDetail(32, 0);
+            Assert.True(Uncleared.GetCellValueAsBool(9, 0), "not OK after a cost centre picked with F4");
+            Type(Uncleared, 32, 0, "");
+            Assert.False(Uncleared.GetCellValueAsBool(9, 0), "OK without a cost centre");
             Type(Uncleared, 32, 0, "100");
             Assert.Equal("100", Uncleared.GetCellValueAsString(32, 0));
+            Assert.True(Uncleared.GetCellValueAsBool(9, 0), "not OK after a cost centre typed");
             mMain.Execute("SaveAction");
             Assert.Equal(BankStatementAllocationTypeEnum.bsatvNichtZugeordnet, mFees.AllocationType);
             Assert.Equal("6800", mFees.NominalAccount.Code);

@@ -45,9 +45,10 @@ namespace VBankStatementPosting
 		}
 
 		/// <summary>
-		/// Shows whether the row is OK. With setIsOk the state is worked out anew: a row for a
-		/// customer or supplier is OK when its open items cover the amount, a credit posting always,
-		/// any other row when it has its nominal account.
+		/// Shows whether the row is OK. With setIsOk the state is worked out anew: a credit posting is
+		/// always OK, a row with its account on the allocated tab (index 2) too; elsewhere a row for a
+		/// customer or supplier when its open items cover the amount, any other row when its nominal
+		/// account has no open-item handling and, where it has costing, a cost centre or cost unit is given.
 		/// </summary>
 		private void UpdateStateView(int row, BankStatementAllocationTypeEnum allocationType, bool setIsOk)
 		{
@@ -57,8 +58,9 @@ namespace VBankStatementPosting
 			{
 				bool ok;
 				if (allocationType == BankStatementAllocationTypeEnum.bsatvDebitor || allocationType == BankStatementAllocationTypeEnum.bsatvKreditor)
-					ok = entry.HasPersonalAccountAllocation() && entry.GetPersonalAccountAllocation().GetBaseSettlementAmount() == entry.GetBaseAmount();
-				else ok = allocationType == BankStatementAllocationTypeEnum.bsatvHabenBuchung || entry.HasNominalAccount();
+					ok = entry.HasPersonalAccountAllocation() && (mTabIndex == 2 || entry.GetPersonalAccountAllocation().GetBaseSettlementAmount() == entry.GetBaseAmount());
+				else ok = allocationType == BankStatementAllocationTypeEnum.bsatvHabenBuchung || entry.HasNominalAccount() && (mTabIndex == 2
+					|| !entry.GetNominalAccount().GetNLItemCompanySetting().GetNLAccountOpenItem() && (!entry.GetNominalAccount().HasCosting() || entry.HasCostCentre() || entry.HasCostUnit()));
 				SetIsOK(9, row, ok);
 			}
 			else

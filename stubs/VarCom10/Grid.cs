@@ -223,7 +223,8 @@ namespace VarCom10
         /// The state checks an edited value as the editor is left (Mono raises no CellParsing): a refused
         /// value gives way to the cell's old one, a changed one is taken. A code typed into a cell the state
         /// looks up, and not taken by the state itself (which writes the cell), is looked up as F4 does,
-        /// without the list where it is unique.
+        /// without the list where it is unique; the cell the lookup wrote is then left again, so the state
+        /// sees the looked-up value.
         /// </summary>
         protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
         {
@@ -240,7 +241,10 @@ namespace VarCom10
             {
                 mState.GridEditorExit(e.ColumnIndex, e.RowIndex, ref value, ref valid);
                 if (valid && value.Trim().Length > 0 && mEditStart == start && IsLookupCell(e.ColumnIndex, e.RowIndex))
+                {
                     mState.GridDetailInvoked(e.ColumnIndex, e.RowIndex, ref value, false);
+                    mState.GridEditorExit(e.ColumnIndex, e.RowIndex, ref value, ref valid);
+                }
             }
             finally { mValidating = false; }
             if (!valid) { mKept = GetCellValue(e.ColumnIndex, e.RowIndex); mRefused = mUntouched = true; }
@@ -307,24 +311,26 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// A cell the state looks up: one it gives a detail formatter, or any cell of a state that formats none
-        /// (its GridDetailInvoked looks up only the columns it knows).
+        /// A cell the state looks up (it has a GridDetailInvoked): one it gives a detail formatter, or any cell of a
+        /// state that formats none (its GridDetailInvoked looks up only the columns it knows).
         /// </summary>
         private bool IsLookupCell(int col, int row)
         {
             VCellFormatter f = mState.GridGetCellFormatter(col, row);
-            return f is VDetailCellFormatter || f is VIntDetailCellFormatter
-                || !StateDeclares("GridGetCellFormatter", typeof(int), typeof(int));
+            return StateDeclares("GridDetailInvoked", typeof(int), typeof(int), typeof(string).MakeByRefType(), typeof(bool))
+                && (f is VDetailCellFormatter || f is VIntDetailCellFormatter || !StateDeclares("GridGetCellFormatter", typeof(int), typeof(int)));
         }
 
-        /// <summary>The cell's detail button (F4): the state looks the value up and may change it.</summary>
+        /// <summary>The cell's detail button (F4): the state looks the value up and may change it; a lookup cell so written is left (GridEditorExit).</summary>
         public void InvokeDetail(int col, int row)
         {
             if (mState == null || !mState.GridIsCellEditable(col, row)) return;
             if (IsCurrentCellInEditMode) EndEdit();
             string typed = GetCellValueAsString(col, row), s = typed;
             mState.GridDetailInvoked(col, row, ref s, true);
-            if (s != typed) SetCellValue(col, row, s);
+            bool valid = true;
+            if (s != typed && IsLookupCell(col, row)) mState.GridEditorExit(col, row, ref s, ref valid);
+            if (s != typed && valid) SetCellValue(col, row, s);
         }
     }
 
