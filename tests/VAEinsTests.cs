@@ -134,6 +134,15 @@ namespace Tests
             Assert.Equal(0, ListFrame.Grid.GetRowCount());
             mMain.Execute("ReloadAction");
             Assert.Equal(new[] { "2001" }, Column(ListFrame.Grid, 0));
+
+            // The starting data's employee who has left is listed by "Alle Mitarbeiter" only.
+            Store.Reload();
+            mDoc.FirmaComboBox.SelectedIndex = 0;
+            mMain.Execute("ReloadAction");
+            Assert.Equal(new[] { "1001", "1002" }, Column(ListFrame.Grid, 0));
+            ListFrame.ListDisplayForFilterVComboBox.SelectedIndex = 1;
+            mMain.Execute("ReloadAction");
+            Assert.Equal(new[] { "1001", "1002", "1003" }, Column(ListFrame.Grid, 0));
         }
 
         [Fact]
