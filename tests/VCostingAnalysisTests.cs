@@ -109,6 +109,11 @@ namespace Tests
             Assert.Equal(new[] { "1000", "0", "1000" }, Amounts(Column(PeriodGrid, 5)));
             Assert.Equal(new[] { "200", "800", "1000" }, Amounts(Column(PeriodGrid, 6)));
             Assert.Equal(new[] { "1200", "800", "2000" }, Amounts(Column(PeriodGrid, 8)));
+            // The until period chosen with the keys (Up: February) is taken as a click's is.
+            Assert.True(mMain.Execute("BackAction"));
+            typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Search.PeriodComboBox, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Up) });
+            Assert.True(mMain.Execute("DetailAction"));
+            Assert.NotEqual("03/2026", PeriodGrid.Columns[7].HeaderText);
         }
 
         [Fact]

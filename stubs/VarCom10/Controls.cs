@@ -107,6 +107,11 @@ namespace VarCom10
             get { StringCollection c = new StringCollection(); foreach (object o in Items) c.Add(o.ToString()); return c; }
             set { if (value == null) return; Items.Clear(); foreach (string s in value) Items.Add(s); }
         }
+
+        /// <summary>A pick made with the keys is committed as a click's is (Mono raises SelectionChangeCommitted for the mouse only).</summary>
+        private bool mKeyed;
+        protected override void OnKeyDown(KeyEventArgs e) { mKeyed = true; try { base.OnKeyDown(e); } finally { mKeyed = false; } }
+        protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); if (mKeyed) OnSelectionChangeCommitted(e); }
     }
 
     public partial class TVPageControl : TabControl
