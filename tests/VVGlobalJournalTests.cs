@@ -201,6 +201,12 @@ namespace Tests
             Assert.IsAssignableFrom<TextBox>(Detail.AnalysisCodesGrid.EditingControl).Text = "P7";
             Assert.True(mMain.Execute("SaveAction"));
             Assert.Equal(new[] { "200", "P7" }, mJournal.AnalysisCodes);
+            // So does a value chosen in a listed table's open cell with the keys.
+            Detail.AnalysisCodesGrid.CurrentCell = Detail.AnalysisCodesGrid[1, 0];
+            Assert.True(Detail.AnalysisCodesGrid.IsCurrentCellInEditMode || Detail.AnalysisCodesGrid.BeginEdit(true));
+            Assert.IsAssignableFrom<ComboBox>(Detail.AnalysisCodesGrid.EditingControl).SelectedIndex = 0;
+            Assert.True(mMain.Execute("SaveAction"));
+            Assert.Equal(new[] { "100", "P7" }, mJournal.AnalysisCodes);
         }
 
         [Fact]

@@ -100,7 +100,7 @@ namespace VarCom10
             base.OnColumnAdded(e);
         }
 
-        /// <summary>A pick in a cell's drop-down list is taken at once, so its handlers run as the user picks; typing marks the cell dirty.</summary>
+        /// <summary>A pick in a cell's drop-down list is taken at once, so its handlers run as the user picks; typing, or a choice made with the keys (Mono raises no TextChanged for it), marks the cell dirty.</summary>
         protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
         {
             base.OnEditingControlShowing(e);
@@ -111,6 +111,8 @@ namespace VarCom10
             if (box == null) return;
             box.SelectionChangeCommitted -= ComboPicked;
             box.SelectionChangeCommitted += ComboPicked;
+            box.SelectedIndexChanged -= EditorChanged;
+            box.SelectedIndexChanged += EditorChanged;
         }
 
         private bool mEditorUnchanged;
