@@ -162,8 +162,17 @@ namespace Tests
             mMain.Execute("DetailAction");
             VStateGrid grid = Detail.VTaxListFrame1.Grid;
             Assert.Equal(new[] { "U19", "U7", "V19" }, Column(grid, 0));
-            VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("1406");
-            grid.InvokeDetail(4, 2);
+            // A code typed into the cell that no account begins with opens the list of all; OK (Return) takes the first.
+            string noDialogs = Environment.GetEnvironmentVariable("HOST_NO_DIALOGS");
+            Environment.SetEnvironmentVariable("HOST_NO_DIALOGS", null);
+            TVForm.DialogHandlers.Enqueue(f => DialogResult.OK);
+            grid.CurrentCell = grid[4, 2];
+            Assert.True(grid.IsCurrentCellInEditMode || grid.BeginEdit(true));
+            grid.EditingControl.Text = "9";
+            grid.NotifyCurrentCellDirty(true);
+            try { grid.EndEdit(); }
+            finally { Environment.SetEnvironmentVariable("HOST_NO_DIALOGS", noDialogs); }
+            Assert.Empty(TVForm.DialogHandlers);
             Assert.Equal("1406", grid.GetCellValueAsString(4, 2));
             // The bank account is no output tax account: the pick is refused and the field stays empty.
             VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("1800");

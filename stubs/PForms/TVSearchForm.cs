@@ -37,6 +37,7 @@ namespace PForms
             if (Environment.GetEnvironmentVariable("HOST_NO_DIALOGS") == "1") return -1;
             ListBox list = new ListBox { Dock = DockStyle.Fill };
             list.Items.AddRange(rows.ToArray());
+            if (list.Items.Count > 0) list.SelectedIndex = 0;
             list.DoubleClick += (s, e) => { DialogResult = DialogResult.OK; };
             Button ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
             Controls.Clear();
