@@ -112,6 +112,11 @@ namespace Tests
             Assert.False(mDoc.ProtocolTransferAction.Enabled);
             mMain.Execute("ReloadAction");
             Assert.Equal(new[] { "Beispiel AG / Hauptsitz" }, Column(ListFrame.Grid, 1));
+            // A sender chosen by its first letter is a change of sender too.
+            Assert.True(ListFrame.ReverseSelectionAction.DoExecute());
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ListFrame.DEUVSenderVComboBox, new object[] { new KeyPressEventArgs('l') });
+            Assert.Equal(0, ListFrame.DEUVSenderVComboBox.SelectedIndex);
+            Assert.Equal(0, ListFrame.Grid.GetRowCount());
         }
 
         [Fact]

@@ -108,9 +108,10 @@ namespace VarCom10
             set { if (value == null) return; Items.Clear(); foreach (string s in value) Items.Add(s); }
         }
 
-        /// <summary>A pick made with the keys is committed as a click's is (Mono raises SelectionChangeCommitted for the mouse only).</summary>
+        /// <summary>A pick made with the keys (arrows or a letter) is committed as a click's is (Mono raises SelectionChangeCommitted for the mouse only).</summary>
         private bool mKeyed;
         protected override void OnKeyDown(KeyEventArgs e) { mKeyed = true; try { base.OnKeyDown(e); } finally { mKeyed = false; } }
+        protected override void OnKeyPress(KeyPressEventArgs e) { mKeyed = true; try { base.OnKeyPress(e); } finally { mKeyed = false; } }
         protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); if (mKeyed) OnSelectionChangeCommitted(e); }
     }
 
