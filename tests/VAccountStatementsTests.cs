@@ -222,6 +222,10 @@ namespace Tests
             Assert.Equal(0, accounts.VerticalScrollingOffset);
             // A range empties the list and leaves it closed to codes: moving down adds no row.
             Type(f.FromNLAccountVEditPanel, "1000");
+            // A code that starts no account opens the list of all accounts, not an empty one.
+            VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("1400");
+            Type(f.ToNLAccountVEditPanel, "9");
+            Assert.Equal("1400", f.ToNLAccountVEditPanel.Text);
             accounts.CurrentCell = accounts[0, 0];
             down();
             Assert.Equal(1, accounts.GetRowCount());

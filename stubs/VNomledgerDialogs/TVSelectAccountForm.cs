@@ -16,7 +16,8 @@ namespace VNomledgerDialogs
 {
     /// <summary>
     /// The account lookup: an entered code that names exactly one account of the ledger is taken at once;
-    /// otherwise (or when asked to show) the accounts matching the filters are offered in a list.
+    /// otherwise (or when asked to show) the accounts matching the filters and starting with the code (all of them
+    /// where none does) are offered in a list.
     /// Filters are account types, categories (asset, liability, profit, loss) and accounts to leave out.
     /// </summary>
     public partial class TVSelectAccountForm : TVForm
@@ -93,6 +94,7 @@ namespace VNomledgerDialogs
             NominalLedgerItemShort exact = candidates.Find(a => a.Code == code);
             if (exact != null && !mustShow) { mSelected = exact; mSelectedAccounts.Add(exact); return DialogResult.OK; }
             mShown = code.Length == 0 || mustShow ? candidates : candidates.FindAll(a => a.Code.Value.StartsWith(code));
+            if (mShown.Count == 0) mShown = candidates;
             if (Picks.Count > 0)
             {
                 string pick = Picks.Dequeue();
