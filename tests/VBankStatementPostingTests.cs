@@ -410,6 +410,15 @@ namespace Tests
             Assert.Equal(BankStatementTransferFieldTypeEnum.EBankStatementTransferFieldTypeReasonForPayment, rule.OIFields.Single().BankStatementTransferFieldType);
             Assert.True(rule.IsPayment());
             Assert.Equal(new[] { "Kontoführung/ESearchJoinTypeOr", "Telekom/ESearchJoinTypeAnd" }, rule.Fields.Select(f => f.Value + "/" + f.SearchJoinType));
+            // Löschen with the first row's field list open removes that row and leaves no editor over the next one.
+            fields.CurrentCell = fields[0, 0];
+            Assert.True(fields.IsCurrentCellInEditMode || fields.BeginEdit(true));
+            Assert.True(frame.VBankStatementIdentifikationListFrame_1.DeleteAction.DoExecute());
+            Assert.Equal("Telekom", fields.GetCellValue(2, 0));
+            Assert.True(!fields.IsCurrentCellInEditMode || fields.GetCellDisplayRectangle(0, 0, false).Contains(fields.EditingControl.Location), "the editor stays where the row was");
+            TVMessageDialog.Answers.Enqueue(System.Windows.Forms.DialogResult.No);
+            mMain.Execute("ReloadAction");
+            Assert.Equal(2, fields.GetRowCount());
             mMain.Execute("BackAction");
             mDoc.Allocate();
             Assert.Equal(BankStatementEntryStateEnum.FullyAllocated, mFees.BankStatementEntryState);

@@ -192,7 +192,8 @@ namespace VarCom10
 
         public int GetSelectedRowIndex() { return CurrentCell == null ? -1 : CurrentCell.RowIndex; }
         public int GetSelectedColumnIndex() { return CurrentCell == null ? -1 : CurrentCell.ColumnIndex; }
-        public void RemoveRow(int row) { if (IsRowIndexValid(row)) { mFilling = true; Rows.RemoveAt(row); mFilling = false; } }
+        /// <summary>Removes a row; where it was the edited one, the editor that opens on the next row is placed on it anew (Mono leaves it where that row was).</summary>
+        public void RemoveRow(int row) { if (IsRowIndexValid(row)) { bool edited = IsCurrentCellInEditMode && CurrentCell.RowIndex == row; mFilling = true; Rows.RemoveAt(row); if (edited && IsCurrentCellInEditMode) { EndEdit(); BeginEdit(true); } mFilling = false; } }
         public int AppendRow() { mFilling = true; int r = Rows.Add(); mFilling = false; return r; }
         public void InsertRow(int row) { mFilling = true; Rows.Insert(row, 1); mFilling = false; }
         /// <summary>Clears the grid down to one empty row, which the callers fill first, and its fixed rows (a totals line).</summary>
