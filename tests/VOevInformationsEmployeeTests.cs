@@ -99,6 +99,11 @@ namespace Tests
             Assert.Equal(new[] { 0, 9 }, Store.All<OevInformationsEmployeeWrapper>().Where(w => w.GetRoot().ObjectID == mMeier.ObjectID).Select(w => w.GetHistory().GetEF13()).OrderBy(i => i));
             Assert.Single(Store.All<OevInformationsEmployeeWrapper>(), w => w.GetRoot().ObjectID == mSchulz.ObjectID);
 
+            // Up and Down in an enumerated cell's list pick in the list and stay on the row.
+            Grid.CurrentCell = Grid[8, 0];
+            Assert.True(Grid.IsCurrentCellInEditMode || Grid.BeginEdit(true));
+            typeof(DataGridView).GetMethod("ProcessDataGridViewKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Grid, new object[] { new KeyEventArgs(Keys.Down) });
+            Assert.Equal(0, Grid.CurrentCell.RowIndex);
             Assert.True(mMain.Execute("NewAction"));
             int row = Grid.GetRowCount() - 1;
             TVEmployeeSearchForm.Answers.Enqueue(1002);

@@ -127,6 +127,9 @@ namespace VarCom10
 
         private void ComboPicked(object sender, EventArgs e) { NotifyCurrentCellDirty(true); CommitEdit(DataGridViewDataErrorContexts.Commit); }
 
+        /// <summary>Up and Down in a cell's drop-down list move in the list and stay on the row, as in WinForms (Mono did both).</summary>
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e) { return (e.KeyData == Keys.Up || e.KeyData == Keys.Down) && EditingControl is ComboBox ? false : base.ProcessDataGridViewKey(e); }
+
         public object GetCellValue(int col, int row)
         {
             if (!IsRowIndexValid(row) || col < 0 || col >= ColumnCount) return null;
