@@ -185,6 +185,12 @@ namespace Tests
             Assert.Equal("1406", (string)saved.Single(a => a.TaxCodeShort.ObjectID == "T1").GetInputTaxAccount().GetCode());
             Assert.False(saved.Single(a => a.TaxCodeShort.ObjectID == "T2").HasOutputTaxAccount());
             Assert.Equal("3806", (string)saved.Single(a => a.TaxCodeShort.ObjectID == "T3").GetOutputTaxAccount().GetCode());
+            // Reloaded with a cell far right chosen, the grid keeps its first columns in view where all columns fit.
+            Detail.PageControl1.SelectedTab = Detail.TabSheet1;
+            grid.CurrentCell = grid[10, 0];
+            mMain.Execute("ReloadAction");
+            Assert.True(grid.GetSelectedColumnIndex() == 10 && grid[10, 0].Selected && !grid[0, 0].Selected);
+            Assert.Equal(0, grid.HorizontalScrollingOffset);
         }
 
         [Fact]

@@ -55,7 +55,7 @@ namespace VarCom10
                     while (Rows.Count > value) Rows.RemoveAt(Rows.Count - 1);
                     // Mono keeps the rows scrolled away when the list shrinks, with no scroll bar left to bring them back: the current cell is set from the top again.
                     DataGridViewCell current = CurrentCell;
-                    if (current != null && VerticalScrollingOffset > 0) { CurrentCell = this[current.ColumnIndex, 0]; CurrentCell = current; }
+                    if (current != null && VerticalScrollingOffset > 0) { CurrentCell = this[current.ColumnIndex, 0]; MoveTo(current); }
                 }
                 else if (value > Rows.Count && ColumnCount > 0) Rows.Add(value - Rows.Count);
                 mFilling = false;
@@ -177,13 +177,33 @@ namespace VarCom10
             if (mValidating) { BeginInvoke((Action)(() => SelectRow(row))); return; }
             int col = CurrentCell != null ? CurrentCell.ColumnIndex : FirstVisibleColumn();
             if (col < 0) return;
-            CurrentCell = Rows[row].Cells[col];
+            MoveTo(Rows[row].Cells[col]);
         }
 
         public void SelectCellAt(int col, int row)
         {
             if (mValidating) { BeginInvoke((Action)(() => SelectCellAt(col, row))); return; }
-            if (IsRowIndexValid(row) && col >= 0 && col < ColumnCount && Columns[col].Visible) CurrentCell = Rows[row].Cells[col];
+            if (IsRowIndexValid(row) && col >= 0 && col < ColumnCount && Columns[col].Visible) MoveTo(Rows[row].Cells[col]);
+        }
+
+        /// <summary>
+        /// Makes a cell current as the program does. Mono scrolls to a column that stands behind hidden ones even where
+        /// all columns fit, and then shows no scroll bar to bring the first ones back: the cell is then made current
+        /// again from the first column as a click makes it, which does not scroll.
+        /// </summary>
+        private void MoveTo(DataGridViewCell cell)
+        {
+            CurrentCell = cell;
+            if (CurrentCell != cell || HorizontalScrollingOffset == 0 || HorizontalScrollBar.Visible) return;
+            int width = RowHeadersVisible ? RowHeadersWidth : 0;
+            foreach (DataGridViewColumn c in Columns) if (c.Visible) width += c.Width;
+            if (width > ClientSize.Width) return;
+            bool f = mFilling; mFilling = true;
+            DataGridViewCell first = this[FirstVisibleColumn(), cell.RowIndex];
+            CurrentCell = first;
+            SetCurrentCellAddressCore(cell.ColumnIndex, cell.RowIndex, true, false, true);
+            first.Selected = false; cell.Selected = true;
+            mFilling = f;
         }
 
         private int FirstVisibleColumn()
