@@ -132,6 +132,9 @@ namespace VarCom10
         /// <summary>Up and Down in a cell's drop-down list move in the list and stay on the row, as in WinForms (Mono did both).</summary>
         protected override bool ProcessDataGridViewKey(KeyEventArgs e) { return (e.KeyData == Keys.Up || e.KeyData == Keys.Down) && EditingControl is ComboBox ? false : base.ProcessDataGridViewKey(e); }
 
+        /// <summary>An editor not yet typed into is opened again where its cell has scrolled to (Mono leaves it where the cell was).</summary>
+        protected override void OnScroll(ScrollEventArgs e) { base.OnScroll(e); if (IsCurrentCellInEditMode && mEditorUnchanged) { EndEdit(); BeginEdit(true); } }
+
         public object GetCellValue(int col, int row)
         {
             if (!IsRowIndexValid(row) || col < 0 || col >= ColumnCount) return null;
