@@ -225,6 +225,22 @@ namespace Tests
             Select("KA-2026-12");
             mDoc.AllocateAction.DoExecute();
             Assert.Equal(new[] { "Kunde A GmbH/250.00", "Hausbank/-12.90" }, Enumerable.Range(0, Uncleared.GetRowCount()).Select(r => Uncleared.GetCellValueAsString(10, r) + "/" + Uncleared.GetCellValueAsString(16, r)));
+            // The starting data's association of two customers is a Debitor entry's corporate account (typed code),
+            // kept after saving and reloading; the entry's open items page lists its members' open items.
+            Uncleared.CurrentCell = Uncleared[1, 0];
+            Assert.True(Uncleared.IsCurrentCellInEditMode || Uncleared.BeginEdit(true), "the account type cell does not open");
+            System.Windows.Forms.ComboBox types = Assert.IsAssignableFrom<System.Windows.Forms.ComboBox>(Uncleared.EditingControl);
+            types.SelectedIndex = types.Items.IndexOf("Debitor");
+            typeof(System.Windows.Forms.ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(types, new object[] { EventArgs.Empty });
+            Type(Uncleared, 4, 0, "9");
+            mMain.Execute("SaveAction");
+            mMain.Execute("ReloadAction");
+            Assert.Equal("900", Uncleared.GetCellValueAsString(4, 0));
+            Assert.Equal("Alpha-Beta Gruppe", Store.Find<BankStatementEntry>("5006").PersonalAccountAllocation.GetAssociation().Name);
+            mDoc.EntriesFrame.PageControl1.SelectedIndex = 1;
+            TVBSPOpenItemListFrame page = mDoc.EntriesFrame.VBSPOpenItemListFrame_1;
+            page.AddAllOpenItemAction.DoExecute();
+            Assert.Equal(new[] { "RE-1002 10001", "RE-1003 10002" }, Enumerable.Range(0, page.Grid.GetRowCount()).Select(r => page.Grid.GetCellValueAsString((int)BSPOpenItemListState.COL.CELL_INVOICE_NUMBER, r) + " " + page.Grid.GetCellValueAsString((int)BSPOpenItemListState.COL.CELL_PERSONAL_ACCOUNT_CODE, r)));
         }
 
         [Fact]
