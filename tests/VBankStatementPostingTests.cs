@@ -307,6 +307,17 @@ namespace Tests
             mMain.Execute("SaveAction");
             Assert.Null(mFees.NominalAccount);
             Assert.Equal(BankStatementEntryStateEnum.bsesNotOK, mFees.BankStatementEntryState);
+            // After a save, an edit left with "No" is not shown when the session's entries are opened again.
+            Uncleared.CurrentCell = Uncleared[1, 0];
+            Assert.True(Uncleared.IsCurrentCellInEditMode || Uncleared.BeginEdit(true), "the account type cell does not open");
+            types = Assert.IsAssignableFrom<System.Windows.Forms.ComboBox>(Uncleared.EditingControl);
+            types.SelectedIndex = types.Items.IndexOf("Debitor");
+            typeof(System.Windows.Forms.ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(types, new object[] { EventArgs.Empty });
+            TVMessageDialog.Answers.Enqueue(System.Windows.Forms.DialogResult.No);
+            mMain.Execute("BackAction");
+            mMain.Execute("BackAction");
+            AllocateKA12();
+            Assert.Equal("Kreditor", Uncleared.GetCellValueAsString(1, 0));
         }
 
         [Fact]

@@ -313,8 +313,7 @@ public class BSPDetailState : VarCom10.VDetailState<BankStatementPostingSession,
     this.mBankStatementEntryAllocatedOpenItemsListState.UpdateActions();
   }
   /// <summary>
-  /// Stores the edited entries of both lists; the return after the save only updates the changed
-  /// flags (mCalledFromSave).
+  /// Stores the edited entries of both lists.
   /// </summary>
   public override void SaveImpl()
   {
@@ -322,7 +321,6 @@ public class BSPDetailState : VarCom10.VDetailState<BankStatementPostingSession,
       entry.Commit();
     foreach (CashbookWrapper.BankStatementEntry entry in this.mBankStatementEntryAllocatedListState.GetBankStatementEntries())
       entry.Commit();
-    this.mCalledFromSave = true;
   }
   public BankAccount GetBankAccount()
   {
