@@ -251,7 +251,9 @@ namespace Tests
             Assert.Equal("Bankgebühren", Uncleared.GetCellValueAsString(3, 0));
             // A code several accounts begin with opens the list for real; moved to the other account and left
             // with Escape (where Escape does nothing, OK is pressed instead), the entry keeps its account.
+            // F4 then opens the list of all accounts on the cell's own account, so Return keeps it too.
             Store.Add(new NominalLedgerItem { ObjectID = "N2", OidLedger = "L1", Code = new VString("6805"), ShortName = new VString("Zinsen") });
+            Store.Add(new NominalLedgerItem { ObjectID = "N3", OidLedger = "L1", Code = new VString("1000"), ShortName = new VString("Kasse") });
             string noDialogs = Environment.GetEnvironmentVariable("HOST_NO_DIALOGS");
             Environment.SetEnvironmentVariable("HOST_NO_DIALOGS", null);
             TVForm.DialogHandlers.Enqueue(f =>
@@ -263,7 +265,12 @@ namespace Tests
                 }));
                 return ((System.Windows.Forms.Form)f).ShowDialog();
             });
-            try { Type(Uncleared, 2, 0, "6"); }
+            TVForm.DialogHandlers.Enqueue(f =>
+            {
+                f.Shown += (o, e) => f.BeginInvoke((Action)(() => f.AcceptButton.PerformClick()));
+                return ((System.Windows.Forms.Form)f).ShowDialog();
+            });
+            try { Type(Uncleared, 2, 0, "6"); Uncleared.InvokeDetail(2, 0); }
             finally { Environment.SetEnvironmentVariable("HOST_NO_DIALOGS", noDialogs); }
             Assert.Empty(TVForm.DialogHandlers);
             Assert.Equal("6800", Uncleared.GetCellValueAsString(2, 0));

@@ -31,7 +31,7 @@ namespace CostingEditDialogs
                 f.AcceptButton = ok;
                 VarCom10.VSelectDialog.AddCancel(f);
                 list.DoubleClick += (s, e) => { f.DialogResult = DialogResult.OK; };
-                if (list.Items.Count > 0) list.SelectedIndex = 0;
+                VarCom10.VSelectDialog.Choose(list, typed);
                 result = f.ShowDialog();
                 if (result != DialogResult.OK || list.SelectedIndex < 0) { result = DialogResult.Cancel; return null; }
                 return (matches.Count > 0 ? matches : all)[list.SelectedIndex];

@@ -11,7 +11,7 @@ namespace PForms
 
         public CostCenter Search(bool showAlways, string key, string oidPCompany)
         {
-            return Find(showAlways, CostCenter.GetCostCenters(oidPCompany), c => Starts(c.Key, key), c => c.Key + "  " + c.LongDescription);
+            return Find(showAlways, CostCenter.GetCostCenters(oidPCompany), c => Starts(c.Key, key), c => c.Key + "  " + c.LongDescription, key);
         }
     }
 }

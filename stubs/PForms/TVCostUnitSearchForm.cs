@@ -11,7 +11,7 @@ namespace PForms
 
         public PCostUnit Search(bool showAlways, string key, string oidPCompany)
         {
-            return Find(showAlways, PCostUnit.GetPCostUnits(oidPCompany), c => Starts(c.Key, key), c => c.Key + "  " + c.LongDescription);
+            return Find(showAlways, PCostUnit.GetPCostUnits(oidPCompany), c => Starts(c.Key, key), c => c.Key + "  " + c.LongDescription, key);
         }
     }
 }

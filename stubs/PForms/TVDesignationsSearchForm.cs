@@ -11,7 +11,7 @@ namespace PForms
 
         public Designation Search(bool showAlways, string key, TypeOfDesignationEnum type, string oidPCompany)
         {
-            return Find(showAlways, Designation.GetDesignations(oidPCompany, type), d => Starts(d.Key, key), d => d.Key + "  " + d.LongDescription);
+            return Find(showAlways, Designation.GetDesignations(oidPCompany, type), d => Starts(d.Key, key), d => d.Key + "  " + d.LongDescription, key);
         }
     }
 }

@@ -44,7 +44,7 @@ namespace PForms
             }
             mList.Items.Clear();
             foreach (EmployeeShort e in mFound) mList.Items.Add(e.PersonnelNumber + "  " + e.Surname + ", " + e.Firstname);
-            if (mList.Items.Count > 0) mList.SelectedIndex = 0;
+            VarCom10.VSelectDialog.Choose(mList, personnelNumber);
             DialogResult r = ShowDialog();
             if (r == DialogResult.OK && mList.SelectedIndex >= 0) mSelected = new EmployeeSearchResult(mFound[mList.SelectedIndex]);
             else DialogResult = DialogResult.Cancel;

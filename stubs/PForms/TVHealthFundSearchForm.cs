@@ -10,7 +10,7 @@ namespace PForms
 
         public HealthFund Search(bool showAlways, string text)
         {
-            return Find(showAlways, Store.All<HealthFund>(), h => Starts(h.Key, text) || Starts(h.Name, text), h => h.Key + "  " + h.Name);
+            return Find(showAlways, Store.All<HealthFund>(), h => Starts(h.Key, text) || Starts(h.Name, text), h => h.Key + "  " + h.Name, text);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace PForms
 
         public Occupation Search(bool showAlways, string key, string text)
         {
-            return Find(showAlways, Store.All<Occupation>(), o => Starts(o.Key, key) && Starts(o.Name, text), o => o.Key + "  " + o.Name);
+            return Find(showAlways, Store.All<Occupation>(), o => Starts(o.Key, key) && Starts(o.Name, text), o => o.Key + "  " + o.Name, key);
         }
     }
 }

@@ -13,7 +13,7 @@ namespace PForms
         {
             PersonInChargeFilter filter = new PersonInChargeFilter();
             filter.SetOidPCompany(oidPCompany);
-            return Find(showAlways, PersonInCharge.GetPersonInCharges(new List<PersonInChargeFilter> { filter }, null, VDate.MAXDATE, VDate.MAXDATE), p => Starts(p.Key, key), p => p.Key + "  " + p.LongDescription);
+            return Find(showAlways, PersonInCharge.GetPersonInCharges(new List<PersonInChargeFilter> { filter }, null, VDate.MAXDATE, VDate.MAXDATE), p => Starts(p.Key, key), p => p.Key + "  " + p.LongDescription, key);
         }
     }
 }

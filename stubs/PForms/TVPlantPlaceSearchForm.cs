@@ -11,7 +11,7 @@ namespace PForms
 
         public PlantPlace Search(bool showAlways, string companyNumber, string oidPlant)
         {
-            return Find(showAlways, PlantPlace.GetPlantPlaces(oidPlant), p => Starts(p.StandardCompanyNumber, companyNumber), p => p.StandardCompanyNumber + "  " + p.Street + ", " + p.City);
+            return Find(showAlways, PlantPlace.GetPlantPlaces(oidPlant), p => Starts(p.StandardCompanyNumber, companyNumber), p => p.StandardCompanyNumber + "  " + p.Street + ", " + p.City, companyNumber);
         }
     }
 }

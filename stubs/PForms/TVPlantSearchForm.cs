@@ -11,7 +11,7 @@ namespace PForms
 
         public PPlantFoundation Search(bool showAlways, string key, string oidPCompany)
         {
-            return Find(showAlways, PPlantFoundation.GetPlants(oidPCompany), p => Starts(p.PlantKey, key), p => p.PlantKey + "  " + p.LongDescription);
+            return Find(showAlways, PPlantFoundation.GetPlants(oidPCompany), p => Starts(p.PlantKey, key), p => p.PlantKey + "  " + p.LongDescription, key);
         }
     }
 }

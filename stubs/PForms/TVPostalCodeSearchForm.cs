@@ -11,7 +11,7 @@ namespace PForms
 
         public PostalCode Search(bool showAlways, string code, string town)
         {
-            return Find(showAlways, PostalCode.GetPostalCodes(), p => Starts(p.Code, code) && Starts(p.Town, town), p => p.Code + "  " + p.Town);
+            return Find(showAlways, PostalCode.GetPostalCodes(), p => Starts(p.Code, code) && Starts(p.Town, town), p => p.Code + "  " + p.Town, code);
         }
     }
 }

@@ -14,15 +14,15 @@ namespace PForms
         public static readonly Queue<int> Answers = new Queue<int>();
 
         /// <summary>A single match is taken as it is unless the user asked for the list; otherwise the
-        /// matches (or, with none, all candidates) are offered to pick from. Null when nothing is picked.</summary>
-        protected T Find<T>(bool showAlways, IEnumerable<T> candidates, Func<T, bool> match, Func<T, string> row) where T : class
+        /// matches (or, with none, all candidates) are offered to pick from, the row of the given code chosen. Null when nothing is picked.</summary>
+        protected T Find<T>(bool showAlways, IEnumerable<T> candidates, Func<T, bool> match, Func<T, string> row, string code = null) where T : class
         {
             List<T> all = candidates.ToList();
             List<T> hits = all.Where(match).ToList();
             if (hits.Count == 1 && !showAlways) return hits[0];
             List<T> offer = hits.Count > 0 ? hits : all;
             if (offer.Count == 0) return null;
-            int index = Choose(offer.Select(row).ToList());
+            int index = Choose(offer.Select(row).ToList(), code);
             return index >= 0 && index < offer.Count ? offer[index] : null;
         }
 
@@ -31,13 +31,13 @@ namespace PForms
             return string.IsNullOrEmpty(text) || (value ?? "").StartsWith(text, StringComparison.OrdinalIgnoreCase);
         }
 
-        private int Choose(List<string> rows)
+        private int Choose(List<string> rows, string code)
         {
             if (Answers.Count > 0) return Answers.Dequeue();
             if (Environment.GetEnvironmentVariable("HOST_NO_DIALOGS") == "1") return -1;
             ListBox list = new ListBox { Dock = DockStyle.Fill };
             list.Items.AddRange(rows.ToArray());
-            if (list.Items.Count > 0) list.SelectedIndex = 0;
+            VSelectDialog.Choose(list, code);
             list.DoubleClick += (s, e) => { DialogResult = DialogResult.OK; };
             Button ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
             Controls.Clear();

@@ -11,12 +11,12 @@ namespace PForms
 
         public State Search(bool showAlways, string tag, string description)
         {
-            return Find(showAlways, State.GetStates(), s => Starts(s.StateTag, tag) && Starts(s.LongDescription, description), s => s.StateTag + "  " + s.LongDescription);
+            return Find(showAlways, State.GetStates(), s => Starts(s.StateTag, tag) && Starts(s.LongDescription, description), s => s.StateTag + "  " + s.LongDescription, tag);
         }
 
         public State SearchNationality(bool showAlways, string nationality)
         {
-            return Find(showAlways, State.GetStates(), s => Starts(s.Nationality, nationality), s => s.Nationality + "  (" + s.StateTag + ")");
+            return Find(showAlways, State.GetStates(), s => Starts(s.Nationality, nationality), s => s.Nationality + "  (" + s.StateTag + ")", nationality);
         }
     }
 }

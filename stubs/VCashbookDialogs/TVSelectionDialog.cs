@@ -52,7 +52,7 @@ namespace VCashbookDialogs
             mList.SelectionMode = multiple ? SelectionMode.MultiExtended : SelectionMode.One;
             mList.Items.Clear();
             foreach (T c in candidates) mList.Items.Add(Describe(c));
-            mList.SelectedIndex = 0;
+            VSelectDialog.Choose(mList, search);
             if (ShowDialog() != DialogResult.OK) return DialogResult.Cancel;
             foreach (int i in mList.SelectedIndices) mSelected.Add(candidates[i]);
             return mSelected.Count > 0 ? DialogResult.OK : DialogResult.Cancel;

@@ -17,7 +17,7 @@ namespace VNomledgerDialogs
     /// <summary>
     /// The account lookup: an entered code that names exactly one account of the ledger is taken at once;
     /// otherwise (or when asked to show) the accounts matching the filters are offered in a list (all of them when none
-    /// begins with the code), the first one chosen.
+    /// begins with the code), the account of the code chosen, else the first.
     /// Filters are account types, categories (asset, liability, profit, loss) and accounts to leave out.
     /// </summary>
     public partial class TVSelectAccountForm : TVForm
@@ -105,7 +105,7 @@ namespace VNomledgerDialogs
             if (Environment.GetEnvironmentVariable("HOST_NO_DIALOGS") == "1") return DialogResult.Cancel;
             mList.Items.Clear();
             foreach (NominalLedgerItemShort a in mShown) mList.Items.Add(a.Code + "  " + a.ShortName);
-            if (mList.Items.Count > 0) mList.SelectedIndex = 0;
+            VSelectDialog.Choose(mList, code);
             if (ShowDialog() != DialogResult.OK || mList.SelectedIndex < 0) return DialogResult.Cancel;
             foreach (int i in mList.SelectedIndices) mSelectedAccounts.Add(mShown[i]);
             mSelected = mShown[mList.SelectedIndex];

@@ -36,7 +36,7 @@ namespace VPersonalAccountDialogs
             if (mAccounts.Count == 0 && !showForced) { TVMessageDialog.ShowError("Kein Bankkonto " + code + " gefunden."); return DialogResult.Cancel; }
             mList.Items.Clear();
             foreach (BankAccount a in mAccounts) mList.Items.Add(a.Code + "  " + a.Name);
-            if (mList.Items.Count > 0) mList.SelectedIndex = 0;
+            VSelectDialog.Choose(mList, code);
             DialogResult r = ShowDialog();
             mSelected = r == DialogResult.OK && mList.SelectedIndex >= 0 ? mAccounts[mList.SelectedIndex] : null;
             return mSelected == null ? DialogResult.Cancel : r;

@@ -31,7 +31,7 @@ namespace VarCom10
             using (Button ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK })
             {
                 list.Items.AddRange(items.Cast<object>().ToArray());
-                list.SelectedIndex = 0;
+                Choose(list, text);
                 list.DoubleClick += (s, e) => { form.DialogResult = DialogResult.OK; };
                 form.Controls.Add(list);
                 form.Controls.Add(ok);
@@ -41,6 +41,12 @@ namespace VarCom10
                 if (r == DialogResult.OK && list.SelectedIndex >= 0) chosen = items[list.SelectedIndex];
                 return chosen == null ? DialogResult.Cancel : DialogResult.OK;
             }
+        }
+
+        /// <summary>Chooses in a list of "code  name" rows the row of the given code (the cell's), else the first.</summary>
+        public static void Choose(ListBox list, string code)
+        {
+            if (list.Items.Count > 0) list.SelectedIndex = Math.Max(0, list.FindString((code ?? "").Trim() + " "));
         }
 
         /// <summary>Gives a selection dialog an "Abbrechen" button, also pressed by Escape: the dialog is left with Cancel.</summary>
