@@ -139,6 +139,14 @@ namespace Tests
             Open("TVCostingAnalysisCompanyForm");
             Search.CostTypeBaseEditPanel.TypeText("4500");
             Search.CostTypeBaseEditPanel.PerformExit();
+            // The button lists all cost types, opening on the one chosen: OK keeps it.
+            string noDialogs = Environment.GetEnvironmentVariable("HOST_NO_DIALOGS");
+            Environment.SetEnvironmentVariable("HOST_NO_DIALOGS", null);
+            EventHandler user = (o, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Text == "Kostenart" && f.Visible)?.AcceptButton.PerformClick();
+            System.Windows.Forms.Application.Idle += user;
+            try { Search.CostTypeBaseEditPanel.PerformButtonClick(); }
+            finally { System.Windows.Forms.Application.Idle -= user; Environment.SetEnvironmentVariable("HOST_NO_DIALOGS", noDialogs); }
+            Assert.Equal("4500", Search.CostTypeBaseEditPanel.Text);
             Assert.Equal(new[] { "EUR", "USD" }, Search.CurrencyComboBox.Items.Cast<string>());
             Search.CurrencyComboBox.SelectedIndex = 1;
             RunPeriod(0, 2);

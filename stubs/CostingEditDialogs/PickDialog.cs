@@ -1,5 +1,6 @@
 // Stand-in for the host's costing dialogs (CostingEditDialogs): the small search forms pick one of
-// the objects matching what was typed: a single match is taken without asking; else a list is shown
+// the objects matching what was typed: a single match is taken without asking; else a list is shown, on the
+// typed code or, with none typed, on the chosen one (the current one where the caller hands it in)
 // (with HOST_NO_DIALOGS=1 the first match is taken, none cancels).
 using System;
 using System.Collections.Generic;
@@ -10,7 +11,7 @@ namespace CostingEditDialogs
 {
     internal static class PickDialog
     {
-        public static T Pick<T>(string title, List<T> all, Func<T, string> code, Func<T, string> text, string typed, bool forced, out DialogResult result) where T : class
+        public static T Pick<T>(string title, List<T> all, Func<T, string> code, Func<T, string> text, string typed, bool forced, out DialogResult result, string chosen = null) where T : class
         {
             typed = (typed ?? "").Trim();
             List<T> matches = all.Where(o => typed.Length == 0 || code(o).StartsWith(typed, StringComparison.OrdinalIgnoreCase)).ToList();
@@ -31,7 +32,7 @@ namespace CostingEditDialogs
                 f.AcceptButton = ok;
                 VarCom10.VSelectDialog.AddCancel(f);
                 list.DoubleClick += (s, e) => { f.DialogResult = DialogResult.OK; };
-                VarCom10.VSelectDialog.Choose(list, typed);
+                VarCom10.VSelectDialog.Choose(list, typed.Length > 0 ? typed : chosen);
                 result = f.ShowDialog();
                 if (result != DialogResult.OK || list.SelectedIndex < 0) { result = DialogResult.Cancel; return null; }
                 return (matches.Count > 0 ? matches : all)[list.SelectedIndex];
