@@ -13,5 +13,11 @@ using NomledgerHelpers;
 
 namespace NomledgerWrapper
 {
-    public partial class SequenceNoShort { }
+    /// <summary>A number range of a company, such as an Italian company's tax register.</summary>
+    public partial class SequenceNoShort : BoBase
+    {
+        public string OidCompany;
+        public string Code = "";
+        public string Name = "";
+    }
 }
