@@ -194,7 +194,7 @@ namespace Tests
 
             // An Austrian company's ledger shows the transitory account and its preset, an Italian one's ritenuta and
             // tax register: an account taken by F4 and an entry picked from the cell's list are kept after saving and reopening.
-            void Pick(int col, int row, string text)
+            void PickSaveAndReopen(int col, int row, string text)
             {
                 grid.CurrentCell = grid[col, row];
                 Assert.True(grid.IsCurrentCellInEditMode || grid.BeginEdit(true));
@@ -212,14 +212,14 @@ namespace Tests
             int ec = Column(grid, 0).IndexOf("IGE20");
             VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("3550");
             grid.InvokeDetail(13, ec);
-            Pick(14, ec, "Debit");
+            PickSaveAndReopen(14, ec, "Debit");
             Assert.Equal(new[] { "3550", "Debit" }, new[] { grid.GetCellValueAsString(13, ec), grid.GetCellValueAsString(14, ec) });
             mMain.Execute("BackAction");
             mDoc.FirmaComboBox.SelectedIndex = 4;
             mMain.Execute("DetailAction");
             Assert.True(grid.Columns[8].Visible && grid.Columns[16].Visible && !grid.Columns[13].Visible);
             ec = Column(grid, 0).IndexOf("RC22");
-            Pick(16, ec, "V2 Registro integrazioni");
+            PickSaveAndReopen(16, ec, "V2 Registro integrazioni");
             Assert.Equal("V2 Registro integrazioni", grid.GetCellValueAsString(16, ec));
         }
 
