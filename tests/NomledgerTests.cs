@@ -209,6 +209,16 @@ namespace Tests
             grid.EditingControl.Text = "1800";
             grid.NotifyCurrentCellDirty(true);
             grid.EndEdit();
+            // F4 on a code being typed opens one list, F4's own: the second pick is left.
+            VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("1800");
+            VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("1600");
+            grid.CurrentCell = grid[5, chf];
+            Assert.True(grid.IsCurrentCellInEditMode || grid.BeginEdit(true));
+            grid.EditingControl.Text = "1";
+            grid.NotifyCurrentCellDirty(true);
+            grid.InvokeDetail(5, chf);
+            Assert.Equal("1600", VNomledgerDialogs.TVSelectAccountForm.Picks.Dequeue());
+            Assert.Equal("1800", grid.GetCellValueAsString(5, chf));
             // A bank account is no profit or loss account, so it cannot be the rounding account.
             VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("1800");
             grid.InvokeDetail(2, chf);

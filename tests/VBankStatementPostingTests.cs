@@ -267,6 +267,13 @@ namespace Tests
             finally { Environment.SetEnvironmentVariable("HOST_NO_DIALOGS", noDialogs); }
             Assert.Empty(TVForm.DialogHandlers);
             Assert.Equal("6800", Uncleared.GetCellValueAsString(2, 0));
+            // An account picked with "Select Personal Account" opens no second list, and the next code typed is looked up.
+            VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("6805");
+            Uncleared.CurrentCell = Uncleared[2, 0];
+            mDoc.EntriesFrame.VBSPTransferFieldDataShortListFrame_1.SelectPersonalAccountAction.DoExecute();
+            Assert.Equal("Zinsen", Uncleared.GetCellValueAsString(3, 0));
+            Type(Uncleared, 2, 0, "6800");
+            Assert.Equal("Bankgebühren", Uncleared.GetCellValueAsString(3, 0));
             // An account with costing is OK only once a cost centre is given (F4 or typed), no longer when it is cleared.
             Assert.False(Uncleared.GetCellValueAsBool(9, 0), "OK before a cost centre");
             Uncleared.InvokeDetail(32, 0);

@@ -36,7 +36,7 @@ namespace VarCom10
             get { if (mColumnHide == null) mColumnHide = new StringCollection(); while (mColumnHide.Count < ColumnCount) mColumnHide.Add("true"); return mColumnHide; }
             set { mColumnHide = value; }
         }
-        public bool EditorMode { get; set; }
+        public virtual bool EditorMode { get; set; }
         public int FixedCols { get; set; }
         public ImageList GridImages { get; set; }
         public bool ShowMaxMinDate { get; set; }
@@ -249,6 +249,33 @@ namespace VarCom10
         private bool mRefused;
         private object mKept;
 
+        /// <summary>The current cell and its value as the editor was switched off.</summary>
+        private DataGridViewCell mOffCell;
+        private string mOffValue;
+        /// <summary>F4 leaves the editor without its exit lookup: the typed code is looked up once, by F4's own lookup.</summary>
+        private bool mDetailKey;
+
+        /// <summary>
+        /// Switched off, the editor leaves the current cell to the program, which may write it (as after a pick);
+        /// switched on again, a lookup cell so changed is looked up once, as a value typed into it is.
+        /// </summary>
+        public override bool EditorMode
+        {
+            get { return base.EditorMode; }
+            set
+            {
+                DataGridViewCell cell = CurrentCell, off = mOffCell;
+                string offValue = mOffValue, now = cell == null ? null : GetCellValueAsString(cell.ColumnIndex, cell.RowIndex);
+                mOffCell = value ? null : cell;
+                mOffValue = now;
+                base.EditorMode = value;
+                if (!value || cell == null || cell != off || now == offValue || mState == null || !IsLookupCell(cell.ColumnIndex, cell.RowIndex)) return;
+                string s = now;
+                mState.GridDetailInvoked(cell.ColumnIndex, cell.RowIndex, ref s, false);
+                if (s != now) SetCellValue(cell.ColumnIndex, cell.RowIndex, s);
+            }
+        }
+
         public void SetState(VBaseListState state) { mState = state; }
         public VBaseListState GetState() { return mState; }
 
@@ -290,7 +317,7 @@ namespace VarCom10
             try
             {
                 mState.GridEditorExit(e.ColumnIndex, e.RowIndex, ref value, ref valid);
-                if (valid && value.Trim().Length > 0 && mEditStart == start && IsLookupCell(e.ColumnIndex, e.RowIndex))
+                if (valid && value.Trim().Length > 0 && mEditStart == start && !mDetailKey && IsLookupCell(e.ColumnIndex, e.RowIndex))
                 {
                     mState.GridDetailInvoked(e.ColumnIndex, e.RowIndex, ref value, false);
                     mState.GridEditorExit(e.ColumnIndex, e.RowIndex, ref value, ref valid);
@@ -375,7 +402,7 @@ namespace VarCom10
         public void InvokeDetail(int col, int row)
         {
             if (mState == null || !mState.GridIsCellEditable(col, row)) return;
-            if (IsCurrentCellInEditMode) EndEdit();
+            if (IsCurrentCellInEditMode) { mDetailKey = true; try { EndEdit(); } finally { mDetailKey = false; } }
             string typed = GetCellValueAsString(col, row), s = typed;
             mState.GridDetailInvoked(col, row, ref s, true);
             bool valid = true;
