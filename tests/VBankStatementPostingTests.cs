@@ -267,9 +267,9 @@ namespace Tests
             finally { Environment.SetEnvironmentVariable("HOST_NO_DIALOGS", noDialogs); }
             Assert.Empty(TVForm.DialogHandlers);
             Assert.Equal("6800", Uncleared.GetCellValueAsString(2, 0));
-            // An account picked with "Select Personal Account" opens no second list, and the next code typed is looked up.
+            // An account picked with "Select Personal Account" (from the entry's name cell) opens no second list, and the next code typed is looked up.
             VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("6805");
-            Uncleared.CurrentCell = Uncleared[2, 0];
+            Uncleared.CurrentCell = Uncleared[10, 0];
             mDoc.EntriesFrame.VBSPTransferFieldDataShortListFrame_1.SelectPersonalAccountAction.DoExecute();
             Assert.Equal("Zinsen", Uncleared.GetCellValueAsString(3, 0));
             Type(Uncleared, 2, 0, "6800");

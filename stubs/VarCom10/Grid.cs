@@ -75,6 +75,7 @@ namespace VarCom10
             bool f = mFilling; mFilling = true;
             DataGridViewCell cell = Rows[row].Cells[col];
             cell.Value = value;
+            mWritten = cell;
             if (list != null) { mCellLists.Remove(cell); mCellLists.Add(cell, list); }
             // An editor open on the cell shows the new value (else leaving it would write back what it opened with),
             // and is opened again where the cell now offers another editor (a text editor opened on a new row before its list was known).
@@ -86,6 +87,9 @@ namespace VarCom10
             }
             mFilling = f;
         }
+
+        /// <summary>The cell the program wrote last.</summary>
+        protected DataGridViewCell mWritten;
 
         /// <summary>The string list each cell's text was last written from.</summary>
         protected readonly System.Runtime.CompilerServices.ConditionalWeakTable<DataGridViewCell, TTntStringList> mCellLists = new System.Runtime.CompilerServices.ConditionalWeakTable<DataGridViewCell, TTntStringList>();
@@ -249,28 +253,34 @@ namespace VarCom10
         private bool mRefused;
         private object mKept;
 
-        /// <summary>The current cell and its value as the editor was switched off.</summary>
-        private DataGridViewCell mOffCell;
-        private string mOffValue;
+        /// <summary>The current row's values as the editor was switched off.</summary>
+        private string[] mOffRow;
+        private int mOffRowIndex;
         /// <summary>F4 leaves the editor without its exit lookup: the typed code is looked up once, by F4's own lookup.</summary>
         private bool mDetailKey;
 
         /// <summary>
-        /// Switched off, the editor leaves the current cell to the program, which may write it (as after a pick);
-        /// switched on again, a lookup cell so changed is looked up once, as a value typed into it is.
+        /// Switched off, the editor leaves the current row to the program, which may write it (as after a pick);
+        /// switched on again, the lookup cell the program wrote last, where that changed it, is looked up once, as a value typed into it is.
         /// </summary>
         public override bool EditorMode
         {
             get { return base.EditorMode; }
             set
             {
-                DataGridViewCell cell = CurrentCell, off = mOffCell;
-                string offValue = mOffValue, now = cell == null ? null : GetCellValueAsString(cell.ColumnIndex, cell.RowIndex);
-                mOffCell = value ? null : cell;
-                mOffValue = now;
+                string[] off = mOffRow;
+                DataGridViewCell cell = mWritten;
+                mOffRow = null; mWritten = null;
                 base.EditorMode = value;
-                if (!value || cell == null || cell != off || now == offValue || mState == null || !IsLookupCell(cell.ColumnIndex, cell.RowIndex)) return;
-                string s = now;
+                if (!value && CurrentCell != null)
+                {
+                    mOffRowIndex = CurrentCell.RowIndex;
+                    mOffRow = new string[ColumnCount];
+                    for (int c = 0; c < ColumnCount; c++) mOffRow[c] = GetCellValueAsString(c, mOffRowIndex);
+                }
+                if (!value || off == null || cell == null || cell.RowIndex != mOffRowIndex || mState == null) return;
+                string now = GetCellValueAsString(cell.ColumnIndex, cell.RowIndex), s = now;
+                if (now == off[cell.ColumnIndex] || !IsLookupCell(cell.ColumnIndex, cell.RowIndex)) return;
                 mState.GridDetailInvoked(cell.ColumnIndex, cell.RowIndex, ref s, false);
                 if (s != now) SetCellValue(cell.ColumnIndex, cell.RowIndex, s);
             }
