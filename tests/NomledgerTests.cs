@@ -216,7 +216,8 @@ namespace Tests
             Assert.True(grid.IsCurrentCellInEditMode || grid.BeginEdit(true));
             grid.EditingControl.Text = "1";
             grid.NotifyCurrentCellDirty(true);
-            grid.InvokeDetail(5, chf);
+            Message f4 = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr)Keys.F4, IntPtr.Zero);
+            Assert.True(grid.EditingControl.PreProcessMessage(ref f4));
             Assert.Equal("1600", VNomledgerDialogs.TVSelectAccountForm.Picks.Dequeue());
             Assert.Equal("1800", grid.GetCellValueAsString(5, chf));
             // A bank account is no profit or loss account, so it cannot be the rounding account.
