@@ -36,7 +36,7 @@ namespace VarCom10
             get { if (mColumnHide == null) mColumnHide = new StringCollection(); while (mColumnHide.Count < ColumnCount) mColumnHide.Add("true"); return mColumnHide; }
             set { mColumnHide = value; }
         }
-        public bool EditorMode { get; set; }
+        public virtual bool EditorMode { get; set; }
         public int FixedCols { get; set; }
         public ImageList GridImages { get; set; }
         public bool ShowMaxMinDate { get; set; }
@@ -75,6 +75,7 @@ namespace VarCom10
             bool f = mFilling; mFilling = true;
             DataGridViewCell cell = Rows[row].Cells[col];
             cell.Value = value;
+            mWritten = cell;
             if (list != null) { mCellLists.Remove(cell); mCellLists.Add(cell, list); }
             // An editor open on the cell shows the new value (else leaving it would write back what it opened with),
             // and is opened again where the cell now offers another editor (a text editor opened on a new row before its list was known).
@@ -86,6 +87,9 @@ namespace VarCom10
             }
             mFilling = f;
         }
+
+        /// <summary>The cell the program wrote last.</summary>
+        protected DataGridViewCell mWritten;
 
         /// <summary>The string list each cell's text was last written from.</summary>
         protected readonly System.Runtime.CompilerServices.ConditionalWeakTable<DataGridViewCell, TTntStringList> mCellLists = new System.Runtime.CompilerServices.ConditionalWeakTable<DataGridViewCell, TTntStringList>();
@@ -249,6 +253,39 @@ namespace VarCom10
         private bool mRefused;
         private object mKept;
 
+        /// <summary>The current row's values as the editor was switched off.</summary>
+        private string[] mOffRow;
+        private int mOffRowIndex;
+        /// <summary>F4 leaves the editor without its exit lookup: the typed code is looked up once, by F4's own lookup.</summary>
+        private bool mDetailKey;
+
+        /// <summary>
+        /// Switched off, the editor leaves the current row to the program, which may write it (as after a pick);
+        /// switched on again, the lookup cell the program wrote last, where that changed it, is looked up once, as a value typed into it is.
+        /// </summary>
+        public override bool EditorMode
+        {
+            get { return base.EditorMode; }
+            set
+            {
+                string[] off = mOffRow;
+                DataGridViewCell cell = mWritten;
+                mOffRow = null; mWritten = null;
+                base.EditorMode = value;
+                if (!value && CurrentCell != null)
+                {
+                    mOffRowIndex = CurrentCell.RowIndex;
+                    mOffRow = new string[ColumnCount];
+                    for (int c = 0; c < ColumnCount; c++) mOffRow[c] = GetCellValueAsString(c, mOffRowIndex);
+                }
+                if (!value || off == null || cell == null || cell.RowIndex != mOffRowIndex || mState == null) return;
+                string now = GetCellValueAsString(cell.ColumnIndex, cell.RowIndex), s = now;
+                if (now == off[cell.ColumnIndex] || !IsLookupCell(cell.ColumnIndex, cell.RowIndex)) return;
+                mState.GridDetailInvoked(cell.ColumnIndex, cell.RowIndex, ref s, false);
+                if (s != now) SetCellValue(cell.ColumnIndex, cell.RowIndex, s);
+            }
+        }
+
         public void SetState(VBaseListState state) { mState = state; }
         public VBaseListState GetState() { return mState; }
 
@@ -290,7 +327,7 @@ namespace VarCom10
             try
             {
                 mState.GridEditorExit(e.ColumnIndex, e.RowIndex, ref value, ref valid);
-                if (valid && value.Trim().Length > 0 && mEditStart == start && IsLookupCell(e.ColumnIndex, e.RowIndex))
+                if (valid && value.Trim().Length > 0 && mEditStart == start && !mDetailKey && IsLookupCell(e.ColumnIndex, e.RowIndex))
                 {
                     mState.GridDetailInvoked(e.ColumnIndex, e.RowIndex, ref value, false);
                     mState.GridEditorExit(e.ColumnIndex, e.RowIndex, ref value, ref valid);
@@ -375,7 +412,7 @@ namespace VarCom10
         public void InvokeDetail(int col, int row)
         {
             if (mState == null || !mState.GridIsCellEditable(col, row)) return;
-            if (IsCurrentCellInEditMode) EndEdit();
+            if (IsCurrentCellInEditMode) { mDetailKey = true; try { EndEdit(); } finally { mDetailKey = false; } }
             string typed = GetCellValueAsString(col, row), s = typed;
             mState.GridDetailInvoked(col, row, ref s, true);
             bool valid = true;
