@@ -16,8 +16,8 @@ namespace VNomledgerDialogs
 {
     /// <summary>
     /// The account lookup: an entered code that names exactly one account of the ledger is taken at once;
-    /// otherwise (or when asked to show) the accounts matching the filters are offered in a list (all of them when none
-    /// begins with the code), the account of the code chosen, else the first.
+    /// otherwise (or when asked to show) the accounts matching the filters that begin with the code are offered in a list
+    /// (all of them when none does, or when the code names one, which is then chosen), the first chosen otherwise.
     /// Filters are account types, categories (asset, liability, profit, loss) and accounts to leave out.
     /// </summary>
     public partial class TVSelectAccountForm : TVForm
@@ -93,7 +93,7 @@ namespace VNomledgerDialogs
             mSelected = null; mSelectedAccounts.Clear();
             NominalLedgerItemShort exact = candidates.Find(a => a.Code == code);
             if (exact != null && !mustShow) { mSelected = exact; mSelectedAccounts.Add(exact); return DialogResult.OK; }
-            mShown = code.Length == 0 || mustShow ? candidates : candidates.FindAll(a => a.Code.Value.StartsWith(code));
+            mShown = code.Length == 0 || exact != null ? candidates : candidates.FindAll(a => a.Code.Value.StartsWith(code));
             if (mShown.Count == 0) mShown = candidates;
             if (Picks.Count > 0)
             {
