@@ -290,6 +290,10 @@ namespace Tests
             EditingFrame.PersNumberVEditPanel.Text = "1011";
             EditingFrame.PersNumberVEditPanel.PerformExit();
             Assert.Equal("Keller, Frieda", EditingFrame.SurnameVEdit.Text);
+            // The search button lists the employee shown, who can be chosen again.
+            PForms.TVEmployeeSearchForm.Answers.Enqueue(1011);
+            EditingFrame.PersNumberVEditPanel.PerformButtonClick();
+            Assert.Equal("Keller, Frieda", EditingFrame.SurnameVEdit.Text);
             mMain.Execute("ReloadAction");
             Assert.Equal(new[] { "1011" }, Column(EditingFrame.Grid, 0));
 

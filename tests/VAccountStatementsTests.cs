@@ -192,6 +192,14 @@ namespace Tests
             accounts.EditingControl.Text = "1000";
             accounts.EndEdit();
             Application.DoEvents();
+            // Part of a code typed over a listed account: the account picked from the list shows in its place.
+            accounts.CurrentCell = accounts[0, 0];
+            Assert.True(accounts.IsCurrentCellInEditMode || accounts.BeginEdit(true));
+            accounts.EditingControl.Text = "16";
+            VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("1600");
+            accounts.EndEdit();
+            Application.DoEvents();
+            Assert.Equal("1600", accounts.GetCellValueAsString(0, 0));
             // A code the lookup finds nothing for is refused and does not stay in its cell.
             accounts.CurrentCell = accounts[0, 2];
             Assert.True(accounts.IsCurrentCellInEditMode || accounts.BeginEdit(true));
@@ -200,10 +208,10 @@ namespace Tests
             Application.DoEvents();
             Assert.Equal("", accounts.GetCellValueAsString(0, 2));
             Assert.True(mMain.Execute("SaveAction"));
-            Assert.Equal(new[] { "1400", "1000" }, Store.Find<AccountStatements>("TYPE_NOMLEDGER-A").GetFilter().Accounts);
+            Assert.Equal(new[] { "1600", "1000" }, Store.Find<AccountStatements>("TYPE_NOMLEDGER-A").GetFilter().Accounts);
             mMain.Execute("BackAction");
             mMain.Execute("DetailAction");
-            Assert.Equal(new[] { "1000", "1400" }, Enumerable.Range(0, accounts.GetRowCount()).Select(r => accounts.GetCellValueAsString(0, r)));
+            Assert.Equal(new[] { "1000", "1600" }, Enumerable.Range(0, accounts.GetRowCount()).Select(r => accounts.GetCellValueAsString(0, r)));
             // Reopened, the list gets a row for another code as the user moves down past its last row.
             Action down = () => typeof(DataGridView).GetMethod("ProcessDataGridViewKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(accounts, new object[] { new KeyEventArgs(Keys.Down) });
             accounts.CurrentCell = accounts[0, 1];
@@ -214,7 +222,7 @@ namespace Tests
             accounts.EditingControl.Text = "1200";
             // Saved with the cell still open: the code typed is looked up and saved.
             Assert.True(mMain.Execute("SaveAction"));
-            Assert.Equal(new[] { "1000", "1400", "1200" }, Store.Find<AccountStatements>("TYPE_NOMLEDGER-A").GetFilter().Accounts);
+            Assert.Equal(new[] { "1000", "1600", "1200" }, Store.Find<AccountStatements>("TYPE_NOMLEDGER-A").GetFilter().Accounts);
             // Rows added and left empty go with Neu laden, and the shorter list shows from its first row again.
             down(); down(); down(); down();
             Assert.True(mMain.Execute("ReloadAction"));

@@ -32,7 +32,7 @@ namespace PForms
         {
             mFound = Store.Where<EmployeeShort>(e => (company == null || e.CompanyOid == company.ObjectID)
                 && (string.IsNullOrEmpty(personnelNumber) || e.PersonnelNumber.ToString().StartsWith(personnelNumber.Trim()))
-                && (string.IsNullOrEmpty(surname) || e.Surname.StartsWith(surname))).OrderBy(e => e.PersonnelNumber).ToList();
+                && (string.IsNullOrEmpty(surname) || (e.Surname + ", " + e.Firstname).StartsWith(surname.Trim()))).OrderBy(e => e.PersonnelNumber).ToList();
             mSelected = null;
             if (Answers.Count > 0)
             {

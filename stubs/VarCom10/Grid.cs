@@ -18,6 +18,9 @@ namespace VarCom10
         protected string mEditStart;
         /// <summary>While the state checks a left editor, moves to another cell wait until the grid has left it.</summary>
         protected bool mValidating;
+        /// <summary>An edit the state refused or changed, and the value its cell keeps (Mono's CommitEdit takes the typed text whatever the editor then shows).</summary>
+        protected bool mRefused;
+        protected object mKept;
 
         public VGrid()
         {
@@ -84,6 +87,8 @@ namespace VarCom10
                 RefreshEdit();
                 if (EditingControl != null && EditingControl.GetType() != cell.EditType) { EndEdit(); BeginEdit(true); }
                 mEditStart = GetCellValueAsString(col, row);
+                // Written while the state checks the editor being left: the cell keeps this value, not the text typed.
+                if (mValidating) { mKept = value; mRefused = true; }
             }
             mFilling = f;
         }
@@ -249,9 +254,6 @@ namespace VarCom10
     {
         private VBaseListState mState;
         private bool mUntouched;
-        /// <summary>An edit the state refused or changed, and the value its cell keeps (Mono's CommitEdit takes the typed text whatever the editor then shows).</summary>
-        private bool mRefused;
-        private object mKept;
 
         /// <summary>The current row's values as the editor was switched off.</summary>
         private string[] mOffRow;
