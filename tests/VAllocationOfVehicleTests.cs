@@ -34,6 +34,7 @@ namespace Tests
             Store.Add(new User { ObjectID = "anna", Name = "Anna Meier" });
             Store.Add(new User { ObjectID = "bernd", Name = "Bernd Schulz" });
             Store.Add(new FinancialYear { ObjectID = "FY26", Company = muster, Name = "2026", From = new VDate(2026, 1, 1), Until = new VDate(2026, 12, 31) });
+            Store.Add(new TaxCodeShort { ObjectID = "T1", Code = new VString("U19") });
             Store.Add(new SequenceNumberForAccountCleanup { CompanyOID = "1", Code = "AV1", Name = "Vehicle costs" });
             Store.Add(new AnalysisCodeTable { Company = muster, Category = AnalysisCodeCategoryEnum.PersAccountOpenItem, Code = "Vehicle" });
             OpenItem("R-1001", 250m, "ZH-101");
@@ -164,6 +165,19 @@ namespace Tests
             Assert.Equal(1, DetailFrame.AllocationMethodComboBox.SelectedIndex);
             Assert.Equal("6500", DetailFrame.VNominalLedgerSelectionPanel1.FromNominalAccountVEditPanel.Text);
             Assert.False(DetailFrame.AllocationMethodComboBox.Enabled);
+
+            // A session that selects its accounts by a tax code alone shows that tax code again.
+            Assert.True(mMain.Execute("BackAction"));
+            Assert.True(mMain.Execute("NewAction"));
+            DetailFrame.NameEdit.Text = "Fleet taxed";
+            DetailFrame.VNominalLedgerSelectionPanel1.TaxCodeGrid.SetCellValue(0, 0, "U19");
+            Assert.True(mMain.Execute("SaveAction"));
+            Assert.True(mMain.Execute("BackAction"));
+            mMain.Execute("ReloadAction");
+            WaitLoaded();
+            SelectSession("Fleet taxed");
+            Assert.True(mMain.Execute("DetailAction"));
+            Assert.Equal("U19", DetailFrame.VNominalLedgerSelectionPanel1.TaxCodeGrid.GetCellValueAsString(0, 0));
         }
 
         [Fact]

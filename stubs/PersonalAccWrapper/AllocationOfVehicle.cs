@@ -148,7 +148,7 @@ namespace PersonalAccWrapper
 
         public bool HasSequenceNumber { get { return !string.IsNullOrEmpty(SequenceNumber); } }
 
-        public bool HasNominalAccountSelection { get { return FromAccount.Length > 0 || ToAccount.Length > 0 || (mSelection != null && mSelection.NLAccounts.Count > 0); } }
+        public bool HasNominalAccountSelection { get { return mSelection != null || FromAccount.Length > 0 || ToAccount.Length > 0; } }
         /// <summary>The accounts the session takes (a copy); its code range is kept in FromAccount/ToAccount.</summary>
         public NominalAccountSelection NominalAccountSelectionProp
         {
