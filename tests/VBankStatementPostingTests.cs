@@ -291,6 +291,11 @@ namespace Tests
             Assert.Empty(TVForm.DialogHandlers);
             Assert.Equal("6800", Uncleared.GetCellValueAsString(2, 0));
             // An account picked with "Select Personal Account" (from the entry's name cell) opens no second list, and the next code typed is looked up.
+            // The right click that opens the menu over a tick cell (return debit note) leaves the tick.
+            System.Drawing.Rectangle tick = Uncleared.GetCellDisplayRectangle(6, 0, false);
+            foreach (string m in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(System.Windows.Forms.DataGridView).GetMethod(m, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Uncleared, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Right, 1, tick.X + 5, tick.Y + 5, 0) });
+            Assert.False(Uncleared.GetCellValueAsBool(6, 0), "a right click flipped the tick");
             VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("6805");
             Uncleared.CurrentCell = Uncleared[10, 0];
             mDoc.EntriesFrame.VBSPTransferFieldDataShortListFrame_1.SelectPersonalAccountAction.DoExecute();
