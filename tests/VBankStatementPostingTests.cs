@@ -233,6 +233,14 @@ namespace Tests
             types.SelectedIndex = types.Items.IndexOf("Debitor");
             typeof(System.Windows.Forms.ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(types, new object[] { EventArgs.Empty });
             Type(Uncleared, 4, 0, "9");
+            // A starting supplier typed on a Kreditor entry shows its short name.
+            Uncleared.CurrentCell = Uncleared[1, 1];
+            Assert.True(Uncleared.IsCurrentCellInEditMode || Uncleared.BeginEdit(true), "the account type cell does not open");
+            types = (System.Windows.Forms.ComboBox)Uncleared.EditingControl;
+            types.SelectedIndex = types.Items.IndexOf("Kreditor");
+            typeof(System.Windows.Forms.ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(types, new object[] { EventArgs.Empty });
+            Type(Uncleared, 2, 1, "70001");
+            Assert.Equal("Gamma", Uncleared.GetCellValueAsString(3, 1));
             mMain.Execute("SaveAction");
             mMain.Execute("ReloadAction");
             Assert.Equal("900", Uncleared.GetCellValueAsString(4, 0));
