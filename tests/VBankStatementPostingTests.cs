@@ -241,6 +241,23 @@ namespace Tests
             typeof(System.Windows.Forms.ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(types, new object[] { EventArgs.Empty });
             Type(Uncleared, 2, 1, "70001");
             Assert.Equal("Gamma", Uncleared.GetCellValueAsString(3, 1));
+            // "Select Personal Account" on the filled cell lists all suppliers (the cell's chosen): the last one is taken.
+            string noDialogs = Environment.GetEnvironmentVariable("HOST_NO_DIALOGS");
+            Environment.SetEnvironmentVariable("HOST_NO_DIALOGS", null);
+            EventHandler last = null;
+            last = (o, e) =>
+            {
+                System.Windows.Forms.Form f = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().LastOrDefault(x => x.Modal);
+                if (f == null) return;
+                System.Windows.Forms.Application.Idle -= last;
+                System.Windows.Forms.ListBox list = f.Controls.OfType<System.Windows.Forms.ListBox>().Single();
+                list.SelectedIndex = list.Items.Count - 1;
+                f.AcceptButton.PerformClick();
+            };
+            System.Windows.Forms.Application.Idle += last;
+            try { mDoc.EntriesFrame.VBSPTransferFieldDataShortListFrame_1.SelectPersonalAccountAction.DoExecute(); }
+            finally { Environment.SetEnvironmentVariable("HOST_NO_DIALOGS", noDialogs); System.Windows.Forms.Application.Idle -= last; }
+            Assert.Equal("70002 Delta", Uncleared.GetCellValueAsString(2, 1) + " " + Uncleared.GetCellValueAsString(3, 1));
             mMain.Execute("SaveAction");
             mMain.Execute("ReloadAction");
             Assert.Equal("900", Uncleared.GetCellValueAsString(4, 0));
@@ -319,10 +336,15 @@ namespace Tests
             Type(Uncleared, 32, 0, "100");
             Assert.Equal("100", Uncleared.GetCellValueAsString(32, 0));
             Assert.True(Uncleared.GetCellValueAsBool(9, 0), "not OK after a cost centre typed");
+            // F4 on the filled cell lists all centres (the cell's chosen): the other one is picked.
+            Store.Add(new BasicCostingWrapper.CostCentreBase { OidCompany = "1", Code = "200", Name = "Fertigung" });
+            VCashbookDialogs.SelectionAnswers.Rows.Enqueue(new[] { 1 });
+            Uncleared.InvokeDetail(32, 0);
+            Assert.Equal("200", Uncleared.GetCellValueAsString(32, 0));
             mMain.Execute("SaveAction");
             Assert.Equal(BankStatementAllocationTypeEnum.bsatvNichtZugeordnet, mFees.AllocationType);
             Assert.Equal("6800", mFees.NominalAccount.Code);
-            Assert.Equal("100", mFees.CostCentre.Code);
+            Assert.Equal("200", mFees.CostCentre.Code);
             Assert.Equal(BankStatementTaxTypeEnum.btsverTaxFree, mFees.TaxType);
             // Another account type takes the account away: the entry is no longer OK, so neither listed as allocated nor posted.
             Assert.Equal(BankStatementEntryStateEnum.bsesOK, mFees.BankStatementEntryState);

@@ -16,11 +16,12 @@ namespace PersonalAccWrapper
         public void SetPersonalAccountType(PersonalAccountTypeEnum type) { mType = type; }
         public string GetCode() { return mCode; }
 
-        /// <summary>The company's accounts of the type; a code narrows them to those starting with it.</summary>
+        /// <summary>The company's accounts of the type; a code narrows them to those starting with it, unless it names one (the list of a filled cell offers all, it chosen).</summary>
         public List<PersonalAccountShort> Find()
         {
-            return Store.Where<PersonalAccountShort>(a => (mCompany == null || (a.Company != null && a.Company.ObjectID == mCompany.ObjectID))
-                && (mType == null || a.Type == mType) && a.GetCode().StartsWith(mCode)).OrderBy(a => a.Code).ToList();
+            List<PersonalAccountShort> all = Store.Where<PersonalAccountShort>(a => (mCompany == null || (a.Company != null && a.Company.ObjectID == mCompany.ObjectID))
+                && (mType == null || a.Type == mType)).OrderBy(a => a.Code).ToList();
+            return all.Exists(a => a.Code == mCode) ? all : all.FindAll(a => a.GetCode().StartsWith(mCode));
         }
 
         public void Dispose() { }
