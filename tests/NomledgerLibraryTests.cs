@@ -176,6 +176,11 @@ namespace Tests
         {
             TVBatchListPanel panel = mDoc.BatchListPanel;
             Assert.Equal(new[] { "1", "3" }, BatchNumbers());
+            // The right click that opens a batch's menu over its Select tick leaves the tick.
+            System.Drawing.Rectangle tick = panel.Grid.GetCellDisplayRectangle(0, 1, false);
+            foreach (string m in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(System.Windows.Forms.DataGridView).GetMethod(m, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(panel.Grid, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Right, 1, tick.X + tick.Width / 2, tick.Y + tick.Height / 2, 0) });
+            Assert.False((bool)panel.Grid[0, 1].EditedFormattedValue, "a right click ticked the batch");
             // Search: the closed batches.
             panel.StateComboBox.SelectedIndex = (int)BatchStateEnum.Closed;
             Assert.True(mMain.Execute("ReloadAction"));

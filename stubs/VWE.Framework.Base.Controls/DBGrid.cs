@@ -118,6 +118,11 @@ namespace VWE.Framework.Base.Controls
             OnResize(EventArgs.Empty);
         }
 
+        /// <summary>A right click (the one that opens the menu) ticks no check box (Mono's check box cell flips on any click of its content).</summary>
+        private bool mRightClick;
+        protected override void OnMouseClick(MouseEventArgs e) { mRightClick = e.Button == MouseButtons.Right; try { base.OnMouseClick(e); } finally { mRightClick = false; } }
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e) { if (!mRightClick) base.OnCellContentClick(e); }
+
         /// <summary>F4 reaches the grid also while a cell's editor has the keyboard (a combo box's editor keeps it).</summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {

@@ -28,16 +28,15 @@ namespace VarCom10
 
         protected virtual VCellFormatter CellFormatterAt(int col, int row) { VCellFormatter f = null; if (VOnFormatCell != null) VOnFormatCell(col, row, ref f); return f; }
 
-        /// <summary>The button last pressed on a cell: the right one opens the context menu and flips no tick.</summary>
-        private MouseButtons mCellButton;
-        protected override void OnCellMouseDown(DataGridViewCellMouseEventArgs e) { mCellButton = e.Button; base.OnCellMouseDown(e); }
+        /// <summary>A right click (Mono raises its cell click as the button goes down) opens the context menu and flips no tick.</summary>
+        private bool mRightClick;
+        protected override void OnMouseDown(MouseEventArgs e) { mRightClick = e.Button == MouseButtons.Right; try { base.OnMouseDown(e); } finally { mRightClick = false; } }
 
         /// <summary>A (left) click on a tick cell that may be changed flips it, as a user's change (OnCellValueChanged reports it).</summary>
         protected override void OnCellClick(DataGridViewCellEventArgs e)
         {
             base.OnCellClick(e);
-            bool right = mCellButton == MouseButtons.Right; mCellButton = MouseButtons.None;
-            if (right || e.RowIndex < 0 || e.ColumnIndex < 0 || !IsTickCell(e.ColumnIndex, e.RowIndex) || !CanEditCell(e.ColumnIndex, e.RowIndex)) return;
+            if (mRightClick || e.RowIndex < 0 || e.ColumnIndex < 0 || !IsTickCell(e.ColumnIndex, e.RowIndex) || !CanEditCell(e.ColumnIndex, e.RowIndex)) return;
             Rows[e.RowIndex].Cells[e.ColumnIndex].Value = !GetCellValueAsBool(e.ColumnIndex, e.RowIndex);
         }
     }
