@@ -233,6 +233,31 @@ namespace Tests
             types.SelectedIndex = types.Items.IndexOf("Debitor");
             typeof(System.Windows.Forms.ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(types, new object[] { EventArgs.Empty });
             Type(Uncleared, 4, 0, "9");
+            // A starting supplier typed on a Kreditor entry shows its short name.
+            Uncleared.CurrentCell = Uncleared[1, 1];
+            Assert.True(Uncleared.IsCurrentCellInEditMode || Uncleared.BeginEdit(true), "the account type cell does not open");
+            types = (System.Windows.Forms.ComboBox)Uncleared.EditingControl;
+            types.SelectedIndex = types.Items.IndexOf("Kreditor");
+            typeof(System.Windows.Forms.ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(types, new object[] { EventArgs.Empty });
+            Type(Uncleared, 2, 1, "70001");
+            Assert.Equal("Gamma", Uncleared.GetCellValueAsString(3, 1));
+            // "Select Personal Account" on the filled cell lists all suppliers (the cell's chosen): the last one is taken.
+            string noDialogs = Environment.GetEnvironmentVariable("HOST_NO_DIALOGS");
+            Environment.SetEnvironmentVariable("HOST_NO_DIALOGS", null);
+            EventHandler last = null;
+            last = (o, e) =>
+            {
+                System.Windows.Forms.Form f = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().LastOrDefault(x => x.Modal);
+                if (f == null) return;
+                System.Windows.Forms.Application.Idle -= last;
+                System.Windows.Forms.ListBox list = f.Controls.OfType<System.Windows.Forms.ListBox>().Single();
+                list.SelectedIndex = list.Items.Count - 1;
+                f.AcceptButton.PerformClick();
+            };
+            System.Windows.Forms.Application.Idle += last;
+            try { mDoc.EntriesFrame.VBSPTransferFieldDataShortListFrame_1.SelectPersonalAccountAction.DoExecute(); }
+            finally { Environment.SetEnvironmentVariable("HOST_NO_DIALOGS", noDialogs); System.Windows.Forms.Application.Idle -= last; }
+            Assert.Equal("70002 Delta", Uncleared.GetCellValueAsString(2, 1) + " " + Uncleared.GetCellValueAsString(3, 1));
             mMain.Execute("SaveAction");
             mMain.Execute("ReloadAction");
             Assert.Equal("900", Uncleared.GetCellValueAsString(4, 0));
@@ -291,6 +316,11 @@ namespace Tests
             Assert.Empty(TVForm.DialogHandlers);
             Assert.Equal("6800", Uncleared.GetCellValueAsString(2, 0));
             // An account picked with "Select Personal Account" (from the entry's name cell) opens no second list, and the next code typed is looked up.
+            // The right click that opens the menu over a tick cell (return debit note) leaves the tick.
+            System.Drawing.Rectangle tick = Uncleared.GetCellDisplayRectangle(6, 0, false);
+            foreach (string m in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(System.Windows.Forms.DataGridView).GetMethod(m, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Uncleared, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Right, 1, tick.X + 5, tick.Y + 5, 0) });
+            Assert.False(Uncleared.GetCellValueAsBool(6, 0), "a right click flipped the tick");
             VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("6805");
             Uncleared.CurrentCell = Uncleared[10, 0];
             mDoc.EntriesFrame.VBSPTransferFieldDataShortListFrame_1.SelectPersonalAccountAction.DoExecute();
@@ -306,10 +336,15 @@ namespace Tests
             Type(Uncleared, 32, 0, "100");
             Assert.Equal("100", Uncleared.GetCellValueAsString(32, 0));
             Assert.True(Uncleared.GetCellValueAsBool(9, 0), "not OK after a cost centre typed");
+            // F4 on the filled cell lists all centres (the cell's chosen): the other one is picked.
+            Store.Add(new BasicCostingWrapper.CostCentreBase { OidCompany = "1", Code = "200", Name = "Fertigung" });
+            VCashbookDialogs.SelectionAnswers.Rows.Enqueue(new[] { 1 });
+            Uncleared.InvokeDetail(32, 0);
+            Assert.Equal("200", Uncleared.GetCellValueAsString(32, 0));
             mMain.Execute("SaveAction");
             Assert.Equal(BankStatementAllocationTypeEnum.bsatvNichtZugeordnet, mFees.AllocationType);
             Assert.Equal("6800", mFees.NominalAccount.Code);
-            Assert.Equal("100", mFees.CostCentre.Code);
+            Assert.Equal("200", mFees.CostCentre.Code);
             Assert.Equal(BankStatementTaxTypeEnum.btsverTaxFree, mFees.TaxType);
             // Another account type takes the account away: the entry is no longer OK, so neither listed as allocated nor posted.
             Assert.Equal(BankStatementEntryStateEnum.bsesOK, mFees.BankStatementEntryState);
