@@ -125,6 +125,21 @@ namespace Tests
             Assert.Contains("Select a cost centre first.", TVMessageDialog.Shown);
             Assert.Equal(TVCostingAnalysisForm.SEARCH_PAGE, mDoc.PageControl.ActivePageIndex);
             TypeObject("200");
+            // The button on the typed cost centre lists all, opening on it: OK keeps it.
+            string shown = null, noDialogs = Environment.GetEnvironmentVariable("HOST_NO_DIALOGS");
+            Environment.SetEnvironmentVariable("HOST_NO_DIALOGS", null);
+            EventHandler user = (o, e) =>
+            {
+                System.Windows.Forms.Form f = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(x => x.Text == "Kostenstelle" && x.Visible);
+                if (f == null) return;
+                System.Windows.Forms.ListBox l = f.Controls.OfType<System.Windows.Forms.ListBox>().Single();
+                shown = l.SelectedItem + "/" + l.Items.Count;
+                f.AcceptButton.PerformClick();
+            };
+            System.Windows.Forms.Application.Idle += user;
+            try { Search.DynamicVEditPanel.PerformButtonClick(); }
+            finally { System.Windows.Forms.Application.Idle -= user; Environment.SetEnvironmentVariable("HOST_NO_DIALOGS", noDialogs); }
+            Assert.Equal("200  Fertigung/2", shown);
             Assert.True(mMain.Execute("DetailAction"));
             Assert.Equal(TVCostingAnalysisForm.PERIOD_PAGE, mDoc.PageControl.ActivePageIndex);
             Assert.Equal("200", mDoc.PeriodFrame.GroupCodeEdit.Text);

@@ -197,6 +197,18 @@ namespace Tests
             Grid.EndEdit();
             Assert.Equal("Meier, X", Grid.GetCellValueAsString(5, 0));
             Assert.Equal(1001, mDoc.mOevInformationsEmployeeListState.GetSelected().GetRoot().GetPersonnelNumber());
+            // The list opens on the cell's employee among all of the company, and with the focus in the list also after OK was clicked.
+            TVEmployeeSearchForm search = mDoc.mOevInformationsEmployeeListState.mController.GetEmployeeSearchForm();
+            List<string> seen = new List<string>();
+            search.VisibleChanged += (o, e) => { if (search.Visible) search.BeginInvoke((Action)(() =>
+            {
+                seen.Add(search.ActiveControl is ListBox l ? l.SelectedItem + "/" + l.Items.Count : "focus elsewhere");
+                search.ActiveControl = (Button)search.AcceptButton;
+                ((Button)search.AcceptButton).PerformClick();
+            })); };
+            Grid.InvokeDetail(4, 0);
+            Grid.InvokeDetail(4, 0);
+            Assert.Equal(new[] { "1001  Meier, X/2", "1001  Meier, X/2" }, seen);
         }
 
         [Fact]

@@ -154,6 +154,14 @@ namespace Tests
             f.PostalCodeVEdit.Text = "80331";
             Leave(f.PostalCodeVEdit);
             Assert.Equal("München", f.DomicileVEditPanel.Text);
+            // The button on a filled field lists all, on the field's own entry: OK keeps it.
+            string shown = null;
+            Environment.SetEnvironmentVariable("HOST_NO_DIALOGS", null);
+            TVForm.DialogHandlers.Enqueue(d => { ListBox l = d.Controls.OfType<ListBox>().Single(); shown = l.SelectedItem + "/" + l.Items.Count; return DialogResult.OK; });
+            try { f.DomicileVEditPanel.PerformButtonClick(); }
+            finally { Environment.SetEnvironmentVariable("HOST_NO_DIALOGS", "1"); }
+            Assert.Equal("80331  München/4", shown);
+            Assert.Equal("80331", f.PostalCodeVEdit.Text);
             f.StateVEdit.Text = "A";
             Leave(f.StateVEdit);
             Assert.Equal("Österreich", f.StateVEditPanel.Text);

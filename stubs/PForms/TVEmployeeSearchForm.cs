@@ -1,5 +1,5 @@
 // Stand-in for the host's employee search dialog (PForms): lists the company's employees
-// matching a number or name; the chosen one is GetSelected().
+// matching a number or name (all, on it, where one matches); the chosen one is GetSelected().
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -30,9 +30,11 @@ namespace PForms
         /// <summary>Looks the employees up and lets the user choose one; DialogResult tells whether one was chosen.</summary>
         public DialogResult Search(CompanyShort company, string personnelNumber, string surname)
         {
-            mFound = Store.Where<EmployeeShort>(e => (company == null || e.CompanyOid == company.ObjectID)
-                && (string.IsNullOrEmpty(personnelNumber) || e.PersonnelNumber.ToString().StartsWith(personnelNumber.Trim()))
-                && (string.IsNullOrEmpty(surname) || e.Surname.StartsWith(surname))).OrderBy(e => e.PersonnelNumber).ToList();
+            List<EmployeeShort> all = Store.Where<EmployeeShort>(e => company == null || e.CompanyOid == company.ObjectID).OrderBy(e => e.PersonnelNumber).ToList();
+            mFound = all.Where(e => (string.IsNullOrEmpty(personnelNumber) || e.PersonnelNumber.ToString().StartsWith(personnelNumber.Trim()))
+                && (string.IsNullOrEmpty(surname) || e.Surname.StartsWith(surname))).ToList();
+            EmployeeShort single = mFound.Count == 1 ? mFound[0] : null;
+            if (single != null) mFound = all;
             mSelected = null;
             if (Answers.Count > 0)
             {
@@ -45,6 +47,8 @@ namespace PForms
             mList.Items.Clear();
             foreach (EmployeeShort e in mFound) mList.Items.Add(e.PersonnelNumber + "  " + e.Surname + ", " + e.Firstname);
             VarCom10.VSelectDialog.Choose(mList, personnelNumber);
+            if (single != null) mList.SelectedIndex = mFound.IndexOf(single);
+            ActiveControl = mList;
             DialogResult r = ShowDialog();
             if (r == DialogResult.OK && mList.SelectedIndex >= 0) mSelected = new EmployeeSearchResult(mFound[mList.SelectedIndex]);
             else DialogResult = DialogResult.Cancel;

@@ -14,15 +14,15 @@ namespace PForms
         public static readonly Queue<int> Answers = new Queue<int>();
 
         /// <summary>A single match is taken as it is unless the user asked for the list; otherwise the
-        /// matches (or, with none, all candidates) are offered to pick from, the row of the given code chosen. Null when nothing is picked.</summary>
+        /// matches (or, with one or none, all candidates) are offered to pick from, the single match's row or else the given code's chosen. Null when nothing is picked.</summary>
         protected T Find<T>(bool showAlways, IEnumerable<T> candidates, Func<T, bool> match, Func<T, string> row, string code = null) where T : class
         {
             List<T> all = candidates.ToList();
             List<T> hits = all.Where(match).ToList();
             if (hits.Count == 1 && !showAlways) return hits[0];
-            List<T> offer = hits.Count > 0 ? hits : all;
+            List<T> offer = hits.Count > 1 ? hits : all;
             if (offer.Count == 0) return null;
-            int index = Choose(offer.Select(row).ToList(), code);
+            int index = Choose(offer.Select(row).ToList(), code, hits.Count == 1 ? offer.IndexOf(hits[0]) : -1);
             return index >= 0 && index < offer.Count ? offer[index] : null;
         }
 
@@ -31,13 +31,14 @@ namespace PForms
             return string.IsNullOrEmpty(text) || (value ?? "").StartsWith(text, StringComparison.OrdinalIgnoreCase);
         }
 
-        private int Choose(List<string> rows, string code)
+        private int Choose(List<string> rows, string code, int chosen)
         {
             if (Answers.Count > 0) return Answers.Dequeue();
             if (Environment.GetEnvironmentVariable("HOST_NO_DIALOGS") == "1") return -1;
             ListBox list = new ListBox { Dock = DockStyle.Fill };
             list.Items.AddRange(rows.ToArray());
             VSelectDialog.Choose(list, code);
+            if (chosen >= 0) list.SelectedIndex = chosen;
             list.DoubleClick += (s, e) => { DialogResult = DialogResult.OK; };
             Button ok = new Button { Text = "OK", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
             Controls.Clear();
