@@ -242,6 +242,26 @@ namespace Tests
             Type(f.FromAccountVEditPanel, "10001");
             Type(f.ToAccountVEditPanel, "10002");
             Type(f.FromControlAccountVEditPanel, "1400");
+            // Asked for on a filled field, the lists offer all, on the field's own (OK keeps it); the account list
+            // has the focus in the list also after OK was clicked in it before.
+            List<string> seen = new List<string>();
+            string noDialogs = Environment.GetEnvironmentVariable("HOST_NO_DIALOGS");
+            Environment.SetEnvironmentVariable("HOST_NO_DIALOGS", null);
+            EventHandler user = (o, e) =>
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Text == "Accounts" && x.Visible);
+                if (d == null) return;
+                ListBox l = d.Controls.OfType<ListBox>().Single();
+                seen.Add(l.SelectedItem + "/" + l.Items.Count);
+                d.AcceptButton.PerformClick();
+            };
+            TVForm.DialogHandlers.Enqueue(d => { d.ActiveControl = (Button)d.AcceptButton; return DialogResult.OK; });
+            TVForm.DialogHandlers.Enqueue(d => { ListBox l = d.Controls.OfType<ListBox>().Single(); seen.Add(d.ActiveControl == l ? l.SelectedItem + "/" + l.Items.Count : "focus elsewhere"); return DialogResult.OK; });
+            Application.Idle += user;
+            try { f.FromAccountVEditPanel.PerformButtonClick(); f.FromControlAccountVEditPanel.PerformButtonClick(); f.FromControlAccountVEditPanel.PerformButtonClick(); }
+            finally { Application.Idle -= user; Environment.SetEnvironmentVariable("HOST_NO_DIALOGS", noDialogs); }
+            Assert.Equal(new[] { "10001 Alpha/2", "1400  Account 1400/3" }, seen.Distinct());
+            Assert.Equal("10001", f.FromAccountVEditPanel.Text);
             Type(f.FromDunningGroupVEditPanel, "M1");
             Type(f.ToDunningGroupVEditPanel, "M2");
             f.FromPayTermField.SelectedIndex = 1;

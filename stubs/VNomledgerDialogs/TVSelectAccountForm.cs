@@ -106,6 +106,7 @@ namespace VNomledgerDialogs
             mList.Items.Clear();
             foreach (NominalLedgerItemShort a in mShown) mList.Items.Add(a.Code + "  " + a.ShortName);
             VSelectDialog.Choose(mList, code);
+            ActiveControl = mList;
             if (ShowDialog() != DialogResult.OK || mList.SelectedIndex < 0) return DialogResult.Cancel;
             foreach (int i in mList.SelectedIndices) mSelectedAccounts.Add(mShown[i]);
             mSelected = mShown[mList.SelectedIndex];
