@@ -243,9 +243,10 @@ namespace Tests
             string noDialogs = Environment.GetEnvironmentVariable("HOST_NO_DIALOGS");
             TVForm.DialogHandlers.Enqueue(f =>
             {
-                // Shown for real and left with Escape (where Escape does nothing, OK is pressed instead).
+                // Shown for real and left with Escape (where Escape does nothing, OK is pressed instead), a button having the focus as after a click.
                 f.Shown += (o, e) => f.BeginInvoke((Action)(() =>
                 {
+                    f.ActiveControl = (Button)f.AcceptButton;
                     if (!(bool)typeof(Form).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { Keys.Escape })) f.AcceptButton.PerformClick();
                 }));
                 Environment.SetEnvironmentVariable("HOST_NO_DIALOGS", null);
@@ -256,12 +257,14 @@ namespace Tests
             Assert.Equal(DialogResult.Cancel, left);
             Assert.Equal(centre, ((CostingSplit)costing.GetDataSource()[1]).DBCostCentreCode);
             Assert.NotEqual("200", centre);
-            // F4 on the empty centre while its editor has the keyboard opens the search (here 100 and 300); 300 is picked.
+            // F4 on the empty centre while its editor has the keyboard opens the search (here 100 and 300), the focus in its list; 300 is picked.
             costing.CurrentCell = costing[2, 1];
             costing.BeginEdit(true);
-            VCashbookDialogs.SelectionAnswers.Rows.Enqueue(new[] { 1 });
+            string focus = null;
+            TVForm.DialogHandlers.Enqueue(f => { ListBox l = f.Controls.OfType<ListBox>().Single(); focus = f.ActiveControl == l ? "list" : "elsewhere"; l.SelectedIndex = 1; return DialogResult.OK; });
             typeof(Control).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(costing.EditingControl, new object[] { new Message(), Keys.F4 });
             costing.EndEdit();
+            Assert.Equal("list", focus);
             // A unit's code left with Tab (the key goes from the cell's editor to the grid) is taken, and the editor closes.
             costing.CurrentCell = costing[3, 1];
             costing.BeginEdit(true);

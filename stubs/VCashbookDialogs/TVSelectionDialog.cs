@@ -53,6 +53,7 @@ namespace VCashbookDialogs
             mList.Items.Clear();
             foreach (T c in candidates) mList.Items.Add(Describe(c));
             VSelectDialog.Choose(mList, search);
+            ActiveControl = mList;
             if (ShowDialog() != DialogResult.OK) return DialogResult.Cancel;
             foreach (int i in mList.SelectedIndices) mSelected.Add(candidates[i]);
             return mSelected.Count > 0 ? DialogResult.OK : DialogResult.Cancel;
