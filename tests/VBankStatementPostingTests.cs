@@ -127,6 +127,22 @@ namespace Tests
             TVBankStatementPostingSessionDetailFrame f = mDoc.DetailFrame;
             f.VBankAccountBalancePanel.AccountEditPanel.Text = "1200";
             f.VBankAccountBalancePanel.Lookup(false);
+            // The account list asked for twice opens with the focus in the list, also after OK was clicked in it before.
+            System.Collections.Generic.List<string> seen = new System.Collections.Generic.List<string>();
+            bool done = false;
+            EventHandler user = (o, e) =>
+            {
+                System.Windows.Forms.Form d = System.Windows.Forms.Application.OpenForms.OfType<VPersonalAccountDialogs.TVSelectBankAccountForm>().FirstOrDefault(x => x.Visible);
+                if (d == null || done) return;
+                done = true;
+                seen.Add(d.ActiveControl is System.Windows.Forms.ListBox ? "list" : "elsewhere");
+                d.ActiveControl = (System.Windows.Forms.Button)d.AcceptButton;
+                d.AcceptButton.PerformClick();
+            };
+            System.Windows.Forms.Application.Idle += user;
+            try { f.VBankAccountBalancePanel.Lookup(true); done = false; f.VBankAccountBalancePanel.Lookup(true); }
+            finally { System.Windows.Forms.Application.Idle -= user; }
+            Assert.Equal(new[] { "list", "list" }, seen);
             mDoc.mDetailState.LoadDataFile(file);
             f.BackupDirEditPanel.Text = backup;
             f.NoteMemo.Text = "Dezember";

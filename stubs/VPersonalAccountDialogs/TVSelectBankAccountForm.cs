@@ -37,6 +37,7 @@ namespace VPersonalAccountDialogs
             mList.Items.Clear();
             foreach (BankAccount a in mAccounts) mList.Items.Add(a.Code + "  " + a.Name);
             VSelectDialog.Choose(mList, code);
+            ActiveControl = mList;
             DialogResult r = ShowDialog();
             mSelected = r == DialogResult.OK && mList.SelectedIndex >= 0 ? mAccounts[mList.SelectedIndex] : null;
             return mSelected == null ? DialogResult.Cancel : r;
