@@ -209,7 +209,8 @@ namespace Tests
             mDoc.FirmaComboBox.SelectedIndex = 3;
             mMain.Execute("DetailAction");
             Assert.True(grid.Columns[13].Visible && grid.Columns[14].Visible && !grid.Columns[8].Visible && !grid.Columns[16].Visible);
-            int ec = Column(grid, 0).IndexOf("IGE20");
+            // IGE10 has no transitory account yet: its preset cell, written "", offers the list of its column once F4 gave the account.
+            int ec = Column(grid, 0).IndexOf("IGE10");
             VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("3550");
             grid.InvokeDetail(13, ec);
             PickSaveAndReopen(14, ec, "Debit");
@@ -218,7 +219,7 @@ namespace Tests
             mDoc.FirmaComboBox.SelectedIndex = 4;
             mMain.Execute("DetailAction");
             Assert.True(grid.Columns[8].Visible && grid.Columns[16].Visible && !grid.Columns[13].Visible);
-            ec = Column(grid, 0).IndexOf("RC22");
+            ec = Column(grid, 0).IndexOf("RC10");
             PickSaveAndReopen(16, ec, "V2 Registro integrazioni");
             Assert.Equal("V2 Registro integrazioni", grid.GetCellValueAsString(16, ec));
         }

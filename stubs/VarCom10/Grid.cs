@@ -77,6 +77,7 @@ namespace VarCom10
             cell.Value = value;
             mWritten = cell;
             if (list != null) { mCellLists.Remove(cell); mCellLists.Add(cell, list); }
+            if ("".Equals(value)) mWrittenEmpty.Add(cell); else mWrittenEmpty.Remove(cell);
             // An editor open on the cell shows the new value (else leaving it would write back what it opened with),
             // and is opened again where the cell now offers another editor (a text editor opened on a new row before its list was known).
             if (IsCurrentCellInEditMode && CurrentCell == cell)
@@ -93,6 +94,9 @@ namespace VarCom10
 
         /// <summary>The string list each cell's text was last written from.</summary>
         protected readonly System.Runtime.CompilerServices.ConditionalWeakTable<DataGridViewCell, TTntStringList> mCellLists = new System.Runtime.CompilerServices.ConditionalWeakTable<DataGridViewCell, TTntStringList>();
+
+        /// <summary>The cells the program wrote "" into.</summary>
+        protected readonly System.Collections.Generic.HashSet<DataGridViewCell> mWrittenEmpty = new System.Collections.Generic.HashSet<DataGridViewCell>();
 
         /// <summary>The items a cell offers in a drop-down list: those a frame assigns when it asks for a combo editor (OnGetEditorType).</summary>
         public virtual TTntStringList GetCellComboItems(int col, int row) { return GetEditorType(col, row) == TEditorType.EdCombo ? mComboItems : null; }
@@ -364,12 +368,18 @@ namespace VarCom10
         /// <summary>
         /// A cell keeps the list its text came from where the state handles a pick from it (overrides GridComboBoxDataChanged)
         /// or names the cells it lets be edited (overrides GridIsCellEditable): such a cell takes its values from that list.
+        /// A cell the program wrote "" into (nothing chosen yet) offers the one list the other cells of its column came from.
         /// </summary>
         public override TTntStringList GetCellComboItems(int col, int row)
         {
-            TTntStringList list;
-            if (mState != null && IsRowIndexValid(row) && col >= 0 && col < ColumnCount && mCellLists.TryGetValue(Rows[row].Cells[col], out list)
-                && (StateDeclares("GridComboBoxDataChanged", typeof(int), typeof(int), typeof(int)) || StateDeclares("GridIsCellEditable", typeof(int), typeof(int)))) return list;
+            TTntStringList list, one = null;
+            if (mState != null && IsRowIndexValid(row) && col >= 0 && col < ColumnCount
+                && (StateDeclares("GridComboBoxDataChanged", typeof(int), typeof(int), typeof(int)) || StateDeclares("GridIsCellEditable", typeof(int), typeof(int))))
+            {
+                if (mCellLists.TryGetValue(Rows[row].Cells[col], out list)) return list;
+                foreach (DataGridViewRow r in Rows) if (mCellLists.TryGetValue(r.Cells[col], out list)) { if (one != null && one != list) { one = null; break; } one = list; }
+                if (one != null && mWrittenEmpty.Contains(Rows[row].Cells[col])) return one;
+            }
             return base.GetCellComboItems(col, row);
         }
 
