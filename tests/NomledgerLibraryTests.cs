@@ -84,7 +84,16 @@ namespace Tests
             Type(Split.NLGrid, s.NOMINALACCOUNT_COL, 0, "1800");
             Type(Split.NLGrid, s.DEBIT_COL, 0, "119.05");
             Split.NewAction.DoExecute();
-            Type(Split.NLGrid, s.NOMINALACCOUNT_COL, 1, "4400");
+            // F4 on a code being typed lists the accounts beginning with it; the code is checked once one is picked.
+            VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("4400");
+            Split.NLGrid.CurrentCell = Split.NLGrid[s.NOMINALACCOUNT_COL, 1];
+            Assert.True(Split.NLGrid.IsCurrentCellInEditMode || Split.NLGrid.BeginEdit(true));
+            Split.NLGrid.EditingControl.Text = "44";
+            Split.NLGrid.NotifyCurrentCellDirty(true);
+            Message f4 = Message.Create(Split.NLGrid.EditingControl.Handle, 0x100, (IntPtr)Keys.F4, IntPtr.Zero);
+            Assert.True(Split.NLGrid.EditingControl.PreProcessMessage(ref f4));
+            Assert.DoesNotContain(TVMessageDialog.Shown, m => m.Contains("44 "));
+            Assert.Equal("4400", Cell(Split.NLGrid, s.NOMINALACCOUNT_COL, 1));
             Type(Split.NLGrid, s.CREDIT_COL, 1, "100");
             Type(Split.NLGrid, s.TAXCODE_COL, 1, "U19");
             NominalLedgerEntry tax = s.GetTaxEntries().Single();

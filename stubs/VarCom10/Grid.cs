@@ -260,7 +260,7 @@ namespace VarCom10
         /// <summary>The current row's values as the editor was switched off.</summary>
         private string[] mOffRow;
         private int mOffRowIndex;
-        /// <summary>F4 leaves the editor without its exit lookup: the typed code is looked up once, by F4's own lookup.</summary>
+        /// <summary>F4 leaves a lookup cell's editor unchecked: the typed code is looked up once, by F4's own lookup, and checked after it.</summary>
         private bool mDetailKey;
 
         /// <summary>
@@ -324,14 +324,14 @@ namespace VarCom10
             string value = e.FormattedValue == null ? "" : e.FormattedValue.ToString();
             // Nothing typed (e.g. an editor that the program's move to the cell opened): nothing to check or save.
             mUntouched = value == mEditStart;
-            if (mUntouched) return;
+            if (mUntouched || (mDetailKey && IsLookupCell(e.ColumnIndex, e.RowIndex))) { mUntouched = true; return; }
             string typed = value, start = mEditStart;
             bool valid = true;
             mValidating = true;
             try
             {
                 mState.GridEditorExit(e.ColumnIndex, e.RowIndex, ref value, ref valid);
-                if (valid && value.Trim().Length > 0 && mEditStart == start && !mDetailKey && IsLookupCell(e.ColumnIndex, e.RowIndex))
+                if (valid && value.Trim().Length > 0 && mEditStart == start && IsLookupCell(e.ColumnIndex, e.RowIndex))
                 {
                     mState.GridDetailInvoked(e.ColumnIndex, e.RowIndex, ref value, false);
                     mState.GridEditorExit(e.ColumnIndex, e.RowIndex, ref value, ref valid);
@@ -418,16 +418,20 @@ namespace VarCom10
                 && (f is VDetailCellFormatter || f is VIntDetailCellFormatter || !StateDeclares("GridGetCellFormatter", typeof(int), typeof(int)));
         }
 
-        /// <summary>The cell's detail button (F4): the state looks the value up and may change it; a lookup cell so written is left (GridEditorExit).</summary>
+        /// <summary>
+        /// The cell's detail button (F4): the state looks the value, or the code being typed, up and may change it; a lookup
+        /// cell so written, or left with a typed code, is left (GridEditorExit), and keeps its old value where that refuses.
+        /// </summary>
         public void InvokeDetail(int col, int row)
         {
             if (mState == null || !mState.GridIsCellEditable(col, row)) return;
+            string start = GetCellValueAsString(col, row);
             if (IsCurrentCellInEditMode) { mDetailKey = true; try { EndEdit(); } finally { mDetailKey = false; } }
             string typed = GetCellValueAsString(col, row), s = typed;
             mState.GridDetailInvoked(col, row, ref s, true);
             bool valid = true;
-            if (s != typed && IsLookupCell(col, row)) mState.GridEditorExit(col, row, ref s, ref valid);
-            if (s != typed && valid) SetCellValue(col, row, s);
+            if ((s != typed || typed != start) && IsLookupCell(col, row)) { mState.GridEditorExit(col, row, ref s, ref valid); if (!valid) s = start; }
+            if (s != typed) SetCellValue(col, row, s);
         }
     }
 
