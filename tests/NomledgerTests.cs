@@ -85,8 +85,12 @@ namespace Tests
         {
             Assert.True(mMain.Execute("DetailAction"));
             Assert.Equal("SKR04", Detail.NominalLederDetailCodeTextField.Text);
-            Detail.SupplierDiscountAccountEditPanel.TypeText("5730");
-            Detail.SupplierDiscountAccountEditPanel.PerformExit();
+            // F4 in the field opens its button's list, of the code typed.
+            Detail.SupplierDiscountAccountEditPanel.TypeText("57");
+            VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("5730");
+            Control edit = Detail.SupplierDiscountAccountEditPanel.Controls[0];
+            Message f4 = Message.Create(edit.Handle, 0x100, (IntPtr)Keys.F4, IntPtr.Zero);
+            Assert.True(edit.PreProcessMessage(ref f4));
             Assert.Equal("Erh. Skonti", Detail.SupplierDiscountShortAccountEdit.Text);
             // 1800 is a bank account, not a sales discount: the lookup offers nothing and the field stays unset.
             Detail.CustomerDiscountAcountEditPanel.TypeText("1800");

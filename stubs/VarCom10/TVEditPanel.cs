@@ -44,6 +44,8 @@ namespace VarCom10
         /// <summary>True when the user typed since the text was last set or left.</summary>
         public bool IsChanged() { return mChanged; }
         public void PerformButtonClick() { OnButtonClick?.Invoke(this); }
+        /// <summary>F4 in the edit presses its button, as F4 opens a grid cell's lookup.</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData) { if (keyData != Keys.F4) return base.ProcessCmdKey(ref msg, keyData); PerformButtonClick(); return true; }
         public void PerformExit() { OnPanelExit?.Invoke(this); mChanged = false; }
         /// <summary>Types a text as a user would (the change is marked).</summary>
         public void TypeText(string text) { mEdit.Text = text; }
