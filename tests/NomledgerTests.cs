@@ -85,8 +85,12 @@ namespace Tests
         {
             Assert.True(mMain.Execute("DetailAction"));
             Assert.Equal("SKR04", Detail.NominalLederDetailCodeTextField.Text);
-            Detail.SupplierDiscountAccountEditPanel.TypeText("5730");
-            Detail.SupplierDiscountAccountEditPanel.PerformExit();
+            // F4 in the field opens its button's list, of the code typed.
+            Detail.SupplierDiscountAccountEditPanel.TypeText("57");
+            VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("5730");
+            Control edit = Detail.SupplierDiscountAccountEditPanel.Controls[0];
+            Message f4 = Message.Create(edit.Handle, 0x100, (IntPtr)Keys.F4, IntPtr.Zero);
+            Assert.True(edit.PreProcessMessage(ref f4));
             Assert.Equal("Erh. Skonti", Detail.SupplierDiscountShortAccountEdit.Text);
             // 1800 is a bank account, not a sales discount: the lookup offers nothing and the field stays unset.
             Detail.CustomerDiscountAcountEditPanel.TypeText("1800");
@@ -209,7 +213,8 @@ namespace Tests
             mDoc.FirmaComboBox.SelectedIndex = 3;
             mMain.Execute("DetailAction");
             Assert.True(grid.Columns[13].Visible && grid.Columns[14].Visible && !grid.Columns[8].Visible && !grid.Columns[16].Visible);
-            int ec = Column(grid, 0).IndexOf("IGE20");
+            // IGE10 has no transitory account yet: its preset cell, written "", offers the list of its column once F4 gave the account.
+            int ec = Column(grid, 0).IndexOf("IGE10");
             VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("3550");
             grid.InvokeDetail(13, ec);
             PickSaveAndReopen(14, ec, "Debit");
@@ -218,7 +223,7 @@ namespace Tests
             mDoc.FirmaComboBox.SelectedIndex = 4;
             mMain.Execute("DetailAction");
             Assert.True(grid.Columns[8].Visible && grid.Columns[16].Visible && !grid.Columns[13].Visible);
-            ec = Column(grid, 0).IndexOf("RC22");
+            ec = Column(grid, 0).IndexOf("RC10");
             PickSaveAndReopen(16, ec, "V2 Registro integrazioni");
             Assert.Equal("V2 Registro integrazioni", grid.GetCellValueAsString(16, ec));
         }

@@ -80,6 +80,7 @@ namespace VarCom10
             cell.Value = value;
             mWritten = cell;
             if (list != null) { mCellLists.Remove(cell); mCellLists.Add(cell, list); }
+            if ("".Equals(value)) mWrittenEmpty.Add(cell); else mWrittenEmpty.Remove(cell);
             // An editor open on the cell shows the new value (else leaving it would write back what it opened with),
             // and is opened again where the cell now offers another editor (a text editor opened on a new row before its list was known).
             if (IsCurrentCellInEditMode && CurrentCell == cell)
@@ -98,6 +99,9 @@ namespace VarCom10
 
         /// <summary>The string list each cell's text was last written from.</summary>
         protected readonly System.Runtime.CompilerServices.ConditionalWeakTable<DataGridViewCell, TTntStringList> mCellLists = new System.Runtime.CompilerServices.ConditionalWeakTable<DataGridViewCell, TTntStringList>();
+
+        /// <summary>The cells the program wrote "" into.</summary>
+        protected readonly System.Collections.Generic.HashSet<DataGridViewCell> mWrittenEmpty = new System.Collections.Generic.HashSet<DataGridViewCell>();
 
         /// <summary>The items a cell offers in a drop-down list: those a frame assigns when it asks for a combo editor (OnGetEditorType).</summary>
         public virtual TTntStringList GetCellComboItems(int col, int row) { return GetEditorType(col, row) == TEditorType.EdCombo ? mComboItems : null; }
@@ -258,7 +262,7 @@ namespace VarCom10
         /// <summary>The current row's values as the editor was switched off.</summary>
         private string[] mOffRow;
         private int mOffRowIndex;
-        /// <summary>F4 leaves the editor without its exit lookup: the typed code is looked up once, by F4's own lookup.</summary>
+        /// <summary>F4 leaves a lookup cell's editor unchecked: the typed code is looked up once, by F4's own lookup, and checked after it.</summary>
         private bool mDetailKey;
 
         /// <summary>
@@ -322,14 +326,14 @@ namespace VarCom10
             string value = e.FormattedValue == null ? "" : e.FormattedValue.ToString();
             // Nothing typed (e.g. an editor that the program's move to the cell opened): nothing to check or save.
             mUntouched = value == mEditStart;
-            if (mUntouched) return;
+            if (mUntouched || (mDetailKey && IsLookupCell(e.ColumnIndex, e.RowIndex))) { mUntouched = true; return; }
             string typed = value, start = mEditStart;
             bool valid = true;
             mValidating = true;
             try
             {
                 mState.GridEditorExit(e.ColumnIndex, e.RowIndex, ref value, ref valid);
-                if (valid && value.Trim().Length > 0 && mEditStart == start && !mDetailKey && IsLookupCell(e.ColumnIndex, e.RowIndex))
+                if (valid && value.Trim().Length > 0 && mEditStart == start && IsLookupCell(e.ColumnIndex, e.RowIndex))
                 {
                     mState.GridDetailInvoked(e.ColumnIndex, e.RowIndex, ref value, false);
                     mState.GridEditorExit(e.ColumnIndex, e.RowIndex, ref value, ref valid);
@@ -366,12 +370,18 @@ namespace VarCom10
         /// <summary>
         /// A cell keeps the list its text came from where the state handles a pick from it (overrides GridComboBoxDataChanged)
         /// or names the cells it lets be edited (overrides GridIsCellEditable): such a cell takes its values from that list.
+        /// A cell the program wrote "" into (nothing chosen yet) offers the one list the other cells of its column came from.
         /// </summary>
         public override TTntStringList GetCellComboItems(int col, int row)
         {
-            TTntStringList list;
-            if (mState != null && IsRowIndexValid(row) && col >= 0 && col < ColumnCount && mCellLists.TryGetValue(Rows[row].Cells[col], out list)
-                && (StateDeclares("GridComboBoxDataChanged", typeof(int), typeof(int), typeof(int)) || StateDeclares("GridIsCellEditable", typeof(int), typeof(int)))) return list;
+            TTntStringList list, one = null;
+            if (mState != null && IsRowIndexValid(row) && col >= 0 && col < ColumnCount
+                && (StateDeclares("GridComboBoxDataChanged", typeof(int), typeof(int), typeof(int)) || StateDeclares("GridIsCellEditable", typeof(int), typeof(int))))
+            {
+                if (mCellLists.TryGetValue(Rows[row].Cells[col], out list)) return list;
+                foreach (DataGridViewRow r in Rows) if (mCellLists.TryGetValue(r.Cells[col], out list)) { if (one != null && one != list) { one = null; break; } one = list; }
+                if (one != null && mWrittenEmpty.Contains(Rows[row].Cells[col])) return one;
+            }
             return base.GetCellComboItems(col, row);
         }
 
@@ -410,16 +420,20 @@ namespace VarCom10
                 && (f is VDetailCellFormatter || f is VIntDetailCellFormatter || !StateDeclares("GridGetCellFormatter", typeof(int), typeof(int)));
         }
 
-        /// <summary>The cell's detail button (F4): the state looks the value up and may change it; a lookup cell so written is left (GridEditorExit).</summary>
+        /// <summary>
+        /// The cell's detail button (F4): the state looks the value, or the code being typed, up and may change it; a lookup
+        /// cell so written, or left with a typed code, is left (GridEditorExit), and keeps its old value where that refuses.
+        /// </summary>
         public void InvokeDetail(int col, int row)
         {
             if (mState == null || !mState.GridIsCellEditable(col, row)) return;
+            string start = GetCellValueAsString(col, row);
             if (IsCurrentCellInEditMode) { mDetailKey = true; try { EndEdit(); } finally { mDetailKey = false; } }
             string typed = GetCellValueAsString(col, row), s = typed;
             mState.GridDetailInvoked(col, row, ref s, true);
             bool valid = true;
-            if (s != typed && IsLookupCell(col, row)) mState.GridEditorExit(col, row, ref s, ref valid);
-            if (s != typed && valid) SetCellValue(col, row, s);
+            if ((s != typed || typed != start) && IsLookupCell(col, row)) { mState.GridEditorExit(col, row, ref s, ref valid); if (!valid) s = start; }
+            if (s != typed) SetCellValue(col, row, s);
         }
     }
 
