@@ -258,11 +258,15 @@ namespace Tests
             // A bank account is no profit or loss account, so it cannot be the rounding account.
             VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("1800");
             grid.InvokeDetail(2, chf);
+            // Loss columns offer control accounts; the starting data's bank account is one (the list was empty).
+            VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("1800");
+            grid.InvokeDetail(4, usd);
             Assert.True(mMain.Execute("SaveAction"));
 
             NominalLedgerCurrencyAccount saved = Store.All<NominalLedgerCurrencyAccount>().Single(a => a.OidLedger == "NL1" && a.Currency.Code == "USD");
             Assert.Equal("6880", (string)saved.GetRoundingAccount().GetCode());
             Assert.Equal("1800", (string)saved.GetRealizedGainAccount().GetCode());
+            Assert.Equal("1800", (string)saved.GetRealizedLossAccount().GetCode());
             Assert.False(Store.All<NominalLedgerCurrencyAccount>().Single(a => a.Currency.Code == "CHF").HasRoundingAccount());
         }
 
