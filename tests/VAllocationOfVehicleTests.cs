@@ -229,6 +229,9 @@ namespace Tests
             ClickCell(OIFrame.OpenItemGrid, 0, 0);
             Assert.True(OIFrame.OpenItemGrid.GetCellValueAsBool(0, 0));
             Assert.False(OIFrame.OpenItemGrid.IsCurrentCellInEditMode);
+            // Space flips it back, as a click does.
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(OIFrame.OpenItemGrid, new object[] { new KeyEventArgs(Keys.Space) });
+            Assert.False(OIFrame.OpenItemGrid.GetCellValueAsBool(0, 0));
             TVMessageDialog.Answers.Enqueue(DialogResult.No);
             mMain.Execute("ReloadAction");
 

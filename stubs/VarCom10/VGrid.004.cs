@@ -39,6 +39,15 @@ namespace VarCom10
             if (mRightClick || e.RowIndex < 0 || e.ColumnIndex < 0 || !IsTickCell(e.ColumnIndex, e.RowIndex) || !CanEditCell(e.ColumnIndex, e.RowIndex)) return;
             Rows[e.RowIndex].Cells[e.ColumnIndex].Value = !GetCellValueAsBool(e.ColumnIndex, e.RowIndex);
         }
+
+        /// <summary>Space flips a tick cell as a click does (a check box cell flips itself).</summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            DataGridViewCell c = CurrentCell;
+            if (e.KeyData == Keys.Space && c != null && !IsCurrentCellInEditMode && !(c is DataGridViewCheckBoxCell) && IsTickCell(c.ColumnIndex, c.RowIndex) && CanEditCell(c.ColumnIndex, c.RowIndex))
+            { c.Value = !GetCellValueAsBool(c.ColumnIndex, c.RowIndex); e.Handled = true; return; }
+            base.OnKeyDown(e);
+        }
     }
 
     public partial class VStateGrid
