@@ -80,7 +80,8 @@ namespace VarCom10
             cell.Value = value;
             mWritten = cell;
             if (list != null) { mCellLists.Remove(cell); mCellLists.Add(cell, list); }
-            if ("".Equals(value)) mWrittenEmpty.Add(cell); else mWrittenEmpty.Remove(cell);
+            mWrittenEmpty.Remove(cell);
+            if ("".Equals(value)) mWrittenEmpty.Add(cell, cell);
             // An editor open on the cell shows the new value (else leaving it would write back what it opened with),
             // and is opened again where the cell now offers another editor (a text editor opened on a new row before its list was known).
             if (IsCurrentCellInEditMode && CurrentCell == cell)
@@ -101,7 +102,7 @@ namespace VarCom10
         protected readonly System.Runtime.CompilerServices.ConditionalWeakTable<DataGridViewCell, TTntStringList> mCellLists = new System.Runtime.CompilerServices.ConditionalWeakTable<DataGridViewCell, TTntStringList>();
 
         /// <summary>The cells the program wrote "" into.</summary>
-        protected readonly System.Collections.Generic.HashSet<DataGridViewCell> mWrittenEmpty = new System.Collections.Generic.HashSet<DataGridViewCell>();
+        protected readonly System.Runtime.CompilerServices.ConditionalWeakTable<DataGridViewCell, DataGridViewCell> mWrittenEmpty = new System.Runtime.CompilerServices.ConditionalWeakTable<DataGridViewCell, DataGridViewCell>();
 
         /// <summary>The items a cell offers in a drop-down list: those a frame assigns when it asks for a combo editor (OnGetEditorType).</summary>
         public virtual TTntStringList GetCellComboItems(int col, int row) { return GetEditorType(col, row) == TEditorType.EdCombo ? mComboItems : null; }
@@ -380,7 +381,7 @@ namespace VarCom10
             {
                 if (mCellLists.TryGetValue(Rows[row].Cells[col], out list)) return list;
                 foreach (DataGridViewRow r in Rows) if (mCellLists.TryGetValue(r.Cells[col], out list)) { if (one != null && one != list) { one = null; break; } one = list; }
-                if (one != null && mWrittenEmpty.Contains(Rows[row].Cells[col])) return one;
+                if (one != null && mWrittenEmpty.TryGetValue(Rows[row].Cells[col], out _)) return one;
             }
             return base.GetCellComboItems(col, row);
         }
