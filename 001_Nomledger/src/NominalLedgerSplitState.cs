@@ -637,8 +637,10 @@ namespace Nomledger
                 DescriptionAction(this);
             else if (col == NOMINALACCOUNT_COL && GetAccountSelectionDialog().ShowAccounts(s, mStateHelper.GetFinanceSetup().GetLedger(), mustShow) == DialogResult.OK)
             {
+                // The picked code is taken as a typed one, so the line gets the stored account (with its costing flag).
                 s = GetAccountSelectionDialog().GetSelectedAccount().GetCode().ToString();
-                SetAccount(row, new NominalLedgerItemMedium(GetAccountSelectionDialog().GetSelectedAccount()));
+                bool valid = true;
+                GridEditorExit(col, row, ref s, ref valid);
             }
         }
 

@@ -366,6 +366,7 @@ namespace Nomledger
             }
             if (!this.mDocumentController.IsInUpdate())
             {
+                if (this.mChanged) this.RetrieveData();
                 this.mPos = pos;
                 this.mGrid.SelectRow(this.mPos);
                 result = true;
