@@ -297,6 +297,10 @@ namespace Tests
             Split.NewAction.DoExecute();
             Type(Split.NLGrid, s.NOMINALACCOUNT_COL, 2, "4400");
             Assert.Equal("4400", s.GetEntries()[2].GetAccount().GetCode().ToString());
+            // An account picked from the F4 list is taken as a typed one: the line can be split over cost types.
+            VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("6300");
+            Split.NLGrid.InvokeDetail(s.NOMINALACCOUNT_COL, 2);
+            Assert.True(s.CanDoCostingSplit(2));
         }
     }
 }
