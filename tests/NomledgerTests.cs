@@ -198,15 +198,15 @@ namespace Tests
 
             // An Austrian company's ledger shows the transitory account and its preset, an Italian one's ritenuta and
             // tax register: an account taken by F4 and an entry picked from the cell's list are kept after saving and reopening,
-            // also where another row was clicked before saving.
-            void PickSaveAndReopen(int col, int row, string text, int leaveTo = -1)
+            // also where other rows were clicked before saving; a row only clicked through keeps what it held.
+            void PickSaveAndReopen(int col, int row, string text, params int[] through)
             {
                 grid.CurrentCell = grid[col, row];
                 Assert.True(grid.IsCurrentCellInEditMode || grid.BeginEdit(true));
                 ComboBox list = Assert.IsAssignableFrom<ComboBox>(grid.EditingControl);
                 list.SelectedIndex = list.Items.IndexOf(text);
                 typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
-                if (leaveTo >= 0) grid.CurrentCell = grid[0, leaveTo];
+                foreach (int r in through) grid.CurrentCell = grid[0, r];
                 Assert.True(mMain.Execute("SaveAction"));
                 mMain.Execute("BackAction");
                 mMain.Execute("DetailAction");
@@ -226,8 +226,9 @@ namespace Tests
             mMain.Execute("DetailAction");
             Assert.True(grid.Columns[8].Visible && grid.Columns[16].Visible && !grid.Columns[13].Visible);
             ec = Column(grid, 0).IndexOf("RC10");
-            PickSaveAndReopen(16, ec, "V2 Registro integrazioni", Column(grid, 0).IndexOf("U7"));
+            PickSaveAndReopen(16, ec, "V2 Registro integrazioni", Column(grid, 0).IndexOf("U7"), Column(grid, 0).IndexOf("RC22"));
             Assert.Equal("V2 Registro integrazioni", grid.GetCellValueAsString(16, ec));
+            Assert.Equal(TransitoryPresetEnum.None, Store.All<NominalLedgerTaxAccount>().Single(a => a.OidCompany == "5" && (string)a.TaxCodeShort.Code == "U7").GetTransitoryPreset());
         }
 
         [Fact]

@@ -366,7 +366,8 @@ namespace Nomledger
             }
             if (!this.mDocumentController.IsInUpdate())
             {
-                if (this.mChanged) this.RetrieveData();
+                if (this.mRowEdited) this.RetrieveData();
+                this.mRowEdited = false;
                 this.mPos = pos;
                 this.mGrid.SelectRow(this.mPos);
                 result = true;
