@@ -223,10 +223,15 @@ namespace Tests
             // Saved with the cell still open: the code typed is looked up and saved.
             Assert.True(mMain.Execute("SaveAction"));
             Assert.Equal(new[] { "1000", "1600", "1200" }, Store.Find<AccountStatements>("TYPE_NOMLEDGER-A").GetFilter().Accounts);
+            // The context action Remove takes the selected account out of the list.
+            accounts.SelectRow(1);
+            Assert.True(f.SelectNominalLedgerAccountsListPanel_1.RemoveAccountsAction.DoExecute());
+            Assert.True(mMain.Execute("SaveAction"));
+            Assert.Equal(new[] { "1000", "1200" }, Store.Find<AccountStatements>("TYPE_NOMLEDGER-A").GetFilter().Accounts);
             // Rows added and left empty go with Neu laden, and the shorter list shows from its first row again.
             down(); down(); down(); down();
             Assert.True(mMain.Execute("ReloadAction"));
-            Assert.Equal(3, accounts.GetRowCount());
+            Assert.Equal(2, accounts.GetRowCount());
             Assert.Equal(0, accounts.VerticalScrollingOffset);
             // A range empties the list and leaves it closed to codes: moving down adds no row.
             Type(f.FromNLAccountVEditPanel, "1000");

@@ -336,6 +336,16 @@ namespace VarCom10
             if (mPos >= mBos.Count) mPos = mBos.Count - 1;
             mChanged = false;
         }
+
+        /// <summary>The list's own delete (a popup's Remove): DeleteImpl deletes what is stored, and the row leaves the list where it has not taken it.</summary>
+        public override void DoDelete()
+        {
+            if (!IsValid() || !ShouldDelete()) return;
+            int count = mBos.Count;
+            try { DeleteImpl(); }
+            catch (VException e) { if (mDocumentController != null) mDocumentController.ShowException(e); else TVMessageDialog.ShowError(e.Message); return; }
+            if (mBos.Count == count && IsValid()) { mEdited.Remove(mBos[mPos]); mBos.RemoveAt(mPos); if (mGrid != null) mGrid.RemoveRow(mPos); if (mPos >= mBos.Count) mPos = mBos.Count - 1; }
+        }
     }
 
     public partial class VNewListState<BoT, DataT> : VListState<BoT, DataT>
