@@ -330,11 +330,16 @@ namespace VarCom10
         {
             if (!IsValid()) return;
             DeleteBo(GetSelected());
+            RemoveSelected();
+            mChanged = false;
+        }
+
+        private void RemoveSelected()
+        {
             mEdited.Remove(GetSelected());
             mBos.RemoveAt(mPos);
             if (mGrid != null) mGrid.RemoveRow(mPos);
             if (mPos >= mBos.Count) mPos = mBos.Count - 1;
-            mChanged = false;
         }
 
         /// <summary>The list's own delete (a popup's Remove): DeleteImpl deletes what is stored, and the row leaves the list where it has not taken it.</summary>
@@ -344,7 +349,7 @@ namespace VarCom10
             int count = mBos.Count;
             try { DeleteImpl(); }
             catch (VException e) { if (mDocumentController != null) mDocumentController.ShowException(e); else TVMessageDialog.ShowError(e.Message); return; }
-            if (mBos.Count == count && IsValid()) { mEdited.Remove(mBos[mPos]); mBos.RemoveAt(mPos); if (mGrid != null) mGrid.RemoveRow(mPos); if (mPos >= mBos.Count) mPos = mBos.Count - 1; }
+            if (mBos.Count == count && IsValid()) RemoveSelected();
         }
     }
 
