@@ -223,15 +223,18 @@ namespace Tests
             // Saved with the cell still open: the code typed is looked up and saved.
             Assert.True(mMain.Execute("SaveAction"));
             Assert.Equal(new[] { "1000", "1600", "1200" }, Store.Find<AccountStatements>("TYPE_NOMLEDGER-A").GetFilter().Accounts);
-            // The context action Remove takes the selected account out of the list.
+            // The context action Remove takes the selected accounts out of the list; the right click that opens it keeps both selected.
             accounts.SelectRow(1);
+            accounts.Rows[2].Selected = true;
+            System.Drawing.Rectangle cell = accounts.GetCellDisplayRectangle(0, 2, false);
+            typeof(DataGridView).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(accounts, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + 5, cell.Y + 5, 0) });
             Assert.True(f.SelectNominalLedgerAccountsListPanel_1.RemoveAccountsAction.DoExecute());
             Assert.True(mMain.Execute("SaveAction"));
-            Assert.Equal(new[] { "1000", "1200" }, Store.Find<AccountStatements>("TYPE_NOMLEDGER-A").GetFilter().Accounts);
+            Assert.Equal(new[] { "1000" }, Store.Find<AccountStatements>("TYPE_NOMLEDGER-A").GetFilter().Accounts);
             // Rows added and left empty go with Neu laden, and the shorter list shows from its first row again.
             down(); down(); down(); down();
             Assert.True(mMain.Execute("ReloadAction"));
-            Assert.Equal(2, accounts.GetRowCount());
+            Assert.Equal(1, accounts.GetRowCount());
             Assert.Equal(0, accounts.VerticalScrollingOffset);
             // A range empties the list and leaves it closed to codes: moving down adds no row.
             Type(f.FromNLAccountVEditPanel, "1000");

@@ -28,15 +28,14 @@ namespace VarCom10
 
         protected virtual VCellFormatter CellFormatterAt(int col, int row) { VCellFormatter f = null; if (VOnFormatCell != null) VOnFormatCell(col, row, ref f); return f; }
 
-        /// <summary>A right click (Mono raises its cell click as the button goes down) opens the context menu and flips no tick.</summary>
-        private bool mRightClick;
-        protected override void OnMouseDown(MouseEventArgs e) { mRightClick = e.Button == MouseButtons.Right; try { base.OnMouseDown(e); } finally { mRightClick = false; } }
+        /// <summary>A right click opens the context menu on the rows selected, as the host's grid: it selects no other row and flips no tick (Mono's grid does both as the button goes down).</summary>
+        protected override void OnMouseDown(MouseEventArgs e) { if (e.Button != MouseButtons.Right) base.OnMouseDown(e); }
 
         /// <summary>A (left) click on a tick cell that may be changed flips it, as a user's change (OnCellValueChanged reports it).</summary>
         protected override void OnCellClick(DataGridViewCellEventArgs e)
         {
             base.OnCellClick(e);
-            if (mRightClick || e.RowIndex < 0 || e.ColumnIndex < 0 || !IsTickCell(e.ColumnIndex, e.RowIndex) || !CanEditCell(e.ColumnIndex, e.RowIndex)) return;
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || !IsTickCell(e.ColumnIndex, e.RowIndex) || !CanEditCell(e.ColumnIndex, e.RowIndex)) return;
             Rows[e.RowIndex].Cells[e.ColumnIndex].Value = !GetCellValueAsBool(e.ColumnIndex, e.RowIndex);
         }
 
