@@ -127,11 +127,14 @@ namespace VarCom10
         public virtual void Create() { DoCreate(); }
         public virtual void DoCreate() { }
         /// <summary>Deletes through DeleteImpl; a VException (the business layer's refusal) is shown and nothing is deleted; an InternalException (a dialog cancelled) ends it silently.</summary>
-        public virtual void Delete()
+        public virtual void Delete() { TryDeleteImpl(); }
+        /// <summary>DeleteImpl as Delete runs it; false where it was refused or cancelled.</summary>
+        protected bool TryDeleteImpl()
         {
-            try { DeleteImpl(); }
+            try { DeleteImpl(); return true; }
             catch (VException e) { if (mDocumentController != null) mDocumentController.ShowException(e); else TVMessageDialog.ShowError(e.Message); }
             catch (InternalException) { }
+            return false;
         }
         public virtual void DeleteImpl() { }
         /// <summary>Reads the data again; unsaved changes are asked about first, as on leaving the state.</summary>
@@ -347,9 +350,7 @@ namespace VarCom10
         {
             if (!IsValid() || !ShouldDelete()) return;
             int count = mBos.Count;
-            try { DeleteImpl(); }
-            catch (VException e) { if (mDocumentController != null) mDocumentController.ShowException(e); else TVMessageDialog.ShowError(e.Message); return; }
-            if (mBos.Count == count && IsValid()) RemoveSelected();
+            if (TryDeleteImpl() && mBos.Count == count && IsValid()) RemoveSelected();
         }
     }
 
