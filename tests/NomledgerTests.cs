@@ -143,6 +143,10 @@ namespace Tests
             mMain.Execute("BackAction");
             mMain.Execute("BackAction");
             Assert.Equal(new[] { "SKR04", "SKR04K" }, Column(LedgerGrid, 0).OrderBy(c => c));
+            // The postings stay with the source: the copy can be deleted.
+            LedgerGrid.CurrentCell = LedgerGrid[0, Column(LedgerGrid, 0).IndexOf("SKR04K")];
+            Assert.True(mMain.Execute("DeleteAction"));
+            Assert.Equal(new[] { "SKR04" }, Column(LedgerGrid, 0));
         }
 
         [Fact]

@@ -101,7 +101,7 @@ namespace NomledgerWrapper
             List<NominalLedgerItem> items = Store.All<NominalLedgerItem>().FindAll(i => i.OidLedger == source);
             foreach (NominalLedgerItem i in items)
             {
-                NominalLedgerItem c = new NominalLedgerItem(i) { ObjectID = null, OidLedger = ObjectID };
+                NominalLedgerItem c = new NominalLedgerItem(i) { ObjectID = null, OidLedger = ObjectID, Used = false };
                 Store.Add(c);
                 ids[i.ObjectID] = c.ObjectID;
             }
