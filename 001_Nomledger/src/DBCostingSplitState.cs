@@ -2570,7 +2570,7 @@ namespace Nomledger
 					num3 = (decimal)num;
 					if (remainingPercent != num3)
 					{
-						((Collection<CostingSplit>)mBos)[pos].Percent = (remainingPercent);
+						((Collection<CostingSplit>)mBos)[pos].Percent = (((Collection<CostingSplit>)mBos)[pos].Percent + remainingPercent);
 					}
 					flag = (true);
 				}
@@ -2705,10 +2705,11 @@ namespace Nomledger
 			if (analyseCodes.Count < descriptioncol - 8)
 			{
 				num3 = analyseCodes.Count + 8;
-				for (num2 = 8; num2 < descriptioncol; num2 = num2+1)
+				for (num2 = num3; num2 < descriptioncol; num2 = num2+1)
 				{
 					text3 = GetAnalysisCodePresetValue(num2, pos);
 					GetACColumn(num2 - 8).Items.Add(text3);
+					analyseCodes.Add("");
 					SetCellValue(num2, pos, text3);
 				}
 			}
