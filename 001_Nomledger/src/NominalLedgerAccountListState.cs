@@ -610,14 +610,16 @@ namespace Nomledger
             Guard guard = null;
             using (nominalLedgerItem = new NominalLedgerItem(GetSelected()))
             {
+                bool wasLastItem = IsLastItem();
                 base.Delete();
                 int depth = nominalLedgerItem.GetDepth();
-                if (nominalLedgerItem.GetNominalLedgerItemType() == NominalLedgerItemTypeEnum.NLIT_TREE)
+                if (!wasLastItem && nominalLedgerItem.GetNominalLedgerItemType() == NominalLedgerItemTypeEnum.NLIT_TREE)
                 {
                     while (GetSelected().GetDepth() > depth)
                     {
                         currRow = mGrid.DataToViewRowIndex(mPos);
-                        if (IsLastItem())
+                        bool isLastChild = IsLastItem();
+                        if (isLastChild)
                         {
                             currRow = currRow - 1;
                         }
@@ -627,6 +629,10 @@ namespace Nomledger
                         }
                         mBos.RemoveAt(mPos);
                         mPos = mGrid.ViewToDataRowIndex(currRow);
+                        if (isLastChild)
+                        {
+                            break;
+                        }
                     }
                 }
             }
