@@ -471,7 +471,8 @@ namespace Nomledger
                     for (int i = 0; i < mGrid.GetRowCount(); ++i)
                     {
                         mGrid.SetCellValue(TAXCODE_COL, i, "");
-                        mEntries[i].ClearTaxCode();
+                        if (i < mEntries.Count)
+                            mEntries[i].ClearTaxCode();
                     }
 
                     ClearTaxEntries();
