@@ -210,7 +210,7 @@ namespace Nomledger {
 		private NominalLedgerEntry FindAVAdditionalEntry(int row) {
 			// The search starts one row above the given row and skips the row itself, so the row
 			// directly before it is also checked.
-			for(int i = (row - 1); (i < mEntries.Count); i++) {
+			for(int i = Math.Max((row - 1), 0); (i < mEntries.Count); i++) {
 				if (((mEntries[i]).GetDiscountForAssetAccounting() && (i != row))) {
 					return mEntries[i];
 				}
