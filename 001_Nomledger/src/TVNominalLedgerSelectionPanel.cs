@@ -464,13 +464,13 @@ namespace Nomledger
 
 				try
 				{
-					TaxCodeGrid.SetCellValue(0, i, mTaxCodeStringList.GetStringByOid(tC[i].GetObjectID()));
+					TaxCodeGrid.SetCellValue(0, TaxCodeGrid.GetRowCount() - 1, mTaxCodeStringList.GetStringByOid(tC[i].GetObjectID()));
 				}
 				catch (InternalException)
 				{
 					// A tax code no longer in the current list is removed from the grid instead of
 					// stopping the load.
-					TaxCodeGrid.RemoveRow(i);
+					TaxCodeGrid.RemoveRow(TaxCodeGrid.GetRowCount() - 1);
 				}
 			}
 			NetHelpers.delVec(ref tC);
