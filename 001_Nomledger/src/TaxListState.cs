@@ -128,7 +128,7 @@ namespace Nomledger
 			}
 			if (jurisdiction.UsesTransitoryTaxAccounts)
 			{
-                this.mGrid.HideColumn(12);
+                this.mGrid.UnHideColumn(12);
                 this.mGrid.UnHideColumn(13);
                 this.mGrid.UnHideColumn(14);
 			}
