@@ -453,7 +453,10 @@ namespace VAEins
 			int _dataRow = mGrid.CellToDataRowIndex(e.RowIndex);
 			if ((_dataCol == 0) && mGrid.IsRowIndexValid(_dataRow) && (mBos != null) && (mBos.Count > 0))
 			{
-				PHelper.MarkWithDrawalEE(e, new EmployeeShort(GetPos(_dataRow).GetRoot()), mGrid);
+				using (EmployeeShort ee = new EmployeeShort(GetPos(_dataRow).GetRoot()))
+				{
+					PHelper.MarkWithDrawalEE(e, ee, mGrid);
+				}
 			}
 		}
 
