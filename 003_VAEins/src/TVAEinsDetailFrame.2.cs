@@ -297,9 +297,9 @@ namespace VAEins
                     }
 
 
-                    // When there are no foreign employments, the place count is shown as 1 instead
+                    // When the stored place count is 0, the place count is shown as 1 instead
                     // of the stored value, so that at least one place block stays visible.
-                    if (dxv.GetAnzauslandbesch() == 0)
+                    if (dxv.GetAnzeinsatzorte() == 0)
                     {
                         AnzeinsatzorteVNumberField.SetInt(1);
                     } else
