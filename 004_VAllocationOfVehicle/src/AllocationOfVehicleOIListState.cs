@@ -235,7 +235,8 @@ namespace VAllocationOfVehicle
 			GetSelected().RemoveAccount = mGrid.GetCellValueAsBool(0, mPos);
 			
 			// OpenItems
-			for (int i = 0; i < mOpenItems.Count; i++)
+			// The open item grid is only read while it shows the selected BO's items.
+			for (int i = 0; mLastOid == GetSelected().ObjectID && i < mOpenItems.Count; i++)
 			{
 				// Open item row i must match mOpenItems[i]. This holds because ShowDetails and
 				// AddOpenItem fill the grid in list order.
@@ -422,7 +423,6 @@ namespace VAllocationOfVehicle
 			}
 			
 			mFrame.VPageControl1.ActivePage = mFrame.AllocationTabSheet;
-			mLastOid = "";
 			if (mBos == null || mBos.Count <= 0)
 			{
 				return temp;
@@ -462,6 +462,8 @@ namespace VAllocationOfVehicle
 					
 					using (Guard temporaryVar5 = new Guard(mDocumentController))
 					{
+						// Cleared only now, after RetrieveData has read the open item grid of the row left.
+						mLastOid = "";
 						// A pos past the end is clamped to the last row. For example, with 5 BOs,
 						// pos 7 becomes 4.
 						if (pos > mBos.Count - 1)
