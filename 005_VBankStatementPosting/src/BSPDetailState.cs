@@ -519,13 +519,14 @@ public class BSPDetailState : VarCom10.VDetailState<BankStatementPostingSession,
     return result;
   }
   /// <summary>
-  /// Only page 0 uses the unallocated open items. Every other page, including 1, returns the
-  /// allocated list's items.
+  /// Pages 0 and 1 use the unallocated open items. Every other page returns the allocated list's
+  /// items.
   /// </summary>
   public List<InvoiceAllocationOpenItem> GetBSPOpenItems()
   {
     List<InvoiceAllocationOpenItem> result;
-    if (((mFrame.PageControl1.ActivePageIndex == 0)))
+    if (((mFrame.PageControl1.ActivePageIndex == 0) 
+                || (mFrame.PageControl1.ActivePageIndex == 1)))
     {
       result = this.mBankStatementEntryUnclearedOpenItemsListState.GetBSPOpenItems();
     }
