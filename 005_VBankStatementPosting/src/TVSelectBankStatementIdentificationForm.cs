@@ -169,9 +169,9 @@ namespace VBankStatementPosting
                 return selectedBOs;
             }
 
-            // Scanning starts at grid row 1, so row 0 is never checked for selection here. Each
+            // Scanning starts at grid row 0, so every row is checked for selection here. Each
             // grid row is mapped back to its data index through CellToDataRowIndex.
-            for (i = 1; i < tot; i++)
+            for (i = 0; i < tot; i++)
             {
                 if (BOGrid.Rows[i].Selected)
                 {
