@@ -127,13 +127,13 @@ namespace VCostingAnalysis
         }
 
         /// <summary>
-        /// Without a parameter and a selection, the picker dialog opens unforced first. If still
+        /// Without a selection, the picker dialog opens unforced first. If still
         /// nothing is selected, the first message ("Select a cost centre first.") is shown and
         /// navigation stops.
         /// </summary>
         public override void NextState(int A_0)
         {
-            if((!mController.HasParameter())&&(mCostcenter==null))
+            if(mCostcenter==null)
             {
                 SelectCostcenterImpl(false);
             }
@@ -210,6 +210,7 @@ namespace VCostingAnalysis
                 {
                     (mCostcenter as IDisposable).Dispose();
                 }
+                mCostcenter=null;
                 try
                 {
                     mCostcenter=new BasicCostingWrapper.CostCentreBase(BasicCostingWrapper.CostCentreBase.GetCostCentreBase(s));
@@ -217,7 +218,7 @@ namespace VCostingAnalysis
                 catch(VException e)
                 {
                     // On a load failure the error is shown and the handler stops. mCostcenter
-                    // still refers to the instance disposed above.
+                    // is left empty.
                     mController.ShowException(e);
                     return;
                 }
