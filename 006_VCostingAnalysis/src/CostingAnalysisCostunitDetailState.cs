@@ -445,8 +445,11 @@ namespace VCostingAnalysis
 						{
 							to = mSelectedData.mFromDate.AddDays(-1);
 						}
-						mFrame.FromVDateField.SetDate(from);
-						mFrame.UntilVDateField2.SetDate(to);
+						if (!mFrame.EditCheckBox.Checked)
+						{
+							mFrame.FromVDateField.SetDate(from);
+							mFrame.UntilVDateField2.SetDate(to);
+						}
 					}
 					// Dates typed by the user take priority over every range worked out above.
 					if (mFrame.EditCheckBox.Checked) //Ticket 6560
