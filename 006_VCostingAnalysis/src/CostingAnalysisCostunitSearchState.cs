@@ -145,9 +145,10 @@ namespace VCostingAnalysis
     /// <param name="stateId"></param> The identifyer of the destination state.
     public override void NextState(int stateId)
     {
-      // Tries to resolve the typed code once before leaving; with a parameter it is skipped here,
-      // because Initialize already passed the code in.
-      if (!this.mController.HasParameter() && mCostunit == null)
+      // Tries to resolve the typed code once before leaving; with a parameter it is always run,
+      // because Initialize passed the code in through the edit panel, and so it is for a code
+      // typed after an earlier selection.
+      if (this.mController.HasParameter() || mCostunit == null || mFrame.DynamicVEditPanel.IsChanged())
         SelectCostunit(false);
 
       // The state is never left without a cost unit: if the lookup failed or was cancelled, the
@@ -198,10 +199,13 @@ namespace VCostingAnalysis
 				// showForced and decides itself whether to display.
 				mCUDialog.DefaultParameter(mFrame.DynamicVEditPanel.Text, mController.GetCurrentCompany().ObjectID);
 
-				// On cancel the previously selected cost unit and the edit text stay as they are.
+				// On cancel the edit text stays; a previously selected cost unit that no longer
+				// matches it is dropped.
 				if (mCUDialog.ShowForm(showForced) == DialogResult.Cancel)
 				{
           Boolean bHierarchy = mCUDialog.IsCallHierarchyDialog;
+          if (mCostunit != null && mFrame.DynamicVEditPanel.Text != mCostunit.Code)
+            mCostunit = null;
           return;
 				}
 
