@@ -334,6 +334,10 @@ namespace VCostingAnalysis
       IsDateEdited = mFrame.EditCheckBox.Checked;
 
       lRow = mSelectedData.mGridRow; lCol = mSelectedData.mGridCol;
+      if (lRow < 0 || lCol < 1)
+      {
+        return null;
+      }
       lPeriodAnalysis = mSelectedData.mPeriodAnalyses[lRow];
       
       // In the all-cost-centres list the sum-row flag comes from the controller, not from the grid
