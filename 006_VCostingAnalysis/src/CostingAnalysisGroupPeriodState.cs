@@ -238,8 +238,8 @@ namespace VCostingAnalysis
 					{
 						mGroupNavigator.Dispose();
 					}
-					mGroupNavigator = null;
 				}
+				mGroupNavigator = null;
 				if (mGroups != null)
 				{
 					NetHelpers.delVec<HierarchyGroup>(ref mGroups);
