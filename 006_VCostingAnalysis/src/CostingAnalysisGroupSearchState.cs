@@ -382,8 +382,12 @@ namespace VCostingAnalysis
 				mFrame.HierarchicComboBox.Items.Clear();
 				return;
 			}
-			// The previous index is reused on the new list and must still be in range. For
-			// example, index 2 needs at least three hierarchies.
+			// The previous index is reused on the new list while it is still in range;
+			// otherwise the first hierarchy is selected.
+			if (hierarchieIndex >= mHierarchies.Count)
+			{
+				hierarchieIndex = 0;
+			}
 			CostingHierarchy costingHierarchy = mHierarchies[hierarchieIndex];
 
 			mFrame.ImgGreen.Visible = costingHierarchy.IsUpdated;
