@@ -206,7 +206,7 @@ namespace VCostingAnalysis
         {
             String unitCode;
             // Rows outside mBos get no formatting.
-            if (mBos == null || mBos.Count < e.RowIndex) return;
+            if (mBos == null || e.RowIndex < 0 || mBos.Count <= e.RowIndex) return;
             if (e.ColumnIndex >= 5)
             {
                 e.CellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
