@@ -89,6 +89,11 @@ namespace VEESuccessor
 				// When reentered from outside Save, checks whether the pending step finished
 				// meanwhile; 0 from a failed check stops the loop below.
 				num = GetNextStepAfterRequest(num);
+				// The last row finished outside this screen, so the process is closed here.
+				if (num > 1 && num == ((EESuccessorMfAListState)mEntryMfAListState).GetCountRows())
+				{
+					FinishSuccessor();
+				}
 			}
 			// Rows 0 and 1 are the create steps marked by SetCreateEESuccessor, so only rows from
 			// 2 up to the last row are run here.
