@@ -842,9 +842,9 @@ namespace VVGlobalJournal
 			{
 				if (mFrame.TransactionTypeGrid.GetCellValueAsBool(1,index)==_trueValue)
 				{
-					// The row caption is mapped back to the enum through its displayed string, so
-					// the match depends on the current translation of the list.
-					_sortIndex=mTransactionTypeStringList.GetIndex(mFrame.TransactionTypeGrid.GetCellValueAsString(0,index));
+					// Grid rows and the string list share the same order, as built by
+					// FillTransactionTypeGrid, so the row index maps to the enum directly.
+					_sortIndex=index;
 					_transactEnum=mTransactionTypeStringList.GetEnum(_sortIndex);
 					mSelectedTransactTypes.Add(_transactEnum);
 				}
