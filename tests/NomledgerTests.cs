@@ -218,7 +218,7 @@ namespace Tests
             mMain.Execute("BackAction");
             mDoc.FirmaComboBox.SelectedIndex = 3;
             mMain.Execute("DetailAction");
-            Assert.True(grid.Columns[13].Visible && grid.Columns[14].Visible && !grid.Columns[8].Visible && !grid.Columns[16].Visible);
+            Assert.True(grid.Columns[12].Visible && grid.Columns[13].Visible && grid.Columns[14].Visible && !grid.Columns[8].Visible && !grid.Columns[16].Visible);
             // IGE10 has no transitory account yet: its preset cell, written "", offers the list of its column once F4 gave the account.
             int ec = Column(grid, 0).IndexOf("IGE10");
             VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("3550");
@@ -379,6 +379,16 @@ namespace Tests
             AccountGrid.SetCellValue(0, AccountGrid.RowCount - 1, "1710");
             Assert.True(mMain.Execute("SaveAction"));
             Assert.Equal("Hauptkasse", Store.All<NominalLedgerItem>().Single(i => i.OidLedger == "NL1" && i.GetCode().ToString() == "1600").GetDescription().ToString());
+
+            // A group deleted in the last row takes no rows of the open group above it along.
+            Store.Add(new NominalLedgerItem { ObjectID = "I30", OidLedger = "NL1", Code = new VString("7"), NominalLedgerItemType = NominalLedgerItemTypeEnum.nlSAMMLUNG });
+            Store.Add(new NominalLedgerItem { ObjectID = "I31", OidLedger = "NL1", ParentGroupOid = "I30", Code = new VString("7100") });
+            Store.Add(new NominalLedgerItem { ObjectID = "I32", OidLedger = "NL1", Code = new VString("8"), NominalLedgerItemType = NominalLedgerItemTypeEnum.nlSAMMLUNG });
+            Assert.True(mMain.Execute("ReloadAction"));
+            accounts.CellClicked(1, Column(AccountGrid, 0).IndexOf("7"));
+            accounts.GridSetSelected(AccountGrid.RowCount - 1);
+            Assert.True(mMain.Execute("DeleteAction"));
+            Assert.Equal(new[] { "7", "7100" }, Column(AccountGrid, 0).Skip(AccountGrid.RowCount - 2));
         }
 
         private TNominalLedgerAccountDetailPanel AccountDetail { get { return mDoc.VNominalLedgerAccountDetailFrame1; } }
