@@ -301,6 +301,25 @@ namespace Tests
             VNomledgerDialogs.TVSelectAccountForm.Picks.Enqueue("6300");
             Split.NLGrid.InvokeDetail(s.NOMINALACCOUNT_COL, 2);
             Assert.True(s.CanDoCostingSplit(2));
+            // Its 119.05 split in halves by percent, the second half's amount (59.52) typed: the percentages still add up to 100.
+            Type(Split.NLGrid, s.DEBIT_COL, 2, "119.05");
+            Split.PageControl1.SelectedTab = Split.CostingTabSheet;
+            Application.DoEvents();
+            Type(costing, 6, 0, "50");
+            Split.VCostingSplitFrame1.NewAction.DoExecute();
+            Application.DoEvents();
+            Type(costing, 7, 1, "59.52");
+            splits = costing.GetDataSource().Cast<CostingSplit>().ToList();
+            Assert.Equal(100m, splits.Sum(c => c.Percent));
+            // A stored line handed in again, its split holding a code of the first analysis table only: the costing tab shows it.
+            NominalLedgerEntry stored = new NominalLedgerEntry { Account = new NominalLedgerItemMedium(Store.Find<NominalLedgerItem>("I11")), Debit = new VFixed(100m), CostingSplit = new ActCosting() };
+            stored.CostingSplit.AddCostingSplit(new CostingSplit { Costtype = Store.Find<CostTypeBaseShort>("CT1"), Amount = 100m });
+            stored.CostingSplit.GetCostingSplits()[0].CostingSplitBase.AnalyseCodes.Add("200");
+            Split.PageControl1.SelectedTab = Split.NLTabSheet;
+            s.SetEntries(new List<NominalLedgerEntry> { stored });
+            Split.PageControl1.SelectedTab = Split.CostingTabSheet;
+            Application.DoEvents();
+            Assert.Equal(new[] { "200", "" }, ((CostingSplit)costing.GetDataSource()[0]).CostingSplitBase.AnalyseCodes);
         }
     }
 }
