@@ -223,6 +223,14 @@ namespace Tests
             // "Neu laden" on the open items page, then that page again: its Remove tick flips on a click.
             OIFrame.VPageControl1.SelectedIndex = 1;
             ClickCell(OIFrame.OpenItemGrid, 0, 0);
+            // The second account, passed without showing its open items, takes no tick from the first one's.
+            OIFrame.VPageControl1.SelectedIndex = 0;
+            OIFrame.Grid.SelectRow(1);
+            OIFrame.Grid.SelectRow(0);
+            OIFrame.Grid.SelectRow(1);
+            OIFrame.VPageControl1.SelectedIndex = 1;
+            Assert.Equal("R-1002", OIFrame.OpenItemGrid.GetCellValueAsString(1, 0));
+            Assert.False(OIFrame.OpenItemGrid.GetCellValueAsBool(0, 0));
             TVMessageDialog.Answers.Enqueue(DialogResult.No);
             mMain.Execute("ReloadAction");
             OIFrame.VPageControl1.SelectedIndex = 1;
