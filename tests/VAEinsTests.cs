@@ -318,6 +318,9 @@ namespace Tests
             AEinsAccount reported = Request("31", 1, new VDate(2026, 1, 15), 4);
             Store.Find<AEinsAccount>(reported.GetObjectID()).Advice.Dxab = new AEinsDxab { Bescheinigungpdf = "A1 erteilt", Person = new Person { Name = "Hofmann" } };
             AEinsAccount open = Request("32", 1, new VDate(2026, 2, 1), 0);
+            AEinsDxav places = Store.Find<AEinsAccount>(Request("32", 2, new VDate(2026, 3, 1), 0).GetObjectID()).Advice.Dxav;
+            places.Anzeinsatzorte = 2;
+            places.Stellen = new List<AEinsStelle> { new AEinsStelle { Name = "Chantier Lyon" }, new AEinsStelle { Name = "Chantier Nantes" } };
             ShowEditingList();
 
             EditingFrame.Grid.SelectRow(0);
@@ -339,6 +342,13 @@ namespace Tests
             Assert.Equal("Kiel", AEins.GetAEinsAdvice(open.GetObjectID()).GetAEinsDxa1().GetAEinsAn().GetGeburtsort());
             mMain.Execute("BackAction");
             Assert.Equal("geändert", EditingFrame.Grid.GetCellValueAsString(7, 1));
+
+            // An exception agreement with two places of work and no employment abroad shows both places.
+            EditingFrame.Grid.SelectRow(2);
+            Assert.True(mMain.Execute("DetailAction"));
+            Assert.Equal("Chantier Nantes", Detail.StName2VEdit.Text);
+            Assert.Equal(2, Detail.AnzeinsatzorteVNumberField.GetInt());
+            Assert.True(Detail.Stelle2VPanel.Enabled);
         }
 
         [Fact]
