@@ -127,13 +127,13 @@ namespace VCostingAnalysis
         }
 
         /// <summary>
-        /// Without a selection, the picker dialog opens unforced first. If still
-        /// nothing is selected, the first message ("Select a cost centre first.") is shown and
-        /// navigation stops.
+        /// Without a selection, or with a code typed after one, the picker dialog opens unforced
+        /// first. If still nothing is selected, the first message ("Select a cost centre first.")
+        /// is shown and navigation stops.
         /// </summary>
         public override void NextState(int A_0)
         {
-            if(mCostcenter==null)
+            if((mCostcenter==null)||(mFrame.DynamicVEditPanel.IsChanged()))
             {
                 SelectCostcenterImpl(false);
             }
@@ -183,13 +183,18 @@ namespace VCostingAnalysis
         public void SelectCostcenterImpl([MarshalAs(UnmanagedType.U1)] bool showForced)
         {
             mCCDialog.DefaultParameter(mFrame.DynamicVEditPanel.Text,mController.GetCurrentCompany().ObjectID);
-            // Cancel keeps the previous selection. Any other result replaces mCostcenter with the
-            // dialog's choice and echoes its code into the edit panel.
+            // Cancel keeps the previous selection while the edit text still shows its code. Any
+            // other result replaces mCostcenter with the dialog's choice and echoes its code into
+            // the edit panel.
             DialogResult dlgr=mCCDialog.ShowForm(showForced);
             if(dlgr!=DialogResult.Cancel)
             {
                 mCostcenter=new BasicCostingWrapper.CostCentreBase(mCCDialog.GetSelectedCC());
                 mFrame.DynamicVEditPanel.Text=mCostcenter.Code;
+            }
+            else if((mCostcenter!=null)&&(mFrame.DynamicVEditPanel.Text!=mCostcenter.Code))
+            {
+                mCostcenter=null;
             }
         }
 
