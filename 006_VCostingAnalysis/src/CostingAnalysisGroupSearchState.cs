@@ -235,7 +235,16 @@ namespace VCostingAnalysis
 			}
 			else
 			{
-				base.NextState(A_0);
+				// A code other than the selected group's is looked up first; the state is left
+				// only for the group that the edit shows.
+				if (mGroup == null || mGroup.Code != mFrame.DynamicVEditPanel.Text)
+				{
+					SelectGroupDirect(false);
+				}
+				if (mGroup != null && mGroup.Code == mFrame.DynamicVEditPanel.Text)
+				{
+					base.NextState(A_0);
+				}
 			}
 		}
 
