@@ -145,6 +145,22 @@ namespace Tests
             Assert.Equal("200", mDoc.PeriodFrame.GroupCodeEdit.Text);
             Assert.Equal(new[] { "4000 Löhne", "4500 Miete", "Gesamtsumme" }, Column(PeriodGrid, 0));
             Assert.Equal(new[] { "1000", "0", "1000" }, Amounts(Column(PeriodGrid, 5)));
+            // An unknown code typed after an analysis is refused as well, not taken for the object analysed
+            // before; so in the cost unit and the group search.
+            foreach (string document in new[] { "", "TVCostingAnalysisCostUnitForm", "TVCostingAnalysisCCGroupForm" })
+            {
+                if (document != "")
+                {
+                    mDoc.Close();
+                    Open(document);
+                    TypeObject(document == "TVCostingAnalysisCostUnitForm" ? "PA" : "ALL");
+                    RunPeriod(0, 1);
+                }
+                Assert.True(mMain.Execute("BackAction"));
+                TypeObject("999");
+                Assert.True(mMain.Execute("DetailAction"));
+                Assert.Equal(TVCostingAnalysisForm.SEARCH_PAGE, mDoc.PageControl.ActivePageIndex);
+            }
         }
 
         [Fact]
@@ -209,7 +225,14 @@ namespace Tests
         public void CompanyWithoutBusinessYearsGivesNoAnalysis()
         {
             Store.Add(new CompanyShort { ObjectID = "2", Name = "Beispiel AG" });
+            // A company with fewer hierarchies than the place chosen before gets its first one.
+            Store.Add(new CompanyShort { ObjectID = "3", Name = "Dritte AG" });
+            Store.Add(new CostingHierarchy { ObjectID = "hkst2", OidCompany = "1", Code = "KST2", Type = HierarchyTypeEnum.CostCenter });
+            Store.Add(new CostingHierarchy { ObjectID = "hkst3", OidCompany = "3", Code = "KST3", Type = HierarchyTypeEnum.CostCenter });
             Open("TVCostingAnalysisCCGroupForm");
+            Search.HierarchicComboBox.SelectByUser(1);
+            mDoc.FirmaComboBox.SelectedIndex = 2;
+            Assert.Equal("KST3", Search.HierarchicComboBox.Text);
             mDoc.FirmaComboBox.SelectedIndex = 1;
             Assert.Equal(0, Search.YearComboBox.Items.Count);
             Assert.Equal(0, Search.HierarchicComboBox.Items.Count);
@@ -367,6 +390,15 @@ namespace Tests
             PeriodList.GridDblClickCell();
             Assert.Equal(1, DetailGrid.RowCount);
             Assert.Equal("R-3", Convert.ToString(DetailGrid[13, 0].Value));
+            // A quantity column, before the periods, opens no single postings.
+            Assert.True(mMain.Execute("BackAction"));
+            Assert.True(mMain.Execute("BackAction"));
+            Search.CostQuantitySelectionVComboBox.SelectByUser(1);
+            Search.WithQuantitiesVCheckBox.Checked = true;
+            RunPeriod(0, 2);
+            PeriodGrid.CurrentCell = PeriodGrid[3, 1];
+            PeriodList.GridDblClickCell();
+            Assert.Equal(0, DetailGrid.RowCount);
         }
 
         [Fact]
@@ -382,6 +414,13 @@ namespace Tests
             Assert.Equal(new[] { "0", "800", "800" }, Amounts(Column(PeriodGrid, 8)));
             Click(mDoc.PeriodFrame.GroupNameBtn);
             Assert.True(navigator.IsDisposed);
+            // A navigator closed as a window stays closed when the user drills down and comes back.
+            Click(mDoc.PeriodFrame.GroupNameBtn);
+            System.Windows.Forms.Application.OpenForms.OfType<TFormSelectGroup>().Single().Close();
+            PeriodGrid.CurrentCell = PeriodGrid[5, 0];
+            Assert.True(mMain.Execute("DetailAction"));
+            Assert.True(mMain.Execute("BackAction"));
+            Assert.Equal(TVCostingAnalysisForm.PERIOD_PAGE, mDoc.PageControl.ActivePageIndex);
         }
 
         private static void TreeNodeFind(TFormSelectGroup navigator, string code)
