@@ -291,6 +291,18 @@ namespace Tests
             Assert.True(Steps(f).GetCellValueAsBool(2, 2));
             Assert.True(Steps(f).GetCellValueAsBool(2, 3));
             Assert.Equal("Der Eintritt mit Folgepnr. 1004 wurde erfolgreich beendet.", TVMessageDialog.Shown.Last());
+
+            // The last step, too, done in its dialog: continuing after it closes the entry.
+            Store.All<WorkflowQueue>().Single(q => q.WfFunction == WorkflowFunctionEnum.WF_WAGE).Manual = true;
+            FillSuccessor(doc, "Folgepersonalnummer mit neuer Bankverbindung");
+            mMain.Execute("SaveAction");
+            successor = Store.All<EmployeeShort>().Single(e => e.PersonnelNumber == 1005).ObjectID;
+            new EESuccessorStep { WfFunction = WorkflowFunctionEnum.WF_BANK, NewOidEE = successor }.Commit();
+            doc.SuccessorAction.DoExecute();
+            Assert.False(Steps(f).GetCellValueAsBool(2, 3));
+            new EESuccessorStep { WfFunction = WorkflowFunctionEnum.WF_WAGE, NewOidEE = successor }.Commit();
+            doc.SuccessorAction.DoExecute();
+            Assert.Equal("Der Eintritt mit Folgepnr. 1005 wurde erfolgreich beendet.", TVMessageDialog.Shown.Last());
         }
 
         [Fact]
