@@ -349,8 +349,7 @@ namespace Nomledger
 							{
 								// A single-company ledger allows the state only when its company
 								// is the current one.
-								bool flag = GetSelected().GetCompany().IsEqual(mController.GetCurrentCompany());
-								result = flag;
+								result = GetSelected().GetCompany().IsEqual(mController.GetCurrentCompany());
 							}
 						}
 					}
@@ -394,8 +393,7 @@ namespace Nomledger
 				mAccountingStateHelper.SetCompanyShort(activeBoCompany);
 				result = true;
 			}
-			bool result2 = result;
-			return result2;
+			return result;
 		}
 
 		protected override void Dispose(bool disposing)

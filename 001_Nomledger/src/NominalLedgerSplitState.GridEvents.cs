@@ -211,9 +211,7 @@ namespace Nomledger
 
         public override bool GridCanSortColumn(Int32 i)
         {
-            bool flag;
-            flag = true;
-            return flag;
+            return true;
         }
 
         public override void GridSortingFinished(Int32 col)
@@ -327,9 +325,7 @@ namespace Nomledger
                 DoRowChangingCosting = true;
             }
 
-            bool flag;
-            flag = true;
-            return flag;
+            return true;
         }
 
         public void CostingGridGetFormat(Int32 col, Int32 row, ref VFormatType format, ref Int32 decimalPlaces)
@@ -359,9 +355,7 @@ namespace Nomledger
         }
         public bool CostingGridIsCellEditable(Int32 col, Int32 row)
         {
-            bool flag;
-            flag = false;
-            return flag;
+            return false;
         }
 
         public DataGridViewContentAlignment CostingGridGetAlignment(Int32 col, Int32 row)
@@ -726,19 +720,12 @@ namespace Nomledger
 
         public override bool IsFirstItem()
         {
-            bool flag;
-
-            flag = mGrid.IsFirstRowIndex(mPos);
-
-            return flag;
+            return mGrid.IsFirstRowIndex(mPos);
         }
 
         public override bool IsLastItem()
         {
-            bool flag;
-
-            flag = mGrid.IsLastRowIndex(mPos);
-            return flag;
+            return mGrid.IsLastRowIndex(mPos);
         }
 
         public override bool IsDeleteable()
@@ -758,30 +745,22 @@ namespace Nomledger
 
         public override bool IsSaveable()
         {
-            bool flag;
-            flag = mChanged;
-            return flag;
+            return mChanged;
         }
 
         public override bool IsCreateable()
         {
-            bool flag;
-            flag = mIsEditable;
-            return flag;
+            return mIsEditable;
         }
 
         public override VState GetState(Int32 stateId)
         {
-            VState vstate;
-            vstate = null;
-            return vstate;
+            return null;
         }
 
         public override bool IsStateEnabled(Int32 stateId)
         {
-            bool flag;
-            flag = false;
-            return flag;
+            return false;
         }
 
         /// <summary>
@@ -813,11 +792,7 @@ namespace Nomledger
 
         public override bool OnClose()
         {
-            bool flag;
-
-            flag = true;
-
-            return flag;
+            return true;
         }
 
         public override void EnableSave()

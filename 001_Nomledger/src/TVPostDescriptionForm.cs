@@ -655,10 +655,8 @@ namespace Nomledger
 				this.ItemsGrid.Focus();
 			}
 			// OK needs at least one loaded text; both buttons are disabled while mCanStop is set.
-			bool flag = !this.mCanStop && this.mBos != null && this.mBos.Count > 0;
-			OkButton.Enabled = flag;
-			flag = !this.mCanStop;
-			this.Cancel_Button.Enabled = flag;
+			OkButton.Enabled = !this.mCanStop && this.mBos != null && this.mBos.Count > 0;
+			this.Cancel_Button.Enabled = !this.mCanStop;
 		}
 
 		/// <summary>
