@@ -154,12 +154,12 @@ namespace Nomledger
                 AnalysisCodeEntryStringList list = CategoryHelper.GetAnalysisCodeStringList(col);
                 if (list != null && list.Count > 0)
                 {
-                    string tmp = null;
+                    string lowerString = null;
                     for (int i = 0; i < list.Count; i++)
                     {
-                        // Null entries are skipped, so tmp is only used when it is not null.
-                        tmp = list.Strings[i] != null ? list.Strings[i].ToLower() : null;
-                        if (list.Strings[i] != null && tmp.Contains(lowerValue))
+                        // Null entries are skipped, so lowerString is only used when it is not null.
+                        lowerString = list.Strings[i] != null ? list.Strings[i].ToLower() : null;
+                        if (list.Strings[i] != null && lowerString.Contains(lowerValue))
                         {
                             res = list.Strings[i];
                             break;

@@ -66,7 +66,7 @@ namespace Nomledger
 
 			base.WndProc(ref m);
 		}
-		private delegate void SetStateMessageDelegate(ref System.Windows.Forms.Message A_0);
+		private delegate void SetStateMessageDelegate(ref System.Windows.Forms.Message m);
 
 		private void SetStateMessage(ref System.Windows.Forms.Message m)
 		{

@@ -6,6 +6,6 @@ namespace Nomledger {
         /// <summary>
         /// Adds a state setter on top of the members inherited from IFrame.
         /// </summary>
-        void SetState(VarCom10.VState A_0);
+        void SetState(VarCom10.VState state);
     }
 }

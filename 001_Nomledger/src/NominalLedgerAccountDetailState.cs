@@ -534,20 +534,20 @@ namespace Nomledger
                   this.mFrame.WithOpenItemCheckBox.Checked = nLItemCompanySetting2.GetNLAccountOpenItem ();
                   this.WithOpenItemCheckBoxClick ();
                   this.mFrame.FreeInputCheckBox1.Checked = nLItemCompanySetting2.IsFreeInput ();
-                  bool flag3 = false;
+                  bool oiDateEditable = false;
                   // The open-item start date is editable only when open items are on, the account
                   // is already used, and a start date was stored. In every other case the panel is
                   // cleared and locked.
                   if (nLItemCompanySetting2.GetNLAccountOpenItem () && this.mBo.IsUsed () && !nLItemCompanySetting2.GetOIDateFrom ().IsEmpty ())
                   {
-                     flag3 = true;
+                     oiDateEditable = true;
                   }
-                  if (!flag3)
+                  if (!oiDateEditable)
                   {
                      this.mFrame.VTransactionDateFinancialYearPanel1.Clear ();
                   }
-                  this.EnableControl (this.mFrame.VTransactionDateFinancialYearPanel1, flag3);
-                  if (nLItemCompanySetting2.GetNLAccountOpenItem () && flag3)
+                  this.EnableControl (this.mFrame.VTransactionDateFinancialYearPanel1, oiDateEditable);
+                  if (nLItemCompanySetting2.GetNLAccountOpenItem () && oiDateEditable)
                   {
                      this.mFrame.VTransactionDateFinancialYearPanel1.SetDate (nLItemCompanySetting2.GetOIDateFrom ());
                      this.mFrame.VTransactionDateFinancialYearPanel1.SetOidFinancialYear (nLItemCompanySetting2.GetOidOIFinancialYearFrom ());
@@ -1617,7 +1617,7 @@ namespace Nomledger
             {
                int selectedIndex = this.mFrame.NominalLedgerAccountDetailAccountGroupComboBox.SelectedIndex;
                VGrid vGrid;
-               int num;
+               int i;
                if (this.mNLITEStringList.GetEnum (selectedIndex) == NomledgerWrapper.NominalLedgerItemTypeEnum.nlSAMMLUNG)
                {
                   this.EnableControl (this.mFrame.AdjustmentAccountNominalLedgerItemShortField, this.mSetupExists);
@@ -1634,17 +1634,17 @@ namespace Nomledger
                   }
                   this.mFrame.TransactionCodesGrid.Empty ();
                   this.mFrame.TransactionCodesGrid.BeginUpdate ();
-                  num = 0;
-                  while (num < this.mTransactionCodeTables.Count)
+                  i = 0;
+                  while (i < this.mTransactionCodeTables.Count)
                   {
-                     if (num > 0)
+                     if (i > 0)
                      {
-                        this.mFrame.TransactionCodesGrid.AppendRow (num == this.mTransactionCodeTables.Count - 1);
+                        this.mFrame.TransactionCodesGrid.AppendRow (i == this.mTransactionCodeTables.Count - 1);
                      }
-                     this.mFrame.TransactionCodesGrid.SetCellValue (0, num, this.mTransactionCodeTables [num].ShortName.GetString (this.GetLanguage ()));
-                     this.mFrame.TransactionCodesGrid.SetCellValue (1, num, "");
-                     this.mFrame.TransactionCodesGrid.SetCellValue (2, num, false);
-                     num++;
+                     this.mFrame.TransactionCodesGrid.SetCellValue (0, i, this.mTransactionCodeTables [i].ShortName.GetString (this.GetLanguage ()));
+                     this.mFrame.TransactionCodesGrid.SetCellValue (1, i, "");
+                     this.mFrame.TransactionCodesGrid.SetCellValue (2, i, false);
+                     i++;
                   }
                   this.mFrame.TransactionCodesGrid.EndUpdate ();
                   if (this.mFrame.NominalLedgerAccountDetailHasCostingCheckBox.Checked && this.mBo.GetSpecificItemSetting () == NomledgerWrapper.NominalLedgerItemTypeEnum.nlSAMMLUNG && this.mBo.IsActiveLedger ())
@@ -1654,17 +1654,17 @@ namespace Nomledger
                      {
                         vGrid.Empty ();
                         vGrid.BeginUpdate ();
-                        num = 0;
-                        while (num < this.mKostenarten.Count)
+                        i = 0;
+                        while (i < this.mKostenarten.Count)
                         {
-                           if (num > 0)
+                           if (i > 0)
                            {
-                              vGrid.AppendRow (num == this.mKostenarten.Count - 1);
+                              vGrid.AppendRow (i == this.mKostenarten.Count - 1);
                            }
-                           vGrid.SetCellValue (0, num, this.mKostenarten [num].Account.Code);
-                           vGrid.SetCellValue (1, num, this.mKostenarten [num].Code);
-                           vGrid.SetCellValue (2, num, this.mKostenarten [num].Description.GetString (this.GetLanguage ()));
-                           num++;
+                           vGrid.SetCellValue (0, i, this.mKostenarten [i].Account.Code);
+                           vGrid.SetCellValue (1, i, this.mKostenarten [i].Code);
+                           vGrid.SetCellValue (2, i, this.mKostenarten [i].Description.GetString (this.GetLanguage ()));
+                           i++;
                         }
                         vGrid.EndUpdate ();
                      }
@@ -1769,11 +1769,11 @@ namespace Nomledger
       public void XBRLUpperAssetLiabilitySplitCheckBox_Click ()
       {
          this.EnableSave ();
-         bool flag = this.mFrame.XBRLUpperAssetLiabilitySplitCheckBox.Checked;
-         this.EnableControl (this.mFrame.XBRLUpperAssetLiabilityDuration1NumberField, flag);
-         this.EnableControl (this.mFrame.XBRLUpperAssetLiabilityDuration2NumberField, flag);
-         this.EnableControl (this.mFrame.XBRLUpperAssetLiabilityDuration3NumberField, flag);
-         if (flag)
+         bool split = this.mFrame.XBRLUpperAssetLiabilitySplitCheckBox.Checked;
+         this.EnableControl (this.mFrame.XBRLUpperAssetLiabilityDuration1NumberField, split);
+         this.EnableControl (this.mFrame.XBRLUpperAssetLiabilityDuration2NumberField, split);
+         this.EnableControl (this.mFrame.XBRLUpperAssetLiabilityDuration3NumberField, split);
+         if (split)
          {
             // Turning the split on pre-fills the longer-duration account as the account code plus
             // "-X". Example: code 2000 gives 2000-X.
@@ -1969,37 +1969,37 @@ namespace Nomledger
          // hides the cost codes.
          if (!this.mDocumentController.IsInUpdate ())
          {
-            bool flag;
+            bool activeLedger;
             try
             {
-               flag = this.mBo.IsActiveLedger ();
+               activeLedger = this.mBo.IsActiveLedger ();
             }
             catch (VException vException)
             {
-               flag = false;
+               activeLedger = false;
                this.mDocumentController.ShowException (vException);
             }
             int selectedIndex = this.mFrame.NominalLedgerAccountDetailAccountGroupComboBox.SelectedIndex;
             // Cost codes appear only when costing is on, the ledger is active, and both the
             // selected group and the stored setting are the grouping type.
-            if (this.mFrame.NominalLedgerAccountDetailHasCostingCheckBox.Checked && flag)
+            if (this.mFrame.NominalLedgerAccountDetailHasCostingCheckBox.Checked && activeLedger)
             {
                if (this.mNLITEStringList.GetEnum (selectedIndex) == NomledgerWrapper.NominalLedgerItemTypeEnum.nlSAMMLUNG && this.mBo.GetSpecificItemSetting () == NomledgerWrapper.NominalLedgerItemTypeEnum.nlSAMMLUNG)
                {
                   VGrid vGrid = this.mFrame.CostingTransactionCodesGrid;
                   vGrid.Empty ();
                   vGrid.BeginUpdate ();
-                  int num = 0;
-                  while (num < this.mKostenarten.Count)
+                  int i = 0;
+                  while (i < this.mKostenarten.Count)
                   {
-                     if (num > 0)
+                     if (i > 0)
                      {
-                        vGrid.AppendRow (num == this.mKostenarten.Count - 1);
+                        vGrid.AppendRow (i == this.mKostenarten.Count - 1);
                      }
-                     vGrid.SetCellValue (0, num, this.mKostenarten [num].Account.Code);
-                     vGrid.SetCellValue (1, num, this.mKostenarten [num].Code);
-                     vGrid.SetCellValue (2, num, this.mKostenarten [num].Description.GetString (this.GetLanguage ()));
-                     num++;
+                     vGrid.SetCellValue (0, i, this.mKostenarten [i].Account.Code);
+                     vGrid.SetCellValue (1, i, this.mKostenarten [i].Code);
+                     vGrid.SetCellValue (2, i, this.mKostenarten [i].Description.GetString (this.GetLanguage ()));
+                     i++;
                   }
                   vGrid.EndUpdate ();
                }

@@ -966,13 +966,13 @@ namespace Nomledger
 			}
 		}
 		[SpecialName]
-		protected virtual void raise_SelectedBoChanged(object value0, EventArgs value1)
+		protected virtual void raise_SelectedBoChanged(object sender, EventArgs e)
 		{
 			EventHandler handler = null;
 			handler = this.mSelectedBoChangedHandler;
 			if (handler != null)
 			{
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 		private EventHandler mSelectedBoChangedHandler;

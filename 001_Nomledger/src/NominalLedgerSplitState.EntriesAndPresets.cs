@@ -161,33 +161,33 @@ public partial class NominalLedgerSplitState : VBaseListState, DataChangedListen
       if (preset.IsNLPreset()) {
         VDate date = null;
         GetTaxDate(ref date);
-        List<NominalLedgerEntry> entries2;
+        List<NominalLedgerEntry> entries;
         using (date) {
-          entries2 = preset.GetCalculatedEntries(amount, mDiscountPercent, GetCurrency(), mStateHelper.GetCompanyShort(), date);
+          entries = preset.GetCalculatedEntries(amount, mDiscountPercent, GetCurrency(), mStateHelper.GetCompanyShort(), date);
         }
         bool makeNonDeductible = false;
-        TaxCode code2 = null;
-        TaxCode code3 = null;
-        for (int j = 0; j < entries2.Count; j++) {
-          NominalLedgerEntry entry3 = entries2[j];
+        TaxCode fixTaxCode = null;
+        TaxCode validTaxCode = null;
+        for (int j = 0; j < entries.Count; j++) {
+          NominalLedgerEntry entry = entries[j];
           if (mImpl.HasFixTaxCodes()) {
-            mImpl.GetFixTaxCode(ref code2);
-            using (code2) {
-              entry3.SetTaxCode(code2);
+            mImpl.GetFixTaxCode(ref fixTaxCode);
+            using (fixTaxCode) {
+              entry.SetTaxCode(fixTaxCode);
             }
           }
           if (makeNonDeductible) {
-            entry3.SetNonDeductibleInputTax(true);
+            entry.SetNonDeductibleInputTax(true);
             makeNonDeductible = false;
           }
-          if (!(entry3.HasTaxCode())) {
+          if (!(entry.HasTaxCode())) {
             continue;
           }
           try {
-            mValidTaxCodeWithAccountStringList.GetTaxCodeByOid(ref code3, entry3.GetTaxCode().GetObjectID());
-            using (code3) {
-              entry3.SetTaxCode(code3);
-              if (code3.GetTaxRate().IsInputTaxDeduction()) {
+            mValidTaxCodeWithAccountStringList.GetTaxCodeByOid(ref validTaxCode, entry.GetTaxCode().GetObjectID());
+            using (validTaxCode) {
+              entry.SetTaxCode(validTaxCode);
+              if (validTaxCode.GetTaxRate().IsInputTaxDeduction()) {
                 makeNonDeductible = true;
               }
             }
@@ -197,7 +197,7 @@ public partial class NominalLedgerSplitState : VBaseListState, DataChangedListen
             // TaxCode. Any other string-list error is rethrown, while the non-NL branch below
             // ignores every VException.
             if (e.ErrorNumber() == 104) {
-              entry3.ClearTaxCode();
+              entry.ClearTaxCode();
               using (TaxCode code = new TaxCode()) {
                 makeNonDeductible = code.GetTaxRate().IsInputTaxDeduction();
               }
@@ -207,39 +207,39 @@ public partial class NominalLedgerSplitState : VBaseListState, DataChangedListen
             }
           }
         }
-        SetEntries(entries2);
+        SetEntries(entries);
       }
       else {
-        VDate date2 = null;
-        GetTaxDate(ref date2);
+        VDate date = null;
+        GetTaxDate(ref date);
         List<NominalLedgerEntry> entries;
-        using (date2) {
-          entries = preset.GetCalculatedEntries(amount, mDiscountPercent, GetCurrency(), mStateHelper.GetCompanyShort(), date2);
+        using (date) {
+          entries = preset.GetCalculatedEntries(amount, mDiscountPercent, GetCurrency(), mStateHelper.GetCompanyShort(), date);
         }
-        bool makeNonDeductible2 = false;
-        TaxCode code4 = null;
-        TaxCode code5 = null;
+        bool makeNonDeductible = false;
+        TaxCode fixTaxCode = null;
+        TaxCode validTaxCode = null;
         for (int i = 0; i < entries.Count; i++) {
-          NominalLedgerEntry entry2 = entries[i];
+          NominalLedgerEntry entry = entries[i];
           if (mImpl.HasFixTaxCodes()) {
-            mImpl.GetFixTaxCode(ref code4);
-            using (code4) {
-              entry2.SetTaxCode(code4);
+            mImpl.GetFixTaxCode(ref fixTaxCode);
+            using (fixTaxCode) {
+              entry.SetTaxCode(fixTaxCode);
             }
           }
-          if (makeNonDeductible2) {
-            entry2.SetNonDeductibleInputTax(true);
-            makeNonDeductible2 = false;
+          if (makeNonDeductible) {
+            entry.SetNonDeductibleInputTax(true);
+            makeNonDeductible = false;
           }
-          if (!(entry2.HasTaxCode())) {
+          if (!(entry.HasTaxCode())) {
             continue;
           }
           try {
-            mValidTaxCodeWithAccountStringList.GetTaxCodeByOid(ref code5, entry2.GetTaxCode().GetObjectID());
-            using (code5) {
-              entry2.SetTaxCode(code5);
-              if (code5.GetTaxRate().IsInputTaxDeduction()) {
-                makeNonDeductible2 = true;
+            mValidTaxCodeWithAccountStringList.GetTaxCodeByOid(ref validTaxCode, entry.GetTaxCode().GetObjectID());
+            using (validTaxCode) {
+              entry.SetTaxCode(validTaxCode);
+              if (validTaxCode.GetTaxRate().IsInputTaxDeduction()) {
+                makeNonDeductible = true;
               }
             }
           }
@@ -302,7 +302,7 @@ public partial class NominalLedgerSplitState : VBaseListState, DataChangedListen
     else {
       List<NominalLedgerEntry> list = new List<NominalLedgerEntry>();
       bool expectNonDeductible = false;
-      TaxCode code2 = null;
+      TaxCode taxCode = null;
       // As in SetTransactionPreset, a deduction tax code marks the following preset line as
       // non-deductible. An unknown tax code shows a message and is skipped rather than aborting
       // the load.
@@ -314,13 +314,13 @@ public partial class NominalLedgerSplitState : VBaseListState, DataChangedListen
         }
         entry.SetPreset(presets[i]);
         List<ObjectID> ids = presets[i].GetOidTaxCodes();
-        List<TaxCode> list2 = new List<TaxCode>();
+        List<TaxCode> taxCodes = new List<TaxCode>();
         for (int k = 0; k < ids.Count; k++) {
           try {
-            mValidTaxCodeWithAccountStringList.GetTaxCodeByOid(ref code2, ids[k].ToString());
-            using (code2) {
-              list2.Add(new TaxCode(code2));
-              if (code2.GetTaxRate().IsInputTaxDeduction()) {
+            mValidTaxCodeWithAccountStringList.GetTaxCodeByOid(ref taxCode, ids[k].ToString());
+            using (taxCode) {
+              taxCodes.Add(new TaxCode(taxCode));
+              if (taxCode.GetTaxRate().IsInputTaxDeduction()) {
                 expectNonDeductible = true;
               }
             }
@@ -329,10 +329,10 @@ public partial class NominalLedgerSplitState : VBaseListState, DataChangedListen
             TVMessageDialog.MessageDlg(mStringList.Strings[0], MessageBoxIcon.Exclamation, MessageBoxButtons.OK);
           }
         }
-        entry.SetTaxCodes(list2);
+        entry.SetTaxCodes(taxCodes);
         // The TaxCode copies are disposed here, so SetTaxCodes is relied on to keep its own
         // copies.
-        NetHelpers.delVec(ref list2);
+        NetHelpers.delVec(ref taxCodes);
         list.Add(entry);
       }
       SetEntries(list);
@@ -489,20 +489,20 @@ public partial class NominalLedgerSplitState : VBaseListState, DataChangedListen
     if (entries == null) {
       entries = new List<NominalLedgerEntry>();
       for (int i = 0; mEntries != null && i < mEntries.Count; i++) {
-        NominalLedgerEntry entry1 = mEntries[i];
-        if (entry1.IsDownPayment()) {
+        NominalLedgerEntry entry = mEntries[i];
+        if (entry.IsDownPayment()) {
           continue;
         }
-        entries.Add(new NominalLedgerEntry(entry1));
+        entries.Add(new NominalLedgerEntry(entry));
       }
     }
     else {
       for (int j = mEntries.Count; j > 0; j -= 1) {
-        NominalLedgerEntry entry2 = GetPos(j - 1);
-        if (entry2.IsDownPayment()) {
+        NominalLedgerEntry entry = GetPos(j - 1);
+        if (entry.IsDownPayment()) {
           continue;
         }
-        entries.Insert(0, new NominalLedgerEntry(entry2));
+        entries.Insert(0, new NominalLedgerEntry(entry));
       }
     }
     SetEntries(entries);
@@ -515,20 +515,20 @@ public partial class NominalLedgerSplitState : VBaseListState, DataChangedListen
     if (entries == null) {
       entries = new List<NominalLedgerEntry>();
       for (int i = 0; mTaxEntries != null && i < mTaxEntries.Count; i++) {
-        NominalLedgerEntry entry1 = mTaxEntries[i];
-        if (entry1.IsDownPayment()) {
+        NominalLedgerEntry entry = mTaxEntries[i];
+        if (entry.IsDownPayment()) {
           continue;
         }
-        entries.Add(new NominalLedgerEntry(entry1));
+        entries.Add(new NominalLedgerEntry(entry));
       }
     }
     else {
       for (int j = mTaxEntries.Count; j > 0; j -= 1) {
-        NominalLedgerEntry entry2 = mTaxEntries[j - 1];
-        if (entry2.IsDownPayment()) {
+        NominalLedgerEntry entry = mTaxEntries[j - 1];
+        if (entry.IsDownPayment()) {
           continue;
         }
-        entries.Insert(0, new NominalLedgerEntry(entry2));
+        entries.Insert(0, new NominalLedgerEntry(entry));
       }
     }
     SetTaxEntries(entries);
@@ -545,28 +545,28 @@ public partial class NominalLedgerSplitState : VBaseListState, DataChangedListen
   public List<NominalLedgerEntry> GetEntries()
   {
     NominalLedgerEntry entry = null;
-    NominalLedgerEntry entry2 = null;
+    NominalLedgerEntry originalEntry = null;
     List<NominalLedgerEntry> list = new List<NominalLedgerEntry>();
     for (int i = 0; i < mEntries.Count; i++) {
       entry = new NominalLedgerEntry(mEntries[i]);
       if (mOriginalEntries != null) {
         int index = mImpl.GetIndexOfOriginalEntry(entry);
         if (index != -1) {
-          entry2 = mOriginalEntries[index];
-          if (entry.HasCostingSplit() && entry2.HasCostingSplit()) {
+          originalEntry = mOriginalEntries[index];
+          if (entry.HasCostingSplit() && originalEntry.HasCostingSplit()) {
             using (ActCosting actCosting = new ActCosting(entry.GetCostingSplit())) {
-              using (ActCosting originalCosting = new ActCosting(entry2.GetCostingSplit())) {
+              using (ActCosting originalCosting = new ActCosting(originalEntry.GetCostingSplit())) {
                 actCosting.SetObjectStruct(originalCosting);
-                List<CostingSplit> temp = actCosting.GetCostingSplits();
+                List<CostingSplit> splits = actCosting.GetCostingSplits();
                 List<CostingSplit> costingSplits = originalCosting.GetCostingSplits();
-                for (int j = 0; j < temp.Count; j++) {
-                  CostingSplit split = temp[j];
+                for (int j = 0; j < splits.Count; j++) {
+                  CostingSplit split = splits[j];
                   if (costingSplits != null && j < costingSplits.Count) {
-                    CostingSplit split2 = costingSplits[j];
-                    split.SetObjectStruct(split2);
+                    CostingSplit originalSplit = costingSplits[j];
+                    split.SetObjectStruct(originalSplit);
                   }
                 }
-                actCosting.SetCostingSplits(temp);
+                actCosting.SetCostingSplits(splits);
                 entry.SetCostingSplit(actCosting);
               }
             }

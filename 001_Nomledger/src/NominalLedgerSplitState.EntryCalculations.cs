@@ -37,8 +37,8 @@ namespace Nomledger {
 				using (var waitCursor = new VWaitCursor()) {
 					// The selected cell is captured before entries are deleted and inserted so the
 					// same grid position can be reselected once FillData rebuilds the rows.
-					int kk = ((VGrid)mGrid).GetSelectedRowIndex();
-					int ilCol = ((VGrid)mGrid).GetSelectedColumnIndex();
+					int selectedRow = ((VGrid)mGrid).GetSelectedRowIndex();
+					int selectedCol = ((VGrid)mGrid).GetSelectedColumnIndex();
 					// Earlier asset discount entries for this row are removed first, so editing an
 					// amount replaces the pair instead of adding another; this runs even when the
 					// account no longer qualifies.
@@ -60,8 +60,8 @@ namespace Nomledger {
 									if (mIsFinalInvoiceOrCreditNote) {
 										using (var percentFixed = new VFixed(mDiscountPercent))
 										{
-											using (var temp = new VFixed(GetPos(0).GetAmount()))
-												using (var percentOfAmount = new VFixed(temp * percentFixed))
+											using (var firstAmount = new VFixed(GetPos(0).GetAmount()))
+												using (var percentOfAmount = new VFixed(firstAmount * percentFixed))
 													value.op_Assign(percentOfAmount / 100);
 										}
 										// With tax codes present the net amount from the tax
@@ -97,8 +97,8 @@ namespace Nomledger {
 										mirrorEntry.SetCredit(value.op_Subscript(2), GetConversionRateForNominalEntry(), mStateHelper.GetBaseCurrency());
 									mirrorEntry.SetDiscountForAssetAccounting(true);
 									mirrorEntry.SetGross(false);
-									using (VString temp = new VString(mStringList.Strings[4]))
-										mirrorEntry.SetDescription(temp);
+									using (VString description = new VString(mStringList.Strings[4]))
+										mirrorEntry.SetDescription(description);
 									// If the next row holds a deductible entry belonging to the
 									// source row, the new pair goes after it so that entry stays
 									// next to its source.
@@ -117,8 +117,8 @@ namespace Nomledger {
 											entry.SetDebit(mirrorEntry.GetCredit(), GetConversionRateForNominalEntry(), mStateHelper.GetBaseCurrency());
 										entry.SetDiscountForAssetAccounting(true);
 										entry.SetGross(false);
-										using (VString temp = new VString(mStringList.Strings[4])) 
-											entry.SetDescription(temp);
+										using (VString description = new VString(mStringList.Strings[4])) 
+											entry.SetDescription(description);
 										AnalysisCodesPresets(entry, sourceEntry.GetAccount());
 										// Inserted right after the mirror entry, which now sits at
 										// row.
@@ -128,7 +128,7 @@ namespace Nomledger {
 									if (mGrid.CanFocus) {
 										((VGrid)mGrid).Focus();
 									}
-									((VGrid)mGrid).SelectCellAt(ilCol, kk);
+									((VGrid)mGrid).SelectCellAt(selectedCol, selectedRow);
 									PageControlChange();
 								}
 							}
@@ -153,21 +153,21 @@ namespace Nomledger {
 				return;
 
 			Hashtable hash = new Hashtable();
-			NominalLedgerEntry obj;
+			NominalLedgerEntry current;
 			for (int i = 0; i < mEntries.Count; ++i)
 			{
-				obj = GetPos(i);
-				if (!obj.HasTaxCode())
+				current = GetPos(i);
+				if (!current.HasTaxCode())
 					continue;
-				if (obj.GetTaxCode().GetTaxCodeShort().IsManual())
+				if (current.GetTaxCode().GetTaxCodeShort().IsManual())
 					continue;
 				// Throws if no matching tax entry exists, so every taxed, non-manual entry needs a
 				// tax entry before this runs.
-				NominalLedgerEntry taxEntry = GetTaxEntry(obj, false);
+				NominalLedgerEntry taxEntry = GetTaxEntry(current, false);
 				if (!hash.ContainsKey(taxEntry))
 					hash.Add(taxEntry, new Hashtable());
 				Hashtable searchTable = (Hashtable)hash[taxEntry];
-				if (obj.IsDebit())
+				if (current.IsDebit())
 				{
 					if (!searchTable.ContainsKey("Debit"))
 						searchTable.Add("Debit", new Hashtable());
@@ -185,14 +185,14 @@ namespace Nomledger {
 						debitTable.Add("WithoutGross", zero);
 					}
 
-					if (obj.IsGross())
+					if (current.IsGross())
 					{
-						decimal gros = obj.GetAmount().ToDecimal() + (decimal)debitTable["WithGross"];
+						decimal gros = current.GetAmount().ToDecimal() + (decimal)debitTable["WithGross"];
 						debitTable["WithGross"] = gros;
 					}
 					else
 					{
-						decimal net = obj.GetAmount().ToDecimal() + (decimal)debitTable["WithoutGross"];
+						decimal net = current.GetAmount().ToDecimal() + (decimal)debitTable["WithoutGross"];
 						debitTable["WithoutGross"] = net;
 					}
 				}	
@@ -212,14 +212,14 @@ namespace Nomledger {
 						creditTable.Add("WithoutGross", zero);
 					}
 
-					if (obj.IsGross())
+					if (current.IsGross())
 					{
-						decimal gros = obj.GetAmount().ToDecimal() + (decimal)creditTable["WithGross"];
+						decimal gros = current.GetAmount().ToDecimal() + (decimal)creditTable["WithGross"];
 						creditTable["WithGross"] = gros;
 					}
 					else
 					{
-						decimal net = obj.GetAmount().ToDecimal() + (decimal)creditTable["WithoutGross"];
+						decimal net = current.GetAmount().ToDecimal() + (decimal)creditTable["WithoutGross"];
 						creditTable["WithoutGross"] = net;
 					}
 				}
@@ -446,14 +446,14 @@ namespace Nomledger {
 		/// analysis codes, then refreshes the row, costing split and grids.
 		/// </summary>
 		void ClearNominalAccount() {
-			NominalLedgerItemMedium znull;
-			NominalLedgerEntry tmp;
-			tmp = GetPos(mPos);
-			using (znull = new NominalLedgerItemMedium())
+			NominalLedgerItemMedium emptyAccount;
+			NominalLedgerEntry entry;
+			entry = GetPos(mPos);
+			using (emptyAccount = new NominalLedgerItemMedium())
 			{
-				tmp.SetAccount(znull);
+				entry.SetAccount(emptyAccount);
 			}
-			tmp.ClearAnalysisCodes();
+			entry.ClearAnalysisCodes();
 			FillNominalLedgerData(mPos);
 			FillAnalysisCodesData(mPos);
 			mCostingSplitState.ClearData();
@@ -478,11 +478,11 @@ namespace Nomledger {
 					boundary = tmpSetting.GetAnalysisPresets().Count + FIRSTANALYSISCODE_COL;
 				}
 				for (int i = FIRSTANALYSISCODE_COL; i < boundary; i++) {
-					AnalysisCodePreset tmp;
-					tmp = tmpSetting.GetAnalysisPresets()[i - FIRSTANALYSISCODE_COL];
-					if (tmp.IsActivated) {
+					AnalysisCodePreset analysisPreset;
+					analysisPreset = tmpSetting.GetAnalysisPresets()[i - FIRSTANALYSISCODE_COL];
+					if (analysisPreset.IsActivated) {
 						VString Preset;
-						using (Preset = new VString(tmp.Preset))
+						using (Preset = new VString(analysisPreset.Preset))
 							entry.SetAnalysisCode(Preset.op_Implicit(), (uint)(i - FIRSTANALYSISCODE_COL));
 					}
 				}

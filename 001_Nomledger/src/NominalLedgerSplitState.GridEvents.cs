@@ -26,7 +26,7 @@ namespace Nomledger
             TaxCode selectedCode;
 
             Int32 state;
-            Int32 pos2;
+            Int32 deductiblePos;
 
             NominalLedgerEntry taxEntry;
             String taxValue = null;
@@ -142,8 +142,8 @@ namespace Nomledger
                             // 81.
                             if (entry.GetDeductible() < 0 && taxAmount != 0)
                             {
-                                pos2 = mImpl.GetDeductibleAdditionalEntryPos(entry.GetDeductible());
-                                pos = GetPos(pos2);
+                                deductiblePos = mImpl.GetDeductibleAdditionalEntryPos(entry.GetDeductible());
+                                pos = GetPos(deductiblePos);
 
                                 if (pos.IsDebit())
                                 {
@@ -165,8 +165,8 @@ namespace Nomledger
                                 }
                                 mImpl.RecalculateDeductibleTax(pos);
 
-                                FillNominalLedgerData(pos2);
-                                FillCostingData(pos2);
+                                FillNominalLedgerData(deductiblePos);
+                                FillCostingData(deductiblePos);
                                 state = NominalLedgerSplitState.UPDATE_ALL;
                             }
 
@@ -205,7 +205,7 @@ namespace Nomledger
         {
         }
 
-        public override void GridIsColumnHideable(Int32 A_0, ref bool A_1)
+        public override void GridIsColumnHideable(Int32 col, ref bool hideable)
         {
         }
 
@@ -511,7 +511,7 @@ namespace Nomledger
         /// <summary>
         /// External data changes always request a save refresh, then reset through EnableSave.
         /// </summary>
-        public virtual void DataChanged(Int32 A_0)
+        public virtual void DataChanged(Int32 value)
         {
             mUpdateState = NominalLedgerSplitState.UPDATE_SAVE;
             EnableSave();
@@ -520,38 +520,38 @@ namespace Nomledger
         private void UpdateAccountInfoPanel()
         {
             String text = null;
-            String text3 = null;
+            String companyShortName = null;
             VCurrency currency = null;
-            BaseWrapper.VDate date2 = null;
+            BaseWrapper.VDate date = null;
             NominalLedgerEntry nominalLedgerEntry = null;
-            String text4 = null;
+            String description = null;
             VException vException = null;
             FrameworkWrapper.Balance balance = null;
             if (IsValid(mPos))
             {
                     text = ((GetSelected().GetAccount().GetShortName()).ToString());
-                    text3 = ((GetSelected().GetAccount().GetNLItemCompanySetting().GetShortName()).ToString());
+                    companyShortName = ((GetSelected().GetAccount().GetNLItemCompanySetting().GetShortName()).ToString());
                     // The company-specific short name is appended only when it differs. For
                     // example, "A" and "B" give "A, B, ", and "A" and "A" give "A, ".
-                    if (!System.String.IsNullOrEmpty(text3))
+                    if (!System.String.IsNullOrEmpty(companyShortName))
                     {
                         if (System.String.IsNullOrEmpty(text))
                         {
-                            text = text3;
+                            text = companyShortName;
                         }
-                        else if (!text.Equals(text3))
+                        else if (!text.Equals(companyShortName))
                         {
-                            text = text + ", " + text3;
+                            text = text + ", " + companyShortName;
                         }
                     }
                     if (!System.String.IsNullOrEmpty(text))
                     {
                         text = text + ", ";
                     }
-                    text4 = (GetSelected().GetAccount().GetNominalLedgerItemShort().GetLocalizedDescription()).ToString();
-                    if (!System.String.IsNullOrEmpty(text4))
+                    description = (GetSelected().GetAccount().GetNominalLedgerItemShort().GetLocalizedDescription()).ToString();
+                    if (!System.String.IsNullOrEmpty(description))
                     {
-                        text = text + text4 + ", ";
+                        text = text + description + ", ";
                     }
                     try
                     {
@@ -561,11 +561,11 @@ namespace Nomledger
                         if (!((nominalLedgerEntry.GetAccount()).IsNew()))
                         {
                             currency = mStateHelper.GetBaseCurrency();
-                            using (date2 = new BaseWrapper.VDate())
-                              balance = NominalBalance.GetNominalAccountBalance(mStateHelper.GetCompanyShort(), mStateHelper.GetFinancialYear(), nominalLedgerEntry.GetAccount().GetNominalLedgerItemShort(), currency, date2, BaseWrapper.VDate.EMPTYDATE);
+                            using (date = new BaseWrapper.VDate())
+                              balance = NominalBalance.GetNominalAccountBalance(mStateHelper.GetCompanyShort(), mStateHelper.GetFinancialYear(), nominalLedgerEntry.GetAccount().GetNominalLedgerItemShort(), currency, date, BaseWrapper.VDate.EMPTYDATE);
                             decimal balanceValue = balance.BalanceValue;
-                            decimal num2 = currency.RoundAmountClient(balanceValue);
-                            text = text + mStringList.Strings[3] + " " + VarCom10.FixedHelper.GetViewFixed(num2, true) + " " + (currency.Code);
+                            decimal roundedBalance = currency.RoundAmountClient(balanceValue);
+                            text = text + mStringList.Strings[3] + " " + VarCom10.FixedHelper.GetViewFixed(roundedBalance, true) + " " + (currency.Code);
                         }
                     }
                     catch (VException vexception)
@@ -579,9 +579,9 @@ namespace Nomledger
             
         }
 
-        public void UpdateAccountInfoPanel(String A_0)
+        public void UpdateAccountInfoPanel(String caption)
         {
-            mFrame.NominalAccountInfoPanel.Caption=A_0;
+            mFrame.NominalAccountInfoPanel.Caption=caption;
         }
 
         public void SetSelectedItem(Int32 pos)
@@ -917,17 +917,17 @@ namespace Nomledger
             }
         }
 
-        public void AddDataChangedListener(VarCom10.DataChangedListenerInterface<Int32> A_0)
+        public void AddDataChangedListener(VarCom10.DataChangedListenerInterface<Int32> listener)
         {
- 		    mDataChangedListener.Add(A_0);
+ 		    mDataChangedListener.Add(listener);
         }
 
-        public void RemoveDataChangedListener(VarCom10.DataChangedListenerInterface<Int32> A_0)
+        public void RemoveDataChangedListener(VarCom10.DataChangedListenerInterface<Int32> listener)
         {
             // Only the first matching listener is removed, so a listener added twice needs two
             // calls.
             for (Int32 i = 0; i < mDataChangedListener.Count; ++i)
-                if (mDataChangedListener[i] == A_0)
+                if (mDataChangedListener[i] == listener)
                 {
                     mDataChangedListener.RemoveAt(i);
                     break;

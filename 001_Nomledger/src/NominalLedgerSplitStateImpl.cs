@@ -445,12 +445,12 @@ namespace Nomledger
       /// </summary>
       public bool IsInputTax()
       {
-         bool flag;
+         bool result;
          if (mState.mWithTax && mValidTaxCodeWithAccountStringList != null)
-            flag = mValidTaxCodeWithAccountStringList.IsInputTax();
+            result = mValidTaxCodeWithAccountStringList.IsInputTax();
          else
-            flag = true;
-         return flag;
+            result = true;
+         return result;
       }
 
       /// <summary>
@@ -650,18 +650,18 @@ namespace Nomledger
       /// </summary>
       public bool IsUsingRitenuta()
       {
-         bool flag = false;
+         bool result = false;
          if (mStateHelper.HasExistingCompany() && mStateHelper.GetJurisdiction().UsesRitenuta && mState.mTransactionType == NominalLedgerSplitState.TransactionType.INVOICE_PAYABLE)
-            flag = true;
-         return flag;
+            result = true;
+         return result;
       }
 
       public bool IsUsingUseTax()
       {
-         bool flag = false;
+         bool result = false;
          if (mStateHelper.HasExistingCompany() && mStateHelper.GetJurisdiction().UsesUseTax && mState.mTransactionType == NominalLedgerSplitState.TransactionType.INVOICE_PAYABLE)
-            flag = true;
-         return flag;
+            result = true;
+         return result;
       }
 
       /// <summary>

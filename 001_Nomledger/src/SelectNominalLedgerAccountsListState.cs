@@ -466,14 +466,14 @@ namespace Nomledger
 		private System.ComponentModel.IContainer components = null;
 		private	SelectNominalLedgerAccountsListState mState;
 
-		protected void raise_OnChange(Object value0, System.EventArgs value1)
+		protected void raise_OnChange(Object sender, System.EventArgs e)
 		{
 			// Copying the handler to a local first means a handler removed by another thread after
 			// the null check is not then called on a null value.
 			System.EventHandler handler = this.OnChange;
 			if (handler != null)
 			{
-				handler(value0, value1);
+				handler(sender, e);
 			}
 		}
 		public TSelectNominalLedgerAccountsListPanel()

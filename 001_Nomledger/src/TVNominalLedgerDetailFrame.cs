@@ -85,13 +85,13 @@ namespace Nomledger
         }
 
         /// <summary>
-        /// A_0 is true for an explicit Dispose and false when called from the finalizer; only the
+        /// disposing is true for an explicit Dispose and false when called from the finalizer; only the
         /// explicit path touches the components container, since managed objects may already be
         /// gone during finalization.
         /// </summary>
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -153,11 +153,11 @@ namespace Nomledger {
         /// The delegate is copied to a local so an unsubscribe on another thread cannot null it
         /// between the check and the call.
         /// </summary>
-        protected void raise_OnMessage(ref Message value0, ref bool value1) {
+        protected void raise_OnMessage(ref Message msg, ref bool handled) {
             OnMessageHandler handler = null;
             handler = onMessageHandler;
             if (handler != null) {
-                handler(ref value0, ref value1);
+                handler(ref msg, ref handled);
             }
         }
 

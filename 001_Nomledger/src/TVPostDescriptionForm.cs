@@ -115,18 +115,18 @@ namespace Nomledger
 		/// </summary>
 		public TVPostDescriptionForm()
 		{
-			bool flag = false;
+			bool success = false;
 			try
 			{
 				this.InitializeComponent();
 				this.mBos = new SortableBindingList<VDescription>();
 				if (base.DesignMode)
 				{
-					flag = true;
+					success = true;
 				}
 				else if (NetHelpers.Designing())
 				{
-					flag = true;
+					success = true;
 				}
 				else
 				{
@@ -142,12 +142,12 @@ namespace Nomledger
 
 					GuiHelper.TranslateComponent(this);
 
-					flag = true;
+					success = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!success)
 				{
 					base.Dispose(true);
 				}

@@ -6,7 +6,7 @@ namespace Nomledger {
         /// <summary>
         /// The flag crosses as one byte, matching the U1 marshalling on IsCancellable.
         /// </summary>
-        void SetUnfinished([MarshalAs(UnmanagedType.U1)] bool A_0);
+        void SetUnfinished([MarshalAs(UnmanagedType.U1)] bool unfinished);
 
         void Cancel();
 
