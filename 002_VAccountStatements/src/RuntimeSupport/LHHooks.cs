@@ -16,22 +16,22 @@ namespace RuntimeSupport
 		private ModuleUninitializer()
 		{
 			// One handler serves both events, so cleanup may run twice if both fire.
-			EventHandler handler1 = new EventHandler(this.SingletonDomainUnload); 
-			AppDomain.CurrentDomain.DomainUnload += handler1;
-			AppDomain.CurrentDomain.ProcessExit += handler1;
+			EventHandler handler = new EventHandler(this.SingletonDomainUnload); 
+			AppDomain.CurrentDomain.DomainUnload += handler;
+			AppDomain.CurrentDomain.ProcessExit += handler;
 		}
 
 		[System.Security.SecuritySafeCritical]
 		internal void AddHandler(EventHandler handler)
 		{
-			bool flag1 = false;
+			bool lockTaken = false;
 			System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
 				System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
 				// The ref flag records whether the lock was really taken, so finally only exits a
 				// lock it holds.
-				Monitor.Enter(ModuleUninitializer.@lock, ref flag1);
+				Monitor.Enter(ModuleUninitializer.@lock, ref lockTaken);
 				// Preparing the delegate up front lets it run at unload without needing JIT
 				// compilation.
 				System.Runtime.CompilerServices.RuntimeHelpers.PrepareDelegate(handler);
@@ -39,7 +39,7 @@ namespace RuntimeSupport
 			}
 			finally
 			{
-				if (flag1)
+				if (lockTaken)
 				{
 					Monitor.Exit(ModuleUninitializer.@lock);
 				}
@@ -50,22 +50,22 @@ namespace RuntimeSupport
 		[System.Security.SecurityCritical]
 		private void SingletonDomainUnload(object source, EventArgs arguments)
 		{
-			bool flag1 = false;
+			bool lockTaken = false;
 			System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
 				System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
-				Monitor.Enter(ModuleUninitializer.@lock, ref flag1);
+				Monitor.Enter(ModuleUninitializer.@lock, ref lockTaken);
 				// A Stack enumerates last pushed first, so handlers run in reverse order of
 				// registration.
-				foreach (EventHandler handler1 in this)
+				foreach (EventHandler handler in this)
 				{
-					handler1(source, arguments);
+					handler(source, arguments);
 				}
 			}
 			finally
 			{
-				if (flag1)
+				if (lockTaken)
 				{
 					Monitor.Exit(ModuleUninitializer.@lock);
 				}

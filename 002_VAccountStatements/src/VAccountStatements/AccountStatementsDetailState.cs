@@ -82,7 +82,7 @@ namespace VAccountStatements
 
         /// <summary>
         /// Builds the list states, selection dialogs and string lists, and registers the lists with
-        /// the translator. If any step throws, flag stays false and the finally block disposes the
+        /// the translator. If any step throws, success stays false and the finally block disposes the
         /// base, so a half-built state is not left registered.
         /// </summary>
         public AccountStatementsDetailState(TVAccountStatementsDetailFrame frame, AccountStatementsController controller, VarCom10.DataSource<InformationWrapper.AccountStatements, VarCom10.EmptyData> __unnamed002) : base((VarCom10.VDocumentController)controller, __unnamed002)
@@ -97,7 +97,7 @@ namespace VAccountStatements
             this.mFinancialYearStringList = null;
             this.mPeriodStringList = null;
             this.mInitializedOnce = false;
-            bool flag = false;
+            bool success = false;
             try
             {
                 // The list states come from panels on the frame and share this document
@@ -178,12 +178,12 @@ namespace VAccountStatements
                 this.GetTranslator().Register((VarCom10.VStringList)this.mTransactionTypeStringList, "TransactionTypeStringList");
                 this.GetTranslator().Register(this.mMessages, "TStringList");
                 this.GetTranslator().Register(this.mTexts, "Texts");
-                flag = true;
+                success = true;
             }
             finally
             {
                 // Runs only when the constructor did not reach its end.
-                if (!flag)
+                if (!success)
                     base.Dispose(true);
             }
         }
@@ -366,14 +366,14 @@ namespace VAccountStatements
 
         public void PrintReport(BaseWrapper.ReportExportFormatEnum format, bool show)
         {
-            string str;
+            string fileName;
             // When show is true the file name is empty. Otherwise the name comes from the print
             // service helper.
             if (show)
-                str = "";
+                fileName = "";
             else
-                str = this.GetPrintServiceHelper().GetFileName();
-            this.GetPrintHelper().SetFileName(str);
+                fileName = this.GetPrintServiceHelper().GetFileName();
+            this.GetPrintHelper().SetFileName(fileName);
             this.GetPrintHelper().ChangeReportExportFormat(format, show);
             // The print service oid is reset to empty on every run.
             this.GetPrintServiceHelper().SetOidPrintService("");
@@ -394,27 +394,25 @@ namespace VAccountStatements
         public void TypeComboBoxChange()
         {
             this.EnableSave();
-            // flag1 means the day book type is selected, and flag2 means the list of all postings
-            // is selected.
-            bool flag1 = this.mFrame.TypeComboBox.SelectedIndex == this.mAccountStatementsReportTypeStringList.GetIndex(InformationWrapper.AccountStatementsReportTypeEnum.ENUM_TYPE_DAYBOOK);
-            bool flag2 = this.mFrame.TypeComboBox.SelectedIndex == this.mAccountStatementsReportTypeStringList.GetIndex(InformationWrapper.AccountStatementsReportTypeEnum.ENUM_TYPE_LIST_OF_ALL_POSTINGS);
+            bool isDaybook = this.mFrame.TypeComboBox.SelectedIndex == this.mAccountStatementsReportTypeStringList.GetIndex(InformationWrapper.AccountStatementsReportTypeEnum.ENUM_TYPE_DAYBOOK);
+            bool isListOfAllPostings = this.mFrame.TypeComboBox.SelectedIndex == this.mAccountStatementsReportTypeStringList.GetIndex(InformationWrapper.AccountStatementsReportTypeEnum.ENUM_TYPE_LIST_OF_ALL_POSTINGS);
             // Compression applies only to a nominal ledger or cashbook day book. When it is
             // disabled it is forced back to "not compress". The change handler then always runs,
             // so the dependent checkboxes follow the new value even if the index did not change.
-            this.mFrame.CompressPostingsComboBox.Enabled = (this.IsNomLedger() || this.IsCashbook()) && flag1;
+            this.mFrame.CompressPostingsComboBox.Enabled = (this.IsNomLedger() || this.IsCashbook()) && isDaybook;
             if (!this.mFrame.CompressPostingsComboBox.Enabled)
                 this.mFrame.CompressPostingsComboBox.SelectedIndex = this.mCompressPostingsStringList.GetIndex(InformationWrapper.CompressPostingsEnum.ENUM_NOT_COMPRESS);
             this.CompressPostingsComboBoxChange();
-            this.mFrame.VExtendedAnalysisCodeSelectionPanel_2.SetEnabled(flag1);
+            this.mFrame.VExtendedAnalysisCodeSelectionPanel_2.SetEnabled(isDaybook);
             // Codes already picked in panel 2 are removed once the panel is disabled, so hidden
             // codes do not reach the filter.
             if (!this.mFrame.VExtendedAnalysisCodeSelectionPanel_2.IsEnabled())
                 this.mFrame.VExtendedAnalysisCodeSelectionPanel_2.DeleteCodes();
             this.SetClosingEntriesCheckBox();
-            this.mFrame.TextFinalCheckBox.Enabled = flag2;
+            this.mFrame.TextFinalCheckBox.Enabled = isListOfAllPostings;
             if (!this.mFrame.TextFinalCheckBox.Enabled)
                 this.mFrame.TextFinalCheckBox.Checked = false;
-            this.mFrame.TransactionTypeGrid.Enabled = flag1;
+            this.mFrame.TransactionTypeGrid.Enabled = isDaybook;
             // Leaving the day book drops the selected transaction types and redraws the grid, so
             // every row is unticked.
             if (!this.mFrame.TransactionTypeGrid.Enabled)
@@ -422,8 +420,8 @@ namespace VAccountStatements
                 this.mSelectedTransactTypes = (List<TransactionTypeEnum>)null;
                 this.FillTransactionTypeGrid();
             }
-            this.mFrame.PrintPostingsNewControlAccCheckBox.Enabled = flag1;
-            if (!flag1)
+            this.mFrame.PrintPostingsNewControlAccCheckBox.Enabled = isDaybook;
+            if (!isDaybook)
                 this.mFrame.PrintPostingsNewControlAccCheckBox.Checked = false;
         }
 
@@ -442,20 +440,20 @@ namespace VAccountStatements
             {
                 this.mFrame.PeriodComboBox.Enabled = true;
                 NomledgerWrapper.FinancialYear financialYear2;
-                int num = this.mFrame.FinancialYearComboBox.SelectedIndex;
+                int yearIndex = this.mFrame.FinancialYearComboBox.SelectedIndex;
                 // SetFinancialYear takes ownership of this object and disposes it in its own
                 // finally block. The local finally disposes it only if the hand-over is never
                 // reached.
-                FinancialYear financialYear3 = new FinancialYear(this.mFinancialYearStringList.GetObject(ref num));
-                bool flag = false;
+                FinancialYear financialYear3 = new FinancialYear(this.mFinancialYearStringList.GetObject(ref yearIndex));
+                bool success = false;
                 try
                 {
                     financialYear2 = financialYear3;
-                    flag = true;
+                    success = true;
                 }
                 finally
                 {
-                    if (!flag)
+                    if (!success)
                         financialYear3.Dispose();
                 }
                 this.SetFinancialYear(financialYear2);
@@ -467,9 +465,9 @@ namespace VAccountStatements
             this.EnableSave();
             // Index 0 stands for no period. The date fields can be typed into only then. A chosen
             // period fills them and locks them.
-            bool flag = this.mFrame.PeriodComboBox.SelectedIndex == 0;
-            this.mFrame.FromDateDateField.Enabled = flag;
-            this.mFrame.ToDateDateField.Enabled = flag;
+            bool noPeriod = this.mFrame.PeriodComboBox.SelectedIndex == 0;
+            this.mFrame.FromDateDateField.Enabled = noPeriod;
+            this.mFrame.ToDateDateField.Enabled = noPeriod;
             if (this.mFrame.PeriodComboBox.SelectedIndex > 0)
             {
                 int index2 = this.mFrame.PeriodComboBox.SelectedIndex;
@@ -555,19 +553,18 @@ namespace VAccountStatements
         public void CompressPostingsComboBoxChange()
         {
             this.EnableSave();
-            // flag1 means postings are not compressed. Most detail options exist only for
-            // uncompressed postings.
-            bool flag1 = this.mFrame.CompressPostingsComboBox.SelectedIndex == this.mCompressPostingsStringList.GetIndex(InformationWrapper.CompressPostingsEnum.ENUM_NOT_COMPRESS);
-            this.mFrame.ReversePostingsInDetailCheckBox.Enabled = flag1;
-            this.mFrame.ControlAccInReversePostingCheckBox.Enabled = flag1;
+            // Most detail options exist only for uncompressed postings.
+            bool notCompressed = this.mFrame.CompressPostingsComboBox.SelectedIndex == this.mCompressPostingsStringList.GetIndex(InformationWrapper.CompressPostingsEnum.ENUM_NOT_COMPRESS);
+            this.mFrame.ReversePostingsInDetailCheckBox.Enabled = notCompressed;
+            this.mFrame.ControlAccInReversePostingCheckBox.Enabled = notCompressed;
             // Costing split and quantities also require the nominal ledger. Invoice allocation
             // requires a customer or supplier.
-            this.mFrame.WithCostingSplitCheckBox.Enabled = this.IsNomLedger() && flag1;
-            this.mFrame.WithPeriodCheckBox.Enabled = flag1;
-            this.mFrame.WithCurrencyCheckBox.Enabled = flag1;
-            this.mFrame.WithAnalysisCodesCheckBox.Enabled = flag1;
-            this.mFrame.WithInvoiceAllocationCheckBox.Enabled = (this.IsCustomer() || this.IsSupplier()) && flag1;
-            this.mFrame.WithQuantitiesCheckBox.Enabled = this.IsNomLedger() && flag1;
+            this.mFrame.WithCostingSplitCheckBox.Enabled = this.IsNomLedger() && notCompressed;
+            this.mFrame.WithPeriodCheckBox.Enabled = notCompressed;
+            this.mFrame.WithCurrencyCheckBox.Enabled = notCompressed;
+            this.mFrame.WithAnalysisCodesCheckBox.Enabled = notCompressed;
+            this.mFrame.WithInvoiceAllocationCheckBox.Enabled = (this.IsCustomer() || this.IsSupplier()) && notCompressed;
+            this.mFrame.WithQuantitiesCheckBox.Enabled = this.IsNomLedger() && notCompressed;
             // Compressing per account and rate removes the period column. Compressing per account,
             // year, period and rate forces the period column on.
             if (this.mFrame.CompressPostingsComboBox.SelectedIndex == this.mCompressPostingsStringList.GetIndex(InformationWrapper.CompressPostingsEnum.ENUM_COMPRESS_PER_TR_AC_AND_PER_TR_RATE))
@@ -577,7 +574,7 @@ namespace VAccountStatements
             // With compression, the detail options are unticked, the sort order is fixed to "not
             // applicable" and locked, and the two click handlers run so the options that depend on
             // them are cleared as well.
-            if (!flag1)
+            if (!notCompressed)
             {
                 this.mFrame.ReversePostingsInDetailCheckBox.Checked = false;
                 this.mFrame.WithCostingSplitCheckBox.Checked = false;
@@ -669,12 +666,12 @@ namespace VAccountStatements
                         else
                             this.mFrame.ToNLAccountVEditPanel.Text = this.mSelectNLAccountForm.GetSelectedAccount().GetCode().ToString();
                     }
-                    string str1 = this.mFrame.FromNLAccountVEditPanel.Text.Trim();
-                    string str2 = this.mFrame.ToNLAccountVEditPanel.Text.Trim();
+                    string fromCode = this.mFrame.FromNLAccountVEditPanel.Text.Trim();
+                    string toCode = this.mFrame.ToNLAccountVEditPanel.Text.Trim();
                     // Codes are compared as culture-sensitive strings, not as numbers. For
                     // example, "9" sorts after "10", so From 9 with To 10 is rejected and the To
                     // field is cleared.
-                    if (!string.IsNullOrEmpty(str1) && !string.IsNullOrEmpty(str2) && string.Compare(str2, str1) < 0)
+                    if (!string.IsNullOrEmpty(fromCode) && !string.IsNullOrEmpty(toCode) && string.Compare(toCode, fromCode) < 0)
                     {
                         this.FromToMessage(this.mFrame.AccountLabel.Text);
                         this.mFrame.ToNLAccountVEditPanel.Text = "";
@@ -730,9 +727,9 @@ namespace VAccountStatements
                             else
                                 this.mFrame.ToAccountVEditPanel.Text = this.mSelectPersonalAccountForm.GetSelectedAccount().GetCode().ToString();
                         }
-                        string str1 = this.mFrame.FromAccountVEditPanel.Text.Trim();
-                        string str2 = this.mFrame.ToAccountVEditPanel.Text.Trim();
-                        if (!string.IsNullOrEmpty(str1) && !string.IsNullOrEmpty(str2) && string.Compare(str2, str1) < 0)
+                        string fromCode = this.mFrame.FromAccountVEditPanel.Text.Trim();
+                        string toCode = this.mFrame.ToAccountVEditPanel.Text.Trim();
+                        if (!string.IsNullOrEmpty(fromCode) && !string.IsNullOrEmpty(toCode) && string.Compare(toCode, fromCode) < 0)
                         {
                             this.FromToMessage(this.mFrame.AccountLabel.Text);
                             this.mFrame.ToAccountVEditPanel.Text = "";
@@ -762,13 +759,13 @@ namespace VAccountStatements
                 return;
             if (tvEditPanel.IsChanged())
                 this.EnableSave();
-            bool flag = ((Control)tvEditPanel).Name == ((Control)this.mFrame.FromControlAccountVEditPanel).Name;
+            bool isFrom = ((Control)tvEditPanel).Name == ((Control)this.mFrame.FromControlAccountVEditPanel).Name;
             // No lookup happens here. Only an emptied field clears its bound in the filter.
             if (!mustShow && (string.IsNullOrEmpty(tvEditPanel.Text) || !tvEditPanel.IsChanged()))
             {
                 if (string.IsNullOrEmpty(tvEditPanel.Text))
                 {
-                    if (flag)
+                    if (isFrom)
                         this.mFilter.ClearNominalAccountFrom();
                     else
                         this.mFilter.ClearNominalAccountTo();
@@ -787,7 +784,7 @@ namespace VAccountStatements
                 if (dialogResult == DialogResult.OK)
                 {
                     this.EnableSave();
-                    if (flag)
+                    if (isFrom)
                     {
                         this.mFilter.SetNominalAccountFrom(this.mSelectNLAccountForm.GetSelectedAccount());
                         this.mFrame.FromControlAccountVEditPanel.Text = this.mSelectNLAccountForm.GetSelectedAccount().GetCode().ToString();
@@ -797,17 +794,17 @@ namespace VAccountStatements
                         this.mFilter.SetNominalAccountTo(this.mSelectNLAccountForm.GetSelectedAccount());
                         this.mFrame.ToControlAccountVEditPanel.Text = this.mSelectNLAccountForm.GetSelectedAccount().GetCode().ToString();
                     }
-                    string str1 = this.mFrame.FromControlAccountVEditPanel.Text.Trim();
-                    string str2 = this.mFrame.ToControlAccountVEditPanel.Text.Trim();
+                    string fromCode = this.mFrame.FromControlAccountVEditPanel.Text.Trim();
+                    string toCode = this.mFrame.ToControlAccountVEditPanel.Text.Trim();
                     // A To before From is cleared in the field that triggered the check. The
                     // filter bound set just above is removed by the empty-text step at the end.
-                    if (!string.IsNullOrEmpty(str1) && !string.IsNullOrEmpty(str2) && string.Compare(str2, str1) < 0)
+                    if (!string.IsNullOrEmpty(fromCode) && !string.IsNullOrEmpty(toCode) && string.Compare(toCode, fromCode) < 0)
                     {
                         this.FromToMessage(this.mFrame.ControlAccountLabel.Text);
                         tvEditPanel.Text = "";
                     }
                 }
-                else if (flag)
+                else if (isFrom)
                 {
                     if (this.mFilter.HasNominalAccountFrom())
                         this.mFrame.FromControlAccountVEditPanel.Text = this.mFilter.GetNominalAccountFrom().GetCode().ToString();
@@ -818,7 +815,7 @@ namespace VAccountStatements
                 // keeps the filter and the field in line.
                 if (!string.IsNullOrEmpty(tvEditPanel.Text))
                     return;
-                if (flag)
+                if (isFrom)
                     this.mFilter.ClearNominalAccountFrom();
                 else
                     this.mFilter.ClearNominalAccountTo();
@@ -839,12 +836,12 @@ namespace VAccountStatements
                 return;
             if (tvEditPanel.IsChanged())
                 this.EnableSave();
-            bool flag = ((Control)tvEditPanel).Name == ((Control)this.mFrame.FromDunningGroupVEditPanel).Name;
+            bool isFrom = ((Control)tvEditPanel).Name == ((Control)this.mFrame.FromDunningGroupVEditPanel).Name;
             if (!mustShow && (string.IsNullOrEmpty(tvEditPanel.Text) || !tvEditPanel.IsChanged()))
             {
                 if (string.IsNullOrEmpty(tvEditPanel.Text))
                 {
-                    if (flag)
+                    if (isFrom)
                         this.mFilter.ClearDunningGroupFrom();
                     else
                         this.mFilter.ClearDunningGroupTo();
@@ -856,7 +853,7 @@ namespace VAccountStatements
                 if (this.mSelectDunningGroupForm.ShowBos(tvEditPanel.Text, this.mStateHelper.GetCompanyShort(), mustShow) == DialogResult.OK)
                 {
                     this.EnableSave();
-                    if (flag)
+                    if (isFrom)
                     {
                         this.mFilter.SetDunningGroupFrom(this.mSelectDunningGroupForm.GetSelectedBo());
                         this.mFrame.FromDunningGroupVEditPanel.Text = this.mSelectDunningGroupForm.GetSelectedBo().GetCode().ToString();
@@ -866,15 +863,15 @@ namespace VAccountStatements
                         this.mFilter.SetDunningGroupTo(this.mSelectDunningGroupForm.GetSelectedBo());
                         this.mFrame.ToDunningGroupVEditPanel.Text = this.mSelectDunningGroupForm.GetSelectedBo().GetCode().ToString();
                     }
-                    string str1 = this.mFrame.FromDunningGroupVEditPanel.Text.Trim();
-                    string str2 = this.mFrame.ToDunningGroupVEditPanel.Text.Trim();
-                    if (!string.IsNullOrEmpty(str1) && !string.IsNullOrEmpty(str2) && string.Compare(str2, str1) < 0)
+                    string fromCode = this.mFrame.FromDunningGroupVEditPanel.Text.Trim();
+                    string toCode = this.mFrame.ToDunningGroupVEditPanel.Text.Trim();
+                    if (!string.IsNullOrEmpty(fromCode) && !string.IsNullOrEmpty(toCode) && string.Compare(toCode, fromCode) < 0)
                     {
                         this.FromToMessage(this.mFrame.DunningGroupLabel.Text);
                         tvEditPanel.Text = "";
                     }
                 }
-                else if (flag)
+                else if (isFrom)
                 {
                     if (this.mFilter.HasDunningGroupFrom())
                         this.mFrame.FromDunningGroupVEditPanel.Text = this.mFilter.GetDunningGroupFrom().GetCode().ToString();
@@ -883,7 +880,7 @@ namespace VAccountStatements
                     this.mFrame.ToDunningGroupVEditPanel.Text = this.mFilter.GetDunningGroupTo().GetCode().ToString();
                 if (!string.IsNullOrEmpty(tvEditPanel.Text))
                     return;
-                if (flag)
+                if (isFrom)
                     this.mFilter.ClearDunningGroupFrom();
                 else
                     this.mFilter.ClearDunningGroupTo();
@@ -931,8 +928,8 @@ namespace VAccountStatements
             this.mFrame.CategoryGrid.SetCellValue(1, row, "");
             if (string.IsNullOrEmpty(selection.Trim()))
                 return;
-            int val = (int)this.mAccountTypeStringList.GetEnum(selection);
-            this.mFrame.CategoryGrid.SetCellValue(2, row, val);
+            int accountType = (int)this.mAccountTypeStringList.GetEnum(selection);
+            this.mFrame.CategoryGrid.SetCellValue(2, row, accountType);
         }
 
         public void AddCategory()
@@ -966,9 +963,9 @@ namespace VAccountStatements
             {
                 try
                 {
-                    string str1 = termOfPayment1.GetCode().ToString();
-                    string str2 = termOfPayment2.GetCode().ToString();
-                    if (string.Compare(str2, str1) >= 0)
+                    string fromCode = termOfPayment1.GetCode().ToString();
+                    string toCode = termOfPayment2.GetCode().ToString();
+                    if (string.Compare(toCode, fromCode) >= 0)
                         return;
                     this.FromToMessage(this.mFrame.PayTermLabel.Text);
                     this.mFrame.ToPayTermField.SetTermOfPayment((TermOfPayment)null);
@@ -985,11 +982,11 @@ namespace VAccountStatements
 
         public void PostcodeEditExit(object Sender)
         {
-            string str3 = this.mFrame.FromPostcodeVEdit.Text;
-            string str4 = this.mFrame.ToPostcodeVEdit.Text;
+            string fromText = this.mFrame.FromPostcodeVEdit.Text;
+            string toText = this.mFrame.ToPostcodeVEdit.Text;
             // The check runs only when both postcodes are filled. A To before From, by string
             // comparison, is cleared.
-            if (string.IsNullOrEmpty(str3.Trim()) || string.IsNullOrEmpty(str4.Trim()) || string.Compare(str4, str3) >= 0)
+            if (string.IsNullOrEmpty(fromText.Trim()) || string.IsNullOrEmpty(toText.Trim()) || string.Compare(toText, fromText) >= 0)
                 return;
             this.FromToMessage(this.mFrame.PostcodeLabel.Text);
             this.mFrame.ToPostcodeVEdit.Text = "";
@@ -997,10 +994,10 @@ namespace VAccountStatements
 
         public void RegionEditExit(object Sender)
         {
-            string str3 = this.mFrame.FromRegionVEdit.Text;
-            string str4 = this.mFrame.ToRegionVEdit.Text;
+            string fromText = this.mFrame.FromRegionVEdit.Text;
+            string toText = this.mFrame.ToRegionVEdit.Text;
             // Same rule as PostcodeEditExit, for regions.
-            if (string.IsNullOrEmpty(str3.Trim()) || string.IsNullOrEmpty(str4.Trim()) || string.Compare(str4, str3) >= 0)
+            if (string.IsNullOrEmpty(fromText.Trim()) || string.IsNullOrEmpty(toText.Trim()) || string.Compare(toText, fromText) >= 0)
                 return;
             this.FromToMessage(this.mFrame.RegionLabel.Text);
             this.mFrame.ToRegionVEdit.Text = "";
@@ -1010,9 +1007,9 @@ namespace VAccountStatements
         /// Must be called before the first use of the type checks. The constructor starts the type
         /// as 0.
         /// </summary>
-        public void SetType(InformationWrapper.AccountStatementsFormTypeEnum A_0)
+        public void SetType(InformationWrapper.AccountStatementsFormTypeEnum type)
         {
-            this.mType = A_0;
+            this.mType = type;
         }
 
         public override void PerformOnExit()
@@ -1304,15 +1301,15 @@ namespace VAccountStatements
                 BaseWrapper.Jurisdiction jurisdiction = new BaseWrapper.Jurisdiction(companyShort1.Jurisdiction);
                 // The cession panel appears only for customers in a jurisdiction that uses
                 // cession.
-                bool flag1 = this.IsCustomer() && jurisdiction.UsesCession;
-                ((Control)this.mFrame.CessionPanel).Visible = flag1;
+                bool usesCession = this.IsCustomer() && jurisdiction.UsesCession;
+                ((Control)this.mFrame.CessionPanel).Visible = usesCession;
                 // Closing entries appear only for the nominal ledger and cashbook, and only where
                 // the jurisdiction uses closing and opening entries.
                 if (this.IsNomLedger() || this.IsCashbook())
                 {
-                    bool flag2 = jurisdiction.UsesClosingAndOpeningEntries;
-                    ((Control)this.mFrame.ClosingEntriesLabel).Visible = flag2;
-                    ((Control)this.mFrame.ClosingEntriesCheckBox).Visible = flag2;
+                    bool usesClosingEntries = jurisdiction.UsesClosingAndOpeningEntries;
+                    ((Control)this.mFrame.ClosingEntriesLabel).Visible = usesClosingEntries;
+                    ((Control)this.mFrame.ClosingEntriesCheckBox).Visible = usesClosingEntries;
                 }
                 else
                 {
@@ -1422,9 +1419,9 @@ namespace VAccountStatements
         {
             // Closing entries can be ticked only for a day book with a financial year chosen, and
             // only when the until date equals that year's end date. Otherwise the box is unticked.
-            bool flag = this.mFrame.TypeComboBox.SelectedIndex == this.mAccountStatementsReportTypeStringList.GetIndex(InformationWrapper.AccountStatementsReportTypeEnum.ENUM_TYPE_DAYBOOK);
+            bool isDaybook = this.mFrame.TypeComboBox.SelectedIndex == this.mAccountStatementsReportTypeStringList.GetIndex(InformationWrapper.AccountStatementsReportTypeEnum.ENUM_TYPE_DAYBOOK);
             bool enabled = false;
-            if (flag && this.mFrame.FinancialYearComboBox.SelectedIndex > 0)
+            if (isDaybook && this.mFrame.FinancialYearComboBox.SelectedIndex > 0)
             {
                 int index = this.mFrame.FinancialYearComboBox.SelectedIndex;
                 enabled = this.mFrame.ToDateDateField.GetVDate().op_Equality(this.mFinancialYearStringList.GetObject(ref index).GetYearEndDate());
@@ -1547,11 +1544,11 @@ namespace VAccountStatements
             return false;
         }
 
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
             // On explicit disposal the members go first, and the base is disposed even if that
             // throws.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -273,9 +273,9 @@ namespace VAccountStatements
                 this.mState.GetController().Create();
         }
 
-        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()] protected override void Dispose(bool A_0)
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()] protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
