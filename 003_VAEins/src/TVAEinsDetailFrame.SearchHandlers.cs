@@ -330,15 +330,15 @@ namespace VAEins
         /// and uses mState2 otherwise. mState takes precedence, so while both are set, mState2 is
         /// never used by these handlers.
         /// </summary>
-        private void OidOccupationLongVEditPanelButtonClick(object A_0)
+        private void OidOccupationLongVEditPanelButtonClick(object sender)
         {
             if (mState != null)
             {
-                OidOccupationLongVEditPanelButtonClick1(A_0);
+                OidOccupationLongVEditPanelButtonClick1(sender);
             }
             else
             {
-                OidOccupationLongVEditPanelButtonClick2(A_0);
+                OidOccupationLongVEditPanelButtonClick2(sender);
             }
         }
 
@@ -347,61 +347,61 @@ namespace VAEins
         /// first argument true sets it apart from the exit path, which passes false. The number 1
         /// to 4 names the occupation field and matches the exit handlers.
         /// </summary>
-        private void OidOccupationLongVEditPanelButtonClick1(object A_0)
+        private void OidOccupationLongVEditPanelButtonClick1(object sender)
         {
-            if (A_0.Equals(TaetigkeitauslandVEditPanel))
+            if (sender.Equals(TaetigkeitauslandVEditPanel))
             {
                 mState.SearchOccupation(true, "", TaetigkeitauslandVEditPanel.Text, 1);
                 return;
             }
-            if (A_0.Equals(TaetigkeitinlandVEditPanel))
+            if (sender.Equals(TaetigkeitinlandVEditPanel))
             {
                 mState.SearchOccupation(true, "", TaetigkeitinlandVEditPanel.Text, 2);
                 return;
             }
-            if (A_0.Equals(TaetigkeitauslandVVEditPanel))
+            if (sender.Equals(TaetigkeitauslandVVEditPanel))
             {
                 mState.SearchOccupation(true, "", TaetigkeitauslandVVEditPanel.Text, 3);
                 return;
             }
-            if (A_0.Equals(TaetigkeitdeutschVEditPanel))
+            if (sender.Equals(TaetigkeitdeutschVEditPanel))
             {
                 mState.SearchOccupation(true, "", TaetigkeitdeutschVEditPanel.Text, 4);
             }
         }
 
-        private void OidOccupationLongVEditPanelButtonClick2(object A_0)
+        private void OidOccupationLongVEditPanelButtonClick2(object sender)
         {
-            if (A_0.Equals(TaetigkeitauslandVEditPanel))
+            if (sender.Equals(TaetigkeitauslandVEditPanel))
             {
                 mState2.SearchOccupation(true, "", TaetigkeitauslandVEditPanel.Text, 1);
                 return;
             }
-            if (A_0.Equals(TaetigkeitinlandVEditPanel))
+            if (sender.Equals(TaetigkeitinlandVEditPanel))
             {
                 mState2.SearchOccupation(true, "", TaetigkeitinlandVEditPanel.Text, 2);
                 return;
             }
-            if (A_0.Equals(TaetigkeitauslandVVEditPanel))
+            if (sender.Equals(TaetigkeitauslandVVEditPanel))
             {
                 mState2.SearchOccupation(true, "", TaetigkeitauslandVVEditPanel.Text, 3);
                 return;
             }
-            if (A_0.Equals(TaetigkeitdeutschVEditPanel))
+            if (sender.Equals(TaetigkeitdeutschVEditPanel))
             {
                 mState2.SearchOccupation(true, "", TaetigkeitdeutschVEditPanel.Text, 4);
             }
         }
 
-        private void OidOccupationLongVEditPanelPanelExit(object A_0)
+        private void OidOccupationLongVEditPanelPanelExit(object sender)
         {
             if (mState != null)
             {
-                OidOccupationLongVEditPanelPanelExit1(A_0);
+                OidOccupationLongVEditPanelPanelExit1(sender);
             }
             else
             {
-                OidOccupationLongVEditPanelPanelExit2(A_0);
+                OidOccupationLongVEditPanelPanelExit2(sender);
             }
         }
 
@@ -409,9 +409,9 @@ namespace VAEins
         /// Leaving an occupation field starts a search only when the field holds text and that text
         /// has changed. An empty field gets no search.
         /// </summary>
-        private void OidOccupationLongVEditPanelPanelExit1(object A_0)
+        private void OidOccupationLongVEditPanelPanelExit1(object sender)
         {
-            if (A_0.Equals(TaetigkeitauslandVEditPanel))
+            if (sender.Equals(TaetigkeitauslandVEditPanel))
             {
                 // Setting an empty text to "" changes nothing visible. Its effect here is the
                 // early return, so no search runs.
@@ -429,7 +429,7 @@ namespace VAEins
             }
             else
             {
-                if (A_0.Equals(TaetigkeitinlandVEditPanel))
+                if (sender.Equals(TaetigkeitinlandVEditPanel))
                 {
                     if (TaetigkeitinlandVEditPanel.Text.Length == 0)
                     {
@@ -445,7 +445,7 @@ namespace VAEins
                 }
                 else
                 {
-                    if (A_0.Equals(TaetigkeitauslandVVEditPanel))
+                    if (sender.Equals(TaetigkeitauslandVVEditPanel))
                     {
                         if (TaetigkeitauslandVVEditPanel.Text.Length == 0)
                         {
@@ -461,7 +461,7 @@ namespace VAEins
                     }
                     else
                     {
-                        if (A_0.Equals(TaetigkeitdeutschVEditPanel))
+                        if (sender.Equals(TaetigkeitdeutschVEditPanel))
                         {
                             if (TaetigkeitdeutschVEditPanel.Text.Length == 0)
                             {
@@ -483,9 +483,9 @@ namespace VAEins
         /// Same rules as OidOccupationLongVEditPanelPanelExit1, but the searches go through
         /// mState2.
         /// </summary>
-        private void OidOccupationLongVEditPanelPanelExit2(object A_0)
+        private void OidOccupationLongVEditPanelPanelExit2(object sender)
         {
-            if (A_0.Equals(TaetigkeitauslandVEditPanel))
+            if (sender.Equals(TaetigkeitauslandVEditPanel))
             {
                 if (TaetigkeitauslandVEditPanel.Text.Length == 0)
                 {
@@ -501,7 +501,7 @@ namespace VAEins
             }
             else
             {
-                if (A_0.Equals(TaetigkeitinlandVEditPanel))
+                if (sender.Equals(TaetigkeitinlandVEditPanel))
                 {
                     if (TaetigkeitinlandVEditPanel.Text.Length == 0)
                     {
@@ -517,7 +517,7 @@ namespace VAEins
                 }
                 else
                 {
-                    if (A_0.Equals(TaetigkeitauslandVVEditPanel))
+                    if (sender.Equals(TaetigkeitauslandVVEditPanel))
                     {
                         if (TaetigkeitauslandVVEditPanel.Text.Length == 0)
                         {
@@ -533,7 +533,7 @@ namespace VAEins
                     }
                     else
                     {
-                        if (A_0.Equals(TaetigkeitdeutschVEditPanel))
+                        if (sender.Equals(TaetigkeitdeutschVEditPanel))
                         {
                             if (TaetigkeitdeutschVEditPanel.Text.Length == 0)
                             {
@@ -571,15 +571,15 @@ namespace VAEins
             GeburtsdatumVDateField.Text = "";
         }
 
-        private void ReferencePnoVEditPanelButtonClick(object A_0)
+        private void ReferencePnoVEditPanelButtonClick(object sender)
         {
             if (mState != null)
             {
-                ReferencePnoVEditPanelButtonClick1(A_0);
+                ReferencePnoVEditPanelButtonClick1(sender);
             }
             else
             {
-                ReferencePnoVEditPanelButtonClick2(A_0);
+                ReferencePnoVEditPanelButtonClick2(sender);
             }
         }
 
@@ -587,7 +587,7 @@ namespace VAEins
         /// The button search passes true and runs even when the reference person field is empty or
         /// unchanged.
         /// </summary>
-        private void ReferencePnoVEditPanelButtonClick1(object A_0)
+        private void ReferencePnoVEditPanelButtonClick1(object sender)
         {
             if (mState != null)
             {
@@ -595,7 +595,7 @@ namespace VAEins
             }
         }
 
-        private void ReferencePnoVEditPanelButtonClick2(object A_0)
+        private void ReferencePnoVEditPanelButtonClick2(object sender)
         {
             if (mState2 != null)
             {
@@ -603,15 +603,15 @@ namespace VAEins
             }
         }
 
-        private void ReferencePnoVEditPanelPanelExit(object A_0)
+        private void ReferencePnoVEditPanelPanelExit(object sender)
         {
             if (mState != null)
             {
-                ReferencePnoVEditPanelPanelExit1(A_0);
+                ReferencePnoVEditPanelPanelExit1(sender);
             }
             else
             {
-                ReferencePnoVEditPanelPanelExit2(A_0);
+                ReferencePnoVEditPanelPanelExit2(sender);
             }
         }
 
@@ -619,7 +619,7 @@ namespace VAEins
         /// On exit the search passes false and runs only for non-empty, changed input, so merely
         /// tabbing through the field does not search.
         /// </summary>
-        private void ReferencePnoVEditPanelPanelExit1(object A_0)
+        private void ReferencePnoVEditPanelPanelExit1(object sender)
         {
             if (mState != null &&
                 ReferencePnoVEditPanel.Text.Length > 0 &&
@@ -629,7 +629,7 @@ namespace VAEins
             }
         }
 
-        private void ReferencePnoVEditPanelPanelExit2(object A_0)
+        private void ReferencePnoVEditPanelPanelExit2(object sender)
         {
             if (mState2 != null &&
                 ReferencePnoVEditPanel.Text.Length > 0 &&
@@ -676,17 +676,17 @@ namespace VAEins
         }
 
         /// <summary>
-        /// With A_0 true, ee() runs first. The finally block makes sure base.Dispose(true) still
-        /// runs if ee() throws, so the control's own resources are released either way. With A_0
-        /// false, ee() is not called.
+        /// With disposing true, ReleaseStates() runs first. The finally block makes sure base.Dispose(true) still
+        /// runs if ReleaseStates() throws, so the control's own resources are released either way. With disposing
+        /// false, ReleaseStates() is not called.
         /// </summary>
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
-                    ee();
+                    ReleaseStates();
                 }
                 finally
                 {

@@ -663,7 +663,7 @@ namespace VAEins
         }
 
         /// <summary>Lets go of the states when the frame is disposed.</summary>
-        private void ee()
+        private void ReleaseStates()
         {
             mState = null;
             mState2 = null;

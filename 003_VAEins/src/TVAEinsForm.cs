@@ -750,25 +750,25 @@ System.Windows.Forms.ToolStripItem[] BoStatusBarItems = null;
             {
                 // The states are disposed before the controller they were built with, and each one
                 // is checked for null first.
-                System.IDisposable tmp = mAEinsDetailState;
-                if (tmp != null)
+                System.IDisposable state = mAEinsDetailState;
+                if (state != null)
                 {
-                    tmp.Dispose();
+                    state.Dispose();
                 }
-                tmp = mAEinsDisplayEditingDetailState;
-                if (tmp != null)
+                state = mAEinsDisplayEditingDetailState;
+                if (state != null)
                 {
-                    tmp.Dispose();
+                    state.Dispose();
                 }
-                tmp = mAEinsCBListState;
-                if (tmp != null)
+                state = mAEinsCBListState;
+                if (state != null)
                 {
-                    tmp.Dispose();
+                    state.Dispose();
                 }
-                tmp = mAEinsDisplayEditingListState;
-                if (tmp != null)
+                state = mAEinsDisplayEditingListState;
+                if (state != null)
                 {
-                    tmp.Dispose();
+                    state.Dispose();
                 }
             }
             #endregion States Dispose

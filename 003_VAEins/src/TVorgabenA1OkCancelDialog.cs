@@ -625,10 +625,10 @@ namespace VAEins
     {
       // Label and edit panel are shown and hidden together, so CheckDatas and the layout stay
       // consistent.
-      bool flag = HealthFundVisible();
+      bool healthFundVisible = HealthFundVisible();
 
-      HealthfundVLabel.Visible = flag;
-      HealthfundVEditPanel.Visible = flag;
+      HealthfundVLabel.Visible = healthFundVisible;
+      HealthfundVEditPanel.Visible = healthFundVisible;
     }
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
