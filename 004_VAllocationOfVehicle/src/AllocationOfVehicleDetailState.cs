@@ -68,11 +68,11 @@ namespace VAllocationOfVehicle
 			}
 		}
 
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
 			// Own resources are released only on explicit disposal; the base part is disposed in
 			// both cases, even if releasing fails.
-			if (A_0)
+			if (disposing)
 				try
 				{
 					ReleaseResources();
@@ -273,7 +273,7 @@ namespace VAllocationOfVehicle
 			VString s1 = null, s2 = null, s3 = null;
 			VDate tempTransactionDate = null;
 			NominalAccountSelection nominalAccountSelection = null;
-			NominalAccountSelection temp = null;
+			NominalAccountSelection panelSelection = null;
 			FinancialYear financialYear = null;
 			// Nothing is written back unless an edit has set mChanged.
 			if (!mChanged)
@@ -329,10 +329,10 @@ namespace VAllocationOfVehicle
 			//NL_ACC
 			//
 			nominalAccountSelection = new NominalAccountSelection();
-			mFrame.VNominalLedgerSelectionPanel1.GetNominalAccountSelection(ref temp);
+			mFrame.VNominalLedgerSelectionPanel1.GetNominalAccountSelection(ref panelSelection);
 			// The panel's selection is disposed here; the session receives a separate copy.
-			using (temp)
-				nominalAccountSelection.Assign(temp);
+			using (panelSelection)
+				nominalAccountSelection.Assign(panelSelection);
 			mBo.NominalAccountSelectionProp = nominalAccountSelection;
 
 			//

@@ -249,10 +249,10 @@ namespace VAllocationOfVehicle {
             if (!this.IsValid() || this.GetSelected().IsNew())
                 return false;
 
-            AllocationOfVehicleSessionShort str1 = this.GetSelected().ShortStruct;
+            AllocationOfVehicleSessionShort session = this.GetSelected().ShortStruct;
             // Postable only when the session is free for posting and not yet posted; a missing
             // Posted flag counts as not posted.
-            return str1.HasFreeForPosting && str1.FreeForPosting.GetOK() && (!str1.HasPosted || (str1.HasPosted && !str1.Posted.GetOK()));
+            return session.HasFreeForPosting && session.FreeForPosting.GetOK() && (!session.HasPosted || (session.HasPosted && !session.Posted.GetOK()));
         }
 
         //----------------------------------------------------------------------------------
@@ -294,10 +294,10 @@ namespace VAllocationOfVehicle {
             if (!this.IsValid() || this.GetSelected().IsNew())
                 return false;
 
-            AllocationOfVehicleSessionShort str1 = this.GetSelected().ShortStruct;
+            AllocationOfVehicleSessionShort session = this.GetSelected().ShortStruct;
             // Done can be set only after posting and only once; a missing IsDone flag counts as
             // not done.
-            return str1.HasPosted && str1.Posted.GetOK() && (!str1.HasIsDone || (str1.HasIsDone && !str1.IsDone.GetOK()));
+            return session.HasPosted && session.Posted.GetOK() && (!session.HasIsDone || (session.HasIsDone && !session.IsDone.GetOK()));
         }
 
         //----------------------------------------------------------------------------------

@@ -796,8 +796,8 @@ namespace VAllocationOfVehicle {
     #region "Clean Up"
     
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-    protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0) {
-      if (A_0) {
+    protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
+      if (disposing) {
         try {
           DisposeComponents();
         } finally {

@@ -979,13 +979,13 @@ namespace VAllocationOfVehicle
 
     #region Dispose
     /// <summary>
-    /// Runs component disposal and then the base disposal. When A_0 is false, only the base class
+    /// Runs component disposal and then the base disposal. When disposing is false, only the base class
     /// is released and the components container is left alone.
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
         // The finally block makes sure base.Dispose(true) still runs if disposing the components
         // throws. That exception then continues to the caller after the base is released.

@@ -89,7 +89,7 @@ namespace VAllocationOfVehicle
 
 		private delegate void FinishDelegate();
 		
-		private delegate void PutDataDelegate(int A_0);
+		private delegate void PutDataDelegate(int length);
 		/// <summary>
 		/// Constructor.
 		/// </summary>
@@ -230,16 +230,16 @@ namespace VAllocationOfVehicle
 			return _retval;
 		}
 
-		public void SetOpenItemsToIgnore(List<AllocationOfVehicleOpenItem> A_0)
+		public void SetOpenItemsToIgnore(List<AllocationOfVehicleOpenItem> openItems)
 		{
 			// The ignore list is a deep copy, so later changes by the caller do not affect the
 			// filtering.
 			NetHelpers.delVec(ref mOpenItemsToIgnore);
-			if (A_0 != null)
+			if (openItems != null)
 			{
 				mOpenItemsToIgnore = new List<AllocationOfVehicleOpenItem>();
-				for (int i = 0; i < A_0.Count; i++)
-					mOpenItemsToIgnore.Add(new AllocationOfVehicleOpenItem(A_0[i]));
+				for (int i = 0; i < openItems.Count; i++)
+					mOpenItemsToIgnore.Add(new AllocationOfVehicleOpenItem(openItems[i]));
 			}
 			else
 				mOpenItemsToIgnore = null;
@@ -1502,11 +1502,11 @@ namespace VAllocationOfVehicle
 				DialogResult = System.Windows.Forms.DialogResult.OK;
 		}
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
 			// Managed cleanup runs only on explicit disposal. The finally block ensures the base
 			// form is disposed even if CleanUp throws.
-			if(A_0)
+			if(disposing)
 			{
 				try
 				{
