@@ -114,8 +114,7 @@ namespace VBankStatementPosting
 
     public override string GetId()
     {
-      string sTATE_ID = STATE_ID;
-      return sTATE_ID;
+      return STATE_ID;
     }
 
     public override List<PersonalAccWrapper.TransferFieldData> GetBos()
@@ -142,8 +141,7 @@ namespace VBankStatementPosting
       {
         flag = true;
       }
-      bool _localResult_ = flag;
-      return _localResult_;
+      return flag;
     }
 
     public override void SaveImpl()
@@ -155,15 +153,13 @@ namespace VBankStatementPosting
     {
       // Returning false keeps this list from setting its own business object interface on the
       // document controller.
-      bool _localResult_ = false;
-      return _localResult_;
+      return false;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     public override bool IsDeleteable()
     {
-      bool _localResult_ = false;
-      return _localResult_;
+      return false;
     }
   }
 }

@@ -89,8 +89,7 @@ namespace VBankStatementPosting
 
     public override TVTranslator GetTranslator()
     {
-      TVTranslator tVTranslator = mFrame.Translator;
-      return tVTranslator;
+      return mFrame.Translator;
     }
 
     public override void FillData()
@@ -135,8 +134,7 @@ namespace VBankStatementPosting
 
     public override string GetId()
     {
-      string sTATE_ID = STATE_ID;
-      return sTATE_ID;
+      return STATE_ID;
     }
 
     public override BankStatementPostingSessionCallback GetCallback()
@@ -185,8 +183,7 @@ namespace VBankStatementPosting
     [return: MarshalAs(UnmanagedType.U1)]
     public override bool IsCompanySelectable()
     {
-      bool _localResult_ = true;
-      return _localResult_;
+      return true;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -205,8 +202,7 @@ namespace VBankStatementPosting
         // The list is marked loaded with the filters cleared, so no query runs until a reload.
         SetLoaded(true);
       }
-      bool _localResult_ = num;
-      return _localResult_;
+      return num;
     }
 
     public override void DoCreate()
@@ -332,8 +328,7 @@ namespace VBankStatementPosting
     [return: MarshalAs(UnmanagedType.U1)]
     public override bool GridIsCellEditable(int col, int row)
     {
-      bool _localResult_ = false;
-      return _localResult_;
+      return false;
     }
 
     public override void EnableSave()
@@ -342,8 +337,7 @@ namespace VBankStatementPosting
 
     public virtual VDocumentController GetDocumentController()
     {
-      VDocumentController mDocumentController = this.mDocumentController;
-      return mDocumentController;
+      return this.mDocumentController;
     }
 
     public virtual FinancialYear GetFinancialYear()
@@ -380,8 +374,7 @@ namespace VBankStatementPosting
     [return: MarshalAs(UnmanagedType.U1)]
     public virtual bool IsBankAccount()
     {
-      bool _localResult_ = true;
-      return _localResult_;
+      return true;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
