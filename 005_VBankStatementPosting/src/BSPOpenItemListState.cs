@@ -40,9 +40,9 @@ namespace VBankStatementPosting
         /// each in a finally block so that a failure in an earlier step cannot skip the later ones.
         /// </summary>
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

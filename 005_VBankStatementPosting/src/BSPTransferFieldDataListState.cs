@@ -135,13 +135,13 @@ namespace VBankStatementPosting
     [return: MarshalAs(UnmanagedType.U1)]
     public override bool GridIsCellEditable(int col, int row)
     {
-      bool flag = false;
+      bool editable = false;
       // Only column 1, the value, can be edited. Column 0, the field type, is read-only.
       if (col == 1)
       {
-        flag = true;
+        editable = true;
       }
-      return flag;
+      return editable;
     }
 
     public override void SaveImpl()

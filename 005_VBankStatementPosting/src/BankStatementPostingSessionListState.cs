@@ -191,8 +191,8 @@ namespace VBankStatementPosting
     {
       // The filters are cleared only when the base check accepts the company, so a rejected change
       // keeps the current filters.
-      bool num = base.CheckCompany();
-      if (num)
+      bool accepted = base.CheckCompany();
+      if (accepted)
       {
         mFrame.VBankAccountBalancePanel.SetBankAccount(null);
         mFrame.FromDateEdit.SetDate(VDate.EMPTYDATE);
@@ -202,7 +202,7 @@ namespace VBankStatementPosting
         // The list is marked loaded with the filters cleared, so no query runs until a reload.
         SetLoaded(true);
       }
-      return num;
+      return accepted;
     }
 
     public override void DoCreate()

@@ -980,12 +980,12 @@ namespace VBankStatementPosting
         /// blocks instead of bypassing them.
         /// </summary>
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
 
-            // A_0 is true for an explicit Dispose call and false when called from a finalizer;
+            // disposing is true for an explicit Dispose call and false when called from a finalizer;
             // owned components are released only in the first case.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -555,9 +555,9 @@ namespace VBankStatementPosting
         public VarCom10.TVTranslator Translator;
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {   // Dispose
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
