@@ -115,18 +115,18 @@ namespace Nomledger
 		/// </summary>
 		public TVPostDescriptionForm()
 		{
-			bool flag = false;
+			bool success = false;
 			try
 			{
 				this.InitializeComponent();
 				this.mBos = new SortableBindingList<VDescription>();
 				if (base.DesignMode)
 				{
-					flag = true;
+					success = true;
 				}
 				else if (NetHelpers.Designing())
 				{
-					flag = true;
+					success = true;
 				}
 				else
 				{
@@ -142,12 +142,12 @@ namespace Nomledger
 
 					GuiHelper.TranslateComponent(this);
 
-					flag = true;
+					success = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!success)
 				{
 					base.Dispose(true);
 				}
@@ -655,10 +655,8 @@ namespace Nomledger
 				this.ItemsGrid.Focus();
 			}
 			// OK needs at least one loaded text; both buttons are disabled while mCanStop is set.
-			bool flag = !this.mCanStop && this.mBos != null && this.mBos.Count > 0;
-			OkButton.Enabled = flag;
-			flag = !this.mCanStop;
-			this.Cancel_Button.Enabled = flag;
+			OkButton.Enabled = !this.mCanStop && this.mBos != null && this.mBos.Count > 0;
+			this.Cancel_Button.Enabled = !this.mCanStop;
 		}
 
 		/// <summary>

@@ -114,8 +114,7 @@ namespace VBankStatementPosting
 
     public override string GetId()
     {
-      string sTATE_ID = STATE_ID;
-      return sTATE_ID;
+      return STATE_ID;
     }
 
     public override List<PersonalAccWrapper.TransferFieldData> GetBos()
@@ -136,14 +135,13 @@ namespace VBankStatementPosting
     [return: MarshalAs(UnmanagedType.U1)]
     public override bool GridIsCellEditable(int col, int row)
     {
-      bool flag = false;
+      bool editable = false;
       // Only column 1, the value, can be edited. Column 0, the field type, is read-only.
       if (col == 1)
       {
-        flag = true;
+        editable = true;
       }
-      bool _localResult_ = flag;
-      return _localResult_;
+      return editable;
     }
 
     public override void SaveImpl()
@@ -155,15 +153,13 @@ namespace VBankStatementPosting
     {
       // Returning false keeps this list from setting its own business object interface on the
       // document controller.
-      bool _localResult_ = false;
-      return _localResult_;
+      return false;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     public override bool IsDeleteable()
     {
-      bool _localResult_ = false;
-      return _localResult_;
+      return false;
     }
   }
 }
