@@ -43,13 +43,13 @@ namespace VCostingAnalysis
         /// Managed cleanup runs in a try block, so the base class is disposed even if releasing the
         /// messages or parent data throws.
         /// </summary>
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
-                    this.fw();
+                    this.ReleaseMessagesAndParentData();
                 }
                 finally
                 {
@@ -65,7 +65,7 @@ namespace VCostingAnalysis
         /// <summary>
         /// Releases the message resources and the parent data when they support IDisposable.
         /// </summary>
-        void fw()
+        void ReleaseMessagesAndParentData()
         {
             if (mCompMessages != null)
             {

@@ -97,19 +97,19 @@ namespace VCostingAnalysis
             // are hidden, since no grid cell was selected.
             if (this.mController.HasParameter())
             {
-                String text = "CostType";
-                this.mFrame.CostTypeCodeEdit.Text = this.mController.GetParameterValue(ref text);
-                text = "FromDate";
-                DateTime dateTime = MAStringHelper.ToDateTime(this.mController.GetParameterValue(ref text));
-                this.mFrame.FromVDateField.SetDate(dateTime);
-                text = "ToDate";
-                DateTime dateTime2 = MAStringHelper.ToDateTime(this.mController.GetParameterValue(ref text));
-                this.mFrame.UntilVDateField2.SetDate(dateTime2);
-                text = "PlanVariant";
-                String text2 = "CostArea";
+                String parameterName = "CostType";
+                this.mFrame.CostTypeCodeEdit.Text = this.mController.GetParameterValue(ref parameterName);
+                parameterName = "FromDate";
+                DateTime fromDate = MAStringHelper.ToDateTime(this.mController.GetParameterValue(ref parameterName));
+                this.mFrame.FromVDateField.SetDate(fromDate);
+                parameterName = "ToDate";
+                DateTime toDate = MAStringHelper.ToDateTime(this.mController.GetParameterValue(ref parameterName));
+                this.mFrame.UntilVDateField2.SetDate(toDate);
+                parameterName = "PlanVariant";
+                String costAreaParameter = "CostArea";
                 // Shown as "area / plan variant", for example "CostArea" value "K1" and
                 // "PlanVariant" value "P2" give "K1 / P2".
-                this.mFrame.Area_PlanVariant_VEdit.Text = this.mController.GetParameterValue(ref text2) + " / " + this.mController.GetParameterValue(ref text);
+                this.mFrame.Area_PlanVariant_VEdit.Text = this.mController.GetParameterValue(ref costAreaParameter) + " / " + this.mController.GetParameterValue(ref parameterName);
                 this.mFrame.VNumberFieldGesamtsumme.Visible = false;
                 this.mFrame.GesamtsummeVLabel.Visible = false;
                 this.mFrame.CostTypeDescriptionEdit.Visible = false;
@@ -143,20 +143,20 @@ namespace VCostingAnalysis
             // 45 to 48. Any currency beyond the fourth gets no columns.
             for (int i = 0; i < 4; i++)
             {
-                int num = i * 4;
+                int blockOffset = i * 4;
                 if (i < list.Count)
                 {
-                    this.mGrid.Columns[num + 33].Visible = true;
-                    this.mGrid.Columns[num + 34].Visible = true;
-                    this.mGrid.Columns[num + 35].Visible = true;
-                    this.mGrid.Columns[num + 36].Visible = true;
+                    this.mGrid.Columns[blockOffset + 33].Visible = true;
+                    this.mGrid.Columns[blockOffset + 34].Visible = true;
+                    this.mGrid.Columns[blockOffset + 35].Visible = true;
+                    this.mGrid.Columns[blockOffset + 36].Visible = true;
                 }
                 else
                 {
-                    this.mGrid.Columns[num + 33].Visible = false;
-                    this.mGrid.Columns[num + 34].Visible = false;
-                    this.mGrid.Columns[num + 35].Visible = false;
-                    this.mGrid.Columns[num + 36].Visible = false;
+                    this.mGrid.Columns[blockOffset + 33].Visible = false;
+                    this.mGrid.Columns[blockOffset + 34].Visible = false;
+                    this.mGrid.Columns[blockOffset + 35].Visible = false;
+                    this.mGrid.Columns[blockOffset + 36].Visible = false;
                 }
             }
             // This runs after the currency loop so that, without direct costing, the last two
@@ -234,10 +234,10 @@ namespace VCostingAnalysis
                     }
                     else
                     {
-                        DateTime value = (DateTime)periodAnalysis.Values[mGridCol - 1].Period.GetInterval().GetDateFrom().ToDateTime();
-                        DateTime value2 = (DateTime)periodAnalysis.Values[mGridCol - 1].Period.GetInterval().GetDateTo().ToDateTime();
-                        this.mFrame.FromVDateField.SetDate(value);
-                        this.mFrame.UntilVDateField2.SetDate(value2);
+                        DateTime dateFrom = (DateTime)periodAnalysis.Values[mGridCol - 1].Period.GetInterval().GetDateFrom().ToDateTime();
+                        DateTime dateTo = (DateTime)periodAnalysis.Values[mGridCol - 1].Period.GetInterval().GetDateTo().ToDateTime();
+                        this.mFrame.FromVDateField.SetDate(dateFrom);
+                        this.mFrame.UntilVDateField2.SetDate(dateTo);
                     }
                 }
                 if (this.mSumRow || hasKoaGroup || this.mSum)
@@ -282,33 +282,33 @@ namespace VCostingAnalysis
             base.IsDateEdited = this.mFrame.EditCheckBox.Checked;
             if (this.mController.HasParameter())
             {
-                String text = "CostingYear";
+                String parameterName = "CostingYear";
                 // The costing year code is resolved first, because SetmBwaEnum needs it to work
                 // out the analysis type.
-                cy = CostingYear.GetCostingYearByCode(this.mDocumentController.GetCurrentCompany().ObjectID, this.mController.GetParameterValue(ref text));
-                text = "PlanVariant";
-                String text2 = "CostArea";
-                this.mBwaEnum = base.SetmBwaEnum(this.mController.GetParameterValue(ref text2), cy, this.mOidPlanVariant, this.mMessages, this.mController.GetParameterValue(ref text));
-                text = "FromDate";
-                DateTime periodFrom = MAStringHelper.ToDateTime(this.mController.GetParameterValue(ref text));
-                text = "ToDate";
-                DateTime periodTo = MAStringHelper.ToDateTime(this.mController.GetParameterValue(ref text));
-                text = "SubCostType";
-                String text3 = "CostType";
-                analyseDetailBo = KoreAnalysisDetail.GetAnalyseDetailForCompanyByCode(this.mDocumentController.GetCurrentCompany().ObjectID, this.mController.GetParameterValue(ref text3), this.mController.GetParameterValue(ref text), periodFrom, periodTo, this.mBwaEnum, this.mOidPlanVariant);
+                cy = CostingYear.GetCostingYearByCode(this.mDocumentController.GetCurrentCompany().ObjectID, this.mController.GetParameterValue(ref parameterName));
+                parameterName = "PlanVariant";
+                String costAreaParameter = "CostArea";
+                this.mBwaEnum = base.SetmBwaEnum(this.mController.GetParameterValue(ref costAreaParameter), cy, this.mOidPlanVariant, this.mMessages, this.mController.GetParameterValue(ref parameterName));
+                parameterName = "FromDate";
+                DateTime periodFrom = MAStringHelper.ToDateTime(this.mController.GetParameterValue(ref parameterName));
+                parameterName = "ToDate";
+                DateTime periodTo = MAStringHelper.ToDateTime(this.mController.GetParameterValue(ref parameterName));
+                parameterName = "SubCostType";
+                String costTypeParameter = "CostType";
+                analyseDetailBo = KoreAnalysisDetail.GetAnalyseDetailForCompanyByCode(this.mDocumentController.GetCurrentCompany().ObjectID, this.mController.GetParameterValue(ref costTypeParameter), this.mController.GetParameterValue(ref parameterName), periodFrom, periodTo, this.mBwaEnum, this.mOidPlanVariant);
                 result = analyseDetailBo;
             }
             else
             {
-                int num = this.mSelectedData.mGridRow;
-                int num2 = this.mSelectedData.mGridCol;
-                if (num < 0 || num2 < 1)
+                int gridRow = this.mSelectedData.mGridRow;
+                int gridCol = this.mSelectedData.mGridCol;
+                if (gridRow < 0 || gridCol < 1)
                 {
                     result = null;
                 }
                 else
                 {
-                    periodAnalysis = this.mSelectedData.mPeriodAnalyses[num];
+                    periodAnalysis = this.mSelectedData.mPeriodAnalyses[gridRow];
                     bool hasKoaGroup = periodAnalysis.HasKoaGroup;
                     oidCostType = null;
                     if (this.mSumRow)
@@ -377,11 +377,11 @@ namespace VCostingAnalysis
                     {
                         try
                         {
-                            analyseDetailBo = KoreAnalysisDetail.GetAnalyseDetailForCompany(this.mSelectedData.mCompany.ObjectID, oidCostType, hasKoaGroup, this.mDataSource.GetSelected().Currency.ObjectID, periodAnalysis.Values[num2 - 1].Period, this.mBwaEnum, this.mOidPlanVariant);
+                            analyseDetailBo = KoreAnalysisDetail.GetAnalyseDetailForCompany(this.mSelectedData.mCompany.ObjectID, oidCostType, hasKoaGroup, this.mDataSource.GetSelected().Currency.ObjectID, periodAnalysis.Values[gridCol - 1].Period, this.mBwaEnum, this.mOidPlanVariant);
                         }
-                        catch (VException ex2)
+                        catch (VException ex)
                         {
-                            this.mDocumentController.ShowException(ex2);
+                            this.mDocumentController.ShowException(ex);
                         }
                     }
                     result = analyseDetailBo;

@@ -680,9 +680,9 @@ namespace VCostingAnalysis
         #region IDisposable
 
         [HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

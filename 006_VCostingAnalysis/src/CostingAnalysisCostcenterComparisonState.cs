@@ -29,7 +29,7 @@ namespace VCostingAnalysis
             this.mDataSource = dataSource;
             // If any step after the base constructor throws, the finally disposes the partly built
             // object so the list state and base resources are released.
-            bool flag = false;
+            bool initialized = false;
             try
             {
                 this.mSTATE_ID = CostingAnalysisCostcenterComparisonState.STATE_ID;
@@ -41,11 +41,11 @@ namespace VCostingAnalysis
                 base.GetTranslator().Register(this.mComparisonStrings, "mComparisonStrings");
                 this.mFrame.GroupNameBtn.Visible = false;
                 this.mFrame.GruppeLabel.Visible = true;
-                flag = true;
+                initialized = true;
             }
             finally
             {
-                if (!flag)
+                if (!initialized)
                 {
                     base.Dispose(true);
                 }

@@ -216,37 +216,37 @@ namespace VCostingAnalysis
             analyseDetailBo = null;
             if (this.mController.HasParameter())
             {
-                String text = "CostingYear";
-                cy = CostingYear.GetCostingYearByCode(this.mDocumentController.GetCurrentCompany().ObjectID, this.mController.GetParameterValue(ref text));
+                String parameterName = "CostingYear";
+                cy = CostingYear.GetCostingYearByCode(this.mDocumentController.GetCurrentCompany().ObjectID, this.mController.GetParameterValue(ref parameterName));
                 // In this path cy is dereferenced directly, so an unknown costing year code throws
                 // here.
                 oidPeriod = cy.ObjectID;
-                text = "PlanVariant";
-                String text2 = "CostArea";
-                this.mBwaEnum = base.SetmBwaEnum(this.mController.GetParameterValue(ref text2), cy, this.mOidPlanVariant, this.mMessages, this.mController.GetParameterValue(ref text));
-                text = "FromDate";
+                parameterName = "PlanVariant";
+                String costAreaParameter = "CostArea";
+                this.mBwaEnum = base.SetmBwaEnum(this.mController.GetParameterValue(ref costAreaParameter), cy, this.mOidPlanVariant, this.mMessages, this.mController.GetParameterValue(ref parameterName));
+                parameterName = "FromDate";
                 // Here the dates are parsed with Convert.ToDateTime, which uses the current
                 // culture.
-                DateTime periodFrom = Convert.ToDateTime(this.mController.GetParameterValue(ref text));
-                text = "ToDate";
-                DateTime periodTill = Convert.ToDateTime(this.mController.GetParameterValue(ref text));
-                text = "SubCostType";
-                String text3 = "CostType";
-                String text4 = "CostCentre";
-                analyseDetailBo = KoreAnalysisDetail.GetAnalyseDetailForCostCentreByCode(this.mDocumentController.GetCurrentCompany().ObjectID, this.mController.GetParameterValue(ref text4), this.mController.GetParameterValue(ref text3), this.mController.GetParameterValue(ref text), periodFrom, periodTill, this.mBwaEnum, this.mOidPlanVariant);
+                DateTime periodFrom = Convert.ToDateTime(this.mController.GetParameterValue(ref parameterName));
+                parameterName = "ToDate";
+                DateTime periodTill = Convert.ToDateTime(this.mController.GetParameterValue(ref parameterName));
+                parameterName = "SubCostType";
+                String costTypeParameter = "CostType";
+                String costCentreParameter = "CostCentre";
+                analyseDetailBo = KoreAnalysisDetail.GetAnalyseDetailForCostCentreByCode(this.mDocumentController.GetCurrentCompany().ObjectID, this.mController.GetParameterValue(ref costCentreParameter), this.mController.GetParameterValue(ref costTypeParameter), this.mController.GetParameterValue(ref parameterName), periodFrom, periodTill, this.mBwaEnum, this.mOidPlanVariant);
                 result = analyseDetailBo;
             }
             else
             {
-                int num = this.mSelectedData.mGridRow;
-                int num2 = this.mSelectedData.mGridCol;
-                if (num < 0 || num2 < 1)
+                int gridRow = this.mSelectedData.mGridRow;
+                int gridCol = this.mSelectedData.mGridCol;
+                if (gridRow < 0 || gridCol < 1)
                 {
                     result = null;
                 }
                 else
                 {
-                    periodAnalysis = this.mSelectedData.mPeriodAnalyses[num];
+                    periodAnalysis = this.mSelectedData.mPeriodAnalyses[gridRow];
                     bool hasKoaGroup = periodAnalysis.HasKoaGroup;
                     oidCostType = null;
                     if (this.mSumRow)
@@ -313,11 +313,11 @@ namespace VCostingAnalysis
                     {
                         try
                         {
-                            analyseDetailBo = KoreAnalysisDetail.GetAnalyseDetailForCostCentre(this.mSelectedData.mCostCentre.ObjectID, oidCostType, hasKoaGroup, this.mDataSource.GetSelected().Currency.ObjectID, periodAnalysis.Values[num2 - 1].Period, this.mBwaEnum, this.mOidPlanVariant);
+                            analyseDetailBo = KoreAnalysisDetail.GetAnalyseDetailForCostCentre(this.mSelectedData.mCostCentre.ObjectID, oidCostType, hasKoaGroup, this.mDataSource.GetSelected().Currency.ObjectID, periodAnalysis.Values[gridCol - 1].Period, this.mBwaEnum, this.mOidPlanVariant);
                         }
-                        catch (VException ex2)
+                        catch (VException ex)
                         {
-                            this.mDocumentController.ShowException(ex2);
+                            this.mDocumentController.ShowException(ex);
                         }
                     }
                     result = analyseDetailBo;

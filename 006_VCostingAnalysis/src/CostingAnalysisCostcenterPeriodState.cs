@@ -23,14 +23,14 @@ namespace VCostingAnalysis
 
         private VarCom10.DataSource<BasicCostingWrapper.CostCentreBase, BasicCostingWrapper.AnalyseFilter> mDataSource;
 
-        public CostingAnalysisCostcenterPeriodState(TVPeriodDetailFrame A_0, CostingAnalysisController A_1, VarCom10.DataSource<BasicCostingWrapper.CostCentreBase, BasicCostingWrapper.AnalyseFilter> A_2) : base(A_0, A_1, A_2)
+        public CostingAnalysisCostcenterPeriodState(TVPeriodDetailFrame frame, CostingAnalysisController controller, VarCom10.DataSource<BasicCostingWrapper.CostCentreBase, BasicCostingWrapper.AnalyseFilter> dataSource) : base(frame, controller, dataSource)
         {
             // Set only after every step below has run. If any step throws, the finally block
             // disposes the base so a half-built state doesn't stay alive.
-            bool b=false;
+            bool initialized=false;
             try
             {
-                mDataSource = A_2;
+                mDataSource = dataSource;
                 mSTATE_ID = STATE_ID;
                 // The list state gets this instance as its owner. It must exist before it is
                 // registered with the controller and handed to the panel.
@@ -41,18 +41,18 @@ namespace VCostingAnalysis
                 mFrame.GroupNameBtn.Visible=false;
                 mFrame.GruppeLabel.Visible=true;
                 mFrame.SetState(this);
-                b=true;
+                initialized=true;
             }
             finally
             {
-                if(!b)
+                if(!initialized)
                 {
                     base.Dispose(true);
                 }
             }
         }
 
-        private void gq()
+        private void DisposePeriodListState()
         {
             if(mCostingAnalysisPeriodListState!=null)
             {
@@ -66,7 +66,7 @@ namespace VCostingAnalysis
         /// </summary>
         public override void FillData()
         {
-            using(Guard g1=new Guard(mController))
+            using(Guard guard=new Guard(mController))
             {
                 mFrame.GroupCodeEdit.Text=mBo.Code;
                 mFrame.BeschreibungGruppeEdit.Text=mBo.Description.GetString();
@@ -151,13 +151,13 @@ namespace VCostingAnalysis
         /// if that throws.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if(A_0)
+            if(disposing)
             {
                 try
                 {
-                    gq();
+                    DisposePeriodListState();
                 }
                 finally
                 {

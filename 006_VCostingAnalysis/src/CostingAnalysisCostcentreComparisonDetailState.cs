@@ -41,11 +41,11 @@ namespace VCostingAnalysis
         }
 
 
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Only when disposing explicitly are the owned lists and the parent detail data
             // released. The base class always runs, even if one of the releases throws.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
@@ -170,9 +170,9 @@ namespace VCostingAnalysis
             if (!((row < 0) | (col <= 0)))
             {
                 ca = mParentData.mComparisonAnalyses[row];
-                var flag = ca.HasKoaGroup;
+                var hasKoaGroup = ca.HasKoaGroup;
 
-                if (flag)
+                if (hasKoaGroup)
                 {
                     mFrame.CostTypeCodeEdit.Text = ca.KoaGroup.Code;
                     mFrame.CostTypeDescriptionEdit.Text = ca.KoaGroup.Description.GetString();
@@ -185,7 +185,7 @@ namespace VCostingAnalysis
                 GetPeriodValueOfColumn(ca, col, row);
                 // The extra columns 1 and 2 are shown only for sum rows and cost-type groups,
                 // which aggregate several lines.
-                if ((mSumRow || flag))
+                if ((mSumRow || hasKoaGroup))
                 {
                     mGrid.Columns[1].Visible = true;
                     mGrid.Columns[2].Visible = true;
@@ -244,8 +244,8 @@ namespace VCostingAnalysis
             
             ComparisonAnalysis comp = null;
             String objId = null;
-            DateTime f;
-            DateTime g;
+            DateTime dateFrom;
+            DateTime dateTo;
             AnalyseDetailCallback callback = null;
 
             FromBoPos = mFrame.FromBoNumberField.GetInt();
@@ -261,9 +261,9 @@ namespace VCostingAnalysis
                 return null;
             }
             comp = mParentData.mComparisonAnalyses[row];
-            var flag = comp.HasKoaGroup;
+            var hasKoaGroup = comp.HasKoaGroup;
             objId = null;
-            if (flag)
+            if (hasKoaGroup)
             {
                 objId = comp.KoaGroup.ObjectID;
             }
@@ -277,19 +277,19 @@ namespace VCostingAnalysis
             // queries by the period stored in mAnalysePeriodValue.
             if (mIsBusinessYear || mSumRow)
             {
-                f = new DateTime();
-                g = new DateTime();
+                dateFrom = new DateTime();
+                dateTo = new DateTime();
                 if (mIsBusinessYear)
                 {
                     if (mIsLeft)
                     {
-                        f = mParentData.mFromLeftBYDate;
-                        g = mParentData.mToLeftBYDate;
+                        dateFrom = mParentData.mFromLeftBYDate;
+                        dateTo = mParentData.mToLeftBYDate;
                     }
                     else
                     {
-                        f = mParentData.mFromRightBYDate;
-                        g = mParentData.mToRightBYDate;
+                        dateFrom = mParentData.mFromRightBYDate;
+                        dateTo = mParentData.mToRightBYDate;
                     }
                 }
 
@@ -300,13 +300,13 @@ namespace VCostingAnalysis
                 {
                     if (mIsLeft)
                     {
-                        f = mParentData.mFromLeftDate;
-                        g = mParentData.mToLeftDate;
+                        dateFrom = mParentData.mFromLeftDate;
+                        dateTo = mParentData.mToLeftDate;
                     }
                     else
                     {
-                        f = mParentData.mFromRightDate;
-                        g = mParentData.mToRightDate;
+                        dateFrom = mParentData.mFromRightDate;
+                        dateTo = mParentData.mToRightDate;
                     }
                 }
 
@@ -315,12 +315,12 @@ namespace VCostingAnalysis
                 // both the business-year and the normal dates.
                 if (mFrame.EditCheckBox.Checked)
                 {
-                    f = (DateTime)mFrame.FromVDateField.GetDate();
-                    g = (DateTime)mFrame.UntilVDateField2.GetDate();
+                    dateFrom = (DateTime)mFrame.FromVDateField.GetDate();
+                    dateTo = (DateTime)mFrame.UntilVDateField2.GetDate();
                 }
                 try
                 {
-                    callback = KoreAnalysisDetail.GetAnalyseDetailForCostCentreByDate(mParentData.mCostCentre.ObjectID, objId, flag, mParent.GetSelected().Currency.ObjectID, f, g, mSumRow, mBwaEnum, mOidPlanVariant);
+                    callback = KoreAnalysisDetail.GetAnalyseDetailForCostCentreByDate(mParentData.mCostCentre.ObjectID, objId, hasKoaGroup, mParent.GetSelected().Currency.ObjectID, dateFrom, dateTo, mSumRow, mBwaEnum, mOidPlanVariant);
                 }
                 catch (VException exception)
                 {
@@ -333,11 +333,11 @@ namespace VCostingAnalysis
 
                 try
                 {
-                    callback = KoreAnalysisDetail.GetAnalyseDetailForCostCentre(mParentData.mCostCentre.ObjectID, objId, flag, mParent.GetSelected().Currency.ObjectID, this.mAnalysePeriodValue.Period, mBwaEnum, mOidPlanVariant);
+                    callback = KoreAnalysisDetail.GetAnalyseDetailForCostCentre(mParentData.mCostCentre.ObjectID, objId, hasKoaGroup, mParent.GetSelected().Currency.ObjectID, this.mAnalysePeriodValue.Period, mBwaEnum, mOidPlanVariant);
                 }
-                catch (VException exception2)
+                catch (VException exception)
                 {
-                    mDocumentController.ShowException(exception2);
+                    mDocumentController.ShowException(exception);
                 }
             }
             return callback;
@@ -498,8 +498,8 @@ namespace VCostingAnalysis
                         mFrame.FromVDateField.SetDate(mParentData.mFromRightDate);
                         mFrame.UntilVDateField2.SetDate(mParentData.mToRightDate);
                     }
-                    var flag1 = mAnalysePeriodValue.Amount;
-                    mFrame.VNumberFieldGesamtsumme.SetDecimal(flag1);
+                    var value = mAnalysePeriodValue.Amount;
+                    mFrame.VNumberFieldGesamtsumme.SetDecimal(value);
                 }
 
             }

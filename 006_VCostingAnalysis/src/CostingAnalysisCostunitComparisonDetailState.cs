@@ -87,10 +87,10 @@ namespace VCostingAnalysis {
         /// Destructor
         /// </summary>
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected override void Dispose(bool A_0) {
+        protected override void Dispose(bool disposing) {
             // Managed members are released only on explicit disposal. The base class is disposed
             // in both cases, and the finally ensures that even if releasing members fails.
-            if (A_0) {
+            if (disposing) {
                 try {
                     this.mfDispose();
                 }
@@ -481,8 +481,8 @@ namespace VCostingAnalysis {
         /// </summary>
         public void GetPeriodValueOfColumn(ComparisonAnalysis ca, int col, int row) { 
             AnalysePeriodValue newAPV = null;
-            PlanVariant planvar = null;
-            PlanVariant planvar1 = null;
+            PlanVariant leftPlanVariant = null;
+            PlanVariant rightPlanVariant = null;
 
             // In a hierarchy the total is the first row. In a flat list it is the last row, and
             // any row index past the end also counts as the total.
@@ -640,8 +640,8 @@ namespace VCostingAnalysis {
             if (!mIsLeft) {
                 this.mBwaEnum = this.mParent.GetSelected().Comparison.RightSide.Type;
                 if (mBwaEnum == AnalyseBwaEnum.ANALYSEBWAENUM_PLANKOSTENVARIANTE) {
-                    planvar1 = mParent.GetSelected().Comparison.RightSide.Plan;
-                    this.mOidPlanVariant = (string)planvar1.ObjectID;
+                    rightPlanVariant = mParent.GetSelected().Comparison.RightSide.Plan;
+                    this.mOidPlanVariant = (string)rightPlanVariant.ObjectID;
                 }
                 else {
                     this.mOidPlanVariant = "";
@@ -650,8 +650,8 @@ namespace VCostingAnalysis {
             else {
                 this.mBwaEnum = mParent.GetSelected().Comparison.LeftSide.Type;
                 if (mBwaEnum == AnalyseBwaEnum.ANALYSEBWAENUM_PLANKOSTENVARIANTE) {
-                    planvar = mParent.GetSelected().Comparison.LeftSide.Plan;
-                    this.mOidPlanVariant = (string)planvar.ObjectID;
+                    leftPlanVariant = mParent.GetSelected().Comparison.LeftSide.Plan;
+                    this.mOidPlanVariant = (string)leftPlanVariant.ObjectID;
                 }
                 else {
                     this.mOidPlanVariant = "";

@@ -23,14 +23,14 @@ namespace VCostingAnalysis
         private VarCom10.DataSource<BasicCostingWrapper.CostUnitShort,BasicCostingWrapper.AnalyseFilter> mDataSource;
 
 
-        public CostingAnalysisCostunitComparisonState(TVComparisonDetailPanel A_0, CostingAnalysisController A_1, VarCom10.DataSource<BasicCostingWrapper.CostUnitShort, BasicCostingWrapper.AnalyseFilter> A_2) : base(A_0, A_1, A_2)
+        public CostingAnalysisCostunitComparisonState(TVComparisonDetailPanel frame, CostingAnalysisController controller, VarCom10.DataSource<BasicCostingWrapper.CostUnitShort, BasicCostingWrapper.AnalyseFilter> dataSource) : base(frame, controller, dataSource)
         {
             // If construction fails partway, the finally block disposes the base so no half-built
             // state remains.
-            bool b=false;
+            bool initialized=false;
             try
             {
-                mDataSource=A_2;
+                mDataSource=dataSource;
                 mSTATE_ID = STATE_ID;
                 // The list state is created with this instance as owner, then registered with the
                 // controller and attached to the panel in that order.
@@ -41,18 +41,18 @@ namespace VCostingAnalysis
                 mFrame.GroupNameBtn.Visible=false;
                 mFrame.GruppeLabel.Visible = true;
 
-                b=true;
+                initialized=true;
             }
             finally
             {
-                if(!b)
+                if(!initialized)
                 {
                     base.Dispose(true);
                 }
             }
         }
 
-        private void gt()
+        private void DisposeComparisonListState()
         {
             if(mCostingAnalysisComparisonListState!=null)
             {
@@ -62,7 +62,7 @@ namespace VCostingAnalysis
 
         public override void FillData()
         {
-            using(Guard g1=new Guard(mController))
+            using(Guard guard=new Guard(mController))
             {
                 mFrame.GroupCodeEdit.Text=mBo.Code;
                 mFrame.BeschreibungGruppeEdit.Text=mBo.Description.GetString();
@@ -120,13 +120,13 @@ namespace VCostingAnalysis
         /// throws.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if(A_0)
+            if(disposing)
             {
                 try
                 {
-                    gt();
+                    DisposeComparisonListState();
                 }
                 finally
                 {

@@ -27,10 +27,10 @@ namespace VCostingAnalysis
 			}
 		}
 
-		public CostingAnalysisCostunitPeriodState(TVPeriodDetailFrame A_0, CostingAnalysisController A_1, DataSource<CostUnitShort, AnalyseFilter> A_2) :
-		 base(A_0, A_1, A_2)
+		public CostingAnalysisCostunitPeriodState(TVPeriodDetailFrame frame, CostingAnalysisController controller, DataSource<CostUnitShort, AnalyseFilter> dataSource) :
+		 base(frame, controller, dataSource)
 		{
-			mDataSource = A_2;
+			mDataSource = dataSource;
 
 			mSTATE_ID = STATE_ID;
 			// The list state is created and registered first, and only then given to the panel,
@@ -136,9 +136,9 @@ namespace VCostingAnalysis
 			base.ExportAddtionalExcelInfo();
 		}
 
-		protected override void Dispose(Boolean A_0)
+		protected override void Dispose(Boolean disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

@@ -48,9 +48,9 @@ namespace VCostingAnalysis
 		/// even if a member throws.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions()]
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -436,8 +436,8 @@ namespace VCostingAnalysis
 		public void GetPeriodValueOfColumn(ComparisonAnalysis ca, int col, int row)
 		{
 			AnalysePeriodValue emptyValue = null;
-			PlanVariant planVariant = null;
-			PlanVariant planVariant2 = null;
+			PlanVariant leftPlanVariant = null;
+			PlanVariant rightPlanVariant = null;
 			if (mParentData.isHierarchy)
 			{
 				// In a hierarchy the sum row is the first row; otherwise it is the last row of
@@ -578,8 +578,8 @@ namespace VCostingAnalysis
 						mFrame.FromVDateField.SetDate(mParentData.mFromRightDate);
 						mFrame.UntilVDateField2.SetDate(mParentData.mToRightDate);
 					}
-					decimal amount2 = mAnalysePeriodValue.Amount;
-					mFrame.VNumberFieldGesamtsumme.SetDecimal(amount2);
+					decimal amount = mAnalysePeriodValue.Amount;
+					mFrame.VNumberFieldGesamtsumme.SetDecimal(amount);
 				}
 			}
 			// The analysis type and plan variant follow the side of the clicked column;
@@ -589,8 +589,8 @@ namespace VCostingAnalysis
 				mBwaEnum = mParent.GetSelected().Comparison.RightSide.Type;
 				if (mBwaEnum == AnalyseBwaEnum.ANALYSEBWAENUM_PLANKOSTENVARIANTE)
 				{
-					planVariant2 = mParent.GetSelected().Comparison.RightSide.Plan;
-					mOidPlanVariant = planVariant2.ObjectID;
+					rightPlanVariant = mParent.GetSelected().Comparison.RightSide.Plan;
+					mOidPlanVariant = rightPlanVariant.ObjectID;
 				}
 				else
 				{
@@ -602,8 +602,8 @@ namespace VCostingAnalysis
 				mBwaEnum = mParent.GetSelected().Comparison.LeftSide.Type;
 				if (mBwaEnum == AnalyseBwaEnum.ANALYSEBWAENUM_PLANKOSTENVARIANTE)
 				{
-					planVariant = mParent.GetSelected().Comparison.LeftSide.Plan;
-					mOidPlanVariant = planVariant.ObjectID;
+					leftPlanVariant = mParent.GetSelected().Comparison.LeftSide.Plan;
+					mOidPlanVariant = leftPlanVariant.ObjectID;
 				}
 				else
 				{

@@ -705,8 +705,8 @@ namespace VCostingAnalysis
 			if (grid.DataSource != null)
 			{
 				// Assumes a current cell exists whenever the grid is bound.
-				decimal temp_decimal = VCostingHelper.MAStringHelper.ToDecimal(grid.CurrentCell.Value);
-				result.mAmount = temp_decimal;
+				decimal amount = VCostingHelper.MAStringHelper.ToDecimal(grid.CurrentCell.Value);
+				result.mAmount = amount;
 			}
 			return result;
 		}

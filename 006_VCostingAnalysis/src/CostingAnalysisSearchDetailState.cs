@@ -1966,8 +1966,8 @@ namespace VCostingAnalysis
 					// A supplement budget is shown as code, "*+" and its supplement count; for
 					// example code B with 2 supplements gives "B*+2". A plain new budget gets only
 					// "*", which tells it apart from the old variants listed first.
-					int z = budgetVariantsNew[i].SupplementCount;
-					budgetStringList.Add(budgetVariantsNew[i].Code + "*+" + z);
+					int supplementCount = budgetVariantsNew[i].SupplementCount;
+					budgetStringList.Add(budgetVariantsNew[i].Code + "*+" + supplementCount);
 				}
 				else
 				{

@@ -97,7 +97,7 @@ namespace VCostingAnalysis
 			// The flag turns true only once InitializeComponent has returned, so the finally block
 			// disposes the half-built control only when initialisation threw. The exception still
 			// propagates to the caller.
-			bool fail_init = false;
+			bool initialized = false;
 			
 			try
 			{
@@ -105,11 +105,11 @@ namespace VCostingAnalysis
 				// Required für Windows Form-Designer-Unterstützung
 				//
 				InitializeComponent();
-				fail_init = true;
+				initialized = true;
 			}
 			finally
 			{
-				if (!fail_init)
+				if (!initialized)
 				{
 					Dispose(true);
 				}

@@ -29,15 +29,15 @@ namespace VCostingAnalysis
     {
       // If InitializeComponent throws, the partly built control is disposed before the exception
       // leaves the constructor.
-      bool flag = false;
+      bool initialized = false;
       try
       {
         this.InitializeComponent();
-        flag = true;
+        initialized = true;
       }
       finally
       {
-        if (!flag)
+        if (!initialized)
           base.Dispose(true);
       }
     }
@@ -55,13 +55,13 @@ namespace VCostingAnalysis
     }
 
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose(bool A_0)
+    protected override void Dispose(bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         try
         {
-          this.fn();
+          this.ReleaseComponents();
         }
         finally
         {
@@ -75,7 +75,7 @@ namespace VCostingAnalysis
     /// <summary>
     /// The container owns the image list and context menu strip, so both are released here.
     /// </summary>
-    private void fn()
+    private void ReleaseComponents()
     {
       if (this.components == null)
         return;
@@ -398,15 +398,15 @@ namespace VCostingAnalysis
         // The cursor is disposed exactly once: in the finally block only when GridClickCell threw,
         // otherwise after the block.
         VWaitCursor vwaitCursor = new VWaitCursor();
-        bool flag = false;
+        bool clicked = false;
         try
         {
           this.mState.GridClickCell(e.RowIndex);
-          flag = true;
+          clicked = true;
         }
         finally
         {
-          if (!flag)
+          if (!clicked)
             vwaitCursor.Dispose();
         }
         vwaitCursor.Dispose();
