@@ -16,16 +16,16 @@ namespace VEESuccessor
 		public EESuccessorMfAListState(TVEntryMfAListFrame frame, EntryController controller, DataSource<WorkflowQueue, EmptyData> data)
 			: base(frame, controller, data)
 		{
-			bool flag = false;
+			bool initialized = false;
 			try
 			{
 				// Sets a shared static id, so it affects every instance of the base class.
 				EntryMfAListState.STATE_ID = "EESuccessorMfAListState";
-				flag = true;
+				initialized = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!initialized)
 					base.Dispose(true);
 			}
 		}
@@ -98,9 +98,9 @@ namespace VEESuccessor
 				{
 					// Removes rows after the first undone one; wfQueues must have at least as many
 					// entries as the grid has rows.
-					for (int num = mGrid.GetRowCount() - 1; num > i; num--)
+					for (int row = mGrid.GetRowCount() - 1; row > i; row--)
 					{
-						wfQueues.RemoveAt(num);
+						wfQueues.RemoveAt(row);
 					}
 					break;
 				}
