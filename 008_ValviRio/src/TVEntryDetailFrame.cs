@@ -210,7 +210,7 @@ namespace ValviRio
 		/// handler can only be removed with a delegate that has the same target and method as the
 		/// one added. A fresh delegate over this instance's method meets that rule.
 		/// </summary>
-		private void em()
+		private void ReleaseComponents()
 		{
 			VObjectDetails1.OnReceiveMessage -= new MasterMessageEvent(VObjectDetails1ReceiveMessage);
 			// Both detail views share one message handler. Each subscription has to be removed

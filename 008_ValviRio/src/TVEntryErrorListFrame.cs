@@ -24,17 +24,17 @@ namespace ValviRio
 
 		public TVEntryErrorListFrame()
 		{
-			bool flag = false;
+			bool initialized = false;
 			try
 			{
 				InitializeComponent();
-				flag = true;
+				initialized = true;
 			}
 			finally
 			{
 				// If InitializeComponent throws, the half-built control is disposed here so its
 				// partly created children are not left undisposed.
-				if (!flag)
+				if (!initialized)
 				{
 					base.Dispose(true);
 				}
@@ -222,11 +222,11 @@ namespace ValviRio
 		}
 
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// Managed components are disposed only on explicit disposal; base disposal runs even
 			// if that throws.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
