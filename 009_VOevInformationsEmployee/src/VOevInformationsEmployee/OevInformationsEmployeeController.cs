@@ -49,7 +49,7 @@ namespace VOevInformationsEmployee {
     /// Disposes each owned object; null checks cover a constructor that failed partway, leaving
     /// later fields unset.
     /// </summary>
-    private void dv() {
+    private void ReleaseResources() {
       if (mTVEmployeeSearchForm != null) mTVEmployeeSearchForm.Dispose();
       if (mPS_EF6_ENUMStringList != null) mPS_EF6_ENUMStringList.Dispose();
       if (mPS_EF10_ENUMStringList != null) mPS_EF10_ENUMStringList.Dispose();
@@ -118,7 +118,7 @@ namespace VOevInformationsEmployee {
       if (disposing) {
         // The base is disposed even if releasing the owned objects throws.
         try {
-          dv();
+          ReleaseResources();
         } finally {
           base.Dispose(true);
         }

@@ -41,7 +41,7 @@ namespace VOevInformationsEmployee
         /// <summary>
         /// Detaches this state from the frame and the grid before the string lists are disposed.
         /// </summary>
-        private void ds()
+        private void ReleaseResources()
         {
             mFrame.SetState(null);
             mGrid.SetState(null);
@@ -568,7 +568,7 @@ namespace VOevInformationsEmployee
             {
                 try
                 {
-                    ds();
+                    ReleaseResources();
                 }
                 finally
                 {
