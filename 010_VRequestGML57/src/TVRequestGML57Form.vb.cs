@@ -223,12 +223,12 @@ namespace VRequestGML57
         /// </summary>
         public void SetActiveState()
         {
-            int vtemp1;
+            int listPageIndex;
             switch (this.VPageControlWithoutTabs.ActivePageIndex)
             {
                 case 0:
-                    vtemp1 = this.VRequestGML57ListFrame.VPageControl1.ActivePageIndex;
-                    switch (vtemp1)
+                    listPageIndex = this.VRequestGML57ListFrame.VPageControl1.ActivePageIndex;
+                    switch (listPageIndex)
                     {
                         case 0:
                             this.mRequestGML57Controller.SetState(this.mRequestGML57ListState);
@@ -252,9 +252,9 @@ namespace VRequestGML57
         /// still disposed if disposing the components throws.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
