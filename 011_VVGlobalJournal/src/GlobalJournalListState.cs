@@ -17,7 +17,7 @@ namespace VVGlobalJournal
 		
 		private VAccountingStateHelper mStateHelper;
 		
-		private void ec()
+		private void ReleaseResources()
 		{
 			// Detaches the frame from this state before the helper is disposed, so the frame no
 			// longer calls into a disposed state.
@@ -29,15 +29,15 @@ namespace VVGlobalJournal
 			}
 		}
 		
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				// The finally block makes sure the base class is still disposed even when
 				// releasing the frame or the helper throws.
 				try
 				{
-					ec();
+					ReleaseResources();
 				}
 				finally
 				{

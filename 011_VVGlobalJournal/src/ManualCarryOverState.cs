@@ -42,7 +42,7 @@ namespace VVGlobalJournal
 			}
 		}
 		
-		private void ed()
+		private void ReleaseResources()
 		{
 			IDisposable stateHelper = mStateHelper;
 			if (stateHelper != null)
@@ -217,12 +217,12 @@ namespace VVGlobalJournal
 			mDocumentController.UpdateActions();
 		}
 		
-		public override void EnableView(bool A_0)
+		public override void EnableView(bool enable)
 		{
-			mFrame.DebitNumberField.Enabled = A_0;
-			mFrame.CreditNumberField.Enabled = A_0;
-			mFrame.PageNumberField.Enabled = A_0;
-			mFrame.RowNumberField.Enabled = A_0;
+			mFrame.DebitNumberField.Enabled = enable;
+			mFrame.CreditNumberField.Enabled = enable;
+			mFrame.PageNumberField.Enabled = enable;
+			mFrame.RowNumberField.Enabled = enable;
 		}
 		
 		private void CheckCompany()
@@ -249,13 +249,13 @@ namespace VVGlobalJournal
 			}
 		}
 		
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
-					ed();
+					ReleaseResources();
 				}
 				finally
 				{

@@ -205,9 +205,9 @@ namespace VVGlobalJournal
 				this.mState.EnableSave();
 			}
 		}
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
                 try
                 {
