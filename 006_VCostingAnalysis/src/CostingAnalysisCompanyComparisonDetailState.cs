@@ -236,7 +236,6 @@ namespace VCostingAnalysis
             DateTime dtFrom, dtUntil;
             AnalyseDetailCallback result;
             ComparisonAnalysis selComparisonAnalysis = null;
-            VException verror = null;
             oidKoa = null;
             FromBoPos = mFrame.FromBoNumberField.GetInt();
             ToBoPos = mFrame.ToBoNumberField.GetInt();
@@ -331,9 +330,8 @@ namespace VCostingAnalysis
                     result = KoreAnalysisDetail.GetAnalyseDetailForCompanyByDate(mParentData.mCompany.ObjectID, oidKoa, isKOAGroup, mParent.GetSelected().Currency.ObjectID, dtFrom, dtUntil, mSumRow, this.mBwaEnum, mOidPlanVariant);
 
                 }
-                catch (VException verror1)
+                catch (VException verror)
                 {
-                    verror = verror1;
                     mDocumentController.ShowException(verror);
 
                 }
@@ -344,9 +342,8 @@ namespace VCostingAnalysis
                 {
                     result = KoreAnalysisDetail.GetAnalyseDetailForCompany(mParentData.mCompany.ObjectID, oidKoa, isKOAGroup, mParent.GetSelected().Currency.ObjectID, this.mAnalysePeriodValue.Period, mBwaEnum, mOidPlanVariant);
                 }
-                catch (VException verror2)
+                catch (VException verror)
                 {
-                    verror = verror2;
                     mDocumentController.ShowException(verror);
 
                 }

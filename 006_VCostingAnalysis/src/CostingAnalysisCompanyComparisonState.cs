@@ -100,7 +100,6 @@ namespace VCostingAnalysis
     protected override void LoadDataValues()
     {
 
-      VException aException = null;
       try
       {
      
@@ -122,8 +121,7 @@ namespace VCostingAnalysis
       {
         // On failure the error is shown and mDataValues is set to null, so callers must handle a
         // null result.
-        aException = ex;
-        mDocumentController.ShowException(aException);
+        mDocumentController.ShowException(ex);
         this.mDataValues = null;
       }
     }

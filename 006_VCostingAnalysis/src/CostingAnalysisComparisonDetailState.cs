@@ -178,7 +178,6 @@ namespace VCostingAnalysis
         /// </summary>
         public virtual void ToggleRow(string oidParent, bool recursively)
         {
-            BaseWrapper.VException vex = null;
             List<BasicCostingWrapper.ComparisonAnalysis> parent;
             try
             {
@@ -188,8 +187,7 @@ namespace VCostingAnalysis
             }
             catch (BaseWrapper.VException e)
             {
-                vex = e;
-                ((VState)this).LoadExceptionHandler(vex);
+                ((VState)this).LoadExceptionHandler(e);
             }
         }
 

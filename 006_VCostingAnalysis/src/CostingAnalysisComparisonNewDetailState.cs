@@ -213,7 +213,6 @@ namespace VCostingAnalysis
         /// </summary>
         public virtual new void ToggleRow(string oidParent, bool recursively)
         {
-            BaseWrapper.VException vex = null;
             List<BasicCostingWrapper.ComparisonAnalysis> parent;
             try
             {
@@ -223,8 +222,7 @@ namespace VCostingAnalysis
             }
             catch (BaseWrapper.VException e)
             {
-                vex = e;
-                LoadExceptionHandler(vex);
+                LoadExceptionHandler(e);
             }
         }
 

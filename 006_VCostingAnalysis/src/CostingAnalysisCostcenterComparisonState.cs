@@ -21,9 +21,6 @@ namespace VCostingAnalysis
 
         private DataSource<CostCentreBase, AnalyseFilter> mDataSource;
 
-        /// <summary>The comparison list, the one the base state works on.</summary>
-        private CostingAnalysisComparisonListState fs { get { return mCostingAnalysisComparisonListState; } set { mCostingAnalysisComparisonListState = value; } }
-
         public CostingAnalysisCostcenterComparisonState(TVComparisonDetailPanel panel, CostingAnalysisController controller, DataSource<CostCentreBase, AnalyseFilter> dataSource) : base(panel, controller, dataSource)
         {
             this.mDataSource = dataSource;
@@ -35,9 +32,9 @@ namespace VCostingAnalysis
                 this.mSTATE_ID = CostingAnalysisCostcenterComparisonState.STATE_ID;
                 // The list state is created, registered with the controller and attached to the
                 // panel in this order, before the translator registration.
-                this.fs = new CostingAnalysisComparisonListState(this.mFrame.VCostingAnalysisComparisonListPanel1, this.mController, this);
-                this.mController.AddState(this.fs);
-                this.mFrame.VCostingAnalysisComparisonListPanel1.SetState(this.fs);
+                this.mCostingAnalysisComparisonListState = new CostingAnalysisComparisonListState(this.mFrame.VCostingAnalysisComparisonListPanel1, this.mController, this);
+                this.mController.AddState(this.mCostingAnalysisComparisonListState);
+                this.mFrame.VCostingAnalysisComparisonListPanel1.SetState(this.mCostingAnalysisComparisonListState);
                 base.GetTranslator().Register(this.mComparisonStrings, "mComparisonStrings");
                 this.mFrame.GroupNameBtn.Visible = false;
                 this.mFrame.GruppeLabel.Visible = true;
@@ -54,7 +51,7 @@ namespace VCostingAnalysis
 
         private void DisposeListState()
         {
-            IDisposable disposable = this.fs;
+            IDisposable disposable = this.mCostingAnalysisComparisonListState;
             if (disposable != null)
             {
                 disposable.Dispose();
@@ -99,7 +96,7 @@ namespace VCostingAnalysis
             // the amount from the base stays.
             costingAnalysisComparisonData = base.GetSelectedDataForDetail();
             costingAnalysisComparisonData.mCostCentre = this.mBo;
-            dBGrid = this.fs.GetGrid();
+            dBGrid = this.mCostingAnalysisComparisonListState.GetGrid();
             CostingAnalysisComparisonData result;
             if (dBGrid.CurrentCell != null)
             {
@@ -116,7 +113,6 @@ namespace VCostingAnalysis
 
         protected override void LoadDataValues()
         {
-            VException ex = null;
             try
             {
                 // With a cost type hierarchy only the top level is loaded. On VException,
@@ -130,9 +126,8 @@ namespace VCostingAnalysis
                     this.mDataValues = ComparisonAnalysis.GetTopLevelComparisonAnalysisCostCenter(this.mBo.ObjectID, this.mFilter);
                 }
             }
-            catch (VException ex2)
+            catch (VException ex)
             {
-                ex = ex2;
                 this.mDocumentController.ShowException(ex);
                 this.mDataValues = null;
             }

@@ -116,7 +116,6 @@ namespace VCostingAnalysis
         /// </summary>
         protected override void LoadDataValues()
         {
-            VException ve=null;
             if(!mController.HasParameter())
             {
                 try
@@ -134,8 +133,7 @@ namespace VCostingAnalysis
                 }
                 catch(VException e)
                 {
-                    ve=e;
-                    mDocumentController.ShowException(ve);
+                    mDocumentController.ShowException(e);
                     mDataValues=null;
                 }
             }

@@ -90,7 +90,6 @@ namespace VCostingAnalysis
         /// </summary>
         protected override void LoadDataValues()
         {
-            VException ve=null;
             try
             {
                 if(!mFilter.HasKoaHierarchie)
@@ -104,8 +103,7 @@ namespace VCostingAnalysis
             }
             catch(VException e)
             {
-                ve=e;
-                mDocumentController.ShowException(ve);
+                mDocumentController.ShowException(e);
                 mDataValues=null;
             }
         }

@@ -220,9 +220,7 @@ namespace VCostingAnalysis
 
 		public override string GetId()
 		{
-			string text = default(string);
-			text = STATE_ID;
-			return text;
+			return STATE_ID;
 		}
 
 		public override void GridDblClickCell()

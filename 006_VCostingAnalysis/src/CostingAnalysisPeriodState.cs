@@ -158,7 +158,6 @@ namespace VCostingAnalysis
 		*/
 		public virtual void ToggleRow(string oidParent, bool recursively)
 		{
-			VException ex = null;
 			List<PeriodAnalysis> al = null;
 			try
 			{
@@ -169,8 +168,7 @@ namespace VCostingAnalysis
 			}
 			catch (VException e)
 			{
-				ex = e;
-				LoadExceptionHandler(ex);
+				LoadExceptionHandler(e);
 			}
 
 		}
@@ -437,7 +435,6 @@ namespace VCostingAnalysis
 		*/
 		public virtual void ToggleRow(string oidParent, bool recursively)
 		{
-			VException ex = null;
 			List<PeriodAnalysis> al = null;
 			try
 			{
@@ -446,8 +443,7 @@ namespace VCostingAnalysis
 			}
 			catch (VException e)
 			{
-				ex = e;
-				LoadExceptionHandler(ex);
+				LoadExceptionHandler(e);
 			}
 
 		}
@@ -726,7 +722,6 @@ namespace VCostingAnalysis
 		*/
 		protected override void LoadDataValues()
 		{
-			VException ex = null;
 			// Nothing is loaded while controller parameters are pending, because the screen is
 			// about to move on to the subprogram.
 			if (!mController.HasParameter())
@@ -746,8 +741,7 @@ namespace VCostingAnalysis
 				}
 				catch (VException e)
 				{
-					ex = e;
-					mDocumentController.ShowException(ex);
+					mDocumentController.ShowException(e);
 					// On failure the exception is shown and the values are reset to null instead
 					// of keeping the previous result.
 					mDataValues = null;

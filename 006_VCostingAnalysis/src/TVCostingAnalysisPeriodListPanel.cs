@@ -76,11 +76,7 @@ namespace VCostingAnalysis
 		{
 		    if (components != null)
 		    {
-		        System.IDisposable tempVar4 = components;
-		        if (tempVar4 != null)
-		        {
-		            tempVar4.Dispose();
-		        };
+		        components.Dispose();
 		    };
 		}
 
