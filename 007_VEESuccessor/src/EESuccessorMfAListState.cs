@@ -127,8 +127,7 @@ namespace VEESuccessor
 				mFrame.PnrEESuccessorVEdit.Text = "";
 				return;
 			}
-			int num = pnr;
-			mFrame.PnrEESuccessorVEdit.Text = num.ToString();
+			mFrame.PnrEESuccessorVEdit.Text = pnr.ToString();
 		}
 
 		public string GetPnrSuccessor()
