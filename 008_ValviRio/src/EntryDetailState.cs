@@ -804,14 +804,12 @@ namespace ValviRio
 		/// </summary>
 		public void SearchNextPersonnelnumber()
 		{
-			VException ex = null;
 			try
 			{
 				mFrame.PersonnelNumberVNumberField.SetInt(Entry.GetNextNotUsedPersonnelnumber(mController.GetCurrentCompany().ObjectID, mFrame.PersonnelNumberVNumberField.GetInt()));
 			}
-			catch (VException ex2)
+			catch (VException ex)
 			{
-				ex = ex2;
 				mDocumentController.ShowException(ex);
 			}
 		}
@@ -913,7 +911,6 @@ namespace ValviRio
 		/// </summary>
 		public virtual void LoadReferenceEmployee()
 		{
-			VException ex = null;
 			try
 			{
 				EEEmployment eEEmployment = mReferenceEmployment;
@@ -923,9 +920,8 @@ namespace ValviRio
 				EmployeeCopyVCheckBoxEnable();
 				CheckAndFillReferenceDates();
 			}
-			catch (VException ex2)
+			catch (VException ex)
 			{
-				ex = ex2;
 				mDocumentController.ShowException(ex);
 			}
 		}
