@@ -70,7 +70,6 @@ public class RequestGML57DetailState : VDetailState<RvbeaDxarAccount, EmptyData>
         int height;
         int lineNo;
         int lineHeight;
-        VException ex = null;
 
         try {
             mFrame.PersonnelNumberVNumberField.SetInt(mBo.GetPersonnelNumber());
@@ -180,8 +179,7 @@ public class RequestGML57DetailState : VDetailState<RvbeaDxarAccount, EmptyData>
             } else {
                 mFrame.DxEBPanel.Visible = false;
             }
-        } catch (VException ex1) {
-            ex = ex1;
+        } catch (VException ex) {
             mDocumentController.ShowException(ex);
         } finally {
             guard.Dispose();

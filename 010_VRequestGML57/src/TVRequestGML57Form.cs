@@ -275,11 +275,7 @@ namespace VRequestGML57
         {
             if (this.components != null)
             {
-                IDisposable vtemp1 = this.components;
-                if (vtemp1 != null)
-                {
-                    vtemp1.Dispose();
-                }
+                this.components.Dispose();
             }
         }
 
