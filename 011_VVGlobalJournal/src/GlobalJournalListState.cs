@@ -57,7 +57,6 @@ namespace VVGlobalJournal
 		
 		public override void Initialize()
 		{
-			VException vE_ = null;
 			try
 			{
 				CheckPreconditions();
@@ -87,8 +86,7 @@ namespace VVGlobalJournal
 			}
 			catch (VException vE)
 			{
-				vE_ = vE;
-				mDocumentController.ShowException(vE_);
+				mDocumentController.ShowException(vE);
 			}
 			// Runs even after an exception, so the action states always match the current
 			// selection.

@@ -98,7 +98,6 @@ namespace VVGlobalJournal
 		public override void Initialize()
 		{
 			List<ManualCarryOver> manualCarryOverHandles = null;
-			VException vE_ = null;
 			mFrame.SetState(this);
 			try
 			{
@@ -134,15 +133,13 @@ namespace VVGlobalJournal
 			}
 			catch (VException vE)
 			{
-				vE_ = vE;
-				GeneralExceptionHandler(vE_);
+				GeneralExceptionHandler(vE);
 			}
 			mController.UpdateActions();
 		}
 		
 		public override void Save()
 		{
-			VException vE_ = null;
 			if (mChanged)
 			{
 				try
@@ -154,8 +151,7 @@ namespace VVGlobalJournal
 				}
 				catch (VException vE)
 				{
-					vE_ = vE;
-					SaveExceptionHandler(vE_);
+					SaveExceptionHandler(vE);
 				}
 			}
 			mDocumentController.UpdateActions();
