@@ -134,7 +134,7 @@ namespace VCostingAnalysis
                 return;
             }
             List<int> rows = Enumerable.Range(0, mBos.Count).Where(i => mBos[i].Depth == 1).ToList();
-            List<string> labels = rows.Select(i => Convert.ToString(mTable.Rows[i][0])).ToList();
+            List<string> labels = rows.Select(i => Convert.ToString(mTable.Rows[i][INDEX_OF_COL_NAME])).ToList();
             Dictionary<string, IList<decimal>> series = new Dictionary<string, IList<decimal>>();
             series[mColHeaderStringList.Strings[ColumnIndex.LEFT_VALUE_C]] = rows.Select(i => mBos[i].LeftValue.Amount).ToList();
             series[mColHeaderStringList.Strings[ColumnIndex.RIGHT_VALUE_C]] = rows.Select(i => mBos[i].RightValue.Amount).ToList();

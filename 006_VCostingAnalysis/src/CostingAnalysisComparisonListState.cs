@@ -614,7 +614,7 @@ namespace VCostingAnalysis
             // Only on the second tab, with the first column selected and an empty name cell, a sum
             // chart is built for that row.
             if (String.IsNullOrEmpty(mFrame.ComparisonGrid[INDEX_OF_COL_NAME, mFrame.ComparisonGrid.CurrentCell.RowIndex].Value.ToString()) &&
-                mFrame.ComparisonGrid.CurrentCell.ColumnIndex == 0)
+                mFrame.ComparisonGrid.CurrentCell.ColumnIndex == INDEX_OF_COL_NAME)
             {
                 MakeSumChartMirror(mFrame.ComparisonGrid.CurrentCell.RowIndex);
             }
