@@ -43,13 +43,13 @@ namespace VCostingAnalysis
         /// Managed cleanup runs in a try block, so the base class is disposed even if releasing the
         /// messages or parent data throws.
         /// </summary>
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
-                    this.fw();
+                    this.ReleaseMessagesAndParentData();
                 }
                 finally
                 {
@@ -65,7 +65,7 @@ namespace VCostingAnalysis
         /// <summary>
         /// Releases the message resources and the parent data when they support IDisposable.
         /// </summary>
-        void fw()
+        void ReleaseMessagesAndParentData()
         {
             if (mCompMessages != null)
             {
@@ -236,7 +236,6 @@ namespace VCostingAnalysis
             DateTime dtFrom, dtUntil;
             AnalyseDetailCallback result;
             ComparisonAnalysis selComparisonAnalysis = null;
-            VException verror = null;
             oidKoa = null;
             FromBoPos = mFrame.FromBoNumberField.GetInt();
             ToBoPos = mFrame.ToBoNumberField.GetInt();
@@ -331,9 +330,8 @@ namespace VCostingAnalysis
                     result = KoreAnalysisDetail.GetAnalyseDetailForCompanyByDate(mParentData.mCompany.ObjectID, oidKoa, isKOAGroup, mParent.GetSelected().Currency.ObjectID, dtFrom, dtUntil, mSumRow, this.mBwaEnum, mOidPlanVariant);
 
                 }
-                catch (VException verror1)
+                catch (VException verror)
                 {
-                    verror = verror1;
                     mDocumentController.ShowException(verror);
 
                 }
@@ -344,9 +342,8 @@ namespace VCostingAnalysis
                 {
                     result = KoreAnalysisDetail.GetAnalyseDetailForCompany(mParentData.mCompany.ObjectID, oidKoa, isKOAGroup, mParent.GetSelected().Currency.ObjectID, this.mAnalysePeriodValue.Period, mBwaEnum, mOidPlanVariant);
                 }
-                catch (VException verror2)
+                catch (VException verror)
                 {
-                    verror = verror2;
                     mDocumentController.ShowException(verror);
 
                 }

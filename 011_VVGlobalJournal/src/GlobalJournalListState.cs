@@ -17,7 +17,7 @@ namespace VVGlobalJournal
 		
 		private VAccountingStateHelper mStateHelper;
 		
-		private void ec()
+		private void ReleaseResources()
 		{
 			// Detaches the frame from this state before the helper is disposed, so the frame no
 			// longer calls into a disposed state.
@@ -29,15 +29,15 @@ namespace VVGlobalJournal
 			}
 		}
 		
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				// The finally block makes sure the base class is still disposed even when
 				// releasing the frame or the helper throws.
 				try
 				{
-					ec();
+					ReleaseResources();
 				}
 				finally
 				{
@@ -57,7 +57,6 @@ namespace VVGlobalJournal
 		
 		public override void Initialize()
 		{
-			VException vE_ = null;
 			try
 			{
 				CheckPreconditions();
@@ -87,8 +86,7 @@ namespace VVGlobalJournal
 			}
 			catch (VException vE)
 			{
-				vE_ = vE;
-				mDocumentController.ShowException(vE_);
+				mDocumentController.ShowException(vE);
 			}
 			// Runs even after an exception, so the action states always match the current
 			// selection.

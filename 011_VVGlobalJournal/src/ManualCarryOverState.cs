@@ -42,7 +42,7 @@ namespace VVGlobalJournal
 			}
 		}
 		
-		private void ed()
+		private void ReleaseResources()
 		{
 			IDisposable stateHelper = mStateHelper;
 			if (stateHelper != null)
@@ -98,7 +98,6 @@ namespace VVGlobalJournal
 		public override void Initialize()
 		{
 			List<ManualCarryOver> manualCarryOverHandles = null;
-			VException vE_ = null;
 			mFrame.SetState(this);
 			try
 			{
@@ -134,15 +133,13 @@ namespace VVGlobalJournal
 			}
 			catch (VException vE)
 			{
-				vE_ = vE;
-				GeneralExceptionHandler(vE_);
+				GeneralExceptionHandler(vE);
 			}
 			mController.UpdateActions();
 		}
 		
 		public override void Save()
 		{
-			VException vE_ = null;
 			if (mChanged)
 			{
 				try
@@ -154,8 +151,7 @@ namespace VVGlobalJournal
 				}
 				catch (VException vE)
 				{
-					vE_ = vE;
-					SaveExceptionHandler(vE_);
+					SaveExceptionHandler(vE);
 				}
 			}
 			mDocumentController.UpdateActions();
@@ -217,12 +213,12 @@ namespace VVGlobalJournal
 			mDocumentController.UpdateActions();
 		}
 		
-		public override void EnableView(bool A_0)
+		public override void EnableView(bool enable)
 		{
-			mFrame.DebitNumberField.Enabled = A_0;
-			mFrame.CreditNumberField.Enabled = A_0;
-			mFrame.PageNumberField.Enabled = A_0;
-			mFrame.RowNumberField.Enabled = A_0;
+			mFrame.DebitNumberField.Enabled = enable;
+			mFrame.CreditNumberField.Enabled = enable;
+			mFrame.PageNumberField.Enabled = enable;
+			mFrame.RowNumberField.Enabled = enable;
 		}
 		
 		private void CheckCompany()
@@ -249,13 +245,13 @@ namespace VVGlobalJournal
 			}
 		}
 		
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
-					ed();
+					ReleaseResources();
 				}
 				finally
 				{
