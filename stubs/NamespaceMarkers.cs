@@ -1,3 +1,19 @@
+// Stand-in: host namespaces that part 004 imports and takes nothing from; one marker type each, so that the imports resolve.
+namespace ActionListProvider { internal static class NamespaceMarker004 { } }
+namespace FrameworkComponents { internal static class NamespaceMarker004 { } }
+namespace VFrameworkDialogs { internal static class NamespaceMarker004 { } }
+namespace PersonalAccWrapper.CommandMessages { internal static class NamespaceMarker004 { } }
+
+// Stand-in for host namespaces that part 005 imports and takes no member from (CostingMasters,
+// VCostingBaseDialogs, VFrameworkComponents, VNomledgerComponents, VNomledgerStringLists,
+// VarCom10.Exceptions): each holds only this marker, so that the imports resolve.
+namespace CostingMasters { internal static class NamespaceMarker005 { } }
+namespace VCostingBaseDialogs { internal static class NamespaceMarker005 { } }
+namespace VFrameworkComponents { internal static class NamespaceMarker005 { } }
+namespace VNomledgerComponents { internal static class NamespaceMarker005 { } }
+namespace VNomledgerStringLists { internal static class NamespaceMarker005 { } }
+namespace VarCom10.Exceptions { internal static class NamespaceMarker005 { } }
+
 // Stand-in: namespaces that the costing analysis (part 006) imports and takes nothing from; one marker type each, so that the imports resolve.
 namespace ActionImageList { public static class NamespaceMarker006 { } }
 namespace BaseStringLists { public static class NamespaceMarker006 { } }
@@ -22,3 +38,14 @@ namespace VWE.Framework.Base.Wrapper { public static class NamespaceMarker006 { 
 namespace VWEControls { public static class NamespaceMarker006 { } }
 namespace VarComBW { public static class NamespaceMarker006 { } }
 namespace VarCom10.Events { public static class NamespaceMarker006 { } }
+
+// Stand-in for host namespaces that part 009 imports and takes no member from (VFrameworkStringLists):
+// it holds only this marker, so that the import resolves.
+namespace VFrameworkStringLists { internal static class NamespaceMarker { } }
+
+// Stand-in for host namespaces that part 010 imports and takes no member from (Forms,
+// ActionListProvider, ForwardSoftware.Windows.Forms): each holds only this marker, so that the
+// imports resolve.
+namespace Forms { internal static class NamespaceMarker { } }
+namespace ActionListProvider { internal static class NamespaceMarker { } }
+namespace ForwardSoftware.Windows.Forms { internal static class NamespaceMarker { } }
