@@ -1,4 +1,5 @@
-// Stand-in for the host's business layer base (BaseWrapper): VFixed.001.
+// Stand-in for the host's business layer base (BaseWrapper): VFixed's conversions, equality and the host's named
+// operators (assigning, rounding).
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -24,6 +25,7 @@ namespace BaseWrapper
         public VFixed abs() { return new VFixed(Math.Abs(Value)); }
         public static implicit operator VFixed(decimal d) { return new VFixed(d); }
         public static implicit operator VFixed(int i) { return new VFixed(i); }
+        public static explicit operator decimal(VFixed f) { return f == null ? 0 : f.Value; }
         public static bool operator ==(VFixed a, VFixed b) { if (ReferenceEquals(a, null) || ReferenceEquals(b, null)) return ReferenceEquals(a, b); return a.Value == b.Value; }
         public static bool operator !=(VFixed a, VFixed b) { return !(a == b); }
         public override bool Equals(object obj) { VFixed o = obj as VFixed; return !ReferenceEquals(o, null) && o.Value == Value; }

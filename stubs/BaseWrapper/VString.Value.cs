@@ -1,4 +1,4 @@
-// Stand-in for the host's string wrapper (BaseWrapper): the members the nominal ledger calls.
+// Stand-in for the host's string wrapper (BaseWrapper): its value, read and set, and a plain string converts to it.
 namespace BaseWrapper
 {
     public partial class VString
@@ -6,6 +6,7 @@ namespace BaseWrapper
         public VString() : this("") { }
         public string Value { get { return mValue; } set { mValue = value ?? ""; } }
         public static implicit operator string(VString v) { return v == null ? null : v.mValue; }
+        public static implicit operator VString(string value) { return new VString(value); }
         public string op_Implicit() { return mValue; }
         public void op_Assign(VString other) { mValue = other == null ? "" : other.mValue; }
         public bool empty() { return mValue.Length == 0; }
