@@ -1,4 +1,5 @@
-// Stand-in for the host's accounting helpers (NomledgerHelpers): members the account statements part calls.
+// Stand-in for the host's accounting helpers (NomledgerHelpers): the company's latest financial year, and the latest
+// one that is not closed.
 using System.Linq;
 using BaseWrapper;
 using NomledgerWrapper;
@@ -16,5 +17,13 @@ namespace NomledgerHelpers
 
         /// <summary>The latest financial year of the company that is not closed, or null.</summary>
         public FinancialYear GetLastOpenFinancialYear(LedgerType ledger) { return FinancialYear.GetFinancialYears(mCompany).LastOrDefault(y => !y.Closed); }
+
+        /// <summary>The company's latest financial year.</summary>
+        public FinancialYear GetLastFinancialYear()
+        {
+            FinancialYear y = FinancialYear.GetFinancialYears(GetCompanyShort()).LastOrDefault();
+            if (y == null) throw new VException("Accounting", "Kein Geschäftsjahr.", 3, false);
+            return y;
+        }
     }
 }
