@@ -1,4 +1,4 @@
-// Stand-in for the host's GUI framework (VarCom10): VFixedCellFormatter.001.
+// Stand-in for the host's grid (VarCom10): how a VFixedCellFormatter shows an amount (decimal places, zero, sign).
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -20,6 +20,9 @@ namespace VarCom10
         private bool mShowZero = true;
         public void SetDecimalPlaces(int value) { mDecimalPlaces = value; }
         public void SetShowZero(bool value) { mShowZero = value; }
+        private bool mPositiveOnly;
+        /// <summary>Shows amounts without their sign.</summary>
+        public void SetPositiveValuesOnly(bool positiveOnly) { mPositiveOnly = positiveOnly; }
         public override string Format(object value)
         {
             decimal d;

@@ -1,4 +1,5 @@
-// Stand-in for the host's GUI framework (VarCom10): VGrid.001.
+// Stand-in for the host's grid (VarCom10.VGrid): its events, through which a frame decides what a cell shows and
+// whether it may be edited and hears of changes, and the column, row and value helpers that the parts call.
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -14,6 +15,13 @@ using NomledgerHelpers;
 
 namespace VarCom10
 {
+    public delegate void OnCheckBoxClickEvent(object sender, int col, int row, bool state);
+    public delegate void OnCanEditCellEvent(object sender, int col, int row, ref bool canEdit);
+    public delegate void OnFormatCellEvent(int col, int row, ref VCellFormatter formatter);
+    public delegate void OnComboChangeEvent(object sender, int col, int row, int itemIndex, ref string value);
+    public delegate void OnGetEditWideTextEvent(object sender, int col, int row, ref string value);
+    public delegate void OnGetEditorTypeEvent(int col, int row, ref TEditorType editor);
+
     public partial class VGrid
     {
         private int mLastRow = -1, mLastCol = -1;
@@ -25,6 +33,12 @@ namespace VarCom10
                 public event OnCellValidateEvent OnCellValidate;
             public event OnGetAlignmentEvent OnGetAlignment;
         public event OnGetFormatTypeEvent OnGetFormatType;
+        public event OnCheckBoxClickEvent OnCheckBoxClick;
+        public event OnCanEditCellEvent OnCanEditCell;
+        public event OnFormatCellEvent VOnFormatCell;
+        public event OnComboChangeEvent OnComboChange;
+        public event OnGetEditWideTextEvent OnGetEditWideText;
+        public event OnGetEditorTypeEvent OnGetEditorType;
 
         public int GetColumnCount() { return ColumnCount; }
         public bool IsSelected(int col, int row) { return IsRowIndexValid(row) && (Rows[row].Selected || (col >= 0 && col < ColumnCount && Rows[row].Cells[col].Selected)); }
@@ -76,5 +90,52 @@ namespace VarCom10
         }
 
         public VFormatType GetFormatType(int col, int row, ref int decimals) { VFormatType f = VFormatType.ftNone; if (OnGetFormatType != null) OnGetFormatType(col, row, ref f, ref decimals); return f; }
+
+        /// <summary>Appends a row; clone copies the last row's formatting (the stand-in's rows share it).</summary>
+        public int AppendRow(bool clone) { return AppendRow(); }
+
+        public VString GetCellValueAsVString(int col, int row) { return new VString(GetCellValueAsString(col, row)); }
+
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            // A tick has no editor, whatever the handlers allow: a click (or Space) flips it (OnCellClick); an editor over it would flip it once more.
+            bool tick = e.RowIndex >= 0 && e.ColumnIndex >= 0 && IsTickCell(e.ColumnIndex, e.RowIndex);
+            if (tick) e.Cancel = true;
+            if (OnCanEditCell != null)
+            {
+                bool canEdit = true;
+                OnCanEditCell(this, e.ColumnIndex, e.RowIndex, ref canEdit);
+                if (!canEdit) e.Cancel = true;
+                else if (OnGetEditWideText != null) { string v = GetCellValueAsString(e.ColumnIndex, e.RowIndex); OnGetEditWideText(this, e.ColumnIndex, e.RowIndex, ref v); }
+            }
+            base.OnCellBeginEdit(e);
+            if (tick) e.Cancel = true;
+        }
+
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            if (VOnFormatCell != null && e.RowIndex >= 0 && e.Value != null)
+            {
+                VCellFormatter f = null;
+                VOnFormatCell(e.ColumnIndex, e.RowIndex, ref f);
+                if (f != null) { e.Value = f.Format(e.Value); e.FormattingApplied = true; }
+            }
+            base.OnCellFormatting(e);
+        }
+
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            base.OnCellValueChanged(e);
+            if (mFilling || e.RowIndex < 0) return;
+            object v = GetCellValue(e.ColumnIndex, e.RowIndex);
+            if (OnCheckBoxClick != null && (v is bool || v is string && bool.TryParse((string)v, out bool _)))
+                OnCheckBoxClick(this, e.ColumnIndex, e.RowIndex, GetCellValueAsBool(e.ColumnIndex, e.RowIndex));
+            if (OnComboChange != null)
+            {
+                string s = GetCellValueAsString(e.ColumnIndex, e.RowIndex);
+                TTntStringList items = GetCellComboItems(e.ColumnIndex, e.RowIndex);
+                OnComboChange(this, e.ColumnIndex, e.RowIndex, items == null ? -1 : items.IndexOf(s), ref s);
+            }
+        }
     }
 }

@@ -2,6 +2,7 @@
 // (an enum member or a business object); combo boxes show them, the states map back by index.
 namespace VarCom10
 {
+    /// <summary>A string list a translator can refill.</summary>
     public partial class VStringList : TTntStringList
     {
     }
