@@ -1,4 +1,5 @@
-// Stand-in for the host's business layer base (BaseWrapper): CompanyShort.001.
+// Stand-in for the host's business layer base (BaseWrapper): a company's short name, address, jurisdiction and
+// consolidation company, and whether two are the same.
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// Stand-in for the host's business layer base (BaseWrapper): VException.001.
+// Stand-in for the host's business layer base (BaseWrapper): the error's module and number (Domain, ErrorNumber).
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

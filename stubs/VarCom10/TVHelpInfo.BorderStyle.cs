@@ -1,4 +1,4 @@
-// Stand-in for the host's GUI framework (VarCom10): TVHelpInfo.001.
+// Stand-in for the host's GUI framework (VarCom10): the border style a designer sets on TVHelpInfo.
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// Stand-in for the host's GUI framework (VarCom10): TVObjectDetails.001.
+// Stand-in for the host's GUI framework (VarCom10): the border style a designer sets on TVObjectDetails.
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -1,4 +1,5 @@
-// Stand-in for the host's GUI framework (VarCom10): VDocumentController.001.
+// Stand-in for the host's GUI framework (VarCom10): Enter as Tab, the parameters an opener hands
+// the document, and the change log of the current object.
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

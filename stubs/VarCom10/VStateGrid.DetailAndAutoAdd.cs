@@ -1,4 +1,5 @@
-// Stand-in for the host's GUI framework (VarCom10): VStateGrid.001.
+// Stand-in for the host's GUI framework (VarCom10): a state grid hands a looked-up value to its state
+// and asks it for a new row below the last one (Down).
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
