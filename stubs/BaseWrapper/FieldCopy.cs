@@ -4,7 +4,7 @@ using System.Reflection;
 
 namespace BaseWrapper
 {
-    internal static class StubCopy006
+    internal static class FieldCopy
     {
         public static void Fields(object target, object source)
         {

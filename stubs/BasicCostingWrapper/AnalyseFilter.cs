@@ -73,7 +73,7 @@ namespace BasicCostingWrapper
 
         private void CopyFrom(AnalyseFilter other)
         {
-            StubCopy006.Fields(this, other);
+            FieldCopy.Fields(this, other);
             Period = new AnalyseFilterPeriod(other.Period);
             Comparison = new AnalyseFilterComparison(other.Comparison);
             mAllPeriodAnalyses = new List<PeriodAnalysis>();
@@ -94,7 +94,7 @@ namespace BasicCostingWrapper
         public Period UntilPeriod;
 
         public AnalyseFilterPeriod() { }
-        public AnalyseFilterPeriod(AnalyseFilterPeriod other) { StubCopy006.Fields(this, other); }
+        public AnalyseFilterPeriod(AnalyseFilterPeriod other) { FieldCopy.Fields(this, other); }
         public bool HasPlan { get { return Plan != null; } }
 
         /// <summary>The periods from .. until of the side's distribution.</summary>

@@ -12,6 +12,6 @@ namespace BasicCostingWrapper
         public Period Period;
         public AnalyseColumnEnum ColumnType = AnalyseColumnEnum.AMOUNT;
         public AnalysePeriodValue() { }
-        public AnalysePeriodValue(AnalysePeriodValue other) { StubCopy006.Fields(this, other); }
+        public AnalysePeriodValue(AnalysePeriodValue other) { FieldCopy.Fields(this, other); }
     }
 }

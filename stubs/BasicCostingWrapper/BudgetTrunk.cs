@@ -13,7 +13,7 @@ namespace BasicCostingWrapper
         public bool IsSupplement;
         public int SupplementCount;
         public BudgetTrunk() { }
-        public BudgetTrunk(BudgetTrunk other) { StubCopy006.Fields(this, other); }
+        public BudgetTrunk(BudgetTrunk other) { FieldCopy.Fields(this, other); }
 
         /// <summary>The budgets of the business years from .. to; withSupplements adds the supplements as entries of their own.</summary>
         public static List<BudgetTrunk> GetBudgets(string oidFromYear, string oidToYear, bool withSupplements)

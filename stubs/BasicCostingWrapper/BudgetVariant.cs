@@ -10,7 +10,7 @@ namespace BasicCostingWrapper
         public string OidCostingYear;
         public string Code;
         public BudgetVariant() { }
-        public BudgetVariant(BudgetVariant other) { StubCopy006.Fields(this, other); }
+        public BudgetVariant(BudgetVariant other) { FieldCopy.Fields(this, other); }
         public static List<BudgetVariant> GetBudgetVariants(string oidCostingYear) { return Store.Where<BudgetVariant>(b => b.OidCostingYear == oidCostingYear); }
     }
 }

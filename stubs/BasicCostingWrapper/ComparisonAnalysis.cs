@@ -23,7 +23,7 @@ namespace BasicCostingWrapper
         public decimal VariancePercent, VariancePercentFix, VariancePercentVar;
 
         public ComparisonAnalysis() { }
-        public ComparisonAnalysis(ComparisonAnalysis other) { StubCopy006.Fields(this, other); }
+        public ComparisonAnalysis(ComparisonAnalysis other) { FieldCopy.Fields(this, other); }
 
         private static decimal Percent(decimal variance, decimal basis) { return basis == 0 ? 0 : Math.Round(variance * 100 / Math.Abs(basis), 2); }
 

@@ -58,7 +58,7 @@ namespace BasicCostingWrapper
             return postings.Select(p =>
             {
                 CostPosting q = new CostPosting();
-                StubCopy006.Fields(q, p);
+                FieldCopy.Fields(q, p);
                 q.Amount = Math.Round(p.Amount * held.Rate, 2);
                 q.AmountFix = Math.Round(p.AmountFix * held.Rate, 2);
                 q.Currency = held.Code;

@@ -13,7 +13,7 @@ namespace BasicCostingWrapper
         public string Name;
         public string Head;
         public CostCentreBase() { }
-        public CostCentreBase(CostCentreBase other) { StubCopy006.Fields(this, other); }
+        public CostCentreBase(CostCentreBase other) { FieldCopy.Fields(this, other); }
         public LocalizedString Description { get { return new LocalizedString(Name); } }
 
         public static CostCentreBase GetCostCentreBase(string oid)

@@ -15,7 +15,7 @@ namespace BasicCostingWrapper
         /// <summary>The cost unit's type, an index into the cost unit type list.</summary>
         public int Type;
         public CostUnitShort() { }
-        public CostUnitShort(CostUnitShort other) { StubCopy006.Fields(this, other); }
+        public CostUnitShort(CostUnitShort other) { FieldCopy.Fields(this, other); }
         public LocalizedString Description { get { return new LocalizedString(Name); } }
 
         public static CostUnitShort GetCostUnitShort(string oid)

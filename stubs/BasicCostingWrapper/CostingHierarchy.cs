@@ -15,7 +15,7 @@ namespace BasicCostingWrapper
         public HierarchyTypeEnum Type;
         public bool IsUpdated = true;
         public CostingHierarchy() { }
-        public CostingHierarchy(CostingHierarchy other) { StubCopy006.Fields(this, other); }
+        public CostingHierarchy(CostingHierarchy other) { FieldCopy.Fields(this, other); }
 
         public static List<CostingHierarchy> GetCostingHierarchies(HierarchyTypeEnum type, string oidCompany)
         {

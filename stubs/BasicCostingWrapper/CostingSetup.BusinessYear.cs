@@ -18,7 +18,7 @@ namespace BasicCostingWrapper
         public PeriodTypeEnum PeriodDistributionType = PeriodTypeEnum.MONAT;
 
         public CostingSetup() { }
-        public CostingSetup(CostingSetup other) { StubCopy006.Fields(this, other); }
+        public CostingSetup(CostingSetup other) { FieldCopy.Fields(this, other); }
 
         /// <summary>The setup of a company's business year; an empty year id stands for the current year.</summary>
         public static CostingSetup GetCostingSetup(string oidCompany, string oidCostingYear)

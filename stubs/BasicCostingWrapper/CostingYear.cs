@@ -20,7 +20,7 @@ namespace BasicCostingWrapper
         public string SecondaryCurrencies = "";
 
         public CostingYear() { }
-        public CostingYear(CostingYear other) { StubCopy006.Fields(this, other); }
+        public CostingYear(CostingYear other) { FieldCopy.Fields(this, other); }
 
         public static List<CostingYear> GetCostingYears(string oidCompany)
         {

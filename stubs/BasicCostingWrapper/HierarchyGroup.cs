@@ -15,7 +15,7 @@ namespace BasicCostingWrapper
         public string Head;
         public HierarchyTypeEnum Type;
         public HierarchyGroup() { }
-        public HierarchyGroup(HierarchyGroup other) { StubCopy006.Fields(this, other); }
+        public HierarchyGroup(HierarchyGroup other) { FieldCopy.Fields(this, other); }
 
         public LocalizedString Description { get { return new LocalizedString(Name); } }
         /// <summary>The group as the hierarchy keeps it.</summary>

@@ -10,6 +10,6 @@ namespace BasicCostingWrapper
         public string Code;
         public string Name;
         public PlanVariant() { }
-        public PlanVariant(PlanVariant other) { StubCopy006.Fields(this, other); }
+        public PlanVariant(PlanVariant other) { FieldCopy.Fields(this, other); }
     }
 }

@@ -13,7 +13,7 @@ namespace FrameworkWrapper
         public PeriodTypeEnum Type;
         public int Number;
         public Period() { }
-        public Period(Period other) { StubCopy006.Fields(this, other); }
+        public Period(Period other) { FieldCopy.Fields(this, other); }
         public Interval GetInterval() { return new Interval { From = From, To = To }; }
         /// <summary>The period's name: the month (01/2026), quarter (Q1/2026), half year (H1/2026) or year.</summary>
         public string GetLocalDescription()

@@ -14,7 +14,7 @@ namespace FrameworkWrapper
         public VDate To;
         public PeriodTypeEnum Type;
         public PeriodDistributionShort() { }
-        public PeriodDistributionShort(PeriodDistributionShort other) { StubCopy006.Fields(this, other); }
+        public PeriodDistributionShort(PeriodDistributionShort other) { FieldCopy.Fields(this, other); }
 
         public PeriodTypeEnum GetPeriodType() { return Type; }
         public string GetLocalDescription() { return ObjectID == null ? "" : Type.ToString(); }

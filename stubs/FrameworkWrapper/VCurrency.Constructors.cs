@@ -10,6 +10,6 @@ namespace FrameworkWrapper
         public short DecimalPlaces = -2;
         public VCurrency() { }
         public VCurrency(string code) { ObjectID = code; Code = code; }
-        public VCurrency(VCurrency other) { StubCopy006.Fields(this, other); }
+        public VCurrency(VCurrency other) { FieldCopy.Fields(this, other); }
     }
 }
