@@ -9,8 +9,8 @@ namespace FrameworkWrapper
         /// <summary>The stored currency with this code (an unknown code gives a currency of that code with two places).</summary>
         public static VCurrency GetCurrencyByCode(string code)
         {
-            Currency c = Store.All<Currency>().FirstOrDefault(x => (x is VCurrency ? ((VCurrency)x).Code : x.Code) == code);
-            return c == null ? new VCurrency(code) : c as VCurrency ?? new VCurrency((object)c);
+            Currency c = Store.All<Currency>().FirstOrDefault(x => x.Code == code);
+            return c == null ? new VCurrency(code) : c as VCurrency ?? new VCurrency(c);
         }
     }
 }

@@ -32,22 +32,22 @@ namespace NomledgerWrapper
         public void SetXBRLDurationUpTo1(int value) { XBRLDurationUpTo1 = value; }
         public VString XBRLDurationAccount1 = new VString();
         public VString GetXBRLDurationAccount1() { return XBRLDurationAccount1; }
-        public void SetXBRLDurationAccount1(BaseWrapper.VString value) { XBRLDurationAccount1 = (VString)(object)value; }
+        public void SetXBRLDurationAccount1(BaseWrapper.VString value) { XBRLDurationAccount1 = value; }
         public int XBRLDurationUpTo2;
         public int GetXBRLDurationUpTo2() { return XBRLDurationUpTo2; }
         public void SetXBRLDurationUpTo2(int value) { XBRLDurationUpTo2 = value; }
         public VString XBRLDurationAccount2 = new VString();
         public VString GetXBRLDurationAccount2() { return XBRLDurationAccount2; }
-        public void SetXBRLDurationAccount2(BaseWrapper.VString value) { XBRLDurationAccount2 = (VString)(object)value; }
+        public void SetXBRLDurationAccount2(BaseWrapper.VString value) { XBRLDurationAccount2 = value; }
         public int XBRLDurationUpTo3;
         public int GetXBRLDurationUpTo3() { return XBRLDurationUpTo3; }
         public void SetXBRLDurationUpTo3(int value) { XBRLDurationUpTo3 = value; }
         public VString XBRLDurationAccount3 = new VString();
         public VString GetXBRLDurationAccount3() { return XBRLDurationAccount3; }
-        public void SetXBRLDurationAccount3(BaseWrapper.VString value) { XBRLDurationAccount3 = (VString)(object)value; }
+        public void SetXBRLDurationAccount3(BaseWrapper.VString value) { XBRLDurationAccount3 = value; }
         public VString XBRLLongerDurationAccount = new VString();
         public VString GetXBRLLongerDurationAccount() { return XBRLLongerDurationAccount; }
-        public void SetXBRLLongerDurationAccount(BaseWrapper.VString value) { XBRLLongerDurationAccount = (VString)(object)value; }
+        public void SetXBRLLongerDurationAccount(BaseWrapper.VString value) { XBRLLongerDurationAccount = value; }
         public NomledgerWrapper.XBRLSplitTypeEnum XBRLRegrouping;
         public NomledgerWrapper.XBRLSplitTypeEnum GetXBRLRegrouping() { return XBRLRegrouping; }
         public void SetXBRLRegrouping(NomledgerWrapper.XBRLSplitTypeEnum value) { XBRLRegrouping = value; }

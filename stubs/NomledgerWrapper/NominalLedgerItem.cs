@@ -92,7 +92,7 @@ namespace NomledgerWrapper
         public void ClearQuantity() { Quantity = null; }
         public VCurrency GetCurrency() { return Currency; }
         public bool HasCurrency() { return Currency != null; }
-        public void SetCurrency(FrameworkWrapper.Currency value) { Currency = value == null ? null : value as VCurrency ?? new VCurrency((object)value); }
+        public void SetCurrency(FrameworkWrapper.Currency value) { Currency = value == null ? null : value as VCurrency ?? new VCurrency(value); }
         public void ClearCurrency() { Currency = null; }
         public ObjectID GetOidServiceTypeAWV() { return OidServiceTypeAWV ?? new ObjectID(); }
         public void SetOidServiceTypeAWV(ObjectID value) { OidServiceTypeAWV = new ObjectID(value); }

@@ -28,7 +28,7 @@ namespace VarCom10
     {
         public T GetObject(ref int index) { return (T)GetObject(index); }
         /// <summary>The index of the object (a copy of a business object is found by its id).</summary>
-        public int IndexOfObject(T bo) { return GetIndex((object)bo); }
+        public int IndexOfObject(T bo) { return GetIndex(bo); }
     }
 
     /// <summary>A string list whose entries stand for the values of an enum.</summary>

@@ -15,7 +15,7 @@ namespace VarCom10
         /// <summary>The object whose text is shown; a text not in the list is an internal error.</summary>
         public T GetObject(string text) { int i = mStrings.IndexOf(text ?? ""); if (i < 0) throw new BaseWrapper.InternalException("not in list: " + text); return (T)GetObject(i); }
         /// <summary>The text shown for the object; an object not in the list is a string list error.</summary>
-        public string GetStringOf(T bo) { int i = GetIndex((object)bo); if (i < 0) throw new BaseWrapper.StringListException("not in list"); return GetString(i); }
+        public string GetStringOf(T bo) { int i = GetIndex(bo); if (i < 0) throw new BaseWrapper.StringListException("not in list"); return GetString(i); }
     }
 
     public partial class VDocumentController
