@@ -10,7 +10,7 @@ namespace VarCom10
         public virtual bool CanCompanySelectionChange(int index) { return CheckChanged(); }
         /// <summary>Shows an error that happened while loading.</summary>
         public virtual void LoadExceptionHandler(VException e) { ShowError(e); }
-        /// <summary>True while the host writes the translation texts of a form (never in the stand-in).</summary>
+        /// <summary>Shows the error through the document's controller, else in a message box.</summary>
         private void ShowError(Exception e)
         {
             if (mDocumentController != null) mDocumentController.ShowException(e); else TVMessageDialog.ShowError(e.Message);
