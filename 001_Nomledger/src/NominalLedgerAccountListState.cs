@@ -131,9 +131,9 @@ namespace Nomledger
 		
         public override void FillData()
         {
-            int num = 0;
+            int imageColumn = 0;
             Guard guard2 = null;
-            num = 0;
+            imageColumn = 0;
             NominalLedgerItem selected = null;
             NominalLedgerItemShort nominalLedgerItemShortFill = null;
             ((VarCom10.VGrid)mGrid).EditorMode = false;
@@ -142,12 +142,12 @@ namespace Nomledger
                 using (Guard guard = new Guard(mDocumentController))
                 {
                     guard2 = guard;
-                    num = mGrid.DataToCellColumnIndex(1);
+                    imageColumn = mGrid.DataToCellColumnIndex(1);
                     if (mPos == 0)
                     {
                         mGrid.SetCellValue(1, mPos, mBo.GetShortName());
-                        mGrid.AddMultiImage(num, mGrid.DataToCellRowIndex(mPos), 0, CellHAlign.Center, CellVAlign.Middle);
-                        mGrid.AddCellImage(num, mGrid.DataToCellRowIndex(mPos), 24);
+                        mGrid.AddMultiImage(imageColumn, mGrid.DataToCellRowIndex(mPos), 0, CellHAlign.Center, CellVAlign.Middle);
+                        mGrid.AddCellImage(imageColumn, mGrid.DataToCellRowIndex(mPos), 24);
                         return;
                     }
                     mGrid.BeginUpdate();
@@ -155,28 +155,28 @@ namespace Nomledger
                     mGrid.SetCellValue(0, mPos, selected.GetCode());
                     mGrid.SetCellValue(1, mPos, selected.GetSettingOrItemShortName());
                     mGrid.SetCellValue(2, mPos, selected.GetDescription().GetString(GetLanguage()));
-                    mGrid.AddMultiImage(num, mGrid.DataToCellRowIndex(mPos), 0, CellHAlign.Center, CellVAlign.Middle);
+                    mGrid.AddMultiImage(imageColumn, mGrid.DataToCellRowIndex(mPos), 0, CellHAlign.Center, CellVAlign.Middle);
                     for (int i = 0; i < (selected.GetDepth() + 1); i = i + 1)
                     {
-                        mGrid.AddCellImage(num, mGrid.DataToCellRowIndex(mPos), 46);
+                        mGrid.AddCellImage(imageColumn, mGrid.DataToCellRowIndex(mPos), 46);
                     }
                     if (selected.GetNominalLedgerItemType() == NominalLedgerItemTypeEnum.NLIT_TREE)
                     {
                         if (selected.IsClosed())
                         {
-                            mGrid.AddCellImage(num, mGrid.DataToCellRowIndex(mPos), 23);
+                            mGrid.AddCellImage(imageColumn, mGrid.DataToCellRowIndex(mPos), 23);
                         }
                         else
                         {
-                            mGrid.AddCellImage(num, mGrid.DataToCellRowIndex(mPos), 24);
+                            mGrid.AddCellImage(imageColumn, mGrid.DataToCellRowIndex(mPos), 24);
                         }
                     }
                     else
                     {
-                        mGrid.AddCellImage(num, mGrid.DataToCellRowIndex(mPos), 7);
+                        mGrid.AddCellImage(imageColumn, mGrid.DataToCellRowIndex(mPos), 7);
                         if (selected.IsStopped())
                         {
-                            mGrid.AddCellImage(num, mGrid.DataToCellRowIndex(mPos), 59);
+                            mGrid.AddCellImage(imageColumn, mGrid.DataToCellRowIndex(mPos), 59);
                         }
                     }
                     mGrid.SetCellValue(3, mPos, mNLITEStringList.GetString(selected.GetNominalLedgerItemType()));
@@ -227,7 +227,7 @@ namespace Nomledger
 			BaseWrapper.VString sNote = null;
             BaseWrapper.VDate stop = null;
             NominalLedgerItem selectedRetrieve = null;
-            int num = 0;
+            int index = 0;
             Quantity quantity = null;
             NominalLedgerItemShort nominalLedgerItemShort = null;
             BaseWrapper.LocalizedString description = null;
@@ -241,25 +241,25 @@ namespace Nomledger
                 description = selectedRetrieve.GetDescription();
                 description.SetString(GetLanguage(), mGrid.GetCellValueAsString(2, mPos));
                 selectedRetrieve.SetDescription(description);
-                num = mAccountTypeStringList.GetIndex(mGrid.GetCellValueAsString(4, mPos));
-                selectedRetrieve.SetAccountType(mAccountTypeStringList.GetEnum(num));
+                index = mAccountTypeStringList.GetIndex(mGrid.GetCellValueAsString(4, mPos));
+                selectedRetrieve.SetAccountType(mAccountTypeStringList.GetEnum(index));
                 switch (selectedRetrieve.GetAccountType())
                 {
                     case AccountTypeEnum.AT_ASSET:
-                        num = mAssetStringList.GetIndex(mGrid.GetCellValueAsString(5, mPos));
-                        selectedRetrieve.SetAsset(mAssetStringList.GetEnum(num));
+                        index = mAssetStringList.GetIndex(mGrid.GetCellValueAsString(5, mPos));
+                        selectedRetrieve.SetAsset(mAssetStringList.GetEnum(index));
                         break;
                     case AccountTypeEnum.AT_LIABILITY:
-                        num = mLiabilityStringList.GetIndex(mGrid.GetCellValueAsString(5, mPos));
-                        selectedRetrieve.SetLiability(mLiabilityStringList.GetEnum(num));
+                        index = mLiabilityStringList.GetIndex(mGrid.GetCellValueAsString(5, mPos));
+                        selectedRetrieve.SetLiability(mLiabilityStringList.GetEnum(index));
                         break;
                     case AccountTypeEnum.AT_PROFIT:
-                        num = mProfitStringList.GetIndex(mGrid.GetCellValueAsString(5, mPos));
-                        selectedRetrieve.SetProfit(mProfitStringList.GetEnum(num));
+                        index = mProfitStringList.GetIndex(mGrid.GetCellValueAsString(5, mPos));
+                        selectedRetrieve.SetProfit(mProfitStringList.GetEnum(index));
                         break;
                     case AccountTypeEnum.AT_LOSS:
-                        num = mLossStringList.GetIndex(mGrid.GetCellValueAsString(5, mPos));
-                        selectedRetrieve.SetLoss(mLossStringList.GetEnum(num));
+                        index = mLossStringList.GetIndex(mGrid.GetCellValueAsString(5, mPos));
+                        selectedRetrieve.SetLoss(mLossStringList.GetEnum(index));
                         break;
                 }
                 selectedRetrieve.SetControlAccount(mGrid.GetCellValueAsBool(6, mPos));
@@ -418,7 +418,7 @@ namespace Nomledger
         {
             Guard guard2 = null;
             int index = 0;
-            AccountTypeEnum num;
+            AccountTypeEnum accountType;
             EnableSave();
             if (!mDocumentController.IsInUpdate())
             {
@@ -434,13 +434,13 @@ namespace Nomledger
                     if (column == 5)
                     {
                         index = mAccountTypeStringList.GetIndex(mGrid.GetCellValueAsString(4, row));
-                        num = mAccountTypeStringList.GetEnum(index);
-                        switch (num)
+                        accountType = mAccountTypeStringList.GetEnum(index);
+                        switch (accountType)
                         {
                             case AccountTypeEnum.AT_ASSET:
                                 {
-                                    AssetEnum num2 = mAssetStringList.GetEnum(newIndex);
-                                    switch (num2)
+                                    AssetEnum asset = mAssetStringList.GetEnum(newIndex);
+                                    switch (asset)
                                     {
                                         case AssetEnum.ASE_BANK:
                                         case AssetEnum.ASE_CASH:
@@ -464,8 +464,8 @@ namespace Nomledger
                                 }
                             case AccountTypeEnum.AT_LIABILITY:
                                 {
-                                    LiabilityEnum num3 = mLiabilityStringList.GetEnum(newIndex);
-                                    switch (num3)
+                                    LiabilityEnum liability = mLiabilityStringList.GetEnum(newIndex);
+                                    switch (liability)
                                     {
                                         case LiabilityEnum.LE_VATIN:
                                         case LiabilityEnum.LE_VATINENEM:
@@ -514,7 +514,7 @@ namespace Nomledger
         public override void Save()
         {
             NominalLedgerItem nominalLedgerItemSave = null;
-            int num = 0;
+            int i = 0;
             int pos = 0;
             NominalLedgerItem selected = null;
 			nominalLedgerItemSave = null;
@@ -525,15 +525,15 @@ namespace Nomledger
                 {
                     base.Save();
                     pos = mPos;
-                    for (num = mPos - 1; num != 0; num--)
+                    for (i = mPos - 1; i != 0; i--)
                     {
-                        nominalLedgerItemSave = GetPos(num);
+                        nominalLedgerItemSave = GetPos(i);
                         if (!nominalLedgerItemSave.IsRoot() && nominalLedgerItemSave.GetNominalLedgerItemType() == NominalLedgerItemTypeEnum.NLIT_TREE && nominalLedgerItemSave.GetDepth() < selected.GetDepth())
                         {
-                            bool flag = nominalLedgerItemSave.IsClosed();
+                            bool closed = nominalLedgerItemSave.IsClosed();
                             nominalLedgerItemSave.Reload();
-                            nominalLedgerItemSave.SetClosed(flag);
-                            mPos = num;
+                            nominalLedgerItemSave.SetClosed(closed);
+                            mPos = i;
                             FillData();
                         }
                     }

@@ -268,8 +268,7 @@ namespace Nomledger
 				mNominalAccountSelection.SetCategory(c);
 				// The caller gets a new copy, so later edits in this panel do not change the
 				// object it holds.
-				var tmp1 = new NominalAccountSelection(mNominalAccountSelection);
-				selection = tmp1;
+				selection = new NominalAccountSelection(mNominalAccountSelection);
 			}
 			finally
 			{

@@ -66,9 +66,9 @@ namespace Nomledger
 		}
 
 		[HandleProcessCorruptedStateExceptions()]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
                 try
                 {
@@ -396,9 +396,9 @@ namespace Nomledger
 			}
 			else
 			{
-                int num = column;
-                num = num - 4;
-				switch (num)
+                int taxAccountColumn = column;
+                taxAccountColumn = taxAccountColumn - 4;
+				switch (taxAccountColumn)
 				{
 				case 0:
 				case 6:
@@ -801,11 +801,11 @@ namespace Nomledger
 			}
 		}
 
-		public override void SaveExceptionHandler(VException A_0)
+		public override void SaveExceptionHandler(VException e)
 		{
 			this.EnableSave();
             this.mDocumentController.UpdateActions();
-            this.mDocumentController.ShowException(A_0);
+            this.mDocumentController.ShowException(e);
 			throw new InternalException();
 		}
 
