@@ -110,8 +110,7 @@ namespace VAllocationOfVehicle
 		// / </summary>
 		public override TVTranslator GetTranslator()
 		{
-			TVTranslator temp = mFrame.ListTranslator;
-			return temp;
+			return mFrame.ListTranslator;
 		}
 		
 		//========================================================================
@@ -180,8 +179,8 @@ namespace VAllocationOfVehicle
 		// / </summary>
 		public override void FillData()
 		{
-			PersonalAccWrapper.AllocationOfVehicle temp = null;
-			NomledgerWrapper.NominalLedgerItemShort temp2 = null;
+			PersonalAccWrapper.AllocationOfVehicle allocation = null;
+			NomledgerWrapper.NominalLedgerItemShort account = null;
 			
 			if (!IsValid())
 			{
@@ -189,25 +188,25 @@ namespace VAllocationOfVehicle
 			}
 			using (Guard temporaryVar = new Guard(mDocumentController))
 			{
-				temp = GetSelected();
+				allocation = GetSelected();
 				
-				mGrid.SetCellValue(0, mPos, temp.RemoveAccount);
+				mGrid.SetCellValue(0, mPos, allocation.RemoveAccount);
 				
-				temp2 = temp.NominalAccount;
-				mGrid.SetCellValue(1, mPos, (temp2.GetCode()).op_Implicit());
-				mGrid.SetCellValue(2, mPos, (temp2.GetShortname()).op_Implicit());
-				mGrid.SetCellValue(3, mPos, mCodeTablesStringList.Strings[(int) temp.FieldType]);
-				mGrid.SetCellValue(4, mPos, temp.FieldValue.ToString());
-				mGrid.SetCellValue(5, mPos, temp.MinimumLength);
-				mGrid.SetCellValue(6, mPos, temp.AsOfCharacter);
+				account = allocation.NominalAccount;
+				mGrid.SetCellValue(1, mPos, (account.GetCode()).op_Implicit());
+				mGrid.SetCellValue(2, mPos, (account.GetShortname()).op_Implicit());
+				mGrid.SetCellValue(3, mPos, mCodeTablesStringList.Strings[(int) allocation.FieldType]);
+				mGrid.SetCellValue(4, mPos, allocation.FieldValue.ToString());
+				mGrid.SetCellValue(5, mPos, allocation.MinimumLength);
+				mGrid.SetCellValue(6, mPos, allocation.AsOfCharacter);
 				
-				mGrid.SetCellValue(7, mPos, temp.Currency.Code);
-				decimal temp3 = temp.RemainingTotalAmount;
-				mGrid.SetCellValue(8, mPos, temp3);
-				decimal baseRemainingTotalAmount = temp.BaseRemainingTotalAmount;
+				mGrid.SetCellValue(7, mPos, allocation.Currency.Code);
+				decimal remainingTotalAmount = allocation.RemainingTotalAmount;
+				mGrid.SetCellValue(8, mPos, remainingTotalAmount);
+				decimal baseRemainingTotalAmount = allocation.BaseRemainingTotalAmount;
 				mGrid.SetCellValue(9, mPos, baseRemainingTotalAmount);
 				
-				mGrid.SetCellValue(10, mPos, temp.HasError);
+				mGrid.SetCellValue(10, mPos, allocation.HasError);
 			}
 		}
 		
@@ -266,8 +265,7 @@ namespace VAllocationOfVehicle
 		// / </summary>
 		public override string GetId()
 		{
-			string temp = STATE_ID;
-			return temp;
+			return STATE_ID;
 		}
 		
 		//========================================================================
@@ -377,8 +375,7 @@ namespace VAllocationOfVehicle
 		// / </summary>
 		public override bool IsCreateable()
 		{
-			bool temp = false;
-			return temp;
+			return false;
 		}
 		
 		//========================================================================
@@ -392,8 +389,7 @@ namespace VAllocationOfVehicle
 		// / </summary>
 		public override bool IsDeleteable()
 		{
-			bool temp = false;
-			return temp;
+			return false;
 		}
 		
 		//========================================================================
@@ -557,8 +553,7 @@ namespace VAllocationOfVehicle
 		// / </summary>
 		public override bool IsCompanySelectable()
 		{
-			bool temp = false;
-			return temp;
+			return false;
 		}
 
 		//========================================================================
@@ -1052,9 +1047,7 @@ namespace VAllocationOfVehicle
 						break;
 				}
 			}
-			VCellFormatter temp12 = tempReturn;
-			
-			return temp12;
+			return tempReturn;
 		}
 		
 		//////////////////////////////////////////////////////////////////////////
@@ -1169,16 +1162,16 @@ namespace VAllocationOfVehicle
 				mFrame.OpenItemGrid.SetCellValue(3, row, item.Note);
 				
 				mFrame.OpenItemGrid.SetCellValue(4, row, item.OriginalCurrency.Code);
-				decimal temp = item.OriginalAmount;
-				decimal temp2 = item.OriginalCurrency.RoundAmountClient(temp);
-				mFrame.OpenItemGrid.SetCellValue(5, row, temp2);
+				decimal originalAmount = item.OriginalAmount;
+				decimal roundedOriginalAmount = item.OriginalCurrency.RoundAmountClient(originalAmount);
+				mFrame.OpenItemGrid.SetCellValue(5, row, roundedOriginalAmount);
 				mFrame.OpenItemGrid.SetCellValue(15, row, item.Rate.GetRate());
 				decimal openAmount = item.OpenAmount;
-				decimal temp3 = item.OriginalCurrency.RoundAmountClient(openAmount);
-				mFrame.OpenItemGrid.SetCellValue(6, row, temp3);
-				decimal temp4 = item.SettlementAmount;
-				decimal temp5 = item.OriginalCurrency.RoundAmountClient(temp4);
-				mFrame.OpenItemGrid.SetCellValue(7, row, temp5);
+				decimal roundedOpenAmount = item.OriginalCurrency.RoundAmountClient(openAmount);
+				mFrame.OpenItemGrid.SetCellValue(6, row, roundedOpenAmount);
+				decimal settlementAmount = item.SettlementAmount;
+				decimal roundedSettlementAmount = item.OriginalCurrency.RoundAmountClient(settlementAmount);
+				mFrame.OpenItemGrid.SetCellValue(7, row, roundedSettlementAmount);
 
 				mFrame.OpenItemGrid.SetCellValue(8, row, item.HasError);
 				mFrame.OpenItemGrid.SetCellValue(9, row, item.SequenceNumber);
