@@ -114,9 +114,9 @@ namespace VBankStatementPosting
 		}
 
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0) {
+			if (disposing) {
 				// The finally makes sure the base control is disposed even if disposing the
 				// container throws.
 				try {

@@ -1090,9 +1090,9 @@ namespace VBankStatementPosting
         /// Managed cleanup runs only on an explicit dispose. The base dispose always runs, even if
         /// cleanup throws.
         /// </summary>
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
