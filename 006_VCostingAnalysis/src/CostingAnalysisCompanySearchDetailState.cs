@@ -155,11 +155,11 @@ namespace VCostingAnalysis
         #region IDisposable
 
         [HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
         {
             // Managed cleanup runs only on explicit disposal; the base class is disposed even if
             // that cleanup throws.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

@@ -38,18 +38,18 @@ namespace VCostingAnalysis
             mPlanStringList=null;
             mCostcentreStringList=null;
             mPlanVariants=null;
-            bool b=false;
+            bool initialized=false;
             try
             {
                 mMessages=new TTntStringList();
                 mMessages.Add("Select a cost centre first.");
                 mCCDialog=new TVTinyCCForm();
                 GetTranslator().Register(mMessages,"CostingAnalysisCCSearchState_Messages");
-                b=true;
+                initialized=true;
             }
             finally
             {
-                if(!b)
+                if(!initialized)
                 {
                     base.Dispose(true);
                 }
@@ -60,7 +60,7 @@ namespace VCostingAnalysis
         /// Releases the select form, the current cost centre, the translator registration, the plan
         /// string list and the plan variants.
         /// </summary>
-        private void gs()
+        private void ReleaseResources()
         {
             if(mSelectCostcenter!=null)
             {
@@ -94,8 +94,8 @@ namespace VCostingAnalysis
             base.Initialize();
             if(mController.HasParameter())
             {
-                string p="CostCentre";
-                mFrame.DynamicVEditPanel.Text=mController.GetParameterValue(ref p);
+                string parameterName="CostCentre";
+                mFrame.DynamicVEditPanel.Text=mController.GetParameterValue(ref parameterName);
                 NextState(VarCom10.StateNavigation.PERIOD_STATE);
             }
             else
@@ -122,8 +122,7 @@ namespace VCostingAnalysis
 
         public override string GetId()
         {
-            string s=STATE_ID;
-            return s;
+            return STATE_ID;
         }
 
         /// <summary>
@@ -131,7 +130,7 @@ namespace VCostingAnalysis
         /// first. If still nothing is selected, the first message ("Select a cost centre first.")
         /// is shown and navigation stops.
         /// </summary>
-        public override void NextState(int A_0)
+        public override void NextState(int stateId)
         {
             if((mCostcenter==null)||(mFrame.DynamicVEditPanel.IsChanged()))
             {
@@ -144,7 +143,7 @@ namespace VCostingAnalysis
             }
             else
             {
-                base.NextState(A_0);
+                base.NextState(stateId);
             }
         }
 
@@ -208,7 +207,7 @@ namespace VCostingAnalysis
         {
             if(msg==Module1.M_TINY_CC_SELECTED)
             {
-                string s=(string)data;
+                string costCentreId=(string)data;
                 mFrame.ListTypeComboBox.SelectedIndex=0;
                 AnalyseStyleTypeComboBoxChange();
                 if(mCostcenter is IDisposable)
@@ -218,7 +217,7 @@ namespace VCostingAnalysis
                 mCostcenter=null;
                 try
                 {
-                    mCostcenter=new BasicCostingWrapper.CostCentreBase(BasicCostingWrapper.CostCentreBase.GetCostCentreBase(s));
+                    mCostcenter=new BasicCostingWrapper.CostCentreBase(BasicCostingWrapper.CostCentreBase.GetCostCentreBase(costCentreId));
                 }
                 catch(VException e)
                 {
@@ -309,7 +308,7 @@ namespace VCostingAnalysis
         {
         }
 
-        protected virtual void raise_SelectedBoChanged(object value0,EventArgs value1)
+        protected virtual void raise_SelectedBoChanged(object sender,EventArgs e)
         {
             // The delegate is copied first so a concurrent unsubscribe can't null it between the
             // check and the call.
@@ -317,18 +316,18 @@ namespace VCostingAnalysis
             eventToRaise=mSelectedBoChanged;
             if(eventToRaise!=null)
             {
-                eventToRaise(value0,value1);
+                eventToRaise(sender,e);
             }
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if(A_0)
+            if(disposing)
             {
                 try
                 {
-                    gs();
+                    ReleaseResources();
                 }
                 finally
                 {

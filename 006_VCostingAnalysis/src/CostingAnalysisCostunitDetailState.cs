@@ -281,8 +281,7 @@ namespace VCostingAnalysis
 
 		public override String GetId()
 		{
-			String id = STATE_ID;
-			return id;
+			return STATE_ID;
 		}
 
 		public override void GridDblClickCell()
@@ -510,9 +509,9 @@ namespace VCostingAnalysis
 		/// The public Dispose is hidden by a private one, so the selected data is released here
 		/// before the base class releases its own resources.
 		/// </summary>
-		protected override void Dispose(Boolean A_0)
+		protected override void Dispose(Boolean disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{

@@ -267,7 +267,7 @@ namespace VCostingAnalysis
 				}
 				catch (BaseWrapper.VException ex)
 				{
-				  e = (BaseWrapper.VException) ex;
+				  e = ex;
 				  mController.ShowException(e);
 					return;
 				}
@@ -349,7 +349,7 @@ namespace VCostingAnalysis
       }
     }
     [System.Runtime.CompilerServices.SpecialName]
-    protected virtual void raise_SelectedBoChanged(Object value0, EventArgs value1)
+    protected virtual void raise_SelectedBoChanged(Object sender, EventArgs e)
     {
       EventHandler func = null;
 
@@ -357,7 +357,7 @@ namespace VCostingAnalysis
       // call cannot cause a null call.
       func = mSelectedBoChanged;
       if (func != null)
-        func(value0, value1);
+        func(sender, e);
     }
 
     /// <summary>

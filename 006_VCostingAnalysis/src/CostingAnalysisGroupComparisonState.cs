@@ -15,9 +15,6 @@ namespace VCostingAnalysis
     /// <summary> The identifier of this state. </summary>
     public static String STATE_ID = "CostingAnalysisGroupComparisonState";
 
-    /// <summary>The comparison list, the one the base state works on.</summary>
-    private CostingAnalysisComparisonListState fs { get { return mCostingAnalysisComparisonListState; } set { mCostingAnalysisComparisonListState = value; } }
-
     /// <summary> The value, used if the cost unit group comparison is selected. </summary>
     protected short mKOSTENTRAEGERGRUPPE = 3;
     /// <summary> The value, used if the cost unit hierarchy comparison is selected. </summary>
@@ -63,9 +60,9 @@ namespace VCostingAnalysis
 
         // The list state is created here and added to the controller; this state owns it and
         // disposes it in Dispose.
-        fs = new CostingAnalysisComparisonListState(mFrame.VCostingAnalysisComparisonListPanel1, mController, this);
-        mController.AddState(this.fs);
-        this.mFrame.VCostingAnalysisComparisonListPanel1.SetState(this.fs);
+        mCostingAnalysisComparisonListState = new CostingAnalysisComparisonListState(mFrame.VCostingAnalysisComparisonListPanel1, mController, this);
+        mController.AddState(this.mCostingAnalysisComparisonListState);
+        this.mFrame.VCostingAnalysisComparisonListPanel1.SetState(this.mCostingAnalysisComparisonListState);
 
         // The order of the four strings is assumed to follow the comparison values 3 to 6 declared
         // above.
@@ -101,7 +98,7 @@ namespace VCostingAnalysis
       {
         try
         {
-          if (this.fs != null) (this.fs as IDisposable).Dispose();
+          if (this.mCostingAnalysisComparisonListState != null) (this.mCostingAnalysisComparisonListState as IDisposable).Dispose();
 
           // The groups and the shadow object are only released when a navigator still exists;
           // otherwise NavigateGroups has already released them.
@@ -245,16 +242,16 @@ namespace VCostingAnalysis
         {
           // The comparison is done before the shadow is disposed, because it can no longer be
           // compared afterwards.
-          bool b = (bool) mBo.IsEqual(mShadowBo);
+          bool unchanged = mBo.IsEqual(mShadowBo);
           mBo = new HierarchyGroup(mShadowBo);
           (mShadowBo as IDisposable).Dispose();
           mShadowBo = null;
           // The data is only reloaded if a different group was browsed than the one at the start.
-          if (!b)
+          if (!unchanged)
           {
             LoadDataValues();
             mController.LoadAgain();
-            (this.fs).Initialize();
+            (this.mCostingAnalysisComparisonListState).Initialize();
           }
         }
       }
@@ -293,7 +290,7 @@ namespace VCostingAnalysis
         mBo = new HierarchyGroup((HierarchyGroup)e.Node.Tag);
         LoadDataValues();
         mController.LoadAgain();
-        (this.fs).Initialize();
+        (this.mCostingAnalysisComparisonListState).Initialize();
       }
       finally
       {
@@ -351,7 +348,7 @@ namespace VCostingAnalysis
       }
       catch (BaseWrapper.VException ex)
       {
-        e = (BaseWrapper.VException)ex;
+        e = ex;
         mDocumentController.ShowException(e);
         // After a failure mDataValues is null, so old figures are not shown for the new group.
         mDataValues = null;
@@ -404,7 +401,7 @@ namespace VCostingAnalysis
     {
       List<BasicCostingWrapper.HierarchyEntry> listOfChildEntries = null;
       BasicCostingWrapper.HierarchyGroup hierarchyGroup = null;
-      TreeNode node2 = null;
+      TreeNode childNode = null;
 
       listOfChildEntries = BasicCostingWrapper.HierarchyEntry.GetHierarchyEntriesForParent(group.ObjectID, 
         group.CostingGroupObject.OidHierarchy);
@@ -419,9 +416,9 @@ namespace VCostingAnalysis
         HasChildren(node, true, true);
         hierarchyGroup = listOfChildEntries[i].HierarchyGroup;
         mGroups.Add(new BasicCostingWrapper.HierarchyGroup(hierarchyGroup));
-        node2 = node.Nodes.Add(hierarchyGroup.Code + " - " + hierarchyGroup.Description.GetString());
-        node2.Tag = mGroups[mGroups.Count-1];
-        BuildGroupTree(view, node2, hierarchyGroup);
+        childNode = node.Nodes.Add(hierarchyGroup.Code + " - " + hierarchyGroup.Description.GetString());
+        childNode.Tag = mGroups[mGroups.Count-1];
+        BuildGroupTree(view, childNode, hierarchyGroup);
       }
       // The child entry list is released after its groups have been copied into mGroups.
       NetHelpers.delVec(ref listOfChildEntries);
@@ -432,25 +429,25 @@ namespace VCostingAnalysis
     ///  Dummy entry, else countrary, inserts it.
 		/// </summary>
 		/// <param name="node"></param> The current node
-		/// <param name="b"></param> True, if the node has a node level entry as child element, false else
+		/// <param name="hasGroupChildren"></param> True, if the node has a node level entry as child element, false else
 		/// <param name="hasEntries"></param> True, if the node has entry level entries as child element, false else
     /// <return></return>True, if the node has childs
-		private bool HasChildren(TreeNode node, bool b, bool hasEntries)
+		private bool HasChildren(TreeNode node, bool hasGroupChildren, bool hasEntries)
     {
 		    bool bResult;
 
 				// An unmarked node that starts with "Dummy" loses all its children; the result is
-				// always just b.
-				if (!b && node.Nodes.Count > 0 && node.Nodes[0].Text == "Dummy")
+				// always just hasGroupChildren.
+				if (!hasGroupChildren && node.Nodes.Count > 0 && node.Nodes[0].Text == "Dummy")
 				{
 					node.Nodes.Clear();
-					bResult = b;
+					bResult = hasGroupChildren;
 				}
 				else
 				{
-					// The placeholder is inserted only when b is true and hasEntries is false,
+					// The placeholder is inserted only when hasGroupChildren is true and hasEntries is false,
 					// which BuildGroupTree never passes.
-					if (b && !hasEntries)
+					if (hasGroupChildren && !hasEntries)
 					{
 						if (node.Nodes.Count > 0)
 						{
@@ -460,10 +457,10 @@ namespace VCostingAnalysis
 						else
 							node.Nodes.Insert(0, "Dummy");
 							
-						bResult = b;
+						bResult = hasGroupChildren;
 					}
 					else
-						bResult = b;
+						bResult = hasGroupChildren;
 				}
 				return bResult;
     }

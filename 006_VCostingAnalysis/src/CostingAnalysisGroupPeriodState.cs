@@ -34,11 +34,11 @@ namespace VCostingAnalysis
 		/// Initializes a new instance of the
 		/// <see cref="CostingAnalysisGroupPeriodState"/> class.
 		/// </summary>
-		/// <param name="A_0">The period detail frame.</param>
-		/// <param name="A_1">The analysis controller.</param>
-		/// <param name="A_2">The data source providing the group and the filter.</param>
-		public CostingAnalysisGroupPeriodState(TVPeriodDetailFrame A_0,  CostingAnalysisController A_1,  VarCom10.DataSource<HierarchyGroup, AnalyseFilter> A_2)
-					: base (A_0, A_1, A_2) 
+		/// <param name="frame">The period detail frame.</param>
+		/// <param name="controller">The analysis controller.</param>
+		/// <param name="dataSource">The data source providing the group and the filter.</param>
+		public CostingAnalysisGroupPeriodState(TVPeriodDetailFrame frame,  CostingAnalysisController controller,  VarCom10.DataSource<HierarchyGroup, AnalyseFilter> dataSource)
+					: base (frame, controller, dataSource) 
 		{
 			// Indexes into mPeriodStrings. The four captions are added after whatever the base put
 			// in the list, so these values only hold if the base left exactly two entries ahead of
@@ -47,7 +47,7 @@ namespace VCostingAnalysis
 			mKOSTENTRAEGERHIERARCHIE = 3;
 			mKOSTENSTELLENBEREICH = 4;
 			mKOSTENSTELLENHIERARCHIE = 5;
-			mDataSource = A_2;
+			mDataSource = dataSource;
 			// Stays false if any step below throws. The finally block then disposes the partly
 			// built state, so the list state and controller registration are not leaked.
 			bool localSucceeded = false;
@@ -299,13 +299,13 @@ namespace VCostingAnalysis
 		}
 
 
-		public void SetNavigationVisible([MarshalAs(UnmanagedType.U1)] bool A_0)
+		public void SetNavigationVisible([MarshalAs(UnmanagedType.U1)] bool visible)
 		{
 			if (mGroupNavigator == null)
 			{
 				return ;
 			}
-			mGroupNavigator.Visible = A_0;
+			mGroupNavigator.Visible = visible;
 		}
 
 
@@ -389,7 +389,7 @@ namespace VCostingAnalysis
 			// get the childs
 			List<HierarchyEntry> childs = HierarchyEntry.GetHierarchyEntriesForParent(group.ObjectID, group.CostingGroupObject.OidHierarchy);
 
-			HierarchyGroup group2 = null;
+			HierarchyGroup childGroup = null;
 			TreeNode child = null;
 			// Removes a leading "Dummy" placeholder node before real children are added.
 			this.HasChildren(node, false, false);
@@ -402,14 +402,14 @@ namespace VCostingAnalysis
 				// With true, true no placeholder is inserted; the call only reports that the node
 				// has children.
 				this.HasChildren(node, true, true);
-				group2 = childs[i].HierarchyGroup;
+				childGroup = childs[i].HierarchyGroup;
 
 				// add to group list
-				mGroups.Add(new HierarchyGroup(group2));
+				mGroups.Add(new HierarchyGroup(childGroup));
 
-				child = node.Nodes.Add(group2.Code + " - " + group2.Description.GetString());
+				child = node.Nodes.Add(childGroup.Code + " - " + childGroup.Description.GetString());
 				child.Tag = mGroups[mGroups.Count - 1];
-				this.BuildGroupTree(view, child, group2);
+				this.BuildGroupTree(view, child, childGroup);
 			}
 			// Releases the entry list fetched for this level. The group copies in mGroups stay
 			// alive for the tree.
@@ -418,19 +418,19 @@ namespace VCostingAnalysis
 
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		private bool HasChildren(TreeNode node,  [MarshalAs(UnmanagedType.U1)] bool b,  [MarshalAs(UnmanagedType.U1)] bool hasEntries)
+		private bool HasChildren(TreeNode node,  [MarshalAs(UnmanagedType.U1)] bool hasGroupChildren,  [MarshalAs(UnmanagedType.U1)] bool hasEntries)
 		{
 			bool RetVal;
-			// b false: clear a leading "Dummy" placeholder. b true with no entries: make sure a
+			// hasGroupChildren false: clear a leading "Dummy" placeholder. hasGroupChildren true with no entries: make sure a
 			// single "Dummy" sits first so the node can be expanded. The return value always
-			// equals b.
-			if (b == false && node.Nodes.Count > 0 && node.Nodes[0].Text == "Dummy")
+			// equals hasGroupChildren.
+			if (hasGroupChildren == false && node.Nodes.Count > 0 && node.Nodes[0].Text == "Dummy")
 			{
 				node.Nodes.Clear();
-				RetVal = b;
+				RetVal = hasGroupChildren;
 				return RetVal;
 			}
-			else if (b == true && hasEntries == false)
+			else if (hasGroupChildren == true && hasEntries == false)
 			{
 				if (node.Nodes.Count > 0)
 				{
@@ -443,10 +443,10 @@ namespace VCostingAnalysis
 				{
 					node.Nodes.Insert(0, "Dummy");
 				}
-				RetVal = b;
+				RetVal = hasGroupChildren;
 				return RetVal;
 			}
-			RetVal = b;
+			RetVal = hasGroupChildren;
 			return RetVal;
 		}
 

@@ -207,7 +207,7 @@ namespace VCostingAnalysis
 		}
 
 
-		public override void NextState(int A_0)
+		public override void NextState(int stateId)
 		{
 			if (!string.IsNullOrEmpty(mFrame.DynamicVEditPanel.Text))
 			{
@@ -243,7 +243,7 @@ namespace VCostingAnalysis
 				}
 				if (mGroup != null && mGroup.Code == mFrame.DynamicVEditPanel.Text)
 				{
-					base.NextState(A_0);
+					base.NextState(stateId);
 				}
 			}
 		}
@@ -340,15 +340,14 @@ namespace VCostingAnalysis
 		}
 
 		[System.Runtime.CompilerServices.SpecialName]
-		protected virtual void raise_SelectedBoChanged(object value0,  EventArgs value1)
+		protected virtual void raise_SelectedBoChanged(object sender,  EventArgs e)
 		{
-			EventHandler temp = null;
 			// The delegate is copied first, so a handler removed during the check cannot cause a
 			// null call.
-			temp = mSelectedBoChanged;
-			if (temp != null)
+			EventHandler handler = mSelectedBoChanged;
+			if (handler != null)
 			{
-				temp(value0, value1);
+				handler(sender, e);
 			}
 		}
 		#endregion ### implementing DataSource ##################### ENDE

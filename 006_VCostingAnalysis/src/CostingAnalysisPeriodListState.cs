@@ -112,8 +112,8 @@ namespace VCostingAnalysis
 
                             // addText must be reset here; otherwise the separator from the costing
                             // quantity would carry over when unit code or description is empty.
-                            code = bo.CodeQuantityUnit; // -> unitCode
-                            descr = bo.DescriptionQuantityUnit.GetString(); // -> unitDescription
+                            code = bo.CodeQuantityUnit;
+                            descr = bo.DescriptionQuantityUnit.GetString();
                             if (!String.IsNullOrEmpty(code) && !String.IsNullOrEmpty(descr))
                             {
                                 addText = " - ";
