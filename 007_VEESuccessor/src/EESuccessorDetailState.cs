@@ -28,18 +28,18 @@ namespace VEESuccessor
 		{
 			// Stays false if any setup step throws, so the finally block disposes the half-built
 			// state instead of leaving it alive.
-			bool flag = false;
+			bool initialized = false;
 			try
 			{
 				mFromCreate = false;
 				mFrame.PageControl1.ShowPage(mFrame.MfATntTabSheet);
 				base.ClearFields();
 				HideUnusedFields();
-				flag = true;
+				initialized = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!initialized)
 					base.Dispose(true);
 			}
 		}
@@ -55,7 +55,6 @@ namespace VEESuccessor
 
 		public override void LoadReferenceEmployee()
 		{
-			VException ex = null;
 			mFrame.EmployeeCopyVCheckBox.Checked = true;
 			try
 			{
@@ -65,9 +64,8 @@ namespace VEESuccessor
 				CheckAndFillReferenceDates();
 				((EESuccessorMfAListState)mEntryMfAListState).ClearResults();
 			}
-			catch (VException ex2)
+			catch (VException ex)
 			{
-				ex = ex2;
 				mDocumentController.ShowException(ex);
 			}
 		}
@@ -75,11 +73,9 @@ namespace VEESuccessor
 		public override void BuildSuccessor()
 		{
 			EESuccessorStep stepObject = null;
-			VException ex = null;
-			VException ex2 = null;
 			// Index of the first row whose done column is unchecked; 0 when every row is done or
 			// the grid is empty.
-			int num = ((EESuccessorMfAListState)mEntryMfAListState).GetNextStepRowNo();
+			int rowNo = ((EESuccessorMfAListState)mEntryMfAListState).GetNextStepRowNo();
 			if (mFromCreate)
 			{
 				mFromCreate = false;
@@ -88,25 +84,24 @@ namespace VEESuccessor
 			{
 				// When reentered from outside Save, checks whether the pending step finished
 				// meanwhile; 0 from a failed check stops the loop below.
-				num = GetNextStepAfterRequest(num);
+				rowNo = GetNextStepAfterRequest(rowNo);
 				// The last row finished outside this screen, so the process is closed here.
-				if (num > 1 && num == ((EESuccessorMfAListState)mEntryMfAListState).GetCountRows())
+				if (rowNo > 1 && rowNo == ((EESuccessorMfAListState)mEntryMfAListState).GetCountRows())
 				{
 					FinishSuccessor();
 				}
 			}
 			// Rows 0 and 1 are the create steps marked by SetCreateEESuccessor, so only rows from
 			// 2 up to the last row are run here.
-			while (num > 1 && num < ((EESuccessorMfAListState)mEntryMfAListState).GetCountRows())
+			while (rowNo > 1 && rowNo < ((EESuccessorMfAListState)mEntryMfAListState).GetCountRows())
 			{
 				try
 				{
-					stepObject = GetEESuccessorStep(num);
+					stepObject = GetEESuccessorStep(rowNo);
 					mEESuccessorResult = EESuccessor.NextStepEESuccessor(stepObject);
 				}
-				catch (VException ex3)
+				catch (VException ex)
 				{
-					ex = ex3;
 					TVMessageDialog.MessageDlg("Der Eintritt wurde wegen des folgenden Fehlers unterbrochen: ", MessageBoxIcon.Asterisk, MessageBoxButtons.OK, 0);
 					mDocumentController.ShowException(ex);
 					// Hands the failed step to its own workflow dialog; the break leaves later
@@ -114,21 +109,20 @@ namespace VEESuccessor
 					ChangeDialog();
 					break;
 				}
-				((EESuccessorMfAListState)mEntryMfAListState).SetNextStepEESuccessor(num);
-				num = ((EESuccessorMfAListState)mEntryMfAListState).GetNextStepRowNo();
+				((EESuccessorMfAListState)mEntryMfAListState).SetNextStepEESuccessor(rowNo);
+				rowNo = ((EESuccessorMfAListState)mEntryMfAListState).GetNextStepRowNo();
 				// 0 means every row is now done, so the process is closed; the loop condition then
 				// ends the loop because 0 is not above 1.
-				if (num == 0)
+				if (rowNo == 0)
 				{
 					try
 					{
 						FinishSuccessor();
 					}
-					catch (VException ex4)
+					catch (VException ex)
 					{
-						ex2 = ex4;
 						TVMessageDialog.MessageDlg("Beim Finish zum EIntritt trat folgender Fehler auf: ", MessageBoxIcon.Asterisk, MessageBoxButtons.OK, 0);
-						mDocumentController.ShowException(ex2);
+						mDocumentController.ShowException(ex);
 					}
 				}
 			}
@@ -137,7 +131,6 @@ namespace VEESuccessor
 		public override void Save()
 		{
 			EESuccessorCreate eESuccessorCreate = null;
-			VException ex = null;
 			try
 			{
 				eESuccessorCreate = new EESuccessorCreate();
@@ -149,9 +142,8 @@ namespace VEESuccessor
 				((EESuccessorMfAListState)mEntryMfAListState).SetPnrSuccessor(mEESuccessorResult.GetPersonnelnumber());
 				((EESuccessorMfAListState)mEntryMfAListState).SetPnrPredecessor(mFrame.ReferencePnoVEditPanel.Text);
 			}
-			catch (VException ex2)
+			catch (VException ex)
 			{
-				ex = ex2;
 				mDocumentController.ShowException(ex);
 				TVMessageDialog.MessageDlg("Der Eintritt konnte wegen des Fehlers nicht durchgeführt werden.", MessageBoxIcon.Asterisk, MessageBoxButtons.OK, 0);
 				return;
@@ -278,15 +270,13 @@ namespace VEESuccessor
 			// Returns null after showing the error when the lookup throws; callers must allow for
 			// that.
 			EEEmployment eEEmployment = null;
-			VException ex = null;
 			eEEmployment = null;
 			try
 			{
 				eEEmployment = EEEmployment.GetObjectFromObjectId(mEESuccessorResult.GetNewOidEE(), VDate.MAXDATE, VDate.MAXDATE);
 			}
-			catch (VException ex2)
+			catch (VException ex)
 			{
-				ex = ex2;
 				mDocumentController.ShowException(ex);
 			}
 			return eEEmployment;
@@ -370,7 +360,6 @@ namespace VEESuccessor
 		private int GetNextStepAfterRequest(int previousStepNo)
 		{
 			EESuccessorStep stepObject = null;
-			VException ex = null;
 			try
 			{
 				stepObject = GetEESuccessorStep(previousStepNo);
@@ -381,9 +370,8 @@ namespace VEESuccessor
 				}
 				return previousStepNo;
 			}
-			catch (VException ex2)
+			catch (VException ex)
 			{
-				ex = ex2;
 				mDocumentController.ShowException(ex);
 				return 0;
 			}
@@ -391,7 +379,6 @@ namespace VEESuccessor
 
 		private void FinishSuccessor()
 		{
-			VException ex = null;
 			try
 			{
 				// Closes the process on the predecessor's oid, then clears the screen for the next
@@ -401,9 +388,8 @@ namespace VEESuccessor
 				base.ClearFields();
 				InitializeForMfA();
 			}
-			catch (VException ex2)
+			catch (VException ex)
 			{
-				ex = ex2;
 				mDocumentController.ShowException(ex);
 			}
 		}
@@ -430,7 +416,6 @@ namespace VEESuccessor
 		private void ChangeDialog()
 		{
 			List<WorkflowQueue> list = null;
-			object obj = null;
 			PWorkflow pWorkflow = null;
 			EEEmployment wfEmployment = null;
 			pWorkflow = null;
@@ -455,9 +440,8 @@ namespace VEESuccessor
 			wfEmployment = GetEEEmploymentObject();
 			pWorkflow.WfEmployment = wfEmployment;
 			pWorkflow.PreviousController = null;
-			obj = pWorkflow;
 			// Passes the prepared workflow to the embedded detail form as a user message.
-			mFrame.VObjectDetails2.SendMsg(ObjectDetailsMsg.ODMSG_USER + 1, obj);
+			mFrame.VObjectDetails2.SendMsg(ObjectDetailsMsg.ODMSG_USER + 1, pWorkflow);
 		}
 	}
 }
