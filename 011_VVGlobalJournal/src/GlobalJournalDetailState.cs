@@ -40,7 +40,7 @@ namespace VVGlobalJournal
 
 		TVGlobalJournalPageNoDlg mGlobalJournalPageNoDlg;
 
-		public GlobalJournalDetailState(TVGlobalJournalDetailFrame frame,GlobalJournalController controller,DataSource<GlobalJournalPreset,EmptyData> __unnamed002):base(controller,__unnamed002)			
+		public GlobalJournalDetailState(TVGlobalJournalDetailFrame frame,GlobalJournalController controller,DataSource<GlobalJournalPreset,EmptyData> dataSource):base(controller,dataSource)			
 		{
 			mFrame=frame;
 			mController=controller;
@@ -251,15 +251,15 @@ namespace VVGlobalJournal
 				// If the date panel has no valid financial year it throws InternalException, and
 				// an empty FinancialYear is stored instead so saving can go on.
 				mFrame.VEnterDatePanel1.GetFinancialYear(ref _fy);
-				bool _exr2 = false;
+				bool _done = false;
 				try
 				{
 					mBo.SetFinancialYear(_fy);
-					_exr2 = true;
+					_done = true;
 				}
 				finally
 				{
-					if (!_exr2)
+					if (!_done)
 					{
 						_fy.Dispose();
 					}
@@ -269,35 +269,33 @@ namespace VVGlobalJournal
 			catch(InternalException)
 			{
 				FinancialYear _zeroFy=new FinancialYear();
-				bool _exr2 = false;
-				FinancialYear _result2 = null;
+				bool _done = false;
 				try
 				{
-					_result2 = _zeroFy;
-					mBo.SetFinancialYear(_result2);
-					_exr2 = true;
+					mBo.SetFinancialYear(_zeroFy);
+					_done = true;
 				}
 				finally
 				{
-					if (!_exr2)
+					if (!_done)
 					{
-						_result2.Dispose();
+						_zeroFy.Dispose();
 					}
 				}
-				_result2.Dispose();
+				_zeroFy.Dispose();
 			}
 
 			VDate _fromDate=null;
 			mFrame.VEnterDatePanel1.GetTransactionDateFromDate(ref _fromDate);
-			bool _exr3 = false;
+			bool _dateSet = false;
 			try
 			{
 				mBo.SetPeriodStartDate(_fromDate);
-				_exr3 = true;
+				_dateSet = true;
 			}
 			finally
 			{
-				if (!_exr3)
+				if (!_dateSet)
 				{
 					_fromDate.Dispose();
 				}
@@ -305,15 +303,15 @@ namespace VVGlobalJournal
 			_fromDate.Dispose();
 			VDate _toDate=null;
 			mFrame.VEnterDatePanel1.GetTransactionDateUntilDate(ref _toDate);
-			_exr3 = false;
+			_dateSet = false;
 			try
 			{
 				mBo.SetPeriodEndDate(_toDate);
-				_exr3 = true;
+				_dateSet = true;
 			}
 			finally
 			{
-				if (!_exr3)
+				if (!_dateSet)
 				{
 					_toDate.Dispose();
 				}
@@ -417,7 +415,7 @@ namespace VVGlobalJournal
 						// For a new period the dialog is not shown, so the page number read here
 						// is whatever the dialog still holds from its last use.
 						GetFirstPageNumber(ref _pageNumber);
-						bool _exr2 = false;
+						bool _done = false;
 						GlobalJournalPreset _preset = null;
 						string _languageId=null;
 						string _periodId=null;
@@ -428,11 +426,11 @@ namespace VVGlobalJournal
 							_languageId=LocaleManager.Instance().GetCurrentLanguage().ObjectID;
 							_periodId=_result.GetObjectID();
 							_printJob=e.PrintJob;
-							_exr2 = true;
+							_done = true;
 						}
 						finally
 						{
-							if (!_exr2)
+							if (!_done)
 							{
 								_pageNumber.Dispose();
 							}
@@ -448,15 +446,13 @@ namespace VVGlobalJournal
 				else
 				{
 					GlobalJournalFirstPageNumber _pageNumber=new GlobalJournalFirstPageNumber();
-					bool _exr2 = false;
-					GlobalJournalFirstPageNumber _result2 = null;
+					bool _done = false;
 					GlobalJournalPreset _preset = null;
 					string _languageId=null;
 					string _periodId=null;
 					PrintJob _printJob=null;
 					try
 					{
-						_result2 = _pageNumber;
 						_preset = mBo;
 						_languageId=LocaleManager.Instance().GetCurrentLanguage().ObjectID;
 						// Outside audit-trail mode no period id is passed and a fresh default
@@ -464,16 +460,16 @@ namespace VVGlobalJournal
 						// period.
 						_periodId="";
 						_printJob=e.PrintJob;
-						_exr2 = true;
+						_done = true;
 					}
 					finally
 					{
-						if (!_exr2)
+						if (!_done)
 						{
-							_result2.Dispose();
+							_pageNumber.Dispose();
 						}
 					}
-					_preset.PrintReport(_languageId,_periodId,_printJob,_result2);
+					_preset.PrintReport(_languageId,_periodId,_printJob,_pageNumber);
 				}
 
 				// Handled is set only after PrintReport returned; a VException leaves it false so
@@ -655,8 +651,7 @@ namespace VVGlobalJournal
 				_result=_boolCellFormater;
 			}
 
-			VarCom10.VCellFormatter _result2=_result;
-			return _result2;
+			return _result;
 		}
 		public void DocumentTypeGridCanEditCell(int ACol,int ARow,ref bool CanEdit)
 		{
@@ -702,8 +697,7 @@ namespace VVGlobalJournal
 				_result=_boolCellFormater;
 			}
 
-			VarCom10.VCellFormatter _result2=_result;
-			return _result2;
+			return _result;
 		}
 		public void TransactionTypeGridCanEditCell(int ACol,int ARow,ref bool CanEdit)
 		{
@@ -726,8 +720,8 @@ namespace VVGlobalJournal
 		public void TransactionTypeGridCheckBoxClicked(int ACol,int ARow)
 		{
 		}
-		private bool IsPeriodClose(FinancialPeriod A_0){
-			bool _result=A_0.IsPeriodClose();
+		private bool IsPeriodClose(FinancialPeriod period){
+			bool _result=period.IsPeriodClose();
 			return _result;
 		}
 		private void DeleteCodes()
@@ -791,10 +785,8 @@ namespace VVGlobalJournal
 				// entry in mAllDocTypes stays intact.
 				DocumentType _dummy=new DocumentType(_copy);
 				bool _exr=false;
-				DocumentType _result2 = null;
 				try
 				{
-					_result2 = _dummy;
 					_exr=true;
 				}
 				finally
@@ -804,7 +796,7 @@ namespace VVGlobalJournal
 						_dummy.Dispose();
 					}
 				}
-				_grid.SetCellValue(1,index,IsDocTypeSelected(_result2));
+				_grid.SetCellValue(1,index,IsDocTypeSelected(_dummy));
 			}
 		}
 		private void FillSelectedDocumentTypes()
@@ -897,36 +889,33 @@ namespace VVGlobalJournal
 		}
 		private bool IsTransactTypeSelected(int index)
 		{
-			int ii;
+			int i;
 			bool _result;
-			bool _result2;
 			TransactionTypeEnum _type=mTransactionTypeStringList.GetEnum(index);
 			if (mSelectedTransactTypes!=null)
 			{
-				for (ii=0;ii<mSelectedTransactTypes.Count;ii++)
+				for (i=0;i<mSelectedTransactTypes.Count;i++)
 				{
-					if (_type == mSelectedTransactTypes[ii])
+					if (_type == mSelectedTransactTypes[i])
 					{
-						_result2=true;
-						_result=_result2;
+						_result=true;
 						return _result;
 					}
 				}
 			}
-			_result2=false;
-			_result=_result2;
+			_result=false;
 			return _result;
 		}
-		private void GetFirstPageNumber(ref GlobalJournalFirstPageNumber A_0)
+		private void GetFirstPageNumber(ref GlobalJournalFirstPageNumber firstPageNumber)
 		{
-				mGlobalJournalPageNoDlg.GetFirstPageNumber(ref A_0);
+				mGlobalJournalPageNoDlg.GetFirstPageNumber(ref firstPageNumber);
 		}
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
 			// On explicit disposal owned resources are freed first, and the base is disposed even
 			// if that fails.
-			if (A_0)
+			if (disposing)
 			{try
 			{
 				VFinalize();
