@@ -351,7 +351,7 @@ namespace Nomledger
         public bool GridIsCellEditableImpl(int column, int row)
 		{
             CostTypeBaseShort costAccount;
-            bool flag;
+            bool editable;
             CostCentreBase item;
             CostTypeBaseShort costAccount2;
 			CostTypeBaseShort costAccount3 = null;
@@ -359,29 +359,29 @@ namespace Nomledger
 			item = null;
 			if (!IsValid() || !mIsEditable)
 			{
-				flag = (false);
+				editable = (false);
 			}
 			else if (IsAcCol(column))
 			{
-				flag = (GetIsAnalysisCodeEditable(column, row));
+				editable = (GetIsAnalysisCodeEditable(column, row));
 			}
 			else
 			{
-				flag = (true);
+				editable = (true);
 				switch (column)
 				{
 				case 0:
-					flag = (IsMultyCostType);
+					editable = (IsMultyCostType);
 					break;
 				case 1:
-					flag = (true);
+					editable = (true);
 					break;
 				case 2:
 					try
 					{
 						if (CellIsEmpty(1, row))
 						{
-							flag = (true);
+							editable = (true);
 						}
 						else
 						{
@@ -390,12 +390,12 @@ namespace Nomledger
 							// The centre can be chosen when the rule is Select, or when it is
 							// Preset without a fixed preset. An empty cost type leaves the centre
 							// free.
-							flag = (cCentreRules == CTBRulesEnum.Select || (cCentreRules == CTBRulesEnum.Preset && !costAccount3.CCPresetFix));
+							editable = (cCentreRules == CTBRulesEnum.Select || (cCentreRules == CTBRulesEnum.Preset && !costAccount3.CCPresetFix));
 						}
 					}
 					catch (InternalException)
 					{
-						flag = (false);
+						editable = (false);
 					}
 					break;
 				case 3:
@@ -403,7 +403,7 @@ namespace Nomledger
 					{
 						if (CellIsEmpty(1, row))
 						{
-							flag = (true);
+							editable = (true);
 						}
 						else
 						{
@@ -414,18 +414,18 @@ namespace Nomledger
 								item = ((Collection<CostingSplit>) mBos)[row].CostCentre;
 							}
 							CTBRulesEnum cUnitRules = costAccount.CUnitRules;
-							flag = (cUnitRules == CTBRulesEnum.Select || (cUnitRules == CTBRulesEnum.Preset && !costAccount.CUPresetFix));
+							editable = (cUnitRules == CTBRulesEnum.Select || (cUnitRules == CTBRulesEnum.Preset && !costAccount.CUPresetFix));
 							// When a centre makes the cost unit obligatory, the centre's fixed
 							// flag replaces the cost type rules.
 							if (item != null && item.IsCostUnitObligatory)
 							{
-								flag = (!item.Identifier.IsCostUnitFix);
+								editable = (!item.Identifier.IsCostUnitFix);
 							}
 						}
 					}
 					catch (InternalException)
 					{
-						flag = (false);
+						editable = (false);
 					}
 					break;
 				case 4:
@@ -436,34 +436,34 @@ namespace Nomledger
 					{
 						if (mNLSplitState != null && mAccount != null)
 						{
-							flag = (mAccount.HasQuantity());
+							editable = (mAccount.HasQuantity());
 						}
 						else
 						{
-							flag = (false);
+							editable = (false);
 						}
 					}
 					else
 					{
-						flag = (true);
+						editable = (true);
 					}
 					break;
 				case 5:
-					flag = (false);
+					editable = (false);
 					break;
 				case 6:
-					flag = (true);
+					editable = (true);
 					break;
 				case 7:
 					// Amount is hidden in meaning in preset percentage mode, because Amount then
 					// stores the percentage.
-					flag = ((!mEditingPreset || !mPercentage));
+					editable = ((!mEditingPreset || !mPercentage));
 					break;
 				default:
 					break;
 				}
 			}
-			return flag;
+			return editable;
 		}
 
         public void Grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
@@ -658,11 +658,11 @@ namespace Nomledger
 
         public override void EnableSave()
 		{
-			int num = 0;
-			while (num < mDataChangedListener.Count)
+			int index = 0;
+			while (index < mDataChangedListener.Count)
 			{
-				mDataChangedListener[num].DataChanged(EnumIDconst.DataChangedEnum.SaveChanged);
-				num++;
+				mDataChangedListener[index].DataChanged(EnumIDconst.DataChangedEnum.SaveChanged);
+				index++;
 			}
 			base.EnableSave();
 		}
@@ -701,18 +701,18 @@ namespace Nomledger
 		
 		public override void Create()
 		{
-			object[] array = null;
+			object[] startPosArgs = null;
 			base.Create();
 			CostingSplit costingSplit = new CostingSplit();
 			mActCosting.AddCostingSplit(costingSplit);
-			int num = mBos.Count - 1;
-			FillDefaultValues(num);
+			int newRow = mBos.Count - 1;
+			FillDefaultValues(newRow);
 			EnableSave();
-			array = new object[1]
+			startPosArgs = new object[1]
 			{
-				num
+				newRow
 			};
-			mGrid.BeginInvoke(new SetStartPosDelegate(SetStartPos), array);
+			mGrid.BeginInvoke(new SetStartPosDelegate(SetStartPos), startPosArgs);
 			UpdateActions();
 		}
 		
@@ -753,15 +753,15 @@ namespace Nomledger
 
         public override void FillData()
 		{
-			string[] array=null;
+			string[] dataMembers=null;
             Guard guard = null;
 
             Guard guard2 = new Guard(mDocumentController);
-			bool flag = false;
+			bool done = false;
 			try
 			{
 				guard = guard2;
-				array = new string[19]
+				dataMembers = new string[19]
 				{
 					"",
 					"DBCostTypeCode",
@@ -783,13 +783,13 @@ namespace Nomledger
 					"",
 					"Description"
 				};
-				mGrid.SetDataSource(ref mBos, array);
+				mGrid.SetDataSource(ref mBos, dataMembers);
 				SetDisplay();
-				flag = true;
+				done = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!done)
 				{
 					((IDisposable)guard).Dispose();
 				}
@@ -954,11 +954,11 @@ namespace Nomledger
 		/// </summary>
 		public decimal GetAmountFromCostingGrid()
 		{
-			int num = 0;
+			int zero = 0;
 			VGrid costingGrid = null;
 			decimal amountFromCostingGrid;
 			decimal result;
-			decimal num2;
+			decimal zeroAmount;
 			VFixed costingAmount = default(VFixed);
 			int index;
 			VFixed costingAmount2 = default(VFixed);
@@ -968,7 +968,7 @@ namespace Nomledger
 			}
 			else
 			{
-				amountFromCostingGrid = (num);
+				amountFromCostingGrid = (zero);
 				costingGrid = mNLSplitState.GetCostingGrid();
 				if (costingGrid == null)
 				{
@@ -979,16 +979,16 @@ namespace Nomledger
 					if (costingGrid.CurrentRow == null)
 					{
 						mNLSplitState.GetCostingAmount(ref costingAmount2);
-						bool flag = false;
+						bool converted = false;
 						decimal decimal3;
 						try
 						{
 							decimal3 = (costingAmount2.ToDecimal());
-							flag = true;
+							converted = true;
 						}
 						finally
 						{
-							if (!flag)
+							if (!converted)
 							{
 								((VObject)costingAmount2).Dispose();
 							}
@@ -1009,19 +1009,19 @@ namespace Nomledger
 						}
 						else
 						{
-							num2 = (num);
-							if (amountFromCostingGrid == num2)
+							zeroAmount = (zero);
+							if (amountFromCostingGrid == zeroAmount)
 							{
 								mNLSplitState.GetCostingAmount(ref costingAmount, index);
-								bool flag2 = false;
+								bool converted = false;
 								try
 								{
 									amountFromCostingGrid = (costingAmount.ToDecimal());
-									flag2 = true;
+									converted = true;
 								}
 								finally
 								{
-									if (!flag2)
+									if (!converted)
 									{
 										((VObject)costingAmount).Dispose();
 									}
@@ -1043,30 +1043,30 @@ namespace Nomledger
 		
 		public void RemoveDataChangedListener(DataChangedListenerInterface<int> listener)
 		{
-			int num = 0;
-			while (num < mDataChangedListener.Count)
+			int index = 0;
+			while (index < mDataChangedListener.Count)
 			{
-				if (mDataChangedListener[num] == listener)
+				if (mDataChangedListener[index] == listener)
 				{
-					mDataChangedListener.RemoveAt(num);
+					mDataChangedListener.RemoveAt(index);
 					break;
 				}
 				else
 				{
-					num = num+1;
+					index = index+1;
 				}
 			}
 		}
 
         public void SetQuantity(decimal quantity)
 		{
-			int num = 0;
+			int zero = 0;
 			// Only a single row with zero quantity takes over the ledger quantity, so values typed
 			// by the user are never overwritten.
 			if (HasBos() && mBos.Count == 1)
 			{
-				decimal num2 = (num);
-				if (mBos[0].Quantity == num2)
+				decimal zeroQuantity = (zero);
+				if (mBos[0].Quantity == zeroQuantity)
 				{
 					mBos[0].Quantity = (quantity);
 				}
@@ -1089,7 +1089,7 @@ namespace Nomledger
 			Guard guard = null;
 			ActCosting newCosting;
 			Guard guard2 = new Guard(mDocumentController);
-			bool flag = false;
+			bool done = false;
 			try
 			{
 				guard = guard2;
@@ -1105,16 +1105,16 @@ namespace Nomledger
 				mAccount = null;
 				mCostAccount = null;
 				newCosting = (new ActCosting());
-				bool flag2 = false;
+				bool costingAssigned = false;
 				try
 				{
 					costing = newCosting;
 					mActCosting.op_Assign(costing);
-					flag2 = true;
+					costingAssigned = true;
 				}
 				finally
 				{
-					if (!flag2)
+					if (!costingAssigned)
 					{
 						((IDisposable)costing).Dispose();
 					}
@@ -1124,11 +1124,11 @@ namespace Nomledger
 				UpdateActions();
 				SetDisplay();
 				SetChanged(false);
-				flag = true;
+				done = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!done)
 				{
 					((IDisposable)guard).Dispose();
 				}
@@ -1143,11 +1143,11 @@ namespace Nomledger
         public void HideACCols()
 		{
 			descriptioncol = (8);
-			int num = 0;
-			while (num < 10)
+			int acIndex = 0;
+			while (acIndex < 10)
 			{
-				mGrid.Columns[num + 8].Visible = (false);
-				num = num+1;
+				mGrid.Columns[acIndex + 8].Visible = (false);
+				acIndex = acIndex+1;
 			}
 		}
 		
@@ -1155,7 +1155,7 @@ namespace Nomledger
 		{
 			Guard guard = null;
 			Guard guard2 = new Guard(mDocumentController);
-			bool flag = false;
+			bool done = false;
 			try
 			{
 				guard = guard2;
@@ -1169,13 +1169,13 @@ namespace Nomledger
 					mDefaultCostCenter = null;
 				}
 				mActCosting.op_Assign(consting);
-				bool flag2 = SetAccount(account);
+				bool accountSet = SetAccount(account);
 				FillAll();
-				flag = true;
+				done = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!done)
 				{
 					((IDisposable)guard).Dispose();
 				}
@@ -1187,7 +1187,7 @@ namespace Nomledger
 		{
 			Guard guard = null;
 			Guard guard2 = new Guard(mDocumentController);
-			bool flag = false;
+			bool done = false;
 			try
 			{
 				guard = guard2;
@@ -1201,13 +1201,13 @@ namespace Nomledger
 					mDefaultCostCenter = null;
 				}
 				mActCosting.op_Assign(consting);
-				bool flag2 = SetAccount(account);
+				bool accountSet = SetAccount(account);
 				FillAll();
-				flag = true;
+				done = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!done)
 				{
 					((IDisposable)guard).Dispose();
 				}
@@ -1259,9 +1259,9 @@ namespace Nomledger
         /// </summary>
         public void SetAmount(decimal amount)
 		{
-			int num = 100;
-			int num2 = 0;
-			int num3 = -1;
+			int fullPercent = 100;
+			int gapUpper = 0;
+			int gapLower = -1;
 			decimal totalAmount = GetTotalAmount();
 			int amountChanged;
 			// With a ledger split and no manual posting, a differing sum of row amounts forces a
@@ -1274,8 +1274,8 @@ namespace Nomledger
 			{
 				amountChanged = (0);
 			}
-			bool num4 = amountChanged != 0;
-			if (!(mAmount != amount || num4))
+			bool forceRecalculation = amountChanged != 0;
+			if (!(mAmount != amount || forceRecalculation))
 			{
 				return;
 			}
@@ -1286,8 +1286,8 @@ namespace Nomledger
 			}
 			if (mEditingPreset && mPercentage)
 			{
-				decimal num5 = (decimal)num;
-				mAmount = (num5);
+				decimal presetTotal = (decimal)fullPercent;
+				mAmount = (presetTotal);
 				if (mBos.Count == 1)
 				{
 					((Collection<CostingSplit>) mBos)[0].Percent = (mAmount);
@@ -1299,9 +1299,9 @@ namespace Nomledger
 					// are derived from them instead of the other way round.
 					if (!mUnfinished)
 					{
-						decimal num6 = (decimal)num;
+						decimal percentBase = (decimal)fullPercent;
 						decimal percent = mBos[i].Percent;
-						decimal percent2 = mAmount * percent / num6;
+						decimal percent2 = mAmount * percent / percentBase;
 						((Collection<CostingSplit>) mBos)[i].Percent = (percent2);
 					}
 					else
@@ -1314,8 +1314,8 @@ namespace Nomledger
 			else if (mBos.Count == 1)
 			{
 				((Collection<CostingSplit>) mBos)[0].Amount = (mAmount);
-				decimal num7 = (decimal)num;
-				((Collection<CostingSplit>) mBos)[0].Percent = (num7);
+				decimal singleRowPercent = (decimal)fullPercent;
+				((Collection<CostingSplit>) mBos)[0].Percent = (singleRowPercent);
 			}
 			else
 			{
@@ -1323,17 +1323,17 @@ namespace Nomledger
 				{
 					if (!mUnfinished)
 					{
-						decimal num8 = (decimal)num;
+						decimal percentBase = (decimal)fullPercent;
 						decimal percent3 = mBos[j].Percent;
-						decimal num9 = mAmount * percent3 / num8;
-						decimal amount3 = RoundAmount(num9);
+						decimal exactAmount = mAmount * percent3 / percentBase;
+						decimal amount3 = RoundAmount(exactAmount);
 						((Collection<CostingSplit>) mBos)[j].Amount = (amount3);
 					}
 					else
 					{
 						decimal amount4 = mBos[j].Amount;
-						decimal num10 = CalculatePercent(amount4);
-						((Collection<CostingSplit>) mBos)[j].Percent = (num10);
+						decimal rowPercent = CalculatePercent(amount4);
+						((Collection<CostingSplit>) mBos)[j].Percent = (rowPercent);
 					}
 				}
 				// Rounding can leave the rows short of or over the total. Only a gap strictly
@@ -1342,22 +1342,22 @@ namespace Nomledger
 				// last row becomes 33.32. Gaps of 0 or more, or of -1 or less, are left as they
 				// are.
 				decimal remainingAmount = mAmount - GetTotalAmount();
-				decimal num11 = (decimal)num2;
-				if (!(remainingAmount < num11))
+				decimal gapUpperAmount = (decimal)gapUpper;
+				if (!(remainingAmount < gapUpperAmount))
 				{
 					return;
 				}
-				decimal num12 = (decimal)num3;
-				if (!(remainingAmount > num12))
+				decimal gapLowerAmount = (decimal)gapLower;
+				if (!(remainingAmount > gapLowerAmount))
 				{
 					return;
 				}
 				// The last row absorbs the rounding difference, so the earlier rows keep their
 				// exact share.
 				CostingSplit costingSplit = ((Collection<CostingSplit>) mBos)[mBos.Count - 1];
-				decimal num13 = Math.Abs(remainingAmount);
-				decimal num14 = costingSplit.Amount - num13;
-				costingSplit.Amount = (num14);
+				decimal absoluteGap = Math.Abs(remainingAmount);
+				decimal lastRowAmount = costingSplit.Amount - absoluteGap;
+				costingSplit.Amount = (lastRowAmount);
 			}
 		}
 		
@@ -1431,16 +1431,16 @@ namespace Nomledger
 		/// </summary>
 		public void SetPercentage(bool percentage)
 		{
-			int num = 0;
+			int zero = 0;
 			if (mPercentage != percentage)
 			{
 				mPercentage = (percentage);
-				int num2 = 0;
-				while (num2 < mBos.Count)
+				int row = 0;
+				while (row < mBos.Count)
 				{
-					decimal num3 = (decimal)num;
-					((Collection<CostingSplit>) mBos)[num2].Amount = (num3);
-					num2 = num2+1;
+					decimal zeroAmount = (decimal)zero;
+					((Collection<CostingSplit>) mBos)[row].Amount = (zeroAmount);
+					row = row+1;
 				}
 			}
 		}
@@ -1496,14 +1496,14 @@ namespace Nomledger
         public void SetDefaultDescription(string description)
 		{
 			mDefaultDescription = (description);
-			int num = 0;
-			while (num < mBos.Count)
+			int row = 0;
+			while (row < mBos.Count)
 			{
-				if (mBos[num].IsNew())
+				if (mBos[row].IsNew())
 				{
-					((Collection<CostingSplit>)mBos)[num].Description = (description);
+					((Collection<CostingSplit>)mBos)[row].Description = (description);
 				}
-				num = num+1;
+				row = row+1;
 			}
 		}
 
@@ -1575,7 +1575,7 @@ namespace Nomledger
         /// </summary>
         public override void CheckValues()
 		{
-			int num = 0;
+			int acIndex = 0;
 			if (!HasBos())
 			{
 				return;
@@ -1594,9 +1594,9 @@ namespace Nomledger
 				}
 				if (string.IsNullOrEmpty(((Collection<CostingSplit>)mBos)[i].DBCostCentreCode) && string.IsNullOrEmpty(((Collection<CostingSplit>)mBos)[i].DBCostUnitCode))
 				{
-					int num3 = 0;
-					decimal num4 = (decimal)num3;
-					if (mAmount != num4)
+					int zero = 0;
+					decimal zeroAmount = (decimal)zero;
+					if (mAmount != zeroAmount)
 					{
 						if (mNLSplitState != null)
 						{
@@ -1647,15 +1647,15 @@ namespace Nomledger
 					SetStartPos(i);
 					VExceptionMgr.ThrowException("ActCosting", 10004);
 				}
-				for (num = 0; num < 10; num = num+1)
+				for (acIndex = 0; acIndex < 10; acIndex = acIndex+1)
 				{
 					// The analysis columns are visible as a leading block, so the first hidden one
 					// ends the check.
-					if (!mGrid[num + 8, i].Visible)
+					if (!mGrid[acIndex + 8, i].Visible)
 					{
 						break;
 					}
-					if (CheckAC(num + 8, i))
+					if (CheckAC(acIndex + 8, i))
 					{
 						VExceptionMgr.ThrowException("ActCosting", 10005);
 					}
@@ -1773,7 +1773,7 @@ namespace Nomledger
 
         public bool CheckCTforCC(CostCentreBase CC, CostTypeBaseShort CT)
 		{
-			int num;
+			int ruleIndex;
 			List<BasicCostingWrapper.CostTypeBaseShort> AccountingRules = null;
 			AccountingRules = CC.AccountingRules;
 			bool allowed;
@@ -1786,9 +1786,9 @@ namespace Nomledger
 			else
 			{
 				allowed = false;
-				for (num = 0; num < AccountingRules.Count; num = num+1)
+				for (ruleIndex = 0; ruleIndex < AccountingRules.Count; ruleIndex = ruleIndex+1)
 				{
-					if (AccountingRules[num].ObjectID == CT.ObjectID)
+					if (AccountingRules[ruleIndex].ObjectID == CT.ObjectID)
 					{
 						allowed = (true);
 						break;
@@ -1859,8 +1859,8 @@ namespace Nomledger
 			}
 			else
 			{
-				int num = col;
-				switch (num)
+				int column = col;
+				switch (column)
 				{
 				case 1:
 					result = (mUsedByMA);
@@ -1941,17 +1941,17 @@ namespace Nomledger
         /// </summary>
         public void UpdateACs()
 		{
-			uint num;
+			uint category;
 			DataGridViewComboBoxColumn dataGridViewComboBoxColumn = null;
-			num = 0u;
-			while (num < mACFunctions.CategoryHelper.Size())
+			category = 0u;
+			while (category < mACFunctions.CategoryHelper.Size())
 			{
-				mGrid.Columns[(int)num + 8].Visible = (true);
-				dataGridViewComboBoxColumn = (DataGridViewComboBoxColumn)((DataGridView) mGrid).Columns[(int)num + 8];
+				mGrid.Columns[(int)category + 8].Visible = (true);
+				dataGridViewComboBoxColumn = (DataGridViewComboBoxColumn)((DataGridView) mGrid).Columns[(int)category + 8];
 				dataGridViewComboBoxColumn.Items.Clear();
-				dataGridViewComboBoxColumn.Items.AddRange(mACFunctions.FilterACs(mACFunctions.CategoryHelper.GetAnalysisCodeStringList((int)num)).ToArray());
-				mGrid.Columns[(int)num + 8].HeaderText = (mACFunctions.CategoryHelper.GetCodeName((int)num));
-				num = num+1;
+				dataGridViewComboBoxColumn.Items.AddRange(mACFunctions.FilterACs(mACFunctions.CategoryHelper.GetAnalysisCodeStringList((int)category)).ToArray());
+				mGrid.Columns[(int)category + 8].HeaderText = (mACFunctions.CategoryHelper.GetCodeName((int)category));
+				category = category+1;
 			}
 			descriptioncol = ((int)mACFunctions.CategoryHelper.Size() + 8);
 		}
@@ -1968,7 +1968,7 @@ namespace Nomledger
 			}
 			byte showCostTypeList;
 			byte showPercent;
-			int num;
+			int showAmount;
 			if (!mUsedByMA)
 			{
 				showCostTypeList = 1;
@@ -1990,13 +1990,13 @@ namespace Nomledger
 			((DataGridView) mGrid).Columns[6].Visible = (showPercent != 0);
 			if (mEditingPreset && mPercentage)
 			{
-				num = 0;
+				showAmount = 0;
 			}
 			else
 			{
-				num = 1;
+				showAmount = 1;
 			}
-			((DataGridView) mGrid).Columns[7].Visible = (num != 0);
+			((DataGridView) mGrid).Columns[7].Visible = (showAmount != 0);
 		}
 		
 		public DataGridViewComboBoxColumn GetACColumn(int nr)
@@ -2056,12 +2056,12 @@ namespace Nomledger
 		/// </summary>
 		private void DoKeyUp()
 		{
-			int num = 0;
+			int zero = 0;
 			if (mEnterCell.RowIndex == ((DataGridView) mGrid).RowCount - 1)
 			{
-				decimal num2 = (decimal)num;
+				decimal zeroAmount = (decimal)zero;
 				bool amountComplete;
-				if (GetRemainingAmount(-1) == num2)
+				if (GetRemainingAmount(-1) == zeroAmount)
 				{
 					amountComplete = true;
 				}
@@ -2071,8 +2071,8 @@ namespace Nomledger
 				}
 				if (mMA_no_percent || !amountComplete)
 				{
-					decimal num3 = (decimal)num;
-					if (!mPercentage || !(GetRemainingPercent(-1) == num3))
+					decimal zeroPercent = (decimal)zero;
+					if (!mPercentage || !(GetRemainingPercent(-1) == zeroPercent))
 					{
 						Create();
 						return;
@@ -2150,7 +2150,7 @@ namespace Nomledger
 					if (mAccount.GetNLItemCompanySetting().HasSpecificItemSetting())
 					{
 						specificItemSetting = new SpecificNLAccountCompanySetting(mAccount.GetNLItemCompanySetting().GetSpecificItemSetting());
-						bool flag2 = false;
+						bool done = false;
 						try
 						{
 							specificNLAccountCompanySetting = specificItemSetting;
@@ -2166,11 +2166,11 @@ namespace Nomledger
 								aCColumn.Items.Clear();
 								aCColumn.Items.AddRange(mCosttypeStrings.Strings.ToArray());
 							}
-							flag2 = true;
+							done = true;
 						}
 						finally
 						{
-							if (!flag2)
+							if (!done)
 							{
 								((IDisposable)specificNLAccountCompanySetting).Dispose();
 							}
@@ -2203,10 +2203,10 @@ namespace Nomledger
 
         private int GetDecimalPlaces(int col, int row)
 		{
-			int num;
+			int decimalPlaces;
 			string OIDqeunitfromact = null;
 			QuantityUnit quantityUnit = null;
-			num = 0;
+			decimalPlaces = 0;
 			if (col == 7)
 			{
 				if (mCurrency != null)
@@ -2214,10 +2214,10 @@ namespace Nomledger
 					// The currency's decimal places are negated before use, so a negative stored
 					// value gives that many digits and a positive value gives none. For example,
 					// -2 gives the format "N2".
-					num = -mCurrency.DecimalPlaces;
-					if (num < 0)
+					decimalPlaces = -mCurrency.DecimalPlaces;
+					if (decimalPlaces < 0)
 					{
-						num = 0;
+						decimalPlaces = 0;
 					}
 				}
 			}
@@ -2228,27 +2228,27 @@ namespace Nomledger
 				OIDqeunitfromact = GetCostingQuantityShort(row).OidQuantityUnit;
 				if (string.IsNullOrEmpty(OIDqeunitfromact))
 				{
-					num = 2;
+					decimalPlaces = 2;
 				}
 				else
 				{
 					try
 					{
 						quantityUnit = mQuantityUnitCache.GetBo(OIDqeunitfromact);
-						num = quantityUnit.DecimalPlaces;
+						decimalPlaces = quantityUnit.DecimalPlaces;
 					}
 					catch (VException ex)
 					{
 						VException ex2 = ex;
-						num = 2;
+						decimalPlaces = 2;
 					}
 				}
 			}
 			else if (col == 6)
 			{
-				num = 2;
+				decimalPlaces = 2;
 			}
-			int result = num;
+			int result = decimalPlaces;
 			return result;
 		}
 
@@ -2258,21 +2258,21 @@ namespace Nomledger
         /// </summary>
         private decimal GetRemainingAmount(int skipRow)
 		{
-			int num;
-			decimal num2;
+			int row;
+			decimal assignedAmount;
 			decimal roundedAmount;
-			num2 = default(decimal);
-			for (num = 0; num < mBos.Count; num = num+1)
+			assignedAmount = default(decimal);
+			for (row = 0; row < mBos.Count; row = row+1)
 			{
-				if (num == skipRow)
+				if (row == skipRow)
 				{
 					continue;
 				}
-				decimal amount = ((Collection<CostingSplit>)mBos)[num].Amount;
+				decimal amount = ((Collection<CostingSplit>)mBos)[row].Amount;
 				roundedAmount = (RoundAmount(amount));
-				num2 = (num2 + roundedAmount);
+				assignedAmount = (assignedAmount + roundedAmount);
 			}
-			decimal result = (mAmount - num2);
+			decimal result = (mAmount - assignedAmount);
 			return result;
 		}
 
@@ -2282,29 +2282,29 @@ namespace Nomledger
         /// </summary>
         private decimal GetRemainingPercent(int skipRow)
 		{
-			int num = 100;
-			int num2;
-			decimal num3;
+			int fullPercent = 100;
+			int row;
+			decimal assignedPercent;
 			decimal result;
-			num3 = default(decimal);
-			for (num2 = 0; num2 < mBos.Count; num2 = num2+1)
+			assignedPercent = default(decimal);
+			for (row = 0; row < mBos.Count; row = row+1)
 			{
-				if (num2 == skipRow)
+				if (row == skipRow)
 				{
 					continue;
 				}
-				decimal percent = ((Collection<CostingSplit>)mBos)[num2].Percent;
-				num3 = (num3 + percent);
+				decimal percent = ((Collection<CostingSplit>)mBos)[row].Percent;
+				assignedPercent = (assignedPercent + percent);
 			}
-			result = (decimal)num - num3;
+			result = (decimal)fullPercent - assignedPercent;
 			return result;
 		}
 
         private void FillDefaultValues(int pos)
 		{
-			int num = 0;
+			int zero = 0;
 			CostCentreBase costCentreBase = null;
-			int num2;
+			int index;
 			CostUnitShort costUnitShort;
 			CostUnitShort costUnitShort2;
 			CostUnitShort costUnitShort4 = null;
@@ -2316,10 +2316,10 @@ namespace Nomledger
 			ex = null;
 			// A new row starts at zero, so its own value does not count when the remainder is
 			// computed below. It then takes whatever amount and percentage are still unassigned.
-			decimal num3 = (decimal)num;
-			((Collection<CostingSplit>)mBos)[pos].Amount = (num3);
-			decimal num4 = (decimal)num;
-			((Collection<CostingSplit>)mBos)[pos].Percent = (num4);
+			decimal zeroAmount = (decimal)zero;
+			((Collection<CostingSplit>)mBos)[pos].Amount = (zeroAmount);
+			decimal zeroPercent = (decimal)zero;
+			((Collection<CostingSplit>)mBos)[pos].Percent = (zeroPercent);
 			if (!mMA_no_percent)
 			{
 				if (mEditingPreset && mPercentage)
@@ -2352,8 +2352,8 @@ namespace Nomledger
 			}
 			else
 			{
-				num2 = 0;
-				((Collection<CostingSplit>)mBos)[pos].Costtype = new CostTypeBaseShort(mCosttypeStrings.GetObject(ref num2));
+				index = 0;
+				((Collection<CostingSplit>)mBos)[pos].Costtype = new CostTypeBaseShort(mCosttypeStrings.GetObject(ref index));
 			}
 			// A cost type preset centre takes precedence over the default centre passed to
 			// SetActCosting. Either one can bring along its obligatory default cost unit.
@@ -2407,7 +2407,7 @@ namespace Nomledger
 				((Collection<CostingSplit>)mBos)[pos].Description = (((Collection<CostingSplit>)mBos)[pos - 1].Description);
 			}
 			((Collection<CostingSplit>)mBos)[pos].CostingSplitBase.AnalyseCodes = (new List<string>());
-            for (num2 = 0; num2 < 10; num2 = num2+1)
+            for (index = 0; index < 10; index = index+1)
             {
                 ((Collection<CostingSplit>)mBos)[pos].CostingSplitBase.AnalyseCodes.Add("");
             }
@@ -2422,34 +2422,34 @@ namespace Nomledger
 
 		public decimal GetTotalAmount()
 		{
-			int num = 0;
-			int num2;
-			decimal num3;
+			int zero = 0;
+			int row;
+			decimal total;
 			decimal result;
 			if (!HasBos())
 			{
-				result = (decimal)num;
+				result = (decimal)zero;
 			}
 			else
 			{
-				num3 = (decimal)num;
-				for (num2 = 0; num2 < mBos.Count; num2 = num2+1)
+				total = (decimal)zero;
+				for (row = 0; row < mBos.Count; row = row+1)
 				{
-					decimal amount = ((Collection<CostingSplit>)mBos)[num2].Amount;
-					num3 = num3 + amount;
+					decimal amount = ((Collection<CostingSplit>)mBos)[row].Amount;
+					total = total + amount;
 				}
-				result = (num3);
+				result = (total);
 			}
 			return result;
 		}
 
         private decimal CalculateAmount(int col, decimal percent)
 		{
-			int num = 0;
-			int num2 = 100;
+			int zero = 0;
+			int fullPercent = 100;
 			Guard guard = null;
-			decimal num3;
-			decimal num4;
+			decimal exactAmount;
+			decimal percentBase;
 			decimal result;
 			// Without percentages the value passed in is already the amount, and it is returned
 			// unchanged and unrounded.
@@ -2459,9 +2459,9 @@ namespace Nomledger
 			}
 			else
 			{
-				num3 = (num);
+				exactAmount = (zero);
 				Guard guard2 = new Guard(mDocumentController);
-				bool flag = false;
+				bool done = false;
 				decimal amount;
 				try
 				{
@@ -2470,15 +2470,15 @@ namespace Nomledger
 					// percent over 100, rounded). Any other column gives a rounded 0.
 					if (col == 6)
 					{
-						num4 = (decimal)num2;
-						num3 = mAmount * percent / num4;
+						percentBase = (decimal)fullPercent;
+						exactAmount = mAmount * percent / percentBase;
 					}
-					amount = RoundAmount(num3);
-					flag = true;
+					amount = RoundAmount(exactAmount);
+					done = true;
 				}
 				finally
 				{
-					if (!flag)
+					if (!done)
 					{
 						((IDisposable)guard).Dispose();
 					}
@@ -2491,48 +2491,48 @@ namespace Nomledger
 
         private decimal CalculatePercent(decimal amount)
 		{
-			int num = 0;
-			int num2 = 100;
+			int zero = 0;
+			int fullPercent = 100;
 			decimal result;
-			decimal num3;
-			decimal num4 = (decimal)num;
-			if (mAmount == num4)
+			decimal percentBase;
+			decimal zeroAmount = (decimal)zero;
+			if (mAmount == zeroAmount)
 			{
-				result = (decimal)num;
+				result = (decimal)zero;
 			}
 			else
 			{
-				num3 = (decimal)num2;
+				percentBase = (decimal)fullPercent;
 				// The result is the share of the booking total in percent. For example, 25 of 200
 				// gives 12.5. A zero total gives 0, which avoids a division by zero.
-				result = amount * num3 / mAmount;
+				result = amount * percentBase / mAmount;
 			}
 			return result;
 		}
 
         private decimal CalculatePercent(int col, decimal amount)
 		{
-			int num = 0;
-			int num2 = 100;
+			int zero = 0;
+			int fullPercent = 100;
 			decimal result;
-			decimal num3;
+			decimal percentBase;
 			decimal percent;
 			if (mMA_no_percent)
 			{
-				percent = (num);
+				percent = (zero);
 			}
 			else
 			{
-				result = (num);
+				result = (zero);
 				// Only an amount-column edit gives a percentage. Any other column, or a zero
 				// total, returns 0.
 				if (col == 7)
 				{
-					decimal num4 = (decimal)num;
-					if (mAmount != num4)
+					decimal zeroAmount = (decimal)zero;
+					if (mAmount != zeroAmount)
 					{
-						num3 = (decimal)num2;
-						result = amount * num3 / mAmount;
+						percentBase = (decimal)fullPercent;
+						result = amount * percentBase / mAmount;
 					}
 				}
 				percent = (result);
@@ -2546,37 +2546,37 @@ namespace Nomledger
         /// </summary>
         private void ValidateLastEntry()
 		{
-			int num = 0;
+			int zero = 0;
 			Guard guard = null;
 			if (mEditingPreset && mPercentage)
 			{
 				return;
 			}
-			decimal num2 = (decimal)num;
+			decimal zeroAmount = (decimal)zero;
 			int pos;
 			Guard guard2;
-			bool flag;
+			bool done;
 			decimal remainingPercent;
-			decimal num3;
-			if (GetRemainingAmount(-1) == num2)
+			decimal zeroPercent;
+			if (GetRemainingAmount(-1) == zeroAmount)
 			{
 				pos = mBos.Count - 1;
 				guard2 = new Guard(mDocumentController);
-				flag = false;
+				done = false;
 				try
 				{
 					guard = guard2;
 					remainingPercent = GetRemainingPercent(-1);
-					num3 = (decimal)num;
-					if (remainingPercent != num3)
+					zeroPercent = (decimal)zero;
+					if (remainingPercent != zeroPercent)
 					{
 						((Collection<CostingSplit>)mBos)[pos].Percent = (((Collection<CostingSplit>)mBos)[pos].Percent + remainingPercent);
 					}
-					flag = (true);
+					done = (true);
 				}
 				finally
 				{
-					if (!flag)
+					if (!done)
 					{
 						((IDisposable)guard).Dispose();
 					}
@@ -2689,45 +2689,45 @@ namespace Nomledger
 		
 		private void FillAnalysisCodesForAccountingData(int pos)
 		{
-			int num;
-			int num2;
-			int num4;
+			int column;
+			int missingColumn;
+			int codeIndex;
 			List<string> analyseCodes = null;
-			string text;
-			string text2;
-			string text3 = null;
-			text2 = null;
-			text = null;
+			string presetCode;
+			string storedCode;
+			string fillPreset = null;
+			storedCode = null;
+			presetCode = null;
 			// Rows stored with fewer codes than the visible analysis columns are first filled from
 			// the presets. The check loop below then covers only the codes the row actually has.
 			analyseCodes = ((Collection<CostingSplit>)mBos)[pos].CostingSplitBase.AnalyseCodes;
-			int num3 = descriptioncol;
+			int storedEnd = descriptioncol;
 			if (analyseCodes.Count < descriptioncol - 8)
 			{
-				num3 = analyseCodes.Count + 8;
-				for (num2 = num3; num2 < descriptioncol; num2 = num2+1)
+				storedEnd = analyseCodes.Count + 8;
+				for (missingColumn = storedEnd; missingColumn < descriptioncol; missingColumn = missingColumn+1)
 				{
-					text3 = GetAnalysisCodePresetValue(num2, pos);
-					GetACColumn(num2 - 8).Items.Add(text3);
+					fillPreset = GetAnalysisCodePresetValue(missingColumn, pos);
+					GetACColumn(missingColumn - 8).Items.Add(fillPreset);
 					analyseCodes.Add("");
-					SetCellValue(num2, pos, text3);
+					SetCellValue(missingColumn, pos, fillPreset);
 				}
 			}
-			for (num = 8; num < num3; num = num+1)
+			for (column = 8; column < storedEnd; column = column+1)
 			{
-				num4 = num - 8;
+				codeIndex = column - 8;
 				// A stored code that no longer passes the check is replaced by its preset value.
 				// Either value is added to the combo column so that the cell can display it.
-				if (mACFunctions.CheckAnalysisCode(num4, analyseCodes[num4]))
+				if (mACFunctions.CheckAnalysisCode(codeIndex, analyseCodes[codeIndex]))
 				{
-					text2 = analyseCodes[num4].ToString();
-					AddToAcCol(num4, text2);
-					SetCellValue(num, pos, text2);
+					storedCode = analyseCodes[codeIndex].ToString();
+					AddToAcCol(codeIndex, storedCode);
+					SetCellValue(column, pos, storedCode);
 					continue;
 				}
-				text = GetAnalysisCodePresetValue(num, pos);
-				GetACColumn(num4).Items.Add(text);
-				SetCellValue(num, pos, text);
+				presetCode = GetAnalysisCodePresetValue(column, pos);
+				GetACColumn(codeIndex).Items.Add(presetCode);
+				SetCellValue(column, pos, presetCode);
 			}
 		}
 		
