@@ -412,7 +412,7 @@ namespace Nomledger
                   // The company setting is a copy that is disposed after use. Writing it back is
                   // done only in RetrieveData.
                   SpecificNLAccountCompanySetting specificNLAccountCompanySetting = new SpecificNLAccountCompanySetting (this.mBo.GetSpecificNLAccountCompanySetting ());
-                  bool flag = false;
+                  bool specificSettingDone = false;
                   try
                   {
                      this.mFrame.AnalysisFilterPanel1.SetAnalysisCodesStringList (specificNLAccountCompanySetting.GetAnalysisCodes ());
@@ -449,11 +449,11 @@ namespace Nomledger
                      this.mFrame.MinLengthNumberField.SetInt (specificNLAccountCompanySetting.GetMinimumLength ());
                      this.mFrame.FromDigitNumberField.SetInt (specificNLAccountCompanySetting.GetAsOfCharacter ());
                      this.AllocationComboBoxChanged ();
-                     flag = true;
+                     specificSettingDone = true;
                   }
                   finally
                   {
-                     if (!flag)
+                     if (!specificSettingDone)
                      {
                         specificNLAccountCompanySetting.Dispose ();
                      }
@@ -519,26 +519,25 @@ namespace Nomledger
                // Works on a copy of the company setting. RetrieveData stores its own copy back
                // with SetNLItemCompanySetting.
                NLItemCompanySetting nLItemCompanySetting = new NLItemCompanySetting (this.mBo.GetNLItemCompanySetting ());
-               bool flag2 = false;
+               bool companySettingDone = false;
                try
                {
-                  NLItemCompanySetting nLItemCompanySetting2 = nLItemCompanySetting;
-                  if (nLItemCompanySetting2.HasRelatedCompany ())
+                  if (nLItemCompanySetting.HasRelatedCompany ())
                   {
-                     this.mFrame.RelatedCompanyComboBox.SelectedIndex = this.mCompanyStringList.GetIndex (nLItemCompanySetting2.GetRelatedCompany ());
+                     this.mFrame.RelatedCompanyComboBox.SelectedIndex = this.mCompanyStringList.GetIndex (nLItemCompanySetting.GetRelatedCompany ());
                   }
                   else
                   {
                      this.mFrame.RelatedCompanyComboBox.SelectedIndex = 0;
                   }
-                  this.mFrame.WithOpenItemCheckBox.Checked = nLItemCompanySetting2.GetNLAccountOpenItem ();
+                  this.mFrame.WithOpenItemCheckBox.Checked = nLItemCompanySetting.GetNLAccountOpenItem ();
                   this.WithOpenItemCheckBoxClick ();
-                  this.mFrame.FreeInputCheckBox1.Checked = nLItemCompanySetting2.IsFreeInput ();
+                  this.mFrame.FreeInputCheckBox1.Checked = nLItemCompanySetting.IsFreeInput ();
                   bool oiDateEditable = false;
                   // The open-item start date is editable only when open items are on, the account
                   // is already used, and a start date was stored. In every other case the panel is
                   // cleared and locked.
-                  if (nLItemCompanySetting2.GetNLAccountOpenItem () && this.mBo.IsUsed () && !nLItemCompanySetting2.GetOIDateFrom ().IsEmpty ())
+                  if (nLItemCompanySetting.GetNLAccountOpenItem () && this.mBo.IsUsed () && !nLItemCompanySetting.GetOIDateFrom ().IsEmpty ())
                   {
                      oiDateEditable = true;
                   }
@@ -547,10 +546,10 @@ namespace Nomledger
                      this.mFrame.VTransactionDateFinancialYearPanel1.Clear ();
                   }
                   this.EnableControl (this.mFrame.VTransactionDateFinancialYearPanel1, oiDateEditable);
-                  if (nLItemCompanySetting2.GetNLAccountOpenItem () && oiDateEditable)
+                  if (nLItemCompanySetting.GetNLAccountOpenItem () && oiDateEditable)
                   {
-                     this.mFrame.VTransactionDateFinancialYearPanel1.SetDate (nLItemCompanySetting2.GetOIDateFrom ());
-                     this.mFrame.VTransactionDateFinancialYearPanel1.SetOidFinancialYear (nLItemCompanySetting2.GetOidOIFinancialYearFrom ());
+                     this.mFrame.VTransactionDateFinancialYearPanel1.SetDate (nLItemCompanySetting.GetOIDateFrom ());
+                     this.mFrame.VTransactionDateFinancialYearPanel1.SetOidFinancialYear (nLItemCompanySetting.GetOidOIFinancialYearFrom ());
                   }
                   try
                   {
@@ -588,16 +587,15 @@ namespace Nomledger
                   else
                   {
                      NominalLedgerItemMedium nominalLedgerItemMedium = new NominalLedgerItemMedium ();
-                     bool flag4 = false;
+                     bool assetAccountDone = false;
                      try
                      {
-                        NominalLedgerItemMedium nominalLedgerItemMedium2 = nominalLedgerItemMedium;
-                        this.mFrame.AssetOrGuVNominalLedgerItemMediumField.SetNominalLedgerItemMedium (nominalLedgerItemMedium2);
-                        flag4 = true;
+                        this.mFrame.AssetOrGuVNominalLedgerItemMediumField.SetNominalLedgerItemMedium (nominalLedgerItemMedium);
+                        assetAccountDone = true;
                      }
                      finally
                      {
-                        if (!flag4)
+                        if (!assetAccountDone)
                         {
                            nominalLedgerItemMedium.Dispose ();
                         }
@@ -611,16 +609,15 @@ namespace Nomledger
                   else
                   {
                      NominalLedgerItemMedium nominalLedgerItemMedium3 = new NominalLedgerItemMedium ();
-                     bool flag5 = false;
+                     bool liabilityAccountDone = false;
                      try
                      {
-                        NominalLedgerItemMedium nominalLedgerItemMedium4 = nominalLedgerItemMedium3;
-                        this.mFrame.LiabilityNominalLedgerItemMediumField.SetNominalLedgerItemMedium (nominalLedgerItemMedium4);
-                        flag5 = true;
+                        this.mFrame.LiabilityNominalLedgerItemMediumField.SetNominalLedgerItemMedium (nominalLedgerItemMedium3);
+                        liabilityAccountDone = true;
                      }
                      finally
                      {
-                        if (!flag5)
+                        if (!liabilityAccountDone)
                         {
                            nominalLedgerItemMedium3.Dispose ();
                         }
@@ -634,16 +631,15 @@ namespace Nomledger
                   else
                   {
                      NominalLedgerItemShort nominalLedgerItemShort2 = new NominalLedgerItemShort ();
-                     bool flag6 = false;
+                     bool adjustmentAccountDone = false;
                      try
                      {
-                        NominalLedgerItemShort nominalLedgerItemShort3 = nominalLedgerItemShort2;
-                        this.mFrame.AdjustmentAccountNominalLedgerItemShortField.SetNominalLedgerItemShort (nominalLedgerItemShort3);
-                        flag6 = true;
+                        this.mFrame.AdjustmentAccountNominalLedgerItemShortField.SetNominalLedgerItemShort (nominalLedgerItemShort2);
+                        adjustmentAccountDone = true;
                      }
                      finally
                      {
-                        if (!flag6)
+                        if (!adjustmentAccountDone)
                         {
                            nominalLedgerItemShort2.Dispose ();
                         }
@@ -679,26 +675,26 @@ namespace Nomledger
                      i++;
                   }
                   this.mFrame.XBRLUpperExpenseRevenueTaxGrid.Refresh ();
-                  this.mFrame.XBRLLowerAssetLiabilitySplitComboBox.SelectedIndex = this.mXBRLAssetLiabilitySplitTypeEnumStringList.GetIndex (nLItemCompanySetting2.GetXBRLSplitType ());
-                  this.mFrame.XBRLLowerAssetLiabilityDuration1NumberField.SetInt ((int)nLItemCompanySetting2.GetXBRLDurationUpTo1 ());
-                  this.mFrame.XBRLLowerAssetLiabilityAccount1Edit.Text = nLItemCompanySetting2.GetXBRLDurationAccount1 ().op_Implicit ();
-                  this.mFrame.XBRLLowerAssetLiabilityDuration2NumberField.SetInt ((int)nLItemCompanySetting2.GetXBRLDurationUpTo2 ());
-                  this.mFrame.XBRLLowerAssetLiabilityAccount2Edit.Text = nLItemCompanySetting2.GetXBRLDurationAccount2 ().op_Implicit ();
-                  this.mFrame.XBRLLowerAssetLiabilityDuration3NumberField.SetInt ((int)nLItemCompanySetting2.GetXBRLDurationUpTo3 ());
-                  this.mFrame.XBRLLowerAssetLiabilityAccount3Edit.Text = nLItemCompanySetting2.GetXBRLDurationAccount3 ().op_Implicit ();
-                  this.mFrame.XBRLLowerAssetLiabilityLongerAccountEdit.Text = nLItemCompanySetting2.GetXBRLLongerDurationAccount ().op_Implicit ();
-                  this.mFrame.XBRLLowerAssetLiabilityShowSeparatelyComboBox.SelectedIndex = this.mXBRLAssetLiabilitySplitTypeEnumStringList.GetIndex (nLItemCompanySetting2.GetXBRLRegrouping ());
-                  this.mFrame.XBRLLowerExpenseRevenueSplitComboBox.SelectedIndex = this.mXBRLExpenseRevenueSplitTypeEnumStringList.GetIndex (nLItemCompanySetting2.GetXBRLSplitType ());
+                  this.mFrame.XBRLLowerAssetLiabilitySplitComboBox.SelectedIndex = this.mXBRLAssetLiabilitySplitTypeEnumStringList.GetIndex (nLItemCompanySetting.GetXBRLSplitType ());
+                  this.mFrame.XBRLLowerAssetLiabilityDuration1NumberField.SetInt ((int)nLItemCompanySetting.GetXBRLDurationUpTo1 ());
+                  this.mFrame.XBRLLowerAssetLiabilityAccount1Edit.Text = nLItemCompanySetting.GetXBRLDurationAccount1 ().op_Implicit ();
+                  this.mFrame.XBRLLowerAssetLiabilityDuration2NumberField.SetInt ((int)nLItemCompanySetting.GetXBRLDurationUpTo2 ());
+                  this.mFrame.XBRLLowerAssetLiabilityAccount2Edit.Text = nLItemCompanySetting.GetXBRLDurationAccount2 ().op_Implicit ();
+                  this.mFrame.XBRLLowerAssetLiabilityDuration3NumberField.SetInt ((int)nLItemCompanySetting.GetXBRLDurationUpTo3 ());
+                  this.mFrame.XBRLLowerAssetLiabilityAccount3Edit.Text = nLItemCompanySetting.GetXBRLDurationAccount3 ().op_Implicit ();
+                  this.mFrame.XBRLLowerAssetLiabilityLongerAccountEdit.Text = nLItemCompanySetting.GetXBRLLongerDurationAccount ().op_Implicit ();
+                  this.mFrame.XBRLLowerAssetLiabilityShowSeparatelyComboBox.SelectedIndex = this.mXBRLAssetLiabilitySplitTypeEnumStringList.GetIndex (nLItemCompanySetting.GetXBRLRegrouping ());
+                  this.mFrame.XBRLLowerExpenseRevenueSplitComboBox.SelectedIndex = this.mXBRLExpenseRevenueSplitTypeEnumStringList.GetIndex (nLItemCompanySetting.GetXBRLSplitType ());
                   this.XBRLUpperAssetLiabilitySplitCheckBox_Click ();
                   this.XBRLUpperExpenseRevenueSplitCheckBox_Click ();
                   // Runs with intern=true, so loading never counts as a user type change.
                   this.UpdateViewData (true);
                   this.mFrame.LowerPageControl.Refresh ();
-                  flag2 = true;
+                  companySettingDone = true;
                }
                finally
                {
-                  if (!flag2)
+                  if (!companySettingDone)
                   {
                      nLItemCompanySetting.Dispose ();
                   }
@@ -721,31 +717,30 @@ namespace Nomledger
          if (!this.mBo.IsRoot () && this.mChanged)
          {
             BaseWrapper.VString vString = new BaseWrapper.VString (this.mFrame.NominalLedgerAccountDetailCodeEdit.Text);
-            bool flag2 = false;
+            bool codeDone = false;
             try
             {
                this.mBo.SetCode (vString);
-               flag2 = true;
+               codeDone = true;
             }
             finally
             {
-               if (!flag2)
+               if (!codeDone)
                {
                   vString.Dispose ();
                }
             }
             vString.Dispose ();
             BaseWrapper.VString vString2 = new BaseWrapper.VString (this.mFrame.NominalLedgerAccountDetailShortNameEdit.Text);
-            bool flag3 = false;
+            bool shortNameDone = false;
             try
             {
-               BaseWrapper.VString vString3 = vString2;
-               this.mBo.SetShortName (vString3);
-               flag3 = true;
+               this.mBo.SetShortName (vString2);
+               shortNameDone = true;
             }
             finally
             {
-               if (!flag3)
+               if (!shortNameDone)
                {
                   vString2.Dispose ();
                }
@@ -754,15 +749,14 @@ namespace Nomledger
             this.mBo.SetAccountType (this.mAccountTypeStringList.GetEnum (this.mFrame.NominalLedgerAccountDetailAccountTypeComboBox.SelectedIndex));
             this.mBo.SetNominalLedgerItemType (this.mNLITEStringList.GetEnum (this.mFrame.NominalLedgerAccountDetailAccountGroupComboBox.SelectedIndex));
             NominalLedgerItemShort nominalLedgerItemShort3 = new NominalLedgerItemShort (this.mBo.GetNominalLedgerItemShort ());
-            bool flag4 = false;
+            bool itemShortDone = false;
             try
             {
-               NominalLedgerItemShort nominalLedgerItemShort4 = nominalLedgerItemShort3;
-               nominalLedgerItemShort4.SetAccountingRegulationType (this.mAccountingRegulationTypeStringList.GetEnum (this.mFrame.AccountingRegulationTypeComboBox.SelectedIndex));
+               nominalLedgerItemShort3.SetAccountingRegulationType (this.mAccountingRegulationTypeStringList.GetEnum (this.mFrame.AccountingRegulationTypeComboBox.SelectedIndex));
                // Switch-over is saved only when the checkbox is visible, that is for grouping
                // accounts of asset or liability type, so a hidden tick is never stored.
-               nominalLedgerItemShort4.SetSwitchOver (this.mFrame.AssetLiabilityCheckBox.Checked && this.mAOLVisible);
-               this.mBo.SetNominalLedgerItemShort (nominalLedgerItemShort4);
+               nominalLedgerItemShort3.SetSwitchOver (this.mFrame.AssetLiabilityCheckBox.Checked && this.mAOLVisible);
+               this.mBo.SetNominalLedgerItemShort (nominalLedgerItemShort3);
                int selectedIndex;
                NomledgerWrapper.AccountTypeEnum accountType = this.mBo.GetAccountType ();
                switch (accountType)
@@ -785,16 +779,15 @@ namespace Nomledger
                this.mBo.SetControlAccount (this.mFrame.NominalLedgerAccountDetailControlAccountCheckBox.Checked);
                this.mBo.SetCompressPostings (this.mFrame.NominalLedgerAccountDetailCompressPostingsCheckBox.Checked);
                BaseWrapper.ObjectID objectID = new BaseWrapper.ObjectID (this.mFrame.ServiceTypeAWVField.GetOidServiceTypeAWV ());
-               bool flag5 = false;
+               bool serviceTypeDone = false;
                try
                {
-                  BaseWrapper.ObjectID objectID2 = objectID;
-                  this.mBo.SetOidServiceTypeAWV (objectID2);
-                  flag5 = true;
+                  this.mBo.SetOidServiceTypeAWV (objectID);
+                  serviceTypeDone = true;
                }
                finally
                {
-                  if (!flag5)
+                  if (!serviceTypeDone)
                   {
                      objectID.Dispose ();
                   }
@@ -833,16 +826,15 @@ namespace Nomledger
                   this.mBo.ClearCurrencyDiffAccountGain ();
                }
                BaseWrapper.VString vString4 = new BaseWrapper.VString (this.mFrame.ShortNameSettingEdit.Text);
-               bool flag6 = false;
+               bool settingShortNameDone = false;
                try
                {
-                  BaseWrapper.VString vString5 = vString4;
-                  this.mBo.SetSettingShortName (vString5);
-                  flag6 = true;
+                  this.mBo.SetSettingShortName (vString4);
+                  settingShortNameDone = true;
                }
                finally
                {
-                  if (!flag6)
+                  if (!settingShortNameDone)
                   {
                      vString4.Dispose ();
                   }
@@ -857,16 +849,15 @@ namespace Nomledger
                   // stop leaves the old values on the object.
                   this.mBo.SetStopDate (this.mFrame.NominalLedgerAccountDetailStoppedFromVDateField.GetVDate ());
                   BaseWrapper.VString vString6 = new BaseWrapper.VString (this.mFrame.NominalLedgerAccountDetailStoppedCommentMemo.Text);
-                  bool flag7 = false;
+                  bool stopCommentDone = false;
                   try
                   {
-                     BaseWrapper.VString vString7 = vString6;
-                     this.mBo.SetStopComment (vString7);
-                     flag7 = true;
+                     this.mBo.SetStopComment (vString6);
+                     stopCommentDone = true;
                   }
                   finally
                   {
-                     if (!flag7)
+                     if (!stopCommentDone)
                      {
                         vString6.Dispose ();
                      }
@@ -902,16 +893,15 @@ namespace Nomledger
                }
                this.mBo.SetDescription (this.mFrame.NominalLedgerAccountDetailLanguageGrid.GetStrings ());
                BaseWrapper.VString vString8 = new BaseWrapper.VString (this.mFrame.NominalLedgerAccountDetailMemo.Text);
-               bool flag8 = false;
+               bool noteDone = false;
                try
                {
-                  BaseWrapper.VString aValueString = vString8;
-                  this.mBo.SetNote (aValueString);
-                  flag8 = true;
+                  this.mBo.SetNote (vString8);
+                  noteDone = true;
                }
                finally
                {
-                  if (!flag8)
+                  if (!noteDone)
                   {
                      vString8.Dispose ();
                   }
@@ -929,11 +919,10 @@ namespace Nomledger
                      this.mBo.SetSpecificItemSetting (ref specificItemSetting);
                   }
                   SpecificNLAccountCompanySetting specificNLAccountCompanySetting = new SpecificNLAccountCompanySetting (this.mBo.GetSpecificNLAccountCompanySetting ());
-                  bool flag9 = false;
+                  bool specificSettingDone = false;
                   try
                   {
-                     SpecificNLAccountCompanySetting specificNLAccountCompanySetting2 = specificNLAccountCompanySetting;
-                     specificNLAccountCompanySetting2.SetAnalysisCodes (this.mFrame.AnalysisFilterPanel1.GetAnalysisCodesStringList ());
+                     specificNLAccountCompanySetting.SetAnalysisCodes (this.mFrame.AnalysisFilterPanel1.GetAnalysisCodesStringList ());
                      // Closing the in-place editor first makes sure a value still being typed is
                      // in the cell before it is read.
                      this.mFrame.TransactionCodesGrid.HideInplaceEdit ();
@@ -948,19 +937,19 @@ namespace Nomledger
                         list.Add (analysisCodePreset);
                         selectedIndex++;
                      }
-                     specificNLAccountCompanySetting2.SetAnalysisPresets (list);
+                     specificNLAccountCompanySetting.SetAnalysisPresets (list);
                      VarCom10.NetHelpers.delVec<FrameworkWrapper.AnalysisCodePreset> (ref list);
                      // Reverses the +1 offset applied in FillData. Example: combo index 2 is saved
                      // as 1, and index 0 (empty entry) is saved as -1.
-                     specificNLAccountCompanySetting2.SetAllocationVia ((short)(this.mFrame.AllocationComboBox.SelectedIndex - 1));
-                     specificNLAccountCompanySetting2.SetMinimumLength ((short)this.mFrame.MinLengthNumberField.GetInt ());
-                     specificNLAccountCompanySetting2.SetAsOfCharacter ((short)this.mFrame.FromDigitNumberField.GetInt ());
-                     this.mBo.SetSpecificNLAccountCompanySetting (specificNLAccountCompanySetting2);
-                     flag9 = true;
+                     specificNLAccountCompanySetting.SetAllocationVia ((short)(this.mFrame.AllocationComboBox.SelectedIndex - 1));
+                     specificNLAccountCompanySetting.SetMinimumLength ((short)this.mFrame.MinLengthNumberField.GetInt ());
+                     specificNLAccountCompanySetting.SetAsOfCharacter ((short)this.mFrame.FromDigitNumberField.GetInt ());
+                     this.mBo.SetSpecificNLAccountCompanySetting (specificNLAccountCompanySetting);
+                     specificSettingDone = true;
                   }
                   finally
                   {
-                     if (!flag9)
+                     if (!specificSettingDone)
                      {
                         specificNLAccountCompanySetting.Dispose ();
                      }
@@ -973,41 +962,39 @@ namespace Nomledger
                   this.mBo.SetSpecificItemSetting (ref specificItemSetting2);
                }
                NLItemCompanySetting nLItemCompanySetting = new NLItemCompanySetting (this.mBo.GetNLItemCompanySetting ());
-               bool flag10 = false;
+               bool companySettingDone = false;
                try
                {
-                  NLItemCompanySetting nLItemCompanySetting2 = nLItemCompanySetting;
                   // Only indices above 0 are real companies, matching the 0 that FillData selects
                   // when none is set.
                   if (this.mFrame.RelatedCompanyComboBox.SelectedIndex > 0)
                   {
                      selectedIndex = this.mFrame.RelatedCompanyComboBox.SelectedIndex;
-                     nLItemCompanySetting2.SetRelatedCompany (this.mCompanyStringList.GetObject (ref selectedIndex));
+                     nLItemCompanySetting.SetRelatedCompany (this.mCompanyStringList.GetObject (ref selectedIndex));
                   }
                   else
                   {
-                     nLItemCompanySetting2.ClearRelatedCompany ();
+                     nLItemCompanySetting.ClearRelatedCompany ();
                   }
-                  nLItemCompanySetting2.SetFreeInput (this.mFrame.FreeInputCheckBox1.Checked);
-                  nLItemCompanySetting2.SetNLAccountOpenItem (this.mFrame.WithOpenItemCheckBox.Checked);
+                  nLItemCompanySetting.SetFreeInput (this.mFrame.FreeInputCheckBox1.Checked);
+                  nLItemCompanySetting.SetNLAccountOpenItem (this.mFrame.WithOpenItemCheckBox.Checked);
                   // The date is saved only when the panel is enabled. A locked or cleared panel
                   // writes an empty date and an empty financial-year id, so RetrieveData never
                   // keeps a stale date.
-                  if (nLItemCompanySetting2.GetNLAccountOpenItem () && this.mFrame.VTransactionDateFinancialYearPanel1.Enabled)
+                  if (nLItemCompanySetting.GetNLAccountOpenItem () && this.mFrame.VTransactionDateFinancialYearPanel1.Enabled)
                   {
-                     nLItemCompanySetting2.SetOIDateFrom (this.mFrame.VTransactionDateFinancialYearPanel1.GetDate ());
+                     nLItemCompanySetting.SetOIDateFrom (this.mFrame.VTransactionDateFinancialYearPanel1.GetDate ());
                      NomledgerWrapper.FinancialYear financialYear = null;
                      this.mFrame.VTransactionDateFinancialYearPanel1.GetFinancialYear (ref financialYear);
-                     bool flag11 = false;
+                     bool financialYearDone = false;
                      try
                      {
-                        NomledgerWrapper.FinancialYear financialYear2 = financialYear;
-                        nLItemCompanySetting2.SetOidOIFinancialYearFrom (financialYear2.GetObjectID ());
-                        flag11 = true;
+                        nLItemCompanySetting.SetOidOIFinancialYearFrom (financialYear.GetObjectID ());
+                        financialYearDone = true;
                      }
                      finally
                      {
-                        if (!flag11)
+                        if (!financialYearDone)
                         {
                            financialYear.Dispose ();
                         }
@@ -1016,8 +1003,8 @@ namespace Nomledger
                   }
                   else
                   {
-                     nLItemCompanySetting2.SetOIDateFrom (BaseWrapper.VDate.EMPTYDATE);
-                     nLItemCompanySetting2.SetOidOIFinancialYearFrom ("");
+                     nLItemCompanySetting.SetOIDateFrom (BaseWrapper.VDate.EMPTYDATE);
+                     nLItemCompanySetting.SetOidOIFinancialYearFrom ("");
                   }
                   // Only the XBRL pages that are currently shown are written back. Values on a
                   // hidden page keep what the business object already had.
@@ -1026,16 +1013,15 @@ namespace Nomledger
                      this.mBo.SetXBRLSplit (this.mFrame.XBRLUpperAssetLiabilitySplitCheckBox.Checked);
                      this.mBo.SetXBRLDurationUpTo1 ((short)this.mFrame.XBRLUpperAssetLiabilityDuration1NumberField.GetInt ());
                      BaseWrapper.VString vString9 = new BaseWrapper.VString (this.mFrame.XBRLUpperAssetLiabilityAccount1Edit.Text);
-                     bool flag12 = false;
+                     bool upperDuration1AccountDone = false;
                      try
                      {
-                        BaseWrapper.VString vString10 = vString9;
-                        this.mBo.SetXBRLDurationAccount1 (vString10);
-                        flag12 = true;
+                        this.mBo.SetXBRLDurationAccount1 (vString9);
+                        upperDuration1AccountDone = true;
                      }
                      finally
                      {
-                        if (!flag12)
+                        if (!upperDuration1AccountDone)
                         {
                            vString9.Dispose ();
                         }
@@ -1043,16 +1029,15 @@ namespace Nomledger
                      vString9.Dispose ();
                      this.mBo.SetXBRLDurationUpTo2 ((short)this.mFrame.XBRLUpperAssetLiabilityDuration2NumberField.GetInt ());
                      BaseWrapper.VString vString11 = new BaseWrapper.VString (this.mFrame.XBRLUpperAssetLiabilityAccount2Edit.Text);
-                     bool flag13 = false;
+                     bool upperDuration2AccountDone = false;
                      try
                      {
-                        BaseWrapper.VString vString12 = vString11;
-                        this.mBo.SetXBRLDurationAccount2 (vString12);
-                        flag13 = true;
+                        this.mBo.SetXBRLDurationAccount2 (vString11);
+                        upperDuration2AccountDone = true;
                      }
                      finally
                      {
-                        if (!flag13)
+                        if (!upperDuration2AccountDone)
                         {
                            vString11.Dispose ();
                         }
@@ -1060,32 +1045,30 @@ namespace Nomledger
                      vString11.Dispose ();
                      this.mBo.SetXBRLDurationUpTo3 ((short)this.mFrame.XBRLUpperAssetLiabilityDuration3NumberField.GetInt ());
                      BaseWrapper.VString vString13 = new BaseWrapper.VString (this.mFrame.XBRLUpperAssetLiabilityAccount3Edit.Text);
-                     bool flag14 = false;
+                     bool upperDuration3AccountDone = false;
                      try
                      {
-                        BaseWrapper.VString vString14 = vString13;
-                        this.mBo.SetXBRLDurationAccount3 (vString14);
-                        flag14 = true;
+                        this.mBo.SetXBRLDurationAccount3 (vString13);
+                        upperDuration3AccountDone = true;
                      }
                      finally
                      {
-                        if (!flag14)
+                        if (!upperDuration3AccountDone)
                         {
                            vString13.Dispose ();
                         }
                      }
                      vString13.Dispose ();
                      BaseWrapper.VString vString15 = new BaseWrapper.VString (this.mFrame.XBRLUpperAssetLiabilityLongerAccountEdit.Text);
-                     bool flag15 = false;
+                     bool upperLongerDurationAccountDone = false;
                      try
                      {
-                        BaseWrapper.VString vString16 = vString15;
-                        this.mBo.SetXBRLLongerDurationAccount (vString16);
-                        flag15 = true;
+                        this.mBo.SetXBRLLongerDurationAccount (vString15);
+                        upperLongerDurationAccountDone = true;
                      }
                      finally
                      {
-                        if (!flag15)
+                        if (!upperLongerDurationAccountDone)
                         {
                            vString15.Dispose ();
                         }
@@ -1106,97 +1089,92 @@ namespace Nomledger
                   // type is written only when that page is missing.
                   if (this.mFrame.LowerPageControl.TabPages.Contains (this.mFrame.XBRLLowerAssetLiabilityTabSheet))
                   {
-                     nLItemCompanySetting2.SetXBRLSplitType (this.mXBRLAssetLiabilitySplitTypeEnumStringList.GetEnum (this.mFrame.XBRLLowerAssetLiabilitySplitComboBox.SelectedIndex));
-                     nLItemCompanySetting2.SetXBRLDurationUpTo1 ((short)this.mFrame.XBRLLowerAssetLiabilityDuration1NumberField.GetInt ());
+                     nLItemCompanySetting.SetXBRLSplitType (this.mXBRLAssetLiabilitySplitTypeEnumStringList.GetEnum (this.mFrame.XBRLLowerAssetLiabilitySplitComboBox.SelectedIndex));
+                     nLItemCompanySetting.SetXBRLDurationUpTo1 ((short)this.mFrame.XBRLLowerAssetLiabilityDuration1NumberField.GetInt ());
                      BaseWrapper.VString vString17 = new BaseWrapper.VString (this.mFrame.XBRLLowerAssetLiabilityAccount1Edit.Text);
-                     bool flag16 = false;
+                     bool lowerDuration1AccountDone = false;
                      try
                      {
-                        BaseWrapper.VString vString18 = vString17;
-                        nLItemCompanySetting2.SetXBRLDurationAccount1 (vString18);
-                        flag16 = true;
+                        nLItemCompanySetting.SetXBRLDurationAccount1 (vString17);
+                        lowerDuration1AccountDone = true;
                      }
                      finally
                      {
-                        if (!flag16)
+                        if (!lowerDuration1AccountDone)
                         {
                            vString17.Dispose ();
                         }
                      }
                      vString17.Dispose ();
-                     nLItemCompanySetting2.SetXBRLDurationUpTo2 ((short)this.mFrame.XBRLLowerAssetLiabilityDuration2NumberField.GetInt ());
+                     nLItemCompanySetting.SetXBRLDurationUpTo2 ((short)this.mFrame.XBRLLowerAssetLiabilityDuration2NumberField.GetInt ());
                      BaseWrapper.VString vString19 = new BaseWrapper.VString (this.mFrame.XBRLLowerAssetLiabilityAccount2Edit.Text);
-                     bool flag17 = false;
+                     bool lowerDuration2AccountDone = false;
                      try
                      {
-                        BaseWrapper.VString vString20 = vString19;
-                        nLItemCompanySetting2.SetXBRLDurationAccount2 (vString20);
-                        flag17 = true;
+                        nLItemCompanySetting.SetXBRLDurationAccount2 (vString19);
+                        lowerDuration2AccountDone = true;
                      }
                      finally
                      {
-                        if (!flag17)
+                        if (!lowerDuration2AccountDone)
                         {
                            vString19.Dispose ();
                         }
                      }
                      vString19.Dispose ();
-                     nLItemCompanySetting2.SetXBRLDurationUpTo3 ((short)this.mFrame.XBRLLowerAssetLiabilityDuration3NumberField.GetInt ());
+                     nLItemCompanySetting.SetXBRLDurationUpTo3 ((short)this.mFrame.XBRLLowerAssetLiabilityDuration3NumberField.GetInt ());
                      BaseWrapper.VString vString21 = new BaseWrapper.VString (this.mFrame.XBRLLowerAssetLiabilityAccount3Edit.Text);
-                     bool flag18 = false;
+                     bool lowerDuration3AccountDone = false;
                      try
                      {
-                        BaseWrapper.VString vString22 = vString21;
-                        nLItemCompanySetting2.SetXBRLDurationAccount3 (vString22);
-                        flag18 = true;
+                        nLItemCompanySetting.SetXBRLDurationAccount3 (vString21);
+                        lowerDuration3AccountDone = true;
                      }
                      finally
                      {
-                        if (!flag18)
+                        if (!lowerDuration3AccountDone)
                         {
                            vString21.Dispose ();
                         }
                      }
                      vString21.Dispose ();
                      BaseWrapper.VString vString23 = new BaseWrapper.VString (this.mFrame.XBRLLowerAssetLiabilityLongerAccountEdit.Text);
-                     bool flag19 = false;
+                     bool lowerLongerDurationAccountDone = false;
                      try
                      {
-                        BaseWrapper.VString vString24 = vString23;
-                        nLItemCompanySetting2.SetXBRLLongerDurationAccount (vString24);
-                        flag19 = true;
+                        nLItemCompanySetting.SetXBRLLongerDurationAccount (vString23);
+                        lowerLongerDurationAccountDone = true;
                      }
                      finally
                      {
-                        if (!flag19)
+                        if (!lowerLongerDurationAccountDone)
                         {
                            vString23.Dispose ();
                         }
                      }
                      vString23.Dispose ();
-                     nLItemCompanySetting2.SetXBRLRegrouping (this.mXBRLAssetLiabilitySplitTypeEnumStringList.GetEnum (this.mFrame.XBRLLowerAssetLiabilityShowSeparatelyComboBox.SelectedIndex));
+                     nLItemCompanySetting.SetXBRLRegrouping (this.mXBRLAssetLiabilitySplitTypeEnumStringList.GetEnum (this.mFrame.XBRLLowerAssetLiabilityShowSeparatelyComboBox.SelectedIndex));
                   }
                   else if (this.mFrame.LowerPageControl.TabPages.Contains (this.mFrame.XBRLLowerExpenseRevenueTabSheet))
                   {
-                     nLItemCompanySetting2.SetXBRLSplitType (this.mXBRLExpenseRevenueSplitTypeEnumStringList.GetEnum (this.mFrame.XBRLLowerExpenseRevenueSplitComboBox.SelectedIndex));
+                     nLItemCompanySetting.SetXBRLSplitType (this.mXBRLExpenseRevenueSplitTypeEnumStringList.GetEnum (this.mFrame.XBRLLowerExpenseRevenueSplitComboBox.SelectedIndex));
                   }
                   // Stored before the medium item is changed. The tax code change goes through its
                   // own copy.
-                  this.mBo.SetNLItemCompanySetting (nLItemCompanySetting2);
+                  this.mBo.SetNLItemCompanySetting (nLItemCompanySetting);
                   NominalLedgerItemMedium nominalLedgerItemMedium = new NominalLedgerItemMedium (this.mBo.GetNominalLedgerItemMedium ());
-                  bool flag20 = false;
+                  bool itemMediumDone = false;
                   try
                   {
-                     NominalLedgerItemMedium nominalLedgerItemMedium2 = nominalLedgerItemMedium;
                      selectedIndex = this.mFrame.TaxCodeShortComboBox.SelectedIndex;
                      // Assumes the tax combo has a valid selection. CheckCompany forces index 0
                      // and FillData falls back to 0 on failure, so there is normally an entry
                      // here.
-                     nominalLedgerItemMedium2.SetOidTaxCodeShort (this.mTaxCodeStringList.GetObject (ref selectedIndex).GetObjectID ());
-                     this.mBo.SetNominalLedgerItemMedium (nominalLedgerItemMedium2);
+                     nominalLedgerItemMedium.SetOidTaxCodeShort (this.mTaxCodeStringList.GetObject (ref selectedIndex).GetObjectID ());
+                     this.mBo.SetNominalLedgerItemMedium (nominalLedgerItemMedium);
                      NomledgerWrapper.NominalLedgerItemMedium nominalLedgerItemMedium3 = null;
                      this.mFrame.AssetOrGuVNominalLedgerItemMediumField.GetNominalLedgerItemMedium (ref nominalLedgerItemMedium3);
-                     bool flag21 = false;
+                     bool assetAccountDone = false;
                      try
                      {
                         // Index 0 stands for "no currency" (FillData also uses 0 when the account
@@ -1230,18 +1208,18 @@ namespace Nomledger
                         }
                         NomledgerWrapper.NominalLedgerItemMedium nominalLedgerItemMedium4 = null;
                         this.mFrame.LiabilityNominalLedgerItemMediumField.GetNominalLedgerItemMedium (ref nominalLedgerItemMedium4);
-                        bool flag22 = false;
+                        bool liabilityAccountDone = false;
                         try
                         {
                            // The same medium object is reused for the liability field by copying
                            // the liability selection into it. After this line it no longer holds
                            // the asset account, which was already stored above.
                            nominalLedgerItemMedium3.Assign (nominalLedgerItemMedium4);
-                           flag22 = true;
+                           liabilityAccountDone = true;
                         }
                         finally
                         {
-                           if (!flag22)
+                           if (!liabilityAccountDone)
                            {
                               nominalLedgerItemMedium4.Dispose ();
                            }
@@ -1258,7 +1236,7 @@ namespace Nomledger
                         this.mBo.SetCorpCompany (this.mFrame.WinConsCompanyNumberField.GetInt ());
                         NominalLedgerItemShort nominalLedgerItemShort5 = null;
                         this.mFrame.AdjustmentAccountNominalLedgerItemShortField.GetNominalLedgerItemShort (ref nominalLedgerItemShort5);
-                        bool flag23 = false;
+                        bool adjustmentAccountDone = false;
                         try
                         {
                            // An IsNew short item means the field is empty. Otherwise the short
@@ -1271,67 +1249,66 @@ namespace Nomledger
                            else
                            {
                               NomledgerWrapper.NominalLedgerItemMedium nominalLedgerItemMedium5 = new NominalLedgerItemMedium (NominalLedgerItemMedium.GetNominalLedgerItemMedium (nominalLedgerItemShort5, this.mAccountingStateHelper.GetCompanyShort ()));
-                              bool flag24 = false;
+                              bool balanceCorrectAccountDone = false;
                               try
                               {
-                                 NomledgerWrapper.NominalLedgerItemMedium nominalLedgerItemMedium6 = nominalLedgerItemMedium5;
-                                 this.mBo.SetNominalBalanceCorrectAccount (nominalLedgerItemMedium6);
-                                 flag24 = true;
+                                 this.mBo.SetNominalBalanceCorrectAccount (nominalLedgerItemMedium5);
+                                 balanceCorrectAccountDone = true;
                               }
                               finally
                               {
-                                 if (!flag24)
+                                 if (!balanceCorrectAccountDone)
                                  {
                                     nominalLedgerItemMedium5.Dispose ();
                                  }
                               }
                               nominalLedgerItemMedium5.Dispose ();
                            }
-                           flag23 = true;
+                           adjustmentAccountDone = true;
                         }
                         finally
                         {
-                           if (!flag23)
+                           if (!adjustmentAccountDone)
                            {
                               nominalLedgerItemShort5.Dispose ();
                            }
                         }
                         nominalLedgerItemShort5.Dispose ();
-                        flag21 = true;
+                        assetAccountDone = true;
                      }
                      finally
                      {
-                        if (!flag21)
+                        if (!assetAccountDone)
                         {
                            nominalLedgerItemMedium3.Dispose ();
                         }
                      }
                      nominalLedgerItemMedium3.Dispose ();
-                     flag20 = true;
+                     itemMediumDone = true;
                   }
                   finally
                   {
-                     if (!flag20)
+                     if (!itemMediumDone)
                      {
                         nominalLedgerItemMedium.Dispose ();
                      }
                   }
                   nominalLedgerItemMedium.Dispose ();
-                  flag10 = true;
+                  companySettingDone = true;
                }
                finally
                {
-                  if (!flag10)
+                  if (!companySettingDone)
                   {
                      nLItemCompanySetting.Dispose ();
                   }
                }
                nLItemCompanySetting.Dispose ();
-               flag4 = true;
+               itemShortDone = true;
             }
             finally
             {
-               if (!flag4)
+               if (!itemShortDone)
                {
                   nominalLedgerItemShort3.Dispose ();
                }
@@ -1612,7 +1589,7 @@ namespace Nomledger
          if (!this.mDocumentController.IsInUpdate ())
          {
             Guard guard = new Guard (this.mDocumentController);
-            bool flag = false;
+            bool guardDone = false;
             try
             {
                int selectedIndex = this.mFrame.NominalLedgerAccountDetailAccountGroupComboBox.SelectedIndex;
@@ -1732,11 +1709,11 @@ namespace Nomledger
                   }
                }
                this.UpdateActions ();
-               flag = true;
+               guardDone = true;
             }
             finally
             {
-               if (!flag)
+               if (!guardDone)
                {
                   guard.Dispose ();
                }
@@ -2073,41 +2050,40 @@ namespace Nomledger
                   // the dialog can offer this account as a choice under its current code before it
                   // is saved.
                   NominalLedgerItem nominalLedgerItem = new NominalLedgerItem (this.mBo);
-                  bool flag = false;
+                  bool itemDone = false;
                   try
                   {
-                     NominalLedgerItem nominalLedgerItem2 = nominalLedgerItem;
                      BaseWrapper.VString vString = new BaseWrapper.VString (this.mFrame.NominalLedgerAccountDetailCodeEdit.Text);
-                     bool flag2 = false;
+                     bool codeDone = false;
                      try
                      {
-                        nominalLedgerItem2.SetCode (vString);
-                        flag2 = true;
+                        nominalLedgerItem.SetCode (vString);
+                        codeDone = true;
                      }
                      finally
                      {
-                        if (!flag2)
+                        if (!codeDone)
                         {
                            vString.Dispose ();
                         }
                      }
                      vString.Dispose ();
                      BaseWrapper.VString vString2 = new BaseWrapper.VString (this.mFrame.NominalLedgerAccountDetailShortNameEdit.Text);
-                     bool flag3 = false;
+                     bool shortNameDone = false;
                      try
                      {
-                        nominalLedgerItem2.SetShortName (vString2);
-                        flag3 = true;
+                        nominalLedgerItem.SetShortName (vString2);
+                        shortNameDone = true;
                      }
                      finally
                      {
-                        if (!flag3)
+                        if (!shortNameDone)
                         {
                            vString2.Dispose ();
                         }
                      }
                      vString2.Dispose ();
-                     DialogResult dialogResult = this.GetSelectAccountForm ().ShowAccounts (this.mFrame.DiscountAccountEditPanel.Text, this.mDataSource.GetSelectedData ().mNominalLedger, new NominalLedgerItemShort (nominalLedgerItem2), showForced);
+                     DialogResult dialogResult = this.GetSelectAccountForm ().ShowAccounts (this.mFrame.DiscountAccountEditPanel.Text, this.mDataSource.GetSelectedData ().mNominalLedger, new NominalLedgerItemShort (nominalLedgerItem), showForced);
                      if (dialogResult == DialogResult.OK && this.GetSelectAccountForm ().GetSelectedAccount () != null)
                      {
                         discountAccount = null;
@@ -2146,23 +2122,23 @@ namespace Nomledger
                         if (this.mDiscountAccount.IsNew ())
                         {
                            this.mFrame.DiscountAccountEditPanel.Text = this.mFrame.NominalLedgerAccountDetailCodeEdit.Text;
-                           flag = true;
+                           itemDone = true;
                         }
                         else
                         {
                            this.mFrame.DiscountAccountEditPanel.Text = this.mDiscountAccount.GetCode ().ToString ();
-                           flag = true;
+                           itemDone = true;
                         }
                      }
                      else
                      {
                         this.mFrame.DiscountAccountEditPanel.Text = "";
-                        flag = true;
+                        itemDone = true;
                      }
                   }
                   finally
                   {
-                     if (!flag)
+                     if (!itemDone)
                      {
                         nominalLedgerItem.Dispose ();
                      }
@@ -2195,41 +2171,40 @@ namespace Nomledger
                if (!string.IsNullOrEmpty (this.mFrame.AdjustmentAccountEditPanel.Text) || showForced)
                {
                   NominalLedgerItem nominalLedgerItem = new NominalLedgerItem (this.mBo);
-                  bool flag = false;
+                  bool itemDone = false;
                   try
                   {
-                     NominalLedgerItem nominalLedgerItem2 = nominalLedgerItem;
                      BaseWrapper.VString vString = new BaseWrapper.VString (this.mFrame.NominalLedgerAccountDetailCodeEdit.Text);
-                     bool flag2 = false;
+                     bool codeDone = false;
                      try
                      {
-                        nominalLedgerItem2.SetCode (vString);
-                        flag2 = true;
+                        nominalLedgerItem.SetCode (vString);
+                        codeDone = true;
                      }
                      finally
                      {
-                        if (!flag2)
+                        if (!codeDone)
                         {
                            vString.Dispose ();
                         }
                      }
                      vString.Dispose ();
                      BaseWrapper.VString vString2 = new BaseWrapper.VString (this.mFrame.NominalLedgerAccountDetailShortNameEdit.Text);
-                     bool flag3 = false;
+                     bool shortNameDone = false;
                      try
                      {
-                        nominalLedgerItem2.SetShortName (vString2);
-                        flag3 = true;
+                        nominalLedgerItem.SetShortName (vString2);
+                        shortNameDone = true;
                      }
                      finally
                      {
-                        if (!flag3)
+                        if (!shortNameDone)
                         {
                            vString2.Dispose ();
                         }
                      }
                      vString2.Dispose ();
-                     DialogResult dialogResult = this.GetSelectAccountForm ().ShowAccounts (this.mFrame.AdjustmentAccountEditPanel.Text, this.mDataSource.GetSelectedData ().mNominalLedger, new NominalLedgerItemShort (nominalLedgerItem2), showForced);
+                     DialogResult dialogResult = this.GetSelectAccountForm ().ShowAccounts (this.mFrame.AdjustmentAccountEditPanel.Text, this.mDataSource.GetSelectedData ().mNominalLedger, new NominalLedgerItemShort (nominalLedgerItem), showForced);
                      if (dialogResult == DialogResult.OK && this.GetSelectAccountForm ().GetSelectedAccount () != null)
                      {
                         itemShort = null;
@@ -2262,23 +2237,23 @@ namespace Nomledger
                         if (this.mAdjustmentAccount.IsNew ())
                         {
                            this.mFrame.AdjustmentAccountEditPanel.Text = this.mFrame.NominalLedgerAccountDetailCodeEdit.Text;
-                           flag = true;
+                           itemDone = true;
                         }
                         else
                         {
                            this.mFrame.AdjustmentAccountEditPanel.Text = this.mAdjustmentAccount.GetCode ().ToString ();
-                           flag = true;
+                           itemDone = true;
                         }
                      }
                      else
                      {
                         this.mFrame.AdjustmentAccountEditPanel.Text = "";
-                        flag = true;
+                        itemDone = true;
                      }
                   }
                   finally
                   {
-                     if (!flag)
+                     if (!itemDone)
                      {
                         nominalLedgerItem.Dispose ();
                      }
@@ -2309,41 +2284,40 @@ namespace Nomledger
                if (!string.IsNullOrEmpty (this.mFrame.CurrencyDiffAccountLossEditPanel.Text) || showForced)
                {
                   NominalLedgerItem nominalLedgerItem = new NominalLedgerItem (this.mBo);
-                  bool flag = false;
+                  bool itemDone = false;
                   try
                   {
-                     NominalLedgerItem nominalLedgerItem2 = nominalLedgerItem;
                      BaseWrapper.VString vString = new BaseWrapper.VString (this.mFrame.NominalLedgerAccountDetailCodeEdit.Text);
-                     bool flag2 = false;
+                     bool codeDone = false;
                      try
                      {
-                        nominalLedgerItem2.SetCode (vString);
-                        flag2 = true;
+                        nominalLedgerItem.SetCode (vString);
+                        codeDone = true;
                      }
                      finally
                      {
-                        if (!flag2)
+                        if (!codeDone)
                         {
                            vString.Dispose ();
                         }
                      }
                      vString.Dispose ();
                      BaseWrapper.VString vString2 = new BaseWrapper.VString (this.mFrame.NominalLedgerAccountDetailShortNameEdit.Text);
-                     bool flag3 = false;
+                     bool shortNameDone = false;
                      try
                      {
-                        nominalLedgerItem2.SetShortName (vString2);
-                        flag3 = true;
+                        nominalLedgerItem.SetShortName (vString2);
+                        shortNameDone = true;
                      }
                      finally
                      {
-                        if (!flag3)
+                        if (!shortNameDone)
                         {
                            vString2.Dispose ();
                         }
                      }
                      vString2.Dispose ();
-                     DialogResult dialogResult = this.GetSelectAccountForm ().ShowAccounts (this.mFrame.CurrencyDiffAccountLossEditPanel.Text, this.mDataSource.GetSelectedData ().mNominalLedger, new NominalLedgerItemShort (nominalLedgerItem2), showForced);
+                     DialogResult dialogResult = this.GetSelectAccountForm ().ShowAccounts (this.mFrame.CurrencyDiffAccountLossEditPanel.Text, this.mDataSource.GetSelectedData ().mNominalLedger, new NominalLedgerItemShort (nominalLedgerItem), showForced);
                      if (dialogResult == DialogResult.OK && this.GetSelectAccountForm ().GetSelectedAccount () != null)
                      {
                         itemShort = null;
@@ -2376,23 +2350,23 @@ namespace Nomledger
                         if (this.mCurrencyDiffAccountLoss.IsNew ())
                         {
                            this.mFrame.CurrencyDiffAccountLossEditPanel.Text = this.mFrame.NominalLedgerAccountDetailCodeEdit.Text;
-                           flag = true;
+                           itemDone = true;
                         }
                         else
                         {
                            this.mFrame.CurrencyDiffAccountLossEditPanel.Text = this.mCurrencyDiffAccountLoss.GetCode ().ToString ();
-                           flag = true;
+                           itemDone = true;
                         }
                      }
                      else
                      {
                         this.mFrame.CurrencyDiffAccountLossEditPanel.Text = "";
-                        flag = true;
+                        itemDone = true;
                      }
                   }
                   finally
                   {
-                     if (!flag)
+                     if (!itemDone)
                      {
                         nominalLedgerItem.Dispose ();
                      }
@@ -2423,41 +2397,40 @@ namespace Nomledger
                if (!string.IsNullOrEmpty (this.mFrame.CurrencyDiffAccountGainEditPanel.Text) || showForced)
                {
                   NominalLedgerItem nominalLedgerItem = new NominalLedgerItem (this.mBo);
-                  bool flag = false;
+                  bool itemDone = false;
                   try
                   {
-                     NominalLedgerItem nominalLedgerItem2 = nominalLedgerItem;
                      BaseWrapper.VString vString = new BaseWrapper.VString (this.mFrame.NominalLedgerAccountDetailCodeEdit.Text);
-                     bool flag2 = false;
+                     bool codeDone = false;
                      try
                      {
-                        nominalLedgerItem2.SetCode (vString);
-                        flag2 = true;
+                        nominalLedgerItem.SetCode (vString);
+                        codeDone = true;
                      }
                      finally
                      {
-                        if (!flag2)
+                        if (!codeDone)
                         {
                            vString.Dispose ();
                         }
                      }
                      vString.Dispose ();
                      BaseWrapper.VString vString2 = new BaseWrapper.VString (this.mFrame.NominalLedgerAccountDetailShortNameEdit.Text);
-                     bool flag3 = false;
+                     bool shortNameDone = false;
                      try
                      {
-                        nominalLedgerItem2.SetShortName (vString2);
-                        flag3 = true;
+                        nominalLedgerItem.SetShortName (vString2);
+                        shortNameDone = true;
                      }
                      finally
                      {
-                        if (!flag3)
+                        if (!shortNameDone)
                         {
                            vString2.Dispose ();
                         }
                      }
                      vString2.Dispose ();
-                     DialogResult dialogResult = this.GetSelectAccountForm ().ShowAccounts (this.mFrame.CurrencyDiffAccountGainEditPanel.Text, this.mDataSource.GetSelectedData ().mNominalLedger, new NominalLedgerItemShort (nominalLedgerItem2), showForced);
+                     DialogResult dialogResult = this.GetSelectAccountForm ().ShowAccounts (this.mFrame.CurrencyDiffAccountGainEditPanel.Text, this.mDataSource.GetSelectedData ().mNominalLedger, new NominalLedgerItemShort (nominalLedgerItem), showForced);
                      if (dialogResult == DialogResult.OK && this.GetSelectAccountForm ().GetSelectedAccount () != null)
                      {
                         itemShort = null;
@@ -2490,23 +2463,23 @@ namespace Nomledger
                         if (this.mCurrencyDiffAccountGain.IsNew ())
                         {
                            this.mFrame.CurrencyDiffAccountGainEditPanel.Text = this.mFrame.NominalLedgerAccountDetailCodeEdit.Text;
-                           flag = true;
+                           itemDone = true;
                         }
                         else
                         {
                            this.mFrame.CurrencyDiffAccountGainEditPanel.Text = this.mCurrencyDiffAccountGain.GetCode ().ToString ();
-                           flag = true;
+                           itemDone = true;
                         }
                      }
                      else
                      {
                         this.mFrame.CurrencyDiffAccountGainEditPanel.Text = "";
-                        flag = true;
+                        itemDone = true;
                      }
                   }
                   finally
                   {
-                     if (!flag)
+                     if (!itemDone)
                      {
                         nominalLedgerItem.Dispose ();
                      }
@@ -2531,7 +2504,7 @@ namespace Nomledger
       {
          Guard guard = null;
          Guard guard2 = new Guard (this.mDocumentController);
-         bool flag = false;
+         bool guardDone = false;
          try
          {
             guard = guard2;
@@ -2562,21 +2535,21 @@ namespace Nomledger
             // self-referencing link takes the new code.
             if (this.mCurrencyDiffAccountGain == null)
             {
-               flag = true;
+               guardDone = true;
             }
             else if (!this.mCurrencyDiffAccountGain.IsNew ())
             {
-               flag = true;
+               guardDone = true;
             }
             else
             {
                this.mFrame.CurrencyDiffAccountGainEditPanel.Text = this.mFrame.NominalLedgerAccountDetailCodeEdit.Text;
-               flag = true;
+               guardDone = true;
             }
          }
          finally
          {
-            if (!flag)
+            if (!guardDone)
             {
                guard2.Dispose ();
             }
@@ -2648,29 +2621,29 @@ namespace Nomledger
             if (this.mFrame.WithOpenItemCheckBox.Checked && this.mBo.IsUsed ())
             {
                NomledgerWrapper.NLItemCompanySetting nLItemCompanySetting = new NomledgerWrapper.NLItemCompanySetting (this.mBo.GetNLItemCompanySetting ());
-               bool flag = false;
+               bool settingDone = false;
                try
                {
                   BaseWrapper.VDate vDate = new BaseWrapper.VDate ();
-                  bool flag2 = false;
+                  bool dateDone = false;
                   try
                   {
                      this.mFrame.VTransactionDateFinancialYearPanel1.SetDate (vDate);
-                     flag2 = true;
+                     dateDone = true;
                   }
                   finally
                   {
-                     if (!flag2)
+                     if (!dateDone)
                      {
                         vDate.Dispose ();
                      }
                   }
                   vDate.Dispose ();
-                  flag = true;
+                  settingDone = true;
                }
                finally
                {
-                  if (!flag)
+                  if (!settingDone)
                   {
                      nLItemCompanySetting.Dispose ();
                   }
@@ -2703,10 +2676,10 @@ namespace Nomledger
          this.EnableSave ();
          // Index 0 is the empty first entry built in CheckCompany. Any higher index is a real
          // allocation source, so only then do the length and start-position fields apply.
-         bool flag = this.mFrame.AllocationComboBox.SelectedIndex > 0;
-         this.EnableControl (this.mFrame.MinLengthNumberField, flag);
-         this.EnableControl (this.mFrame.FromDigitNumberField, flag);
-         if (!flag)
+         bool allocationSelected = this.mFrame.AllocationComboBox.SelectedIndex > 0;
+         this.EnableControl (this.mFrame.MinLengthNumberField, allocationSelected);
+         this.EnableControl (this.mFrame.FromDigitNumberField, allocationSelected);
+         if (!allocationSelected)
          {
             this.mFrame.MinLengthNumberField.Text = "";
             this.mFrame.FromDigitNumberField.Text = "";
@@ -2999,7 +2972,7 @@ namespace Nomledger
             this.mFrame.AnalysisFilterPanel1.SetAnalysisCodeCategory (FrameworkWrapper.AnalysisCodeCategoryEnum.acCATEGORY0);
             this.mSetupExists = true;
             FinanceSetupShort financeSetupShort2 = new NomledgerWrapper.FinanceSetupShort ();
-            bool flag = false;
+            bool setupDone = false;
             try
             {
                financeSetupShort = financeSetupShort2;
@@ -3018,12 +2991,11 @@ namespace Nomledger
                   this.mDocumentController.ShowException (vException);
                }
                NominalAccountFilter nominalAccountFilter = new NominalAccountFilter ();
-               bool flag2 = false;
+               bool filterDone = false;
                try
                {
-                  NominalAccountFilter nominalAccountFilter2 = nominalAccountFilter;
-                  nominalAccountFilter2.SetType (NomledgerWrapper.AccountTypeEnum.atLiability);
-                  this.mFrame.LiabilityNominalLedgerItemMediumField.SetNominalAccountFilter (nominalAccountFilter2);
+                  nominalAccountFilter.SetType (NomledgerWrapper.AccountTypeEnum.atLiability);
+                  this.mFrame.LiabilityNominalLedgerItemMediumField.SetNominalAccountFilter (nominalAccountFilter);
                   IDisposable disposable3 = this.mCurrencyStringList;
                   if (disposable3 != null)
                   {
@@ -3045,21 +3017,21 @@ namespace Nomledger
                   // company. Index 0 stands for no related company.
                   this.mCompanyStringList.RemoveVObject (currentCompany);
                   this.mFrame.RelatedCompanyComboBox.VItems = this.mCompanyStringList;
-                  flag2 = true;
+                  filterDone = true;
                }
                finally
                {
-                  if (!flag2)
+                  if (!filterDone)
                   {
                      nominalAccountFilter.Dispose ();
                   }
                }
                nominalAccountFilter.Dispose ();
-               flag = true;
+               setupDone = true;
             }
             finally
             {
-               if (!flag)
+               if (!setupDone)
                {
                   financeSetupShort2.Dispose ();
                }
