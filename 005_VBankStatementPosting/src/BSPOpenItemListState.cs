@@ -793,13 +793,13 @@ mDataSource.GetSelected().GetCurrency(), (bankStatementAmount < 0), false, true,
                                 // this, the user would have to type the sign for credit items.
                                 if (open < 0)
                                 {
-                                    using (VFixed result2 = new VFixed(settleAmount))
+                                    using (VFixed enteredSettle = new VFixed(settleAmount))
                                     {
-                                        if (result2 > 0)
+                                        if (enteredSettle > 0)
                                         {
-                                            using (VFixed result4 = new VFixed(settleAmount))
+                                            using (VFixed positiveSettle = new VFixed(settleAmount))
                                             {
-                                                settleAmount.op_Assign(-result4);
+                                                settleAmount.op_Assign(-positiveSettle);
                                                 value = "-" + value;
                                             }
                                         }
@@ -843,13 +843,13 @@ mDataSource.GetSelected().GetCurrency(), (bankStatementAmount < 0), false, true,
                                 // ones, comparing against the base open amount.
                                 if (open < 0)
                                 {
-                                    using (VFixed result2 = new VFixed(settleAmount))
+                                    using (VFixed enteredSettle = new VFixed(settleAmount))
                                     {
-                                        if (result2 > 0)
+                                        if (enteredSettle > 0)
                                         {
-                                            using (VFixed result4 = new VFixed(settleAmount))
+                                            using (VFixed positiveSettle = new VFixed(settleAmount))
                                             {
-                                                settleAmount.op_Assign(-result4);
+                                                settleAmount.op_Assign(-positiveSettle);
                                                 value = "-" + value;
                                             }
                                         }
@@ -884,13 +884,13 @@ mDataSource.GetSelected().GetCurrency(), (bankStatementAmount < 0), false, true,
                                 {
                                     if (open < 0)
                                     {
-                                        using (VFixed result4 = new VFixed(discountAmount))
+                                        using (VFixed enteredDiscount = new VFixed(discountAmount))
                                         {
-                                            if (result4 > 0)
+                                            if (enteredDiscount > 0)
                                             {
-                                                using (VFixed result5 = new VFixed(discountAmount))
+                                                using (VFixed positiveDiscount = new VFixed(discountAmount))
                                                 {
-                                                    discountAmount.op_Assign(-result5);
+                                                    discountAmount.op_Assign(-positiveDiscount);
                                                     value = "-" + value;
                                                 }
                                             }
@@ -900,11 +900,11 @@ mDataSource.GetSelected().GetCurrency(), (bankStatementAmount < 0), false, true,
                                     // A discount larger in size than the settlement amount is
                                     // capped to the settlement amount. For example, a discount of
                                     // 100 against a settlement of 80 becomes 80.
-                                    using (VFixed result3 = new VFixed(settleAmount.abs()))
+                                    using (VFixed settleSize = new VFixed(settleAmount.abs()))
                                     {
-                                        using (VFixed result4 = new VFixed(discountAmount.abs()))
+                                        using (VFixed discountSize = new VFixed(discountAmount.abs()))
                                         {
-                                            if (result4 > result3)
+                                            if (discountSize > settleSize)
                                             {
                                                 discountAmount.op_Assign(settleAmount);
                                             }
@@ -939,11 +939,11 @@ mDataSource.GetSelected().GetCurrency(), (bankStatementAmount < 0), false, true,
                                     // a settlement of 95, the settlement becomes 92.
                                     if (discountAmount != old && ok)
                                     {
-                                        using (VFixed result1 = new VFixed(discountAmount))
+                                        using (VFixed newDiscount = new VFixed(discountAmount))
                                         {
-                                            using (VFixed result2 = new VFixed(old))
+                                            using (VFixed oldDiscount = new VFixed(old))
                                             {
-                                                using (VFixed difference = new VFixed(result2 - result1))
+                                                using (VFixed difference = new VFixed(oldDiscount - newDiscount))
                                                 {
                                                     using (VFixed setSettlePlus = new VFixed(pao.GetForeignSettlementAmount()))
                                                     {
@@ -982,13 +982,13 @@ mDataSource.GetSelected().GetCurrency(), (bankStatementAmount < 0), false, true,
                                 {
                                     if (open < 0)
                                     {
-                                        using (VFixed result2 = new VFixed(discountAmount))
+                                        using (VFixed enteredDiscount = new VFixed(discountAmount))
                                         {
-                                            if (result2 > 0)
+                                            if (enteredDiscount > 0)
                                             {
-                                                using (VFixed result3 = new VFixed(discountAmount))
+                                                using (VFixed positiveDiscount = new VFixed(discountAmount))
                                                 {
-                                                    discountAmount.op_Assign(-result3);
+                                                    discountAmount.op_Assign(-positiveDiscount);
                                                     value = "-" + value;
                                                 }
                                             }
@@ -997,11 +997,11 @@ mDataSource.GetSelected().GetCurrency(), (bankStatementAmount < 0), false, true,
 
                                     // Base discounts are capped against the base settlement amount
                                     // in the same way as foreign ones.
-                                    using (VFixed result2 = new VFixed(settleAmount.abs()))
+                                    using (VFixed settleSize = new VFixed(settleAmount.abs()))
                                     {
-                                        using (VFixed result3 = new VFixed(discountAmount.abs()))
+                                        using (VFixed discountSize = new VFixed(discountAmount.abs()))
                                         {
-                                            if (result3 > result2)
+                                            if (discountSize > settleSize)
                                             {
                                                 discountAmount.op_Assign(settleAmount);
                                             }
@@ -1021,11 +1021,11 @@ mDataSource.GetSelected().GetCurrency(), (bankStatementAmount < 0), false, true,
                                     // the base discount, just as in the foreign branch.
                                     if (discountAmount != old && ok)
                                     {
-                                        using (VFixed result1 = new VFixed(discountAmount))
+                                        using (VFixed newDiscount = new VFixed(discountAmount))
                                         {
-                                            using (VFixed result2 = new VFixed(old))
+                                            using (VFixed oldDiscount = new VFixed(old))
                                             {
-                                                using (VFixed difference = new VFixed(result2 - result1))
+                                                using (VFixed difference = new VFixed(oldDiscount - newDiscount))
                                                 {
                                                     using (VFixed setSettlePlus = new VFixed(pao.GetBaseSettlementAmount()))
                                                     {
@@ -1454,11 +1454,11 @@ mDataSource.GetSelected().GetCurrency(), (bankStatementAmount < 0), false, true,
                                 using (VFixed discountAmount = new VFixed(newOpenItems[newOpenItemCounter].GetOriginalCurrency().RoundAmount(discoutAmount)))
                                 {
                                     newOpenItems[newOpenItemCounter].SetForeignDiscountAmount(discountAmount, false);
-                                    using (VFixed result2 = new VFixed(discountAmount))
+                                    using (VFixed discount = new VFixed(discountAmount))
                                     {
-                                        using (VFixed result3 = new VFixed(checkOpenAmount))
+                                        using (VFixed open = new VFixed(checkOpenAmount))
                                         {
-                                            checkOpenAmount.op_Assign(result3 - result2);
+                                            checkOpenAmount.op_Assign(open - discount);
                                             newOpenItems[newOpenItemCounter].SetForeignSettlementAmount(checkOpenAmount, false);
                                         }
                                     }
@@ -1617,25 +1617,25 @@ mDataSource.GetSelected().GetCurrency(), (bankStatementAmount < 0), false, true,
                                 // an inverse rate of 1.1 they give 9.09 with two decimal places.
                                 if (conversionRate.IsInverseRate())
                                 {
-                                    using (VFixed result1 = new VFixed(conversionRate.GetRate()))
+                                    using (VFixed rate = new VFixed(conversionRate.GetRate()))
                                     {
-                                        using (VFixed result2 = new VFixed(mDataSource.GetSelected().GetCharges()))
+                                        using (VFixed charges = new VFixed(mDataSource.GetSelected().GetCharges()))
                                         {
-                                            decimal result3 = (result2 / result1).ToDecimal();
-                                            decimal result4 = mParent.GetBaseCurrency().RoundAmount(result3);
-                                            BaseCharges.op_Assign(result4);
+                                            decimal exactCharges = (charges / rate).ToDecimal();
+                                            decimal roundedCharges = mParent.GetBaseCurrency().RoundAmount(exactCharges);
+                                            BaseCharges.op_Assign(roundedCharges);
                                         }
                                     }
                                 }
                                 else
                                 {
-                                    using (VFixed result1 = new VFixed(conversionRate.GetRate()))
+                                    using (VFixed rate = new VFixed(conversionRate.GetRate()))
                                     {
-                                        using (VFixed result2 = new VFixed(mDataSource.GetSelected().GetCharges()))
+                                        using (VFixed charges = new VFixed(mDataSource.GetSelected().GetCharges()))
                                         {
-                                            decimal decimalval = (result2 * result1).ToDecimal();
-                                            decimal result4 = mParent.GetBaseCurrency().RoundAmount(decimalval);
-                                            BaseCharges.op_Assign(result4);
+                                            decimal decimalval = (charges * rate).ToDecimal();
+                                            decimal roundedCharges = mParent.GetBaseCurrency().RoundAmount(decimalval);
+                                            BaseCharges.op_Assign(roundedCharges);
                                         }
                                     }
                                 }
@@ -1664,11 +1664,11 @@ mDataSource.GetSelected().GetCurrency(), (bankStatementAmount < 0), false, true,
             using (Guard guard = new Guard(mDocumentController))
             {
                 mDataSource.GetSelected().SetBaseAmount(mFrame.StatementBaseAmountVNumberField.GetFixed());
-                using (VFixed result4 = new VFixed(mDataSource.GetSelected().GetForeignAmount()))
+                using (VFixed foreignAmount = new VFixed(mDataSource.GetSelected().GetForeignAmount()))
                 {
                     // A zero foreign amount cannot be divided into, so the rate is reset to a
                     // direct rate of 1 instead of being derived.
-                    if (result4 == 0)
+                    if (foreignAmount == 0)
                     {
                         using (VFixed ratValue = new VFixed(1))
                         {
@@ -1697,22 +1697,22 @@ mDataSource.GetSelected().GetCurrency(), (bankStatementAmount < 0), false, true,
                         // inverse rate.
                         if (conversionRate.IsInverseRate())
                         {
-                            using (VFixed result1 = new VFixed(mDataSource.GetSelected().GetBaseAmount()))
+                            using (VFixed baseValue = new VFixed(mDataSource.GetSelected().GetBaseAmount()))
                             {
-                                using (VFixed result2 = new VFixed(mDataSource.GetSelected().GetForeignAmount()))
+                                using (VFixed foreignValue = new VFixed(mDataSource.GetSelected().GetForeignAmount()))
                                 {
-                                    conversionRate.SetRate((result2 / result1).op_Subscript(9));
+                                    conversionRate.SetRate((foreignValue / baseValue).op_Subscript(9));
                                 }
                             }
                         }
 
                         else
                         {
-                            using (VFixed result2 = new VFixed(mDataSource.GetSelected().GetForeignAmount()))
+                            using (VFixed foreignValue = new VFixed(mDataSource.GetSelected().GetForeignAmount()))
                             {
-                                using (VFixed result1 = new VFixed(mDataSource.GetSelected().GetBaseAmount()))
+                                using (VFixed baseValue = new VFixed(mDataSource.GetSelected().GetBaseAmount()))
                                 {
-                                    conversionRate.SetRate((result1 / result2).op_Subscript(9));
+                                    conversionRate.SetRate((baseValue / foreignValue).op_Subscript(9));
                                 }
                             }
                         }
@@ -1749,16 +1749,16 @@ mDataSource.GetSelected().GetCurrency(), (bankStatementAmount < 0), false, true,
                         // base amounts never flip sign and never come from a division by zero.
                         if (rateCheck < 0)
                         {
-                            using (VFixed result2 = new VFixed(rate))
+                            using (VFixed negativeRate = new VFixed(rate))
                             {
-                                rate.op_Assign(result2 * -1);
+                                rate.op_Assign(negativeRate * -1);
                             }
                         }
                         else
                         {
-                            using (VFixed result3 = new VFixed(rate))
+                            using (VFixed rateValue = new VFixed(rate))
                             {
-                                if (result3 == 0)
+                                if (rateValue == 0)
                                 {
                                     rate.op_Assign(1);
                                 }
@@ -1788,45 +1788,45 @@ mDataSource.GetSelected().GetCurrency(), (bankStatementAmount < 0), false, true,
                                 // earlier.
                                 if (mDataSource.GetSelected().GetConversionRate().IsInverseRate())
                                 {
-                                    using (VFixed result1 = new VFixed(mDataSource.GetSelected().GetConversionRate().GetRate()))
+                                    using (VFixed currentRate = new VFixed(mDataSource.GetSelected().GetConversionRate().GetRate()))
                                     {
-                                        using (VFixed result2 = new VFixed(mDataSource.GetSelected().GetForeignAmount()))
+                                        using (VFixed foreignAmount = new VFixed(mDataSource.GetSelected().GetForeignAmount()))
                                         {
-                                            decimal result3 = (result2 / result1).ToDecimal();
-                                            decimal result4 = mParent.GetBaseCurrency().RoundAmount(result3);
-                                            baseAmount.op_Assign(result4);
+                                            decimal exactAmount = (foreignAmount / currentRate).ToDecimal();
+                                            decimal roundedAmount = mParent.GetBaseCurrency().RoundAmount(exactAmount);
+                                            baseAmount.op_Assign(roundedAmount);
                                         }
                                     }
 
-                                    using (VFixed result1 = new VFixed(mDataSource.GetSelected().GetConversionRate().GetRate()))
+                                    using (VFixed currentRate = new VFixed(mDataSource.GetSelected().GetConversionRate().GetRate()))
                                     {
-                                        using (VFixed result2 = new VFixed(mDataSource.GetSelected().GetCharges()))
+                                        using (VFixed charges = new VFixed(mDataSource.GetSelected().GetCharges()))
                                         {
-                                            decimal result3 = (result2 / result1).ToDecimal();
-                                            decimal result4 = mParent.GetBaseCurrency().RoundAmount(result3);
-                                            baseCharges.op_Assign(result4);
+                                            decimal exactCharges = (charges / currentRate).ToDecimal();
+                                            decimal roundedCharges = mParent.GetBaseCurrency().RoundAmount(exactCharges);
+                                            baseCharges.op_Assign(roundedCharges);
                                         }
                                     }
                                 }
                                 else
                                 {
-                                    using (VFixed result1 = new VFixed(mDataSource.GetSelected().GetConversionRate().GetRate()))
+                                    using (VFixed currentRate = new VFixed(mDataSource.GetSelected().GetConversionRate().GetRate()))
                                     {
-                                        using (VFixed result2 = new VFixed(mDataSource.GetSelected().GetForeignAmount()))
+                                        using (VFixed foreignAmount = new VFixed(mDataSource.GetSelected().GetForeignAmount()))
                                         {
-                                            decimal result3 = (result2 * result1).ToDecimal();
-                                            decimal result4 = mParent.GetBaseCurrency().RoundAmount(result3);
-                                            baseAmount.op_Assign(result4);
+                                            decimal exactAmount = (foreignAmount * currentRate).ToDecimal();
+                                            decimal roundedAmount = mParent.GetBaseCurrency().RoundAmount(exactAmount);
+                                            baseAmount.op_Assign(roundedAmount);
                                         }
                                     }
 
-                                    using (VFixed result1 = new VFixed(mDataSource.GetSelected().GetConversionRate().GetRate()))
+                                    using (VFixed currentRate = new VFixed(mDataSource.GetSelected().GetConversionRate().GetRate()))
                                     {
-                                        using (VFixed result2 = new VFixed(mDataSource.GetSelected().GetCharges()))
+                                        using (VFixed charges = new VFixed(mDataSource.GetSelected().GetCharges()))
                                         {
-                                            decimal result3 = (result2 * result1).ToDecimal();
-                                            decimal result4 = mParent.GetBaseCurrency().RoundAmount(result3);
-                                            baseCharges.op_Assign(result4);
+                                            decimal exactCharges = (charges * currentRate).ToDecimal();
+                                            decimal roundedCharges = mParent.GetBaseCurrency().RoundAmount(exactCharges);
+                                            baseCharges.op_Assign(roundedCharges);
                                         }
                                     }
                                 }
