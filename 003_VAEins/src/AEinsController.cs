@@ -62,59 +62,59 @@ namespace VAEins {
 		/// fields unset.
 		/// </summary>
 		private void DisposeMembers() {
-			IDisposable disposable6;
-			IDisposable disposable5;
-			IDisposable disposable4;
-			IDisposable disposable3;
-			IDisposable disposable2;
-			IDisposable disposable;
+			IDisposable plantSearchForm;
+			IDisposable reasonOfDeliveryList;
+			IDisposable adviceStateList;
+			IDisposable refusalList;
+			IDisposable occupationSearchForm;
+			IDisposable economicSectorList;
 			// The defaults dialog goes first; it was created with this controller and may still
 			// refer to it.
-			IDisposable disposable7 = mVorgabenA1OkCancelDialog;
-			if (disposable7 != null) {
-				disposable7.Dispose();
+			IDisposable defaultsDialog = mVorgabenA1OkCancelDialog;
+			if (defaultsDialog != null) {
+				defaultsDialog.Dispose();
 			}
-			disposable6 = (IDisposable)mTVPlantSearchForm;
-			if (disposable6 != null) {
-				disposable6.Dispose();
+			plantSearchForm = (IDisposable)mTVPlantSearchForm;
+			if (plantSearchForm != null) {
+				plantSearchForm.Dispose();
 			}
-			disposable5 = (IDisposable)mAEinsReasonOfDeliveryEnumStringList;
-			if (disposable5 != null) {
-				disposable5.Dispose();
+			reasonOfDeliveryList = (IDisposable)mAEinsReasonOfDeliveryEnumStringList;
+			if (reasonOfDeliveryList != null) {
+				reasonOfDeliveryList.Dispose();
 			}
-			disposable4 = (IDisposable)mAEinsAdviceStateEnumStringList;
-			if (disposable4 != null) {
-				disposable4.Dispose();
+			adviceStateList = (IDisposable)mAEinsAdviceStateEnumStringList;
+			if (adviceStateList != null) {
+				adviceStateList.Dispose();
 			}
 			// The refusal and economic-sector lists are cast with "as", so a list that does not
 			// implement IDisposable is skipped rather than causing an InvalidCastException.
-			disposable3 = mAEinsRefusalStringList as IDisposable;
-			if (disposable3 != null) {
-				disposable3.Dispose();
+			refusalList = mAEinsRefusalStringList as IDisposable;
+			if (refusalList != null) {
+				refusalList.Dispose();
 			}
-			disposable2 = (IDisposable)mVOccupationLongSearchForm;
-			if (disposable2 != null) {
-				disposable2.Dispose();
+			occupationSearchForm = (IDisposable)mVOccupationLongSearchForm;
+			if (occupationSearchForm != null) {
+				occupationSearchForm.Dispose();
 			}
-			disposable = mEconomicSectorStringList as IDisposable;
-			if (disposable != null) {
-				disposable.Dispose();
+			economicSectorList = mEconomicSectorStringList as IDisposable;
+			if (economicSectorList != null) {
+				economicSectorList.Dispose();
 			}
-			IDisposable disposable8 = (IDisposable)mTVHealthFundSearchForm;
-			if (disposable8 != null) {
-				disposable8.Dispose();
+			IDisposable healthFundSearchForm = (IDisposable)mTVHealthFundSearchForm;
+			if (healthFundSearchForm != null) {
+				healthFundSearchForm.Dispose();
 			}
-			IDisposable disposable9 = (IDisposable)mStateSearchForm;
-			if (disposable9 != null) {
-				disposable9.Dispose();
+			IDisposable stateSearchForm = (IDisposable)mStateSearchForm;
+			if (stateSearchForm != null) {
+				stateSearchForm.Dispose();
 			}
-			IDisposable disposable10 = (IDisposable)mPostalCodeSearchForm;
-			if (disposable10 != null) {
-				disposable10.Dispose();
+			IDisposable postalCodeSearchForm = (IDisposable)mPostalCodeSearchForm;
+			if (postalCodeSearchForm != null) {
+				postalCodeSearchForm.Dispose();
 			}
-			IDisposable disposable11 = (IDisposable)mVEmployeeSearchForm;
-			if (disposable11 != null) {
-				disposable11.Dispose();
+			IDisposable employeeSearchForm = (IDisposable)mVEmployeeSearchForm;
+			if (employeeSearchForm != null) {
+				employeeSearchForm.Dispose();
 			}
 		}
 
