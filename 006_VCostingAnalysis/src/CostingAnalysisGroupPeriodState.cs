@@ -49,7 +49,7 @@ namespace VCostingAnalysis
 			mKOSTENSTELLENHIERARCHIE = 5;
 			mDataSource = dataSource;
 			// Stays false if any step below throws. The finally block then disposes the partly
-			// built state, so the list state and controller registration are not leaked.
+			// built state, and with it the list state.
 			bool localSucceeded = false;
 			try
 			{
