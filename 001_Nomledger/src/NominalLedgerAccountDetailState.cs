@@ -2774,29 +2774,29 @@ namespace Nomledger
       
       public override void UpdateActions ()
       {
-         int num;
+         int assetOrLiability;
          if (this.mAccountTypeStringList.GetEnum (this.mFrame.NominalLedgerAccountDetailAccountTypeComboBox.SelectedIndex) != NomledgerWrapper.AccountTypeEnum.atLiability && this.mAccountTypeStringList.GetEnum (this.mFrame.NominalLedgerAccountDetailAccountTypeComboBox.SelectedIndex) != NomledgerWrapper.AccountTypeEnum.atAsset)
          {
-            num = 0;
+            assetOrLiability = 0;
          }
          else
          {
-            num = 1;
+            assetOrLiability = 1;
          }
-         bool flag = num != 0;
+         bool isAssetOrLiability = assetOrLiability != 0;
          int selectedIndex = this.mFrame.NominalLedgerAccountDetailAccountGroupComboBox.SelectedIndex;
-         int num2;
-         if (this.mNLITEStringList.GetEnum (selectedIndex) == NomledgerWrapper.NominalLedgerItemTypeEnum.nlSAMMLUNG && flag)
+         int aolVisible;
+         if (this.mNLITEStringList.GetEnum (selectedIndex) == NomledgerWrapper.NominalLedgerItemTypeEnum.nlSAMMLUNG && isAssetOrLiability)
          {
-            num2 = 1;
+            aolVisible = 1;
          }
          else
          {
-            num2 = 0;
+            aolVisible = 0;
          }
          // The switch-over box is shown only for the grouping type with an asset or liability
          // account type. Hiding it also unticks it.
-         this.mAOLVisible = (num2 != 0);
+         this.mAOLVisible = (aolVisible != 0);
          this.mFrame.AssetLiabilityCheckBox.Visible = this.mAOLVisible;
          this.mFrame.VLabel1.Visible = this.mAOLVisible;
          if (!this.mAOLVisible)
@@ -3065,8 +3065,8 @@ namespace Nomledger
          bool result;
          // Any non-empty consolidation company id marks the current company as a consolidation
          // company.
-         bool flag = this.mDocumentController.GetCurrentCompany ().OidConsolidationCompany != "";
-         result = flag;
+         bool hasConsolidationCompany = this.mDocumentController.GetCurrentCompany ().OidConsolidationCompany != "";
+         result = hasConsolidationCompany;
          return result;
       }
       
@@ -3078,17 +3078,17 @@ namespace Nomledger
             this.EnableControl (this.mFrame.LiabilityNominalLedgerItemMediumField, this.mSetupExists);
             this.EnableControl (this.mFrame.WinConsCompanyNumberField, true);
             int selectedIndex = this.mFrame.NominalLedgerAccountDetailAccountGroupComboBox.SelectedIndex;
-            int num;
+            int adjustmentEnabled;
             // The adjustment field needs both the grouping type and a finance setup.
             if (this.mNLITEStringList.GetEnum (selectedIndex) == NomledgerWrapper.NominalLedgerItemTypeEnum.nlSAMMLUNG && this.mSetupExists)
             {
-               num = 1;
+               adjustmentEnabled = 1;
             }
             else
             {
-               num = 0;
+               adjustmentEnabled = 0;
             }
-            this.EnableControl (this.mFrame.AdjustmentAccountNominalLedgerItemShortField, num != 0);
+            this.EnableControl (this.mFrame.AdjustmentAccountNominalLedgerItemShortField, adjustmentEnabled != 0);
          }
          else
          {
@@ -3100,16 +3100,16 @@ namespace Nomledger
             case NomledgerWrapper.AccountTypeEnum.atAsset:
             case NomledgerWrapper.AccountTypeEnum.atLiability:
             {
-               int num;
+               int adjustmentEnabled;
                if (this.mNLITEStringList.GetEnum (this.mFrame.NominalLedgerAccountDetailAccountGroupComboBox.SelectedIndex) == NomledgerWrapper.NominalLedgerItemTypeEnum.nlSAMMLUNG && this.mSetupExists)
                {
-                  num = 1;
+                  adjustmentEnabled = 1;
                }
                else
                {
-                  num = 0;
+                  adjustmentEnabled = 0;
                }
-               this.EnableControl (this.mFrame.AdjustmentAccountNominalLedgerItemShortField, num != 0);
+               this.EnableControl (this.mFrame.AdjustmentAccountNominalLedgerItemShortField, adjustmentEnabled != 0);
                this.EnableControl (this.mFrame.AssetOrGuVNominalLedgerItemMediumField, this.mSetupExists);
                this.EnableControl (this.mFrame.LiabilityNominalLedgerItemMediumField, this.mSetupExists);
                break;
@@ -3135,7 +3135,7 @@ namespace Nomledger
       [return: MarshalAs (UnmanagedType.Bool)]
       private bool CategoryEnable ()
       {
-         int num;
+         int categoryEnabled;
          bool result;
          // For a used asset account in either of the two named asset categories, the category is
          // locked.
@@ -3149,13 +3149,13 @@ namespace Nomledger
             // control account.
             if (this.mBo.IsUsed () && (this.mFrame.NominalLedgerAccountDetailControlAccountCheckBox.Checked || this.mAccountTypeStringList.GetEnum (this.mFrame.NominalLedgerAccountDetailAccountTypeComboBox.SelectedIndex) != NomledgerWrapper.AccountTypeEnum.atAsset))
             {
-               num = 0;
+               categoryEnabled = 0;
             }
             else
             {
-               num = 1;
+               categoryEnabled = 1;
             }
-            result = (num != 0);
+            result = (categoryEnabled != 0);
          }
          return result;
       }
@@ -3163,24 +3163,24 @@ namespace Nomledger
       [return: MarshalAs (UnmanagedType.Bool)]
       private bool TypeEnable ()
       {
-         int num;
+         int typeEnabled;
          // For a used account the type can change only while the category is at index 0.
          if (this.mBo.IsUsed () && this.mFrame.NominalLedgerAccountDetailCategoryComboBox.SelectedIndex != 0)
          {
-            num = 0;
+            typeEnabled = 0;
          }
          else
          {
-            num = 1;
+            typeEnabled = 1;
          }
-         bool result = num != 0;
+         bool result = typeEnabled != 0;
          return result;
       }
       
       [return: MarshalAs (UnmanagedType.Bool)]
       private bool ControlAccountEnable ()
       {
-         int num;
+         int controlAccountAllowed;
          bool result;
          // Only unused accounts in the listed type/category pairs may become control accounts.
          // Every other case locks the checkbox.
@@ -3191,13 +3191,13 @@ namespace Nomledger
             || (this.mAccountTypeStringList.GetEnum (this.mFrame.NominalLedgerAccountDetailAccountTypeComboBox.SelectedIndex) == NomledgerWrapper.AccountTypeEnum.atLoss && this.mLossStringList.GetEnum (this.mFrame.NominalLedgerAccountDetailCategoryComboBox.SelectedIndex) == NomledgerWrapper.LossEnum.lsFREMDEORHNEVORAUSZ)
             || (this.mAccountTypeStringList.GetEnum (this.mFrame.NominalLedgerAccountDetailAccountTypeComboBox.SelectedIndex) == NomledgerWrapper.AccountTypeEnum.atLiability && this.mLiabilityStringList.GetEnum (this.mFrame.NominalLedgerAccountDetailCategoryComboBox.SelectedIndex) == NomledgerWrapper.LiabilityEnum.liCHANGEREQUEST)))
          {
-            num = 1;
+            controlAccountAllowed = 1;
          }
          else
          {
-            num = 0;
+            controlAccountAllowed = 0;
          }
-         result = (num != 0);
+         result = (controlAccountAllowed != 0);
          return result;
       }
       

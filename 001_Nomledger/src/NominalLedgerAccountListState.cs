@@ -335,16 +335,16 @@ namespace Nomledger
                     {
                         if (mPos > 0)
                         {
-                            int num;
+                            int isLastRow;
                             if (mPos == mBos.Count - 1)
                             {
-                                num = 1;
+                                isLastRow = 1;
                             }
                             else
                             {
-                                num = 0;
+                                isLastRow = 0;
                             }
-                            bool currenRowIsNewRow = num != 0;
+                            bool currenRowIsNewRow = isLastRow != 0;
                             mGrid.AppendRow(currenRowIsNewRow);
                         }
                         FillData();
@@ -702,7 +702,7 @@ namespace Nomledger
             bool result = false;
             int rowIndexInData = 0;
             NominalLedgerItem nominalLedgerItemFrom = null;
-            int num = 0;
+            int childIndex = 0;
             NominalLedgerItem nominalLedgerItemTo = null;
             List<NominalLedgerItem> list = null;
             nominalLedgerItemFrom = GetPos(mPos);
@@ -747,9 +747,9 @@ namespace Nomledger
             if (nominalLedgerItemFrom.GetNominalLedgerItemType() == NominalLedgerItemTypeEnum.NLIT_TREE)
             {
                 list = nominalLedgerItemFrom.GetItems(mController.GetCurrentCompany(), mBo);
-                for (num = 0; num < list.Count; num = num + 1)
+                for (childIndex = 0; childIndex < list.Count; childIndex = childIndex + 1)
                 {
-                    if (nominalLedgerItemTo.IsEqual(list[num]))
+                    if (nominalLedgerItemTo.IsEqual(list[childIndex]))
                     {
                         NetHelpers.delVec(ref list);
                         result = false;
@@ -810,16 +810,16 @@ namespace Nomledger
 		
         public bool IsDragnDropAllowed(int column, int row)
         {
-            int num;
+            int dragAllowed;
             if (row > 1 && !GridIsCellEditable(mGrid.CellToDataColumnIndex(column), mGrid.CellToDataRowIndex(row)))
             {
-                num = 1;
+                dragAllowed = 1;
             }
             else
             {
-                num = 0;
+                dragAllowed = 0;
             }
-            bool result = num != 0;
+            bool result = dragAllowed != 0;
             return result;
         }
 		
@@ -848,7 +848,7 @@ namespace Nomledger
         private void ToggleCurrentListEntry()
         {
             NominalLedgerItem nominalLedgerItem = null;
-            int num = 0;
+            int childIndex = 0;
             List<NominalLedgerItem> items = null;
             VarCom10.VWaitCursor vWaitCursor = null;
             BaseWrapper.VException exception = null;
@@ -856,12 +856,12 @@ namespace Nomledger
             items = null;
             exception = null;
             guard = null;
-			int num2 = 0;
+			int savedPos = 0;
             nominalLedgerItem = GetSelected();
-            bool flag = nominalLedgerItem.IsClosed();
-            nominalLedgerItem.SetClosed(!flag);
+            bool wasClosed = nominalLedgerItem.IsClosed();
+            nominalLedgerItem.SetClosed(!wasClosed);
             FillData();
-            num2 = mPos;
+            savedPos = mPos;
             if (!nominalLedgerItem.IsClosed())
             {
 				int pos;
@@ -872,11 +872,11 @@ namespace Nomledger
                     {
                         items = nominalLedgerItem.GetItems(mController.GetCurrentCompany(), mBo);
                         pos = mPos;
-                        for (num = 0; num < items.Count; num = num + 1)
+                        for (childIndex = 0; childIndex < items.Count; childIndex = childIndex + 1)
                         {
                             mPos = mPos + 1;
                             mGrid.InsertRow(mPos);
-                            mBos.Insert(pos + num + 1, items[num]);
+                            mBos.Insert(pos + childIndex + 1, items[childIndex]);
                             FillData();
                         }
                     }
@@ -911,10 +911,10 @@ namespace Nomledger
                         mBos.RemoveAt(mPos);
                     }
                 }
-                mPos = num2;
+                mPos = savedPos;
                 FillData();
             }
-            mPos = num2;
+            mPos = savedPos;
             mDocumentController.UpdateActions();
         }
 		
@@ -931,12 +931,12 @@ namespace Nomledger
 		
         private void FillOpenTreeItemList()
         {
-            int num = 0;
+            int index = 0;
             NominalLedgerItem nominalLedgerItem = null;
             mOpenTreeItems.Clear();
-            for (num = 0; num < mBos.Count; num = num + 1)
+            for (index = 0; index < mBos.Count; index = index + 1)
             {
-                nominalLedgerItem = GetPos(num);
+                nominalLedgerItem = GetPos(index);
                 if (nominalLedgerItem.GetNominalLedgerItemType() == NominalLedgerItemTypeEnum.NLIT_TREE && !nominalLedgerItem.IsClosed())
                 {
                     mOpenTreeItems.Add(nominalLedgerItem.GetObjectID().ToString());
@@ -946,8 +946,8 @@ namespace Nomledger
 		
         private void ReexpandTree()
         {
-            int num = mOpenTreeItems.Count;
-            for (int i = 0; i < num; i = i + 1)
+            int openCount = mOpenTreeItems.Count;
+            for (int i = 0; i < openCount; i = i + 1)
             {
                 int pos = 0;
                 try
@@ -972,48 +972,48 @@ namespace Nomledger
 		
         private void ProcessBos()
         {
-            int num = 0;
+            int index = 0;
             NominalLedgerItem selected = null;
             List<NominalLedgerItem> items = null;
             selected = null;
 			NominalLedgerItemShort nominalLedgerItemShort = null;
 			NominalLedgerItemShort nominalLedgerItemShort2 = null;
 			NominalLedgerItemShort nominalLedgerItemShort3 = null;
-			int depth = 0; int num2 = 0; NominalLedgerItem nominalLedgerItem = null;
+			int depth = 0; int insertPos = 0; NominalLedgerItem nominalLedgerItem = null;
 			string parentGroupOid = null;
 			nominalLedgerItem = null;
 			nominalLedgerItemShort3 = null;
 			nominalLedgerItemShort2 = null;
 			string testOid = null;
 			items = new List<NominalLedgerItem>();
-            for (num = 0; num < mBos.Count; num = num + 1)
+            for (index = 0; index < mBos.Count; index = index + 1)
             {
-                selected = mBos[num];
+                selected = mBos[index];
                 using (nominalLedgerItemShort = new NominalLedgerItemShort(selected.GetNominalLedgerItemShort()))
                 {
                     if (nominalLedgerItemShort.HasParentGroupOid())
                     {
                         parentGroupOid = nominalLedgerItemShort.GetParentGroupOid();
-                        for (num2 = 0; num2 < items.Count; num2 = num2 + 1)
+                        for (insertPos = 0; insertPos < items.Count; insertPos = insertPos + 1)
                         {
-                            nominalLedgerItem = items[num2];
+                            nominalLedgerItem = items[insertPos];
                             if (parentGroupOid == nominalLedgerItem.GetObjectID())
                             {
-                                num2 = num2 + 1;
+                                insertPos = insertPos + 1;
                                 selected.SetParent(nominalLedgerItem);
                                 break;
                             }
                         }
-                        while (num2 < items.Count)
+                        while (insertPos < items.Count)
                         {
-                            using (nominalLedgerItemShort2 = new NominalLedgerItemShort(items[num2].GetNominalLedgerItemShort()))
+                            using (nominalLedgerItemShort2 = new NominalLedgerItemShort(items[insertPos].GetNominalLedgerItemShort()))
                             {
                                 if (!nominalLedgerItemShort2.HasParentGroupOid() || parentGroupOid != nominalLedgerItemShort2.GetParentGroupOid().ToString())
                                 {
                                     break;
                                 }
                             }
-                            num2 = num2 + 1;
+                            insertPos = insertPos + 1;
                         }
                         depth = 0;
                         using (nominalLedgerItemShort3 = new NominalLedgerItemShort(selected.GetNominalLedgerItemShort()))
@@ -1025,7 +1025,7 @@ namespace Nomledger
                                 nominalLedgerItemShort3.Assign(FindByOid(testOid).GetNominalLedgerItemShort());
                             }
                             selected.SetDepth(depth);
-                            items.Insert(num2, selected);
+                            items.Insert(insertPos, selected);
                         }
                     }
                     else
@@ -1040,16 +1040,16 @@ namespace Nomledger
 		
         private bool IsCollapseAllActionEnabled()
         {
-            int num = 0;
+            int index = 0;
             bool result;
             if (!IsValid())
             {
 				result = false;
                 return result;
             }
-            for (num = 1; num < mBos.Count; num = num + 1)
+            for (index = 1; index < mBos.Count; index = index + 1)
             {
-				if (!mBos[num].IsClosed())
+				if (!mBos[index].IsClosed())
                 {
                     result = true;
                     return result;
