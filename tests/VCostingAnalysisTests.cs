@@ -300,6 +300,19 @@ namespace Tests
             Assert.True(mMain.Execute("BackAction"));
             Assert.Equal(TVCostingAnalysisForm.PERIOD_PAGE, mDoc.PageControl.ActivePageIndex);
             Assert.Equal(3, PeriodGrid.RowCount);
+            // Dates edited under a total are not carried to the next cell: its header shows the range its list holds.
+            PeriodGrid.CurrentCell = PeriodGrid[8, 0];
+            Assert.True(mMain.Execute("DetailAction"));
+            Click(mDoc.DetailFrame.EditCheckBox);
+            mDoc.DetailFrame.FromVDateField.SetDate(new DateTime(2026, 2, 1));
+            Assert.True(mMain.Execute("ReloadAction"));
+            Assert.Equal(new[] { "R-2" }, Column(DetailGrid, 13));
+            Assert.True(mMain.Execute("BackAction"));
+            PeriodGrid.CurrentCell = PeriodGrid[8, 2];
+            Assert.True(mMain.Execute("DetailAction"));
+            Assert.Equal(new DateTime(2026, 1, 1), mDoc.DetailFrame.FromVDateField.GetDate());
+            Assert.Equal(new[] { "R-1", "R-2", "R-3" }, Column(DetailGrid, 13).OrderBy(r => r));
+            Assert.True(mMain.Execute("BackAction"));
             Assert.True(mMain.Execute("BackAction"));
             Assert.Equal(TVCostingAnalysisForm.SEARCH_PAGE, mDoc.PageControl.ActivePageIndex);
             RunPeriod(1, 1);

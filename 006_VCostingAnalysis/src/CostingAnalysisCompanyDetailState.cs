@@ -84,6 +84,7 @@ namespace VCostingAnalysis
             CostingSetup costingSetup = null;
             string objectID = this.mController.GetCurrentCompany().ObjectID;
             costingSetup = new CostingSetup(CostingSetup.GetCostingSetup(objectID, ""));
+            this.mFrame.EditCheckBox.Checked = false;
             base.IsDateEdited = this.mFrame.EditCheckBox.Checked;
             base.HandleNumberField = this.mFrame.VNumberFieldGesamtsumme;
             // The document position range starts at 0 to 20000; GetCallback reads it back into
@@ -92,7 +93,6 @@ namespace VCostingAnalysis
             this.mFrame.ToBoNumberField.SetInt(20000);
             this.mFrame.CostunitTypeEdit.Visible = false;
             this.mFrame.TypeLabel.Visible = false;
-            this.mFrame.EditCheckBox.Checked = false;
             // With parameters the header is filled from them, and the total and description fields
             // are hidden, since no grid cell was selected.
             if (this.mController.HasParameter())
@@ -223,8 +223,8 @@ namespace VCostingAnalysis
                 this.mFrame.EditCheckBox.Visible = this.mSum;
                 this.mFrame.FromVDateField.Enabled = this.mSum;
                 this.mFrame.UntilVDateField2.Enabled = this.mSum;
-                // Dates the user has edited are kept; otherwise they come from the sum range or
-                // from the clicked period.
+                // The edit box is cleared on entry, so the dates come from the sum range or from
+                // the clicked period.
                 if (!base.IsDateEdited)
                 {
                     if (this.mSum)
