@@ -491,12 +491,12 @@ namespace VCostingAnalysis
 		private void ShowGroup()
 		{
 			// search hierarchy
-			if (ActCostingHierarchy.ObjectID != mHierarchies[mFrame.HierarchicComboBox.SelectedIndex].ObjectID)
+			if (ActCostingHierarchy.ObjectID != mGroup.CostingGroupObject.OidHierarchy)
 			{
 				int i;
 				for (i = 0;i < mHierarchies.Count;i += 1)
 				{
-					if (ActCostingHierarchy.ObjectID == mHierarchies[i].ObjectID)
+					if (mGroup.CostingGroupObject.OidHierarchy == mHierarchies[i].ObjectID)
 					{
 						mFrame.HierarchicComboBox.SelectedIndex = i;
 						break;
