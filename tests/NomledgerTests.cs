@@ -429,6 +429,21 @@ namespace Tests
             typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(AccountDetail.NominalLedgerAccountDetailControlAccountCheckBox, new object[] { EventArgs.Empty });
             Assert.True(mMain.Execute("SaveAction"));
             Assert.True(Store.Find<NominalLedgerItem>("I13").IsControlAccount());
+            // A tax-code split added on the XBRL expense/revenue page is saved with its account and shown again.
+            VGrid splits = AccountDetail.XBRLUpperExpenseRevenueTaxGrid;
+            AccountDetail.UpperPageControl.SelectedTab = AccountDetail.XBRLUpperExpenseRevenueTabSheet;
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(AccountDetail.XBRLUpperExpenseRevenueSplitCheckBox, new object[] { EventArgs.Empty });
+            mDoc.mNominalLedgerAccountDetailState.XBRLAddTaxCodeAction_Execute();
+            Assert.True(splits.IsCurrentCellInEditMode || splits.BeginEdit(true));
+            ComboBox codes = Assert.IsAssignableFrom<ComboBox>(splits.EditingControl);
+            codes.SelectedIndex = codes.Items.IndexOf("U19");
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(codes, new object[] { EventArgs.Empty });
+            Assert.True(mMain.Execute("SaveAction"));
+            XBRLTaxCodeSplit split = Assert.Single(Store.Find<NominalLedgerItem>("I13").GetXBRLTaxSplits());
+            Assert.Equal("U19|4840-U19", split.GetTaxCodeShort().GetCode() + "|" + split.GetAccount());
+            mMain.Execute("BackAction");
+            mMain.Execute("DetailAction");
+            Assert.Equal("4840-U19", splits.GetCellValueAsString(1, 0));
 
             Assert.True(mMain.Execute("NewAction"));
             Assert.Equal("", AccountDetail.NominalLedgerAccountDetailDescriptionEdit.Text);

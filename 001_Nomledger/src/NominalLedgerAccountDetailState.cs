@@ -1079,10 +1079,12 @@ namespace Nomledger
                   else if (this.mFrame.UpperPageControl.TabPages.Contains (this.mFrame.XBRLUpperExpenseRevenueTabSheet))
                   {
                      this.mBo.SetXBRLSplit (this.mFrame.XBRLUpperExpenseRevenueSplitCheckBox.Checked);
-                     // For expense/revenue the stored tax splits are replaced with an empty list,
-                     // not with the grid rows.
-                     VarCom10.NetHelpers.delVec<XBRLTaxCodeSplit> (ref this.mXBRLTaxCodeSplits);
-                     this.mXBRLTaxCodeSplits = new List<XBRLTaxCodeSplit> ();
+                     // Each split takes the tax code and account of its grid row (one split per row).
+                     for (int row = 0; row < this.mXBRLTaxCodeSplits.Count; row++)
+                     {
+                        this.mXBRLTaxCodeSplits [row].SetTaxCodeShort (this.mTaxCodeStringList.GetObject (this.mFrame.XBRLUpperExpenseRevenueTaxGrid.GetCellValueAsString (0, row)));
+                        this.mXBRLTaxCodeSplits [row].SetAccount (this.mFrame.XBRLUpperExpenseRevenueTaxGrid.GetCellValueAsVString (1, row));
+                     }
                      this.mBo.SetXBRLTaxSplits (this.mXBRLTaxCodeSplits);
                   }
                   // The asset/liability lower page takes precedence. The expense/revenue split

@@ -255,6 +255,7 @@ namespace Nomledger
 			AddField(XBRLUpperExpenseRevenueTabSheet, "Split by tax code", XBRLUpperExpenseRevenueSplitCheckBox);
 			XBRLUpperExpenseRevenueSplitCheckBox.Click += (sender, e) => { if (mState != null) { mState.XBRLUpperExpenseRevenueSplitCheckBox_Click(); } };
 			XBRLUpperExpenseRevenueTaxGrid = new VGrid(); XBRLUpperExpenseRevenueTaxGrid.Name = "XBRLUpperExpenseRevenueTaxGrid"; XBRLUpperExpenseRevenueTaxGrid.Size = new Size(420, 150);
+			XBRLUpperExpenseRevenueTaxGrid.Columns.Add("TaxCode", "Tax code"); XBRLUpperExpenseRevenueTaxGrid.Columns.Add("Account", "Account");
 			AddField(XBRLUpperExpenseRevenueTabSheet, "", XBRLUpperExpenseRevenueTaxGrid);
 			DiscountAccountEditPanel = new TVEditPanel(); DiscountAccountEditPanel.Name = "DiscountAccountEditPanel";
 			AddField(AccountTabSheet, "Discount account", DiscountAccountEditPanel);
@@ -329,6 +330,9 @@ namespace Nomledger
 			TransactionCodesGrid.OnGetFormatType += (int col, int row, ref VFormatType format, ref int decimals) => { if (mState != null) mState.GetTransactionCodesFormat(col, row, ref format, ref decimals); };
 			CostingTransactionCodesGrid.OnCanEditCell += (object sender, int col, int row, ref bool canEdit) => { canEdit = mState != null && mState.CanEditAnalysisCodes(col, row); };
 			XBRLUpperExpenseRevenueTaxGrid.OnCanEditCell += (object sender, int col, int row, ref bool canEdit) => { canEdit = mState != null && mState.XBRLUpperExpenseRevenueTaxGrid_OnCanEditCell(col, row); };
+			// A tax code is picked from the valid tax codes that the state puts into the default tax code box.
+			TTntStringList taxCodes = new TTntStringList();
+			XBRLUpperExpenseRevenueTaxGrid.OnGetEditorType += (int col, int row, ref TEditorType editor) => { if (col != 0) return; editor = TEditorType.EdCombo; taxCodes.Clear(); foreach (string code in TaxCodeShortComboBox.VItems) taxCodes.Add(code); XBRLUpperExpenseRevenueTaxGrid.AssignComboItems(taxCodes); };
 			XBRLUpperExpenseRevenueTaxGrid.OnComboChange += (object sender, int col, int row, int index, ref string value) => { if (mState != null) mState.XBRLUpperExpenseRevenueTaxGrid_OnComboChange(col, row); };
 			Button addTax = new Button { Text = "+", Width = 30 };
 			addTax.Click += (sender, e) => { if (mState != null) mState.XBRLAddTaxCodeAction_Execute(); };
