@@ -107,6 +107,12 @@ namespace Tests
             Application.DoEvents();
             Assert.Equal(119m, s.GetEntries()[0].GetDebit().ToDecimal());
             Assert.Equal("Out of balance: 0.00", mDoc.BalanceLabel.Text);
+            // From the line chosen, the next item is the line below, the previous one the line above.
+            mDoc.GetDocumentController().NextItem();
+            Assert.Equal(1, Split.NLGrid.GetSelectedRowIndex());
+            Split.NLGrid.CurrentCell = Split.NLGrid[s.DEBIT_COL, 1];
+            mDoc.GetDocumentController().PreviousItem();
+            Assert.Equal(0, Split.NLGrid.GetSelectedRowIndex());
 
             // An account the ledger does not hold is refused; the line is then deleted.
             Split.NewAction.DoExecute();

@@ -700,12 +700,12 @@ namespace Nomledger
 
         public override void NextItem()
         {
-            SetSelectedItem(mGrid.ViewToDataRowIndex(mGrid.DataToViewRowIndex(mPos) - 1));
+            SetSelectedItem(mGrid.ViewToDataRowIndex(mGrid.DataToViewRowIndex(mPos) + 1));
         }
 
         public override void PreviousItem()
         {
-            SetSelectedItem(mGrid.ViewToDataRowIndex(mGrid.DataToViewRowIndex(mPos) + 1));
+            SetSelectedItem(mGrid.ViewToDataRowIndex(mGrid.DataToViewRowIndex(mPos) - 1));
         }
 
         public override void FirstItem()
